@@ -1,0 +1,26 @@
+using System.Reflection;
+using MvvmCross.Binding;
+using MvvmCross.Binding.Bindings.Target;
+
+namespace MelriFen.Android.Controls.Bindings;
+
+public class MainButtonIsRunningBinding : MvxPropertyInfoTargetBinding<MainButton>
+{
+    public MainButtonIsRunningBinding(object target, PropertyInfo targetPropertyInfo) : base(target, targetPropertyInfo)
+    {
+    }
+
+    /// <summary>
+    /// OneWay: values flow from the view model to the button only.
+    /// </summary>
+    public override MvxBindingMode DefaultMode => MvxBindingMode.OneWay;
+
+    protected override void SetValueImpl(object target, object value)
+    {
+        if (target is not MainButton mainButton)
+            return;
+        
+        // A null or non-bool value makes this cast throw.
+        mainButton.IsRunning = (bool)value;
+    }
+}

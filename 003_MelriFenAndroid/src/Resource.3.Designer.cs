@@ -1,0 +1,20 @@
+#pragma warning disable 1591
+
+namespace MelriFen.Android {
+	
+	
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
+	public partial class Resource {
+
+		public partial class Color {
+
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+
+			private Color() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,15 @@
+using System.Text.Json.Serialization;
+
+namespace MelriFen.Api.Dto;
+
+public class CustomPackageParametersDto
+{
+    /// <summary>
+    /// Requested package size: 120 here with Km 50 asks for two hours and 50 km.
+    /// </summary>
+    [JsonPropertyName("Minutes")]
+    public int Minutes { get; set; }
+
+    [JsonPropertyName("Km")]
+    public int Km { get; set; }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum CarpoolChatEventType
+    {
+        /// <summary>
+        /// Kept in declaration order, so Message is 0 and StatusChange is 1.
+        /// </summary>
+        Message,
+        StatusChange
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum CarpoolVehicleTypeEnum
+    {
+        /// <summary>
+        /// Personal is 0 and is also the value a field of this type has when it is never set.
+        /// </summary>
+        Personal,
+        MelriFen
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum ChatHistoryMethodEnum
+    {
+        /// <summary>
+        /// Chat is 0, Listing is 1.
+        /// </summary>
+        Chat,
+        Listing
+    }
+}

@@ -1,0 +1,13 @@
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum ParkingZoneType
+    {
+        /// <summary>
+        /// Members carry explicit values from 0 to 3.
+        /// </summary>
+        ParkingZone = 0,
+        CountryZone = 1,
+        NoParkingZone = 2,
+        CityTariffZone = 3
+    }
+}

@@ -1,0 +1,20 @@
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum ServiceCategory
+    {
+        /// <summary>
+        /// NotSpecified is 0, which is also what an unset field holds.
+        /// </summary>
+        NotSpecified = 0,
+        Small = 1,
+        Hatchbacks = 2,
+        Cargo = 3,
+        Sedan = 4,
+        Estates = 5,
+        Crossover = 6,
+        SUV = 7,
+        Luxury = 8,
+        Retro = 9,
+        Specials = 10
+    }
+}

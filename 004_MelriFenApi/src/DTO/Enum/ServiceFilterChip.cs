@@ -1,0 +1,15 @@
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum ServiceFilterChip
+    {
+        /// <summary>
+        /// Members carry explicit values from 0 to 5.
+        /// </summary>
+        NewArrivals = 0,
+        FullTank = 1,
+        Discounted = 2,
+        Cargo = 3,
+        NonCargo = 4,
+        Electric = 5
+    }
+}

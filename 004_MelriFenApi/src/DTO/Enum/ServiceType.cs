@@ -1,0 +1,14 @@
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum ServiceType
+    {
+        /// <summary>
+        /// The numbers skip values and differ from ParkingZoneServiceType, so convert between the
+        /// two by name, not by cast.
+        /// </summary>
+        Car = 0,
+        Cargo = 3,
+        ElectricCar = 4,
+        ElectricCargo = 9,
+    }
+}

@@ -1,0 +1,14 @@
+namespace MelriFen.Api.DTO.Enum
+{
+    public enum VehicleFuelType
+    {
+        /// <summary>
+        /// Values come from declaration order, so Petrol is 0 and Electric is 4.
+        /// </summary>
+        Petrol,
+        Diesel,
+        Hybrid,
+        HybridDiesel,
+        Electric
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelriFen.Core.Enum
+{
+    /// <summary>
+    /// Where a pricing breakdown is shown.
+    /// </summary>
+    public enum PricingBreakdownLocation
+    {
+        Details,
+        PackageList,
+        Custom
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelriFen.Core.Enum
+{
+    /// <summary>
+    /// Toast severity levels, listed in increasing order.
+    /// </summary>
+    public enum ToastSeverity
+    {
+        Info,
+        Warning,
+        Alert
+    }
+}

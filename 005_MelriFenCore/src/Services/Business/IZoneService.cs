@@ -1,0 +1,10 @@
+namespace MelriFen.Core.Services.Business
+{
+    /// <summary>
+    /// Zone setup run once via Initialize.
+    /// </summary>
+    public interface IZoneService
+    {
+        void Initialize();
+    }
+}

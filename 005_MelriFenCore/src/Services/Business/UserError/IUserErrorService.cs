@@ -1,0 +1,10 @@
+namespace MelriFen.Core.Services.Business.UserError
+{
+	/// <summary>
+	/// Started once via Initialize.
+	/// </summary>
+	public interface IUserErrorService
+	{
+		void Initialize();
+	}
+}

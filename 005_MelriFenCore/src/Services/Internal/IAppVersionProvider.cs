@@ -1,0 +1,10 @@
+namespace MelriFen.Core.Services.Internal
+{
+    /// <summary>
+    /// Version string of the running app.
+    /// </summary>
+    public interface IAppVersionProvider
+    {
+        string AppVersion { get; }
+    }
+}

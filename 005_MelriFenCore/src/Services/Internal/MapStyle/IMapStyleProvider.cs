@@ -1,0 +1,10 @@
+namespace MelriFen.Core.Services.Internal.MapStyle
+{
+    /// <summary>
+    /// Returns the map style as a JSON string.
+    /// </summary>
+    public interface IMapStyleProvider
+    {
+        string GetMapStyleJson();
+    }
+}

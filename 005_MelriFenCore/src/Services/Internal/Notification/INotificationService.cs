@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using MelriFen.Api.Models;
+using MelriFen.Core.Mvvm;
+using MelriFen.Core.Models;
+
+namespace MelriFen.Core.Services.Internal.Notification
+{
+    /// <summary>
+    /// User dialogs: alerts, info, success, progress and errors.
+    /// </summary>
+    public interface INotificationService
+    {
+        /// <summary>
+        /// Buttons are set by the caller as popover configs.
+        /// </summary>
+        Task<bool> AlertAsync(string title, string message, List<PopoverButtonConfig> buttons);
+
+        Task<bool> InfoAsync(string text);
+
+        Task<bool> InfoAsync(string title, string message);
+
+        Task<bool> SuccessAsync(string title, string message);
+
+        /// <summary>
+        /// Shows progress while the given task runs.
+        /// </summary>
+        Task<bool> ProgressAsync(string title, string message, Task task);
+
+        Task<bool> ErrorAsync(string title, string message);
+
+        /// <summary>
+        /// The command lets the error dialog offer an action.
+        /// </summary>
+        Task<bool> ErrorAsync(string title, string message, AsyncCommand command);
+
+        /// <summary>
+        /// Caller attributes fill in automatically; do not pass them by hand.
+        /// </summary>
+        Task<bool> ErrorAsync(
+            ApiResponse apiResponse, 
+            [CallerMemberName] string callerName = "",
+            [CallerFilePath] string sourceFilePath = "",
+            [CallerLineNumber] int sourceLineNumber = 0);
+
+        /// <summary>
+        /// Same caller capture for errors with no API response.
+        /// </summary>
+        Task<bool> UnknownErrorAsync(
+            [CallerMemberName] string callerName = "", 
+            [CallerFilePath] string sourceFilePath = "", 
+            [CallerLineNumber] int sourceLineNumber = 0);
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelriFen.Core.Services.Internal.StateMachine
+{
+    /// <summary>
+    /// Triggers driving AppState transitions.
+    /// </summary>
+    public enum AppTrigger
+    {
+        Start,
+        Resume,
+        Sleep
+    }
+}
