@@ -1,5 +1,4 @@
 using MelriFen.Api.Dto;
-using MelriFen.Api.DTO;
 using MelriFen.Api.Helpers;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;

@@ -10,8 +10,6 @@ using System.Text;
 using System.Threading.Tasks;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Factories;
-using Zentevan.Backend.MobileApi.Client.Api;
-using Zentevan.Backend.MobileApi.Client.Localization;
 
 namespace MelriFen.Api.Api
 {

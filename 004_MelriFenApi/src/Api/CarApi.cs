@@ -5,7 +5,6 @@ using MelriFen.Api.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using MelriFen.Api.Api;
-using Zentevan.Backend.MobileApi.Client.Localization;
 
 namespace MelriFen.Api.Api
 {

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
 using MelriFen.Api.Dto;
-using MelriFen.Api.DTO;
 
 namespace MelriFen.Api.Api
 {

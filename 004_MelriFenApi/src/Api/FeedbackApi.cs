@@ -33,13 +33,13 @@ namespace MelriFen.Api.Api
         {
             // The endpoint takes a list, so the single feedback item is wrapped in a one-element
             // list.
-            var result = await PostDataBaseApi(FeedbackPath, new System.Collections.Generic.List<SubmitFeedbackDto>() { feedback }, false);
+            var result = await PostDataBaseApi(apiStringFeedback, new System.Collections.Generic.List<SubmitFeedbackDto>() { feedback }, false);
             return result;
         }
 
         public async Task<ApiResponse<ReasonsDto>> GetReasons()
         {
-            var result = await GetDataBaseApi<ReasonsDto>(GetReasonsPath, false);
+            var result = await GetDataBaseApi<ReasonsDto>(apiStringGetReasons, false);
             return result;
         }
 
@@ -81,7 +81,7 @@ namespace MelriFen.Api.Api
                                     httpClient.DefaultRequestHeaders.TryAddWithoutValidation(header.Key, header.Value);
 
                                 // using upload image api - not api base - one exception
-                                var response = await httpClient.PostAsync(UploadFile, multipartFormContent);
+                                var response = await httpClient.PostAsync(apiStringUploadFile, multipartFormContent);
                                 apiResponse.SetStatusCode(response.StatusCode); // handle response code
                                 // The raw body is kept for both success and failure; on failure
                                 // the parsed backend message goes into Message as well.
@@ -101,7 +101,7 @@ namespace MelriFen.Api.Api
                 // network, rather than an HTTP status from the server.
                 apiResponse.SetStatusCode(0);
                 apiResponse.Exception = e;
-                _apiErrorHandler.LogError(e, EndPointPath + apiStringUploadFile);
+                _apiErrorHandler.LogError(e, Constants.PostDataApiException + apiStringUploadFile);
             }
 
             return apiResponse;

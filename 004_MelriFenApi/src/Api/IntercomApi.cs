@@ -1,4 +1,4 @@
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
 using System.Collections.Generic;
@@ -13,6 +13,7 @@ namespace MelriFen.Api.Api
     {
         private const string apiStringHelpArticles = "api/Intercom/GetHelpArticles";
         private const string apiStringStoryPages = "api/Intercom/GetStoryPages";
+        private const string apiStringStoryPagesByType = "api/Intercom/GetStoryPages?type=";
 
         public IntercomApi(IHttpClientFactory httpClientFactory, IApiErrorHandler apiErrorHandler) : base(httpClientFactory, apiErrorHandler)
         {
@@ -20,14 +21,14 @@ namespace MelriFen.Api.Api
 
         public async Task<ApiResponse<IntercomHelpArticlesDto>> GetHelpArticles()
         {
-            var result = await GetDataBaseApi<IntercomHelpArticlesDto>(ApiHelpArticles, false);
+            var result = await GetDataBaseApi<IntercomHelpArticlesDto>(apiStringHelpArticles, false);
             return result;
         }
         
         public async Task<ApiResponse<List<StoryPageDto>>> GetStoryPages(int id)
         {
             // The numeric overload puts the id after a slash, so an id of 5 requests ".../5".
-            var result = await GetDataBaseApi<List<StoryPageDto>>($"{ApiBannerStoryPage}/{id}", false);
+            var result = await GetDataBaseApi<List<StoryPageDto>>($"{apiStringStoryPages}/{id}", false);
             return result;
         }
 
@@ -35,7 +36,7 @@ namespace MelriFen.Api.Api
         {
             // The string overload appends the type with no separator, so the base path must
             // already end with the needed delimiter.
-            var result = await GetDataBaseApi<List<StoryPageDto>>(ApiBannerStoryPages + type, false);
+            var result = await GetDataBaseApi<List<StoryPageDto>>(apiStringStoryPagesByType + type, false);
             return result;
         }
     }

@@ -1,7 +1,4 @@
 using MelriFen.Api.Dto;
-using MelriFen.Api.DTO;
-using MelriFen.Api.Enums;
-using MelriFen.Api.Exceptions;
 using MelriFen.Api.Helpers;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;

@@ -7,7 +7,6 @@ using System.Net.Http.Headers;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
-using MelriFen.Api.DTO;
 using System.Net;
 using System;
 

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using MelriFen.Api.Dto;
-using MelriFen.Api.DTO;
 using MelriFen.Api.Interfaces;
-using MelriFen.Api.Extensions;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using MelriFen.Api.Models;

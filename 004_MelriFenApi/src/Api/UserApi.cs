@@ -1,6 +1,4 @@
-using MelriFen.Api.DTO;
 using MelriFen.Api.Dto;
-using MelriFen.Api.Extensions;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using MelriFen.Api.DTO;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;

@@ -1,6 +1,6 @@
 using System.Globalization;
 using System.Threading.Tasks;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
 

@@ -1,8 +1,8 @@
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 using Newtonsoft.Json;
 using System;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     public class AgreementDto
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// Each price maps to a snake_case JSON key; renaming a property is safe, but changing a key

@@ -1,4 +1,4 @@
-using MelriFen.Api.DTO.Constants;
+using MelriFen.Api.Dto.Constants;
 using Newtonsoft.Json;
 
 namespace MelriFen.Api.Dto {

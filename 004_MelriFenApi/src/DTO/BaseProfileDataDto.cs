@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using System;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 
 namespace MelriFen.Api.Dto
 {

@@ -7,7 +7,7 @@ namespace MelriFen.Api.Dto
     /// Without names, both properties map to JSON keys matching the property names.
     /// </summary>
     [MelriFen.Api.RemovableRelease((byte)MelriFen.Api.Platform.iOS)]
-    [global::MelriFen.Api.DTO.NotOptimized(0)]
+    [global::MelriFen.Api.Dto.NotOptimized(0)]
     public class BlockingReasonDto
     {
         [JsonProperty]

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace MelriFen.Api.DTO {
+namespace MelriFen.Api.Dto {
     /// <summary>
     /// One chat in the list; the JSON names here use PascalCase.
     /// </summary>

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace MelriFen.Api.DTO {
+namespace MelriFen.Api.Dto {
     /// <summary>
     /// Body for sending a message into an existing chat, chosen by chatId.
     /// </summary>

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace MelriFen.Api.DTO {
+namespace MelriFen.Api.Dto {
     /// <summary>
     /// Body for a message about a listing, chosen by listingId, not a chat id.
     /// </summary>

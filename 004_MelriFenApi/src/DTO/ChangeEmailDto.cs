@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
+using System.Text.Json.Serialization;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// Change email dto.
@@ -9,8 +10,10 @@ namespace MelriFen.Api.DTO
     {
         /// <summary>
         /// Person email.
+        /// Lowercase key email is the wire name.
         /// </summary>
         [JsonProperty("email")]
+        [JsonPropertyName("email")]
         public string Email { get; set; }
     }
 }

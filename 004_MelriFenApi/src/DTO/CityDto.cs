@@ -51,25 +51,4 @@ namespace MelriFen.Api.Dto
 
         #endregion
     }
-
-    /// <summary>
-    /// One text in five languages; the keys are two-letter codes and the Estonian key is EE.
-    /// </summary>
-    public class LanguageItemDto
-    {
-        [JsonPropertyName("EN")]
-        public string EnglishValue { get; set; }
-
-        [JsonPropertyName("LT")]
-        public string LithuanianValue { get; set; }
-
-        [JsonPropertyName("LV")]
-        public string LatvianValue { get; set; }
-
-        [JsonPropertyName("EE")]
-        public string EstonianValue { get; set; }
-
-        [JsonPropertyName("RU")]
-        public string RussianValue { get; set; }
-    }
 }

@@ -1,4 +1,5 @@
 using MelriFen.Api.Dto.Enum;
+using MelriFen.Api.Enum;
 using System.Text.Json.Serialization;
 
 namespace MelriFen.Api.Dto

@@ -1,9 +1,11 @@
 using Newtonsoft.Json;
+using System.Text.Json.Serialization;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// Driver license address Dto.
+    /// Lowercase key address is the wire name.
     /// </summary>
     public class DriverLicenseAddressDto
     {
@@ -11,6 +13,7 @@ namespace MelriFen.Api.DTO
         /// Driver license adress.
         /// </summary>
         [JsonProperty("address")]
+        [JsonPropertyName("address")]
         public string Address { get; set; }
     }
 }

@@ -2,26 +2,48 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json.Serialization;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// User basic Loyalty Program information
     /// </summary>
     public class LoyaltyProgramBasicInformationDto: IEquatable<LoyaltyProgramBasicInformationDto>
     {
+        /// <summary>
+        /// Id of the current level
+        /// </summary>
         [JsonProperty("CurrentLevelId")]
+        [JsonPropertyName("CurrentLevelId")]
         public int? CurrentLevelId { get; set; }
+
+        /// <summary>
+        /// Accumulated amount of spended money while using MelriFen
+        /// </summary>
         [JsonProperty("AccumulatedAmount")]
+        [JsonPropertyName("AccumulatedAmount")]
         public double AccumulatedAmount { get; set; }
+
+        /// <summary>
+        /// Loyalty program period countdown
+        /// </summary>
         [JsonProperty("EndOfLoyaltyPeriod")]
+        [JsonPropertyName("EndOfLoyaltyPeriod")]
         public DateTime EndOfLoyaltyPeriod { get; set; }
+
+        /// <summary>
+        /// List of all existing loyalty levels
+        /// </summary>
         [JsonProperty("AllLoyaltyLevels")]
+        [JsonPropertyName("AllLoyaltyLevels")]
         public List<LoyaltyProgramLevelDto> AllLoyaltyLevels { get; set; }
 
         /// <summary>
         /// Compares by value, including the level list element by element and in order. Throws if
         /// either AllLoyaltyLevels is null, since SequenceEqual is called on it or given it.
+        /// Overrides neither Equals(object) nor GetHashCode, so hashed collections and == still use
+        /// reference identity.
         /// </summary>
         public bool Equals(LoyaltyProgramBasicInformationDto other)
         {
@@ -29,7 +51,7 @@ namespace MelriFen.Api.DTO
 
             // AccumulatedAmount is a double compared with ==, so values that differ only by
             // rounding count as unequal.
-            return 
+            return
                 CurrentLevelId == other.CurrentLevelId &&
                 AccumulatedAmount == other.AccumulatedAmount &&
                 EndOfLoyaltyPeriod == other.EndOfLoyaltyPeriod &&

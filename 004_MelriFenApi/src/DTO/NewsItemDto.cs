@@ -1,4 +1,4 @@
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 using Newtonsoft.Json;
 
 namespace MelriFen.Api.Dto

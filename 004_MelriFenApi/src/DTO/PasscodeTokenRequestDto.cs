@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     public class PasscodeTokenRequestDto
     {

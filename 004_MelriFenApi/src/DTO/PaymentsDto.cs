@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using MelriFen.Api.Enum;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     public class PaymentsDto
     {

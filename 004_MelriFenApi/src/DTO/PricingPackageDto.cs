@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     public class PricingPackageDto
     {

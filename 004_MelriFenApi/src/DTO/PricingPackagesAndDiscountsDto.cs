@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// Packages, the user's coupons and the gift sum returned together for one selection.

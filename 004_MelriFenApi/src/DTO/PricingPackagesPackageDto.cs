@@ -1,4 +1,4 @@
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     using Newtonsoft.Json;
 

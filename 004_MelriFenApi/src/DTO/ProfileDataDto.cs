@@ -1,5 +1,5 @@
 using System;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Api.Enum;
 using Newtonsoft.Json;
 

@@ -1,7 +1,7 @@
 using System;
 using Newtonsoft.Json;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     public class ReservationHistoriesItemDto
     {

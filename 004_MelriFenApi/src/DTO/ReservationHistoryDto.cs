@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 
 namespace MelriFen.Api.Dto
 {

@@ -1,4 +1,4 @@
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// No JsonProperty attributes, so JSON keys match the property names.

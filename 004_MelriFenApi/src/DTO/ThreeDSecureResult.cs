@@ -1,4 +1,4 @@
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     /// <summary>
     /// Values returned from a 3-D Secure step; property names are the JSON keys.

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using Newtonsoft.Json;
 
 namespace MelriFen.Api.Dto

@@ -1,6 +1,6 @@
 using System;
 
-namespace MelriFen.Api.DTO
+namespace MelriFen.Api.Dto
 {
     using Newtonsoft.Json;
 

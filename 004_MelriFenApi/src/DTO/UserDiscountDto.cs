@@ -1,5 +1,5 @@
 using System;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 using Newtonsoft.Json;
 
 namespace MelriFen.Api.Dto

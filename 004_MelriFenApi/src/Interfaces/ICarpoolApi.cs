@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using MelriFen.Api.DTO;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Models;
 

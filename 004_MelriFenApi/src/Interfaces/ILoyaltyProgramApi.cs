@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Api.Models;
 
 namespace MelriFen.Api.Interfaces

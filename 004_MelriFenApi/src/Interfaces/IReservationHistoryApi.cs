@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using MelriFen.Api.DTO;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Models;
 

@@ -1,4 +1,4 @@
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Api.Enum;
 using Newtonsoft.Json;
 

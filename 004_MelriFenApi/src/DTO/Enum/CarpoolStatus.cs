@@ -1,6 +1,6 @@
 using System;
 
-namespace MelriFen.Api.DTO.Enum
+namespace MelriFen.Api.Dto.Enum
 {
     public enum CarpoolStatus
     {

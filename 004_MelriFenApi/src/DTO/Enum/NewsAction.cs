@@ -1,4 +1,4 @@
-namespace MelriFen.Api.DTO.Enum
+namespace MelriFen.Api.Dto.Enum
 {
     public enum NewsAction
     {
