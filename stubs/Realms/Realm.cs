@@ -30,7 +30,7 @@ namespace Realms
         }
     }
 
-    public class Realm : IDisposable
+    public class Realm
     {
         private sealed class Store
         {
@@ -46,21 +46,7 @@ namespace Realms
 
         private Realm(RealmConfiguration config)
         {
-            Config = config;
             _store = _stores.GetOrAdd(config.DatabasePath, _ => new Store());
-        }
-
-        public RealmConfiguration Config { get; }
-
-        public bool IsInTransaction
-        {
-            get
-            {
-                lock (_store.Gate)
-                {
-                    return _store.WriteDepth > 0 && _store.Writer == Thread.CurrentThread;
-                }
-            }
         }
 
         public static Realm GetInstance(RealmConfiguration config = null)
@@ -186,10 +172,6 @@ namespace Realms
                 }
                 obj.ManagingRealm = null;
             }
-        }
-
-        public void Dispose()
-        {
         }
 
         private void EnsureInTransaction()

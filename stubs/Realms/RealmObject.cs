@@ -7,10 +7,5 @@ namespace Realms
     public class RealmObject
     {
         internal Realm ManagingRealm { get; set; }
-
-        /// <summary>
-        /// True while the object is stored in a realm.
-        /// </summary>
-        public bool IsManaged => ManagingRealm != null;
     }
 }
