@@ -1,0 +1,66 @@
+// Stand-in for Plugin.Firebase.CloudMessaging (with .EventArgs): the phone stand-in has no Firebase,
+// so the token is a fixed stand-in value and no push arrives.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Plugin.Firebase.CloudMessaging.EventArgs;
+
+namespace Plugin.Firebase.CloudMessaging
+{
+    public class FCMNotification
+    {
+        public FCMNotification(string body, string title, string imageUrl, IDictionary<string, string> data)
+        {
+            Body = body;
+            Title = title;
+            ImageUrl = imageUrl;
+            Data = data;
+        }
+
+        public string Body { get; }
+
+        public string Title { get; }
+
+        public string ImageUrl { get; }
+
+        public IDictionary<string, string> Data { get; }
+    }
+
+    public static class CrossFirebaseCloudMessaging
+    {
+        public static FirebaseCloudMessagingImplementation Current { get; } = new();
+    }
+
+    public partial class FirebaseCloudMessagingImplementation
+    {
+        public static string ChannelId { get; set; }
+
+        public static int SmallIconRef { get; set; }
+
+        public event EventHandler<FCMNotificationTappedEventArgs> NotificationTapped;
+
+        public event EventHandler<FCMTokenChangedEventArgs> TokenChanged;
+
+        public Task CheckIfValidAsync() => Task.CompletedTask;
+
+        public Task<string> GetTokenAsync() => Task.FromResult("device-stand-in-fcm-token");
+    }
+}
+
+namespace Plugin.Firebase.CloudMessaging.EventArgs
+{
+    public class FCMTokenChangedEventArgs : System.EventArgs
+    {
+        public string Token { get; set; }
+    }
+
+    public class FCMNotificationReceivedEventArgs : System.EventArgs
+    {
+        public FCMNotification Notification { get; set; }
+    }
+
+    public class FCMNotificationTappedEventArgs : System.EventArgs
+    {
+        public FCMNotification Notification { get; set; }
+    }
+}
