@@ -1,0 +1,13 @@
+// Stand-in for the Android host's Mono.Android surface (android.os.Bundle).
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
+	public sealed partial class Bundle : Java.Lang.Object
+	{
+		public Bundle () { }
+		internal Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
