@@ -1,5 +1,6 @@
 using System;
 using Java.Interop;
+using Com.Evvador.Android.Sdk.Inapp;
 
 namespace Com.Evvador.Android.Sdk;
 

@@ -5,7 +5,7 @@ namespace Com.Evvador.Android.Sdk
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:Members annotated with 'RequiresUnreferencedCodeAttribute' require dynamic access otherwise can break the application.", Justification = "Interface defaults are preserved by the XAGenerator.")]
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("AOT", "IL3051:'RequiresDynamicCodeAttribute' annotations must match across all interface implementations or overrides.", Justification = "Interface defaults are preserved by the XAGenerator.")]
     [global::Android.Runtime.Register ("com/evvador/android/sdk/CTPreferenceCache", DoNotGenerateAcw=true)]
-    public sealed class CTPreferenceCache : global::Java.Lang.Object {
+    public sealed unsafe class CTPreferenceCache : global::Java.Lang.Object {
 
         /// <summary>
         /// Ties this managed type to its Java class by JNI name; that name must match the Register
@@ -230,7 +230,7 @@ namespace Com.Evvador.Android.Sdk
     /// one per string.
     /// </summary>
     [global::Android.Runtime.Register ("com/evvador/android/sdk/CTStringResources", DoNotGenerateAcw=true)]
-    public sealed class CTStringResources : global::Java.Lang.Object {
+    public sealed unsafe class CTStringResources : global::Java.Lang.Object {
 
         static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/evvador/android/sdk/CTStringResources", typeof (CTStringResources));
 

@@ -6,7 +6,7 @@ namespace Com.Evvador.Android.Sdk
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.evvador.android.sdk']/class[@name='InAppFCManager']"
 	[global::Android.Runtime.Register ("com/evvador/android/sdk/InAppFCManager", DoNotGenerateAcw=true)]
-	public class InAppFCManager : global::Java.Lang.Object
+	public unsafe class InAppFCManager : global::Java.Lang.Object
 	{
 		/// <summary>
 		/// _members resolves method IDs from the name.signature strings against this Java class.

@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 using System.Text;
-using Android.Views;
 using Object = Java.Lang.Object;
 
 namespace Com.Evvador.Android.Sdk.Events

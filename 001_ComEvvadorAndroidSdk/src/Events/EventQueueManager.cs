@@ -17,7 +17,7 @@ namespace Com.Evvador.Android.Sdk.Events {
     /// run time.
     /// </summary>
     [Register ("com/evvador/android/sdk/events/EventQueueManager", DoNotGenerateAcw=true)]
-    public class EventQueueManager : global::Com.Evvador.Android.Sdk.Events.BaseEventQueueManager, global::Com.Evvador.Android.Sdk.Events.IFailureFlushListener {
+    public class EventQueueManager : global::Com.Evvador.Android.Sdk.Events.BaseEventQueueManager, global::Com.Evvador.Android.Sdk.IFailureFlushListener {
         static Delegate? cb_getLoginInfoProvider;
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
-using Android.Views;
 using Object = Java.Lang.Object;
 namespace Com.Evvador.Android.Sdk.FeatureFlags
 {

@@ -11,7 +11,7 @@ namespace Com.Evvador.Android.Sdk.Utils
     /// path must match it exactly.
     /// </summary>
     [Register("com/evvador/android/sdk/utils/PackageUtils", DoNotGenerateAcw = true)]
-    public class PackageUtils : Java.Lang.Object
+    public unsafe class PackageUtils : Java.Lang.Object
     {
         /// <summary>
         /// Calls below look up methods by "name.signature"; a key that differs from the Java method
@@ -97,7 +97,7 @@ namespace Com.Evvador.Android.Sdk.Utils
     }
 
     [Register("com/evvador/android/sdk/utils/UriHelper", DoNotGenerateAcw = true)]
-    public sealed class UriHelper : Java.Lang.Object
+    public sealed unsafe class UriHelper : Java.Lang.Object
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("com/evvador/android/sdk/utils/UriHelper", typeof(UriHelper));
 
@@ -181,7 +181,7 @@ namespace Com.Evvador.Android.Sdk.Utils
 namespace Com.Evvador.Android.Sdk.Task
 {
     [Register("com/evvador/android/sdk/task/CTExecutorFactory", DoNotGenerateAcw = true)]
-    public class CTExecutorFactory : Java.Lang.Object
+    public unsafe class CTExecutorFactory : Java.Lang.Object
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("com/evvador/android/sdk/task/CTExecutorFactory", typeof(CTExecutorFactory));
 

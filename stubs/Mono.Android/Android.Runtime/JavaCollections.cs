@@ -109,3 +109,17 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle (ICollection<T> items) => JavaCollectionMarshal.ToLocalJniHandle (items);
 	}
 }
+
+namespace Android.Runtime
+{
+	[Register ("java/lang/Object[]", DoNotGenerateAcw = true)]
+	public sealed partial class JavaArray<T> : Java.Lang.Object
+	{
+		public JavaArray (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) =>
+			JavaCollectionMarshal.FromJniHandle<IList<T>> (handle, transfer);
+
+		public static IntPtr ToLocalJniHandle (IList<T> value) => JavaCollectionMarshal.ToLocalJniHandle (value);
+	}
+}

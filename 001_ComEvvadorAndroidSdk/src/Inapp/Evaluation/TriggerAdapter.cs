@@ -3,8 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Com.Evvador.Android.Sdk.Inapp;
 using Java.Interop;
 using Org.Json;

@@ -2,7 +2,7 @@ namespace Com.Evvador.Android.Sdk.Inapp.Images
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvador.android.sdk.inapp.images']/interface[@name='InAppImageFetchApiContract']"
 	[global::Android.Runtime.Register ("com/evvador/android/sdk/inapp/images/InAppImageFetchApiContract", "", "Com.Evvador.Android.Sdk.Inapp.Images.IInAppImageFetchApiContractInvoker")]
-	public interface IInAppImageFetchApiContract : global::Android.Runtime.IJavaObject
+	public interface IInAppImageFetchApiContract : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvador.android.sdk.inapp.images']/interface[@name='InAppImageFetchApiContract']/method[@name='makeApiCallForInAppBitmap' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
