@@ -35,6 +35,38 @@ namespace Com.Evvador.Android.Sdk {
 		{
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvador.android.sdk']/class[@name='EvvaDorAPI']/method[@name='instanceWithConfig']"
+		[Register ("instanceWithConfig", "(Landroid/content/Context;Lcom/evvador/android/sdk/EvvaDorInstanceConfig;)Lcom/evvador/android/sdk/EvvaDorAPI;", "")]
+		public static unsafe global::Com.Evvador.Android.Sdk.EvvaDorAPI? InstanceWithConfig (global::Android.Content.Context? context, global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig? config)
+		{
+			const string __id = "instanceWithConfig.(Landroid/content/Context;Lcom/evvador/android/sdk/EvvaDorInstanceConfig;)Lcom/evvador/android/sdk/EvvaDorAPI;";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [1] = new JniArgumentValue ((config == null) ? IntPtr.Zero : ((global::Java.Lang.Object) config).Handle);
+				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Evvador.Android.Sdk.EvvaDorAPI> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				global::System.GC.KeepAlive (context);
+				global::System.GC.KeepAlive (config);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvador.android.sdk']/class[@name='EvvaDorAPI']/method[@name='onUserLogin' and count(parameter)=1]"
+		[Register ("onUserLogin", "(Ljava/util/Map;)V", "")]
+		public virtual unsafe void OnUserLogin (global::System.Collections.Generic.IDictionary<string, global::Java.Lang.Object>? profile)
+		{
+			const string __id = "onUserLogin.(Ljava/util/Map;)V";
+			IntPtr native_profile = global::Android.Runtime.JavaDictionary<string, global::Java.Lang.Object>.ToLocalJniHandle (profile);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (native_profile);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_profile);
+			}
+		}
+
 		/// <summary>
 		/// Log levels of the SDK; a Java enum, so values are compared with Equals.
 		/// </summary>

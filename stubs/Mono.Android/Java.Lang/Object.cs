@@ -91,6 +91,9 @@ namespace Java.Lang
 
 		public override string ToString () => GetType ().FullName + "@" + identityHashCode.ToString ("x");
 
+		// A .NET string stands where a Java object is wanted as a java.lang.String holding it.
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+
 		void IJavaPeerable.Disposed () => Dispose (true);
 		void IJavaPeerable.DisposeUnlessReferenced () => Dispose ();
 		void IJavaPeerable.Finalized () => Dispose (false);
