@@ -63,7 +63,7 @@ namespace Com.Facebook {
 					__args [0] = new JniArgumentValue ((source == null) ? IntPtr.Zero : ((global::Java.Lang.Object) source).Handle);
 					__args [1] = new JniArgumentValue ((_constructor_marker == null) ? IntPtr.Zero : ((global::Java.Lang.Object) _constructor_marker).Handle);
 					global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Landroid/os/Parcel;Lkotlin/jvm/internal/DefaultConstructorMarker;)V", ((object) this).GetType (), __args);
-					_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+					SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Landroid/os/Parcel;Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
 				} finally {
 					global::System.GC.KeepAlive (source);
@@ -87,7 +87,7 @@ namespace Com.Facebook {
 					__args [0] = new JniArgumentValue (native_resource);
 					__args [1] = new JniArgumentValue (native_mimeType);
 					global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Landroid/os/Parcelable;Ljava/lang/String;)V", ((object) this).GetType (), __args);
-					_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+					SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Landroid/os/Parcelable;Ljava/lang/String;)V", this, __args);
 				} finally {
 					// Both local references are freed even if construction throws, because the
@@ -188,7 +188,7 @@ namespace Com.Facebook {
 						JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 						__args [0] = new JniArgumentValue ((_constructor_marker == null) ? IntPtr.Zero : ((global::Java.Lang.Object) _constructor_marker).Handle);
 						global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", ((object) this).GetType (), __args);
-						_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+						SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 						_members.InstanceMethods.FinishCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
 					} finally {
 						global::System.GC.KeepAlive (_constructor_marker);

@@ -48,7 +48,7 @@ namespace Com.Facebook {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.facebook']/class[@name='GraphRequest']/constructor[@name='GraphRequest' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public GraphRequest () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe GraphRequest () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A managed subclass may already have been given a Java handle by the base constructor
 			// path, in which case creating a second Java instance here would orphan the first;
@@ -63,7 +63,7 @@ namespace Com.Facebook {
 			// The creation call returns a local reference, and TransferLocalRef hands it to this
 			// wrapper, which promotes it and frees the local one, so no separate DeleteLocalRef is
 			// needed here.
-			_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
@@ -80,7 +80,7 @@ namespace Com.Facebook {
 				// Java side decides whether null is accepted.
 				__args [0] = new JniArgumentValue ((accessToken == null) ? IntPtr.Zero : ((global::Java.Lang.Object) accessToken).Handle);
 				global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/facebook/AccessToken;)V", ((object) this).GetType (), __args);
-				_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/facebook/AccessToken;)V", this, __args);
 			} finally {
 				// KeepAlive holds the managed wrapper until the Java call returns, so its
@@ -105,7 +105,7 @@ namespace Com.Facebook {
 				__args [0] = new JniArgumentValue ((accessToken == null) ? IntPtr.Zero : ((global::Java.Lang.Object) accessToken).Handle);
 				__args [1] = new JniArgumentValue (native_graphPath);
 				global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;)V", ((object) this).GetType (), __args);
-				_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;)V", this, __args);
 			} finally {
 				// Local references are a limited per-thread resource, so each one made here is
@@ -129,7 +129,7 @@ namespace Com.Facebook {
 				__args [1] = new JniArgumentValue (native_graphPath);
 				__args [2] = new JniArgumentValue ((parameters == null) ? IntPtr.Zero : ((global::Java.Lang.Object) parameters).Handle);
 				global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;)V", ((object) this).GetType (), __args);
-				_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;)V", this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_graphPath);
@@ -153,7 +153,7 @@ namespace Com.Facebook {
 				__args [2] = new JniArgumentValue ((parameters == null) ? IntPtr.Zero : ((global::Java.Lang.Object) parameters).Handle);
 				__args [3] = new JniArgumentValue ((httpMethod == null) ? IntPtr.Zero : ((global::Java.Lang.Object) httpMethod).Handle);
 				global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;Lcom/facebook/HttpMethod;)V", ((object) this).GetType (), __args);
-				_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;Lcom/facebook/HttpMethod;)V", this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_graphPath);
@@ -179,7 +179,7 @@ namespace Com.Facebook {
 				__args [3] = new JniArgumentValue ((httpMethod == null) ? IntPtr.Zero : ((global::Java.Lang.Object) httpMethod).Handle);
 				__args [4] = new JniArgumentValue ((callback == null) ? IntPtr.Zero : ((global::Java.Lang.Object) callback).Handle);
 				global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;Lcom/facebook/HttpMethod;Lcom/facebook/GraphRequest$Callback;)V", ((object) this).GetType (), __args);
-				_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;Lcom/facebook/HttpMethod;Lcom/facebook/GraphRequest$Callback;)V", this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_graphPath);
@@ -210,7 +210,7 @@ namespace Com.Facebook {
 				__args [4] = new JniArgumentValue ((callback == null) ? IntPtr.Zero : ((global::Java.Lang.Object) callback).Handle);
 				__args [5] = new JniArgumentValue (native_version);
 				global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;Lcom/facebook/HttpMethod;Lcom/facebook/GraphRequest$Callback;Ljava/lang/String;)V", ((object) this).GetType (), __args);
-				_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/facebook/AccessToken;Ljava/lang/String;Landroid/os/Bundle;Lcom/facebook/HttpMethod;Lcom/facebook/GraphRequest$Callback;Ljava/lang/String;)V", this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_graphPath);
@@ -1388,7 +1388,7 @@ namespace Com.Facebook {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((_constructor_marker == null) ? IntPtr.Zero : ((global::Java.Lang.Object) _constructor_marker).Handle);
 					global::Java.Interop.JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", ((object) this).GetType (), __args);
-					_ = SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+					SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
 				} finally {
 					global::System.GC.KeepAlive (_constructor_marker);

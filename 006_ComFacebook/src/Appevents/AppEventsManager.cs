@@ -1,17 +1,6 @@
 using System;
 using Android.Runtime;
 using Com.Facebook.Appevents.Codeless;
-using Com.Facebook.Appevents.Eventdeactivation;
-using Com.Facebook.Appevents.Integrity;
-using Com.Facebook.Appevents.Iap;
-using Com.Facebook.Appevents.Internal;
-using Com.Facebook.Appevents.Ml;
-using Com.Facebook.Appevents.Ondeviceprocessing;
-using Com.Facebook.Appevents.Ondevicetraining;
-using Com.Facebook.Appevents.Restrictivedatafiltering;
-using Com.Facebook.Appevents.Suggestedevents;
-using Com.Facebook.Appevents.Ux;
-using Com.Facebook.Bolts;
 using Java.Interop;
 using Java.IO;
 using Java.Lang;
