@@ -1,0 +1,479 @@
+// Stand-in for the MelriFen backend's database: the in-memory state behind the routes in Program.cs,
+// filled from seed.json at start and changed by the calls.
+using System.IdentityModel.Tokens.Jwt;
+using System.Security.Claims;
+using System.Security.Cryptography;
+using MelriFen.Api.Dto;
+using MelriFen.Api.DTO;
+using MelriFen.Api.Enum;
+using MelriFen.Api.Models;
+using Microsoft.AspNetCore.SignalR;
+using Microsoft.IdentityModel.Tokens;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace MelriFen.Backend;
+
+public class User
+{
+    public int Id;
+    public string Phone, Email, FirstName, LastName, Password;
+    public string Passcode, PasscodeResetCode;
+    public int PasscodeFails;
+    public DateTime? PasscodeRetry;
+    public readonly HashSet<string> Devices = new();
+    public readonly HashSet<string> Countries = new();
+    public string DeviceCode, DeviceCodeFor;
+    public string NewPhone, NewPhoneCode, PersonalAccountEmail, PersonalAccountCode;
+    public string PushToken, Language = "en";
+    public bool EmailConfirmed, AgreementsAccepted, CarpoolAgreementAccepted, RequestedDelete;
+    public UserProfileDto Preferences = new() { AcceptsAdvertisingPush = false, AcceptsAdvertisingEmail = false, AcceptsAdvertisingSms = false };
+    public AddressProfileDataDto Address = new();
+    public DriverLicenseStatus? License;
+    public DateTime? LicenseValidUntil;
+    public bool LicenseCheckStarted, FaceCheckStarted, DokobitStarted;
+    public readonly List<CreditCardDto> Cards = new();
+    public readonly Dictionary<string, bool> SebCards = new(); // uid -> the bank page was completed
+    public double Wallet;
+    public decimal Debt;
+    public readonly List<UserDiscountDto> Discounts = new();
+    public bool UseLoyaltyGifts = true;
+    public double LoyaltyAccumulated;
+    public readonly List<LoyaltyProgramGiftDto> Gifts = new();
+    public readonly HashSet<int> NewsRead = new();
+    public Trip Trip;
+    public readonly List<ReservationHistoryDto> History = new();
+    public RadarModel Radar;
+    public double? Latitude, Longitude;
+    public List<AccountInfoDto> Accounts => new() { new AccountInfoDto { Email = Email, IsCompany = false } };
+    public string FullPhone => "+" + Phone;
+    public string Name => FirstName;
+}
+
+/// <summary>A reservation of a car from Initialize to Stop.</summary>
+public class Trip
+{
+    public ReservationDto Dto;
+    public AssetStaticDataDto Car;
+    public ServiceDto Service;
+    public PricingPackageDto Package;
+    public bool Franchise;
+    public DateTime ReservedAt = DateTime.UtcNow;
+    public DateTime? StartedAt;
+    public double StartLatitude, StartLongitude;
+    public int Images;
+}
+
+public class Seed
+{
+    [JsonProperty("app_settings")] public AppSettingsDto AppSettings;
+    [JsonProperty("services")] public List<ServiceDto> Services;
+    [JsonProperty("cars")] public List<AssetStaticDataDto> Cars;
+    [JsonProperty("zones")] public JArray Zones;
+    [JsonProperty("demand_areas")] public JArray DemandAreas;
+    [JsonProperty("supply_areas")] public JArray SupplyAreas;
+    [JsonProperty("news")] public List<NewsSeed> News;
+    [JsonProperty("agreements")] public List<AgreementDto> Agreements;
+    [JsonProperty("carpool_agreements")] public List<AgreementDto> CarpoolAgreements;
+    [JsonProperty("additional_fees")] public List<AdditionalFeesDto> AdditionalFees;
+    [JsonProperty("fuel_cards")] public List<FuelCardsDto> FuelCards;
+    [JsonProperty("feedback_reasons")] public ReasonsDto FeedbackReasons;
+    [JsonProperty("help_articles")] public IntercomHelpArticlesDto HelpArticles;
+    [JsonProperty("story_pages")] public Dictionary<string, List<StoryPageDto>> StoryPages;
+    [JsonProperty("companies")] public List<CompanySearchDto> Companies;
+    [JsonProperty("discount_codes")] public List<UserDiscountDto> DiscountCodes;
+    [JsonProperty("loyalty_levels")] public List<LoyaltyProgramLevelDto> LoyaltyLevels;
+    [JsonProperty("pricing_packages")] public Dictionary<int, List<PricingPackageDto>> PricingPackages;
+    [JsonProperty("deposit_offers")] public List<DepositOffer> DepositOffers;
+    [JsonProperty("places")] public List<Place> Places;
+    [JsonProperty("translations")] public Dictionary<string, JArray> Translations;
+    [JsonProperty("carpool_listings")] public List<CarpoolSeed> CarpoolListings;
+}
+
+public class NewsSeed : NewsItemDto
+{
+    [JsonProperty] public DateTime CreatedAt;
+    [JsonProperty] public string ShortDescription;
+    [JsonProperty] public bool? IsStartup;
+}
+
+public class Place
+{
+    [JsonProperty("place_id")] public string PlaceId;
+    [JsonProperty("terms")] public List<string> Terms;
+    [JsonProperty("city")] public bool City;
+    [JsonProperty("lat")] public double Latitude;
+    [JsonProperty("lng")] public double Longitude;
+}
+
+public class CarpoolSeed : CarpoolCreateListingItemDto
+{
+    public string DriverName;
+    public int DepartureInHours;
+}
+
+public class Listing
+{
+    public int Id;
+    public int? DriverId; // null: a seeded listing of another driver
+    public string DriverName;
+    public CarpoolCreateListingItemDto Item;
+    public CarpoolStatus Status = CarpoolStatus.Active;
+    public readonly List<Request> Requests = new();
+}
+
+public class Request
+{
+    public int Id, ChatId, PassengerId;
+    public string PassengerName;
+    public CarpoolRequestStatus Status = CarpoolRequestStatus.Pending;
+}
+
+public class Chat
+{
+    public int Id, ListingId, PassengerId;
+    public readonly List<(int? SenderId, string Sender, CarpoolChatMessageItemDto Message)> Messages = new();
+}
+
+public class Store
+{
+    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800;
+    public readonly Seed Seed;
+    public readonly List<User> Users = new();
+    public readonly Dictionary<string, (string Code, bool Confirmed, string Device, string Email)> Registrations = new();
+    public readonly Dictionary<string, (int UserId, DateTime Expires)> AccessTokens = new(), PasscodeTokens = new();
+    public readonly Dictionary<string, int> RefreshTokens = new();
+    public readonly Dictionary<string, string> EmailConfirmations = new(); // token -> email
+    public readonly HashSet<string> ValdalorTokens = new();
+    public readonly List<Listing> Listings = new();
+    public readonly List<Chat> Chats = new();
+    public readonly List<SubmitFeedbackDto> Feedback = new();
+    public readonly List<string> FeedbackImages = new();
+    public DateTime TranslationsUpdated = DateTime.UtcNow;
+    public IHubContext<MainHub> Hub;
+    /// <summary>Requests and hub joins take turns on the state.</summary>
+    public readonly SemaphoreSlim Gate = new(1, 1);
+    private int _nextId = 1;
+    private readonly SymmetricSecurityKey _key = new(RandomNumberGenerator.GetBytes(32));
+
+    public Store(string seedPath)
+    {
+        Seed = JsonConvert.DeserializeObject<Seed>(File.ReadAllText(seedPath));
+        foreach (var s in Seed.CarpoolListings)
+        {
+            Listings.Add(new Listing { Id = NextId(), DriverName = s.DriverName, Item = s });
+            s.DepartureAtDateTime = DateTime.UtcNow.AddHours(s.DepartureInHours);
+        }
+    }
+
+    public int NextId() => _nextId++;
+
+    public static string NewCode() => RandomNumberGenerator.GetInt32(100000, 1000000).ToString();
+
+    public static void Print(string text) => Console.WriteLine("[backend] " + text);
+
+    public User FindUser(string phoneOrEmail)
+    {
+        if (string.IsNullOrEmpty(phoneOrEmail)) return null;
+        var digits = new string(phoneOrEmail.Where(char.IsDigit).ToArray());
+        return Users.FirstOrDefault(u => string.Equals(u.Email, phoneOrEmail, StringComparison.OrdinalIgnoreCase)
+                                         || (!phoneOrEmail.Contains('@') && digits.Length > 0 && u.Phone == digits));
+    }
+
+    // ---- tokens -------------------------------------------------------------------------------
+
+    /// <summary>The access token is a JWT: the client reads a claim per country holding {"userId":…}.</summary>
+    public UserDto IssueTokens(User u, string country)
+    {
+        if (country is "LT" or "LV" or "EE") u.Countries.Add(country);
+        if (u.Countries.Count == 0) u.Countries.Add("LT");
+        var claims = new List<Claim> { new("sub", u.Id.ToString()) };
+        claims.AddRange(u.Countries.Select(c => new Claim(c, JsonConvert.SerializeObject(new { userId = u.Id.ToString() }))));
+        var expires = DateTime.UtcNow.AddSeconds(AccessTokenSeconds);
+        var jwt = new JwtSecurityToken("melrifen-backend", "melrifen-app", claims, DateTime.UtcNow, expires,
+            new SigningCredentials(_key, SecurityAlgorithms.HmacSha256));
+        var access = new JwtSecurityTokenHandler().WriteToken(jwt);
+        var refresh = Convert.ToHexString(RandomNumberGenerator.GetBytes(24));
+        AccessTokens[access] = (u.Id, expires);
+        RefreshTokens[refresh] = u.Id;
+        return new UserDto
+        {
+            Token = access, RefreshToken = refresh, UserId = u.Id.ToString(), Username = u.Email ?? u.FullPhone,
+            ExpiresIn = AccessTokenSeconds, Name = u.FirstName, IsCompany = false, Accounts = u.Accounts.ToArray(),
+            PassCodeNeeded = u.Passcode != null,
+        };
+    }
+
+    public User UserByAccessToken(string authorization)
+    {
+        if (authorization == null || !authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)) return null;
+        var token = authorization[7..].Trim();
+        if (!AccessTokens.TryGetValue(token, out var t)) return null;
+        if (t.Expires < DateTime.UtcNow) { AccessTokens.Remove(token); return null; }
+        return Users.FirstOrDefault(u => u.Id == t.UserId);
+    }
+
+    public bool PasscodeTokenValid(User u, string token) =>
+        token != null && PasscodeTokens.TryGetValue(token, out var t) && t.UserId == u.Id && t.Expires > DateTime.UtcNow;
+
+    public void Logout(User u)
+    {
+        foreach (var k in AccessTokens.Where(t => t.Value.UserId == u.Id).Select(t => t.Key).ToList()) AccessTokens.Remove(k);
+        foreach (var k in PasscodeTokens.Where(t => t.Value.UserId == u.Id).Select(t => t.Key).ToList()) PasscodeTokens.Remove(k);
+        foreach (var k in RefreshTokens.Where(t => t.Value == u.Id).Select(t => t.Key).ToList()) RefreshTokens.Remove(k);
+    }
+
+    // ---- hub ----------------------------------------------------------------------------------
+
+    public void Send(User u, string type, string message) =>
+        Hub?.Clients.Group(MainHub.Group(u.Id)).SendAsync(MainHub.Method, type, message ?? string.Empty);
+
+    // ---- profile ------------------------------------------------------------------------------
+
+    public LoyaltyProgramLevelDto Level(User u) =>
+        Seed.LoyaltyLevels.Where(l => l.Threshold <= u.LoyaltyAccumulated).OrderBy(l => l.Threshold).LastOrDefault();
+
+    public LoyaltyProgramBasicInformationDto Loyalty(User u) => new()
+    {
+        CurrentLevelId = Level(u)?.Id, AccumulatedAmount = u.LoyaltyAccumulated, AllLoyaltyLevels = Seed.LoyaltyLevels,
+        EndOfLoyaltyPeriod = new DateTime(DateTime.UtcNow.Year, 12, 31, 23, 59, 59, DateTimeKind.Utc),
+    };
+
+    public IEnumerable<UserDiscountDto> ValidDiscounts(User u) => u.Discounts.Where(d => d.Valid && d.ValidTo > DateTime.UtcNow);
+
+    public ProfileDataDto Profile(User u)
+    {
+        var discounts = ValidDiscounts(u).ToList();
+        return new ProfileDataDto
+        {
+            IsCompany = false, Name = u.FirstName, UserLastName = u.LastName, UserEmail = u.Email, PhoneNumber = u.FullPhone,
+            StreetAddress = u.Address.StreetAddress, EmailConfirmed = u.EmailConfirmed,
+            DriversLicenseStatus = u.License, DriverLicenseValidUntil = u.LicenseValidUntil,
+            AllowToAddDriversLicense = u.License is not (DriverLicenseStatus.Approved or DriverLicenseStatus.Pending),
+            NeedToAddDriverLicense = u.License != DriverLicenseStatus.Approved,
+            NeedToAddCC = u.Cards.Count == 0, IsInDebt = u.Debt > 0, DebtAmount = u.Debt,
+            ReferralCode = "REF" + u.Id, ReferralValueSize = 5, NeedToConfirmRules = !u.AgreementsAccepted,
+            AcceptsAdvertisingPush = u.Preferences.AcceptsAdvertisingPush ?? false,
+            AcceptsAdvertisingEmail = u.Preferences.AcceptsAdvertisingEmail ?? false,
+            AcceptsAdvertisingSms = u.Preferences.AcceptsAdvertisingSms ?? false,
+            AcceptsPartnerAdvertisingPush = u.Preferences.AcceptsPartnerAdvertisingPush,
+            AcceptsPartnerAdvertisingEmail = u.Preferences.AcceptsPartnerAdvertisingEmail,
+            AcceptsAppsflyerTracking = u.Preferences.AcceptsAppflyerTracking,
+            MyBeeData = new MyBeeDataDto { HasRent = u.Trip != null }, HasRequestedDelete = u.RequestedDelete,
+            LoyaltyProgramInfo = Loyalty(u),
+            DiscountTotalMoney = discounts.Sum(d => d.Value ?? 0), DiscountTotalKm = discounts.Sum(d => d.FreeKm ?? 0),
+            DiscountTotalMinutes = discounts.Sum(d => d.FreeMinutes ?? 0),
+        };
+    }
+
+    public List<AgreementDto> Agreements(User u, List<AgreementDto> list, bool accepted) => list.Select(a => new AgreementDto
+    {
+        Title = a.Title, Url = a.Url, AgreeActionLabel = a.AgreeActionLabel, AgreementType = a.AgreementType,
+        EnforcementDateTime = a.EnforcementDateTime, Confirmed = u != null && accepted,
+    }).ToList();
+
+    // ---- cars and zones -----------------------------------------------------------------------
+
+    public ServiceDto Service(int id) => Seed.Services.FirstOrDefault(s => s.Id == id);
+
+    public bool CarTaken(AssetStaticDataDto car) => Users.Any(u => u.Trip?.Car == car);
+
+    public IEnumerable<AssetStaticDataDto> FreeCars() => Seed.Cars.Where(c => !CarTaken(c));
+
+    public static double Meters(double lat1, double lon1, double lat2, double lon2)
+    {
+        double R(double x) => x * Math.PI / 180;
+        var a = Math.Pow(Math.Sin(R(lat2 - lat1) / 2), 2) + Math.Cos(R(lat1)) * Math.Cos(R(lat2)) * Math.Pow(Math.Sin(R(lon2 - lon1) / 2), 2);
+        return 6371000 * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
+    }
+
+    /// <summary>Whether the point lies in the zone's GeoJSON Polygon or MultiPolygon (outer rings, ray casting).</summary>
+    public static bool InZone(JToken zone, double lat, double lon)
+    {
+        var geo = zone["GeographyPolygons"];
+        if (geo == null || geo.Type == JTokenType.Null) return false;
+        var polygons = (string)geo["type"] == "MultiPolygon" ? geo["coordinates"].Children() : new[] { geo["coordinates"] }.AsEnumerable();
+        foreach (var polygon in polygons)
+        {
+            var ring = polygon[0].Select(p => (Lon: (double)p[0], Lat: (double)p[1])).ToList();
+            var inside = false;
+            for (int i = 0, j = ring.Count - 1; i < ring.Count; j = i++)
+                if ((ring[i].Lat > lat) != (ring[j].Lat > lat)
+                    && lon < (ring[j].Lon - ring[i].Lon) * (lat - ring[i].Lat) / (ring[j].Lat - ring[i].Lat) + ring[i].Lon)
+                    inside = !inside;
+            if (inside) return true;
+        }
+        return false;
+    }
+
+    public IEnumerable<JToken> ZonesForService(ServiceDto service) =>
+        Seed.Zones.Where(z => z["ServiceTypes"] is not JArray types || types.Count == 0 || types.Any(t => (int)t == (int)service.ServiceType));
+
+    // ---- reservations and trips ---------------------------------------------------------------
+
+    public Trip Reserve(User u, AssetStaticDataDto car, PricingPackageDto package, bool franchise, ReservationStatus status)
+    {
+        var trip = new Trip
+        {
+            Car = car, Service = Service(car.ServiceId), Package = package, Franchise = franchise,
+            StartLatitude = car.Latitude, StartLongitude = car.Longitude,
+        };
+        trip.Dto = new ReservationDto
+        {
+            Id = NextId(), AssetId = car.Id, ServiceId = car.ServiceId, PricingPackageId = package?.PackageId,
+            Make = car.Make, Model = car.Model, NumberPlate = car.LicensePlate, Picture = car.Image2dUri ?? car.ImageUri,
+            Price = trip.Service?.PricePerMinute ?? 0, Latitude = car.Latitude, Longitude = car.Longitude,
+            IsCargo = trip.Service?.ServiceType is ServiceType.Cargo or ServiceType.ElectricCargo,
+            IsElectric = trip.Service?.ServiceType is ServiceType.ElectricCar or ServiceType.ElectricCargo,
+            StartAddress = car.Address, IsLocked = true, FuelLevel = car.FuelLevel, FuelCapacity = car.FuelCapacity,
+            FuelConsumption = car.AverageFuelConsumption, UsesPackagePricing = package != null, IsFranchisePurchased = franchise,
+            IsAutomatic = car.Automatic, IsFirstTrip = u.History.Count == 0,
+            FreeMileageLeftPurchased = package?.IncludedKm ?? 0, FreeTimePurchased = TimeSpan.FromMinutes(package?.IncludedMinutes ?? 0),
+        };
+        u.Trip = trip;
+        SetStatus(u, status);
+        if (status == ReservationStatus.InUse) StartTrip(u);
+        return trip;
+    }
+
+    public void SetStatus(User u, ReservationStatus status)
+    {
+        u.Trip.Dto.ReservationStatusRaw = status;
+        Print($"reservation {u.Trip.Dto.Id} of user {u.Id} is {status}");
+    }
+
+    public void StartTrip(User u)
+    {
+        u.Trip.StartedAt ??= DateTime.UtcNow;
+        u.Trip.Dto.IsLocked = false;
+        if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.Reserved) SetStatus(u, ReservationStatus.InUse);
+        else if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended) SetStatus(u, ReservationStatus.InUseExtended);
+    }
+
+    /// <summary>Price of the trip so far: the package (or minutes) plus kilometres over what it covers, plus the franchise.</summary>
+    public (decimal Price, int Minutes, int Km) Price(Trip t, double lat, double lon)
+    {
+        var minutes = t.StartedAt == null ? 0 : (int)Math.Ceiling((DateTime.UtcNow - t.StartedAt.Value).TotalMinutes);
+        var km = (int)Math.Round(Meters(t.StartLatitude, t.StartLongitude, lat, lon) / 1000);
+        var kmPrice = (decimal)(t.Service?.PriceAdditionalKilometer ?? 0);
+        decimal price;
+        if (t.Package != null)
+            price = t.Package.PurchasePrice
+                    + Math.Max(0, minutes - t.Package.IncludedMinutes) * (decimal)t.Package.ExtraMinutePrice
+                    + Math.Max(0, km - t.Package.IncludedKm) * (decimal)t.Package.ExtraKmPrice;
+        else
+            price = minutes * (t.Service?.PricePerMinute ?? 0) + km * kmPrice;
+        if (t.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended)
+            price += Seed.AppSettings.ParkingFeeMin;
+        if (t.Franchise) price += t.Service?.FranchisePrice ?? 0;
+        return (Math.Round(price, 2), minutes, km);
+    }
+
+    public CurrentPricingDto Pricing(User u)
+    {
+        var t = u.Trip;
+        var (price, minutes, km) = Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
+        ReservationPricingPackageDto P(PricingPackageDto p) => new()
+        {
+            Title = p.Titles?.EnglishValue, Description = p.Descriptions?.EnglishValue, IsTariff = p.IsDefaultTariff,
+            PurchasePrice = p.PurchasePrice, MinutePrice = (decimal)p.ExtraMinutePrice, KmPrice = (decimal)p.ExtraKmPrice,
+            HourPrice = (decimal?)p.ExtraHourPrice, DayPrice = (decimal?)p.ExtraDayPrice,
+        };
+        var packages = Seed.PricingPackages.GetValueOrDefault(t.Car.ServiceId) ?? new();
+        return new CurrentPricingDto
+        {
+            TotalPrice = price, TripDuration = TimeSpan.FromMinutes(minutes), TripMileage = km,
+            FreeMileageLeft = Math.Max(0, (t.Package?.IncludedKm ?? 0) - km),
+            FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, (t.Package?.IncludedMinutes ?? 0) - minutes)),
+            CurrentPackage = t.Package == null ? null : P(t.Package), AllPackages = packages.Select(P).ToList(),
+            IsFranchisePurchased = t.Franchise,
+        };
+    }
+
+    /// <summary>Ends the reservation: the car is parked where it stopped, the price is paid (discounts, gifts,
+    /// wallet, then the default card, else it stays as debt) and the trip goes to the history.</summary>
+    public ReservationHistoryDto Stop(User u, double lat, double lon)
+    {
+        var t = u.Trip;
+        var (price, minutes, km) = Price(t, lat, lon);
+        var before = (double)price;
+        var discounts = new List<UserDiscountDto>();
+        foreach (var d in ValidDiscounts(u).Where(d => d.Value > 0).ToList())
+        {
+            if (price <= 0) break;
+            var used = Math.Min(price, d.Value.Value);
+            price -= used;
+            d.Value -= used;
+            if (d.Value <= 0) d.Valid = false;
+            discounts.Add(d);
+        }
+        if (u.UseLoyaltyGifts)
+            foreach (var g in u.Gifts.Where(g => g.ValidTo > DateTime.UtcNow && g.RemainingValue > 0))
+            {
+                var used = Math.Min((double)price, g.RemainingValue);
+                price -= (decimal)used;
+                g.RemainingValue -= used;
+            }
+        var payments = new List<PaymentsDto>();
+        var fromWallet = Math.Min(u.Wallet, (double)price);
+        if (fromWallet > 0)
+        {
+            u.Wallet -= fromWallet;
+            payments.Add(new PaymentsDto { Type = CreditCardType.Wallet, Name = "Wallet", Amount = fromWallet });
+        }
+        var rest = price - (decimal)fromWallet;
+        var card = u.Cards.FirstOrDefault(c => c.Default) ?? u.Cards.FirstOrDefault();
+        if (rest > 0 && card != null) payments.Add(new PaymentsDto { Type = card.Type, Name = card.Name, Amount = (double)rest });
+        else if (rest > 0) u.Debt += rest;
+        var level = Level(u);
+        var cashback = Math.Round(price * (decimal)(level?.DiscountPercentage ?? 0) / 100, 2);
+        if (cashback > 0)
+            u.Gifts.Add(new LoyaltyProgramGiftDto { RemainingValue = (double)cashback, CreatedAt = DateTime.UtcNow, ValidTo = DateTime.UtcNow.AddDays(90) });
+        u.LoyaltyAccumulated += (double)price;
+
+        var end = DateTimeOffset.UtcNow;
+        var h = new ReservationHistoryDto
+        {
+            Id = t.Dto.Id, AssetId = t.Car.Id, Make = t.Car.Make, Model = t.Car.Model, NumberPlate = t.Car.LicensePlate,
+            StartAddress = t.Car.Address, EndAddress = $"{lat:0.00000}, {lon:0.00000}",
+            StartDateTime = t.StartedAt ?? t.ReservedAt, EndDateTime = end, CarImageUri = t.Car.Image2dUri,
+            Duration = TimeSpan.FromMinutes(minutes), Distance = km, LatitudeFrom = t.StartLatitude, LongitudeFrom = t.StartLongitude,
+            LatitudeTo = lat, LongitudeTo = lon, TotalPriceWithVAT = price, IsFirstTrip = u.History.Count == 0,
+            Discounts = discounts, UsedPackagePricing = t.Package != null, CashBackAmount = cashback,
+            UnpaidAmount = rest > 0 && card == null ? (double)rest : 0, TotalBeforeDiscount = before,
+            TotalDiscount = before - (double)price, Payments = payments, InvoiceAvailable = true,
+        };
+        u.History.Insert(0, h);
+        SetStatus(u, t.StartedAt == null ? ReservationStatus.Canceled : ReservationStatus.Finished);
+        t.Car.Latitude = lat;
+        t.Car.Longitude = lon;
+        t.Car.Address = h.EndAddress;
+        u.Trip = null;
+        foreach (var other in Users.Where(o => o.Radar != null).ToList()) CheckRadar(other);
+        return h;
+    }
+
+    // ---- radar --------------------------------------------------------------------------------
+
+    /// <summary>RadarInit's payload is read with System.Text.Json and names for enums.</summary>
+    public static string RadarJson(RadarModel r) => r == null ? string.Empty
+        : System.Text.Json.JsonSerializer.Serialize(r, new System.Text.Json.JsonSerializerOptions
+            { Converters = { new System.Text.Json.Serialization.JsonStringEnumConverter() } });
+
+    /// <summary>Looks for a free car in the radar's circle; reserves it when the radar asks so.</summary>
+    public void CheckRadar(User u)
+    {
+        var r = u.Radar;
+        if (r == null || u.Trip != null) return;
+        var car = FreeCars()
+            .Where(c => r.RadarFilter?.FilterServices == null || r.RadarFilter.FilterServices.Count == 0 || r.RadarFilter.FilterServices.Contains(c.ServiceId))
+            .Select(c => (Car: c, Distance: Meters(r.Latitude, r.Longitude, c.Latitude, c.Longitude)))
+            .Where(c => c.Distance <= r.Radius).OrderBy(c => c.Distance).Select(c => c.Car).FirstOrDefault();
+        if (car == null) return;
+        Send(u, "RadarFound", JsonConvert.SerializeObject(car));
+        if (!r.AutoReserveCar) return;
+        Reserve(u, car, null, false, ReservationStatus.Reserved);
+        u.Radar = null;
+        Send(u, "RadarAutoReserved", JsonConvert.SerializeObject(u.Trip.Dto));
+    }
+}
