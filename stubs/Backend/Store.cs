@@ -4,7 +4,7 @@ using System.IdentityModel.Tokens.Jwt;
 using System.Security.Claims;
 using System.Security.Cryptography;
 using MelriFen.Api.Dto;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Enum;
 using MelriFen.Api.Models;
 using Microsoft.AspNetCore.SignalR;
@@ -79,7 +79,7 @@ public class Seed
     [JsonProperty("fuel_cards")] public List<FuelCardsDto> FuelCards;
     [JsonProperty("feedback_reasons")] public ReasonsDto FeedbackReasons;
     [JsonProperty("help_articles")] public IntercomHelpArticlesDto HelpArticles;
-    [JsonProperty("story_pages")] public Dictionary<string, List<StoryPageDto>> StoryPages;
+    [JsonProperty("story_pages")] public List<StoryGroup> StoryPages;
     [JsonProperty("companies")] public List<CompanySearchDto> Companies;
     [JsonProperty("discount_codes")] public List<UserDiscountDto> DiscountCodes;
     [JsonProperty("loyalty_levels")] public List<LoyaltyProgramLevelDto> LoyaltyLevels;
@@ -95,6 +95,13 @@ public class NewsSeed : NewsItemDto
     [JsonProperty] public DateTime CreatedAt;
     [JsonProperty] public string ShortDescription;
     [JsonProperty] public bool? IsStartup;
+}
+
+public class StoryGroup
+{
+    public int Id;
+    public string Type;
+    public List<StoryPageDto> Pages;
 }
 
 public class Place
@@ -310,6 +317,13 @@ public class Store
         Seed.Zones.Where(z => z["ServiceTypes"] is not JArray types || types.Count == 0 || types.Any(t => (int)t == (int)service.ServiceType));
 
     // ---- reservations and trips ---------------------------------------------------------------
+
+    /// <summary>What keeps the user from reserving a car, if anything.</summary>
+    public (string Key, string Message)? ReserveBlock(User u) =>
+        u.Debt > 0 ? ("InvoiceNotPaid", "Pay for your previous trips first.")
+        : u.License != DriverLicenseStatus.Approved ? ("NoDriversLicenseProvided", "Add your driver's license first.")
+        : u.Cards.Count == 0 ? ("NoCreditCardProvided", "Add a payment card first.")
+        : null;
 
     public Trip Reserve(User u, AssetStaticDataDto car, PricingPackageDto package, bool franchise, ReservationStatus status)
     {

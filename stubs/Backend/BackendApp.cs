@@ -1,0 +1,969 @@
+// Stand-in for the MelriFen backend (the routes that MelriFen.Api's Api classes call), its SignalR hub
+// and the outside HTTP servers the app calls (place search, Valdalor's sandbox, the bank's card page,
+// the translation files). Start: dotnet run --project stubs/Backend -- --urls http://127.0.0.1:5080
+using System.Text;
+using MelriFen.Api.Dto;
+using MelriFen.Api.Dto.Enum;
+using MelriFen.Api.Enum;
+using MelriFen.Api.Models;
+using Microsoft.AspNetCore.SignalR;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace MelriFen.Backend;
+
+public static class BackendApp
+{
+    /// <summary>Builds the stand-in with its routes and hub; the caller runs it (Program, or a test on a free port).</summary>
+    public static WebApplication Build(string[] args)
+    {
+        var builder = WebApplication.CreateBuilder(args);
+        builder.Logging.SetMinimumLevel(LogLevel.Warning);
+        builder.Services.AddSignalR();
+        var store = new Store(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+        builder.Services.AddSingleton(store);
+        var app = builder.Build();
+        store.Hub = app.Services.GetRequiredService<IHubContext<MainHub>>();
+
+        app.Use(async (c, next) =>
+        {
+            await next();
+            Store.Print($"{c.Request.Method} {c.Request.Path}{c.Request.QueryString} -> {c.Response.StatusCode}");
+        });
+        app.UseWebSockets();
+        app.MapHub<MainHub>("/api/MainHub");
+
+        // Every route takes its turn on the state; "auth" routes need a live access token, "pass" routes
+        // (car and money actions) also the passcode token the app got with the user's passcode.
+        var open = app.MapGroup("/").AddEndpointFilter(async (ctx, next) =>
+        {
+            await store.Gate.WaitAsync();
+            try { return await next(ctx); }
+            finally { store.Gate.Release(); }
+        });
+        var auth = open.MapGroup("/").AddEndpointFilter(async (ctx, next) =>
+        {
+            var user = store.UserByAccessToken(ctx.HttpContext.Request.Headers.Authorization);
+            if (user == null) return Error("Unauthorized", "Authorization has been denied for this request.", 401);
+            ctx.HttpContext.Items["user"] = user;
+            return await next(ctx);
+        });
+        var pass = auth.MapGroup("/").AddEndpointFilter(async (ctx, next) =>
+        {
+            var user = U(ctx.HttpContext);
+            if (user.Passcode != null && !store.PasscodeTokenValid(user, ctx.HttpContext.Request.Headers["PassCodeToken"]))
+                return Error("PassCodeTokenInvalid", "Enter your passcode again.", 401);
+            return await next(ctx);
+        });
+
+        // ---- AuthorizeApi -------------------------------------------------------------------------------
+
+        open.MapPost("api/User/Login", async (HttpContext c) =>
+        {
+            var rq = await Body<JObject>(c) ?? new JObject();
+            var refresh = (string)rq["refresh_token"];
+            User u;
+            if (!string.IsNullOrEmpty(refresh))
+            {
+                if (!store.RefreshTokens.Remove(refresh, out var id))
+                    return Error("invalid_grant", "The refresh token is invalid or expired.");
+                u = store.Users.First(x => x.Id == id);
+            }
+            else
+            {
+                u = store.FindUser((string)rq["userName"]);
+                if (u == null) return Error("BadPasswordOrUsername", "The user name or password is incorrect.");
+                var device = Device(c);
+                if (!u.Devices.Contains(device))
+                {
+                    u.DeviceCode = Store.NewCode();
+                    u.DeviceCodeFor = device;
+                    Store.Print($"verification code for {u.FullPhone}: {u.DeviceCode}");
+                    return Error("DeviceVerificationNeeded", "Enter the code we sent to your phone to sign in on this device.");
+                }
+            }
+            // Countries and UserIds are what the client decodes from the token itself, not fields the backend sends.
+            var body = JObject.FromObject(store.IssueTokens(u, c.Request.Headers["Country"]));
+            body.Remove(nameof(UserDto.Countries));
+            body.Remove(nameof(UserDto.UserIds));
+            return Json(body);
+        });
+        auth.MapPost("api/User/RegisterDevice", (HttpContext c) =>
+        {
+            U(c).PushToken = c.Request.Headers.Where(h => h.Key.Contains("Push", StringComparison.OrdinalIgnoreCase))
+                .Select(h => (string)h.Value).FirstOrDefault();
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/AddPassCode", async (HttpContext c) =>
+        {
+            var passcode = (await Body<AddPasscodeDto>(c))?.Passcode;
+            if (string.IsNullOrEmpty(passcode) || passcode.Length != 4 || !passcode.All(char.IsDigit))
+                return Error("PassCodeInvalid", "The passcode must be 4 digits.");
+            var u = U(c);
+            u.Passcode = passcode;
+            u.PasscodeFails = 0;
+            u.PasscodeRetry = null;
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/GetPassCodeToken", async (HttpContext c) =>
+        {
+            var u = U(c);
+            var passcode = (await Body<PasscodeTokenRequestDto>(c))?.Passcode;
+            if (u.PasscodeRetry > DateTime.UtcNow) return PasscodeLocked(c, u);
+            if (u.Passcode == null) return Error("PassCodeNotSet", "No passcode has been set.");
+            if (passcode != u.Passcode)
+            {
+                if (++u.PasscodeFails >= 3)
+                {
+                    u.PasscodeFails = 0;
+                    u.PasscodeRetry = DateTime.UtcNow.AddMinutes(1);
+                    return PasscodeLocked(c, u);
+                }
+                return Error("PassCodeIncorrect", "The passcode is incorrect.");
+            }
+            u.PasscodeFails = 0;
+            var token = Convert.ToHexString(System.Security.Cryptography.RandomNumberGenerator.GetBytes(16));
+            store.PasscodeTokens[token] = (u.Id, DateTime.UtcNow.AddSeconds(Store.PasscodeTokenSeconds));
+            return Json(new PasscodeResponseDto { Token = token, ExpiresIn = Store.PasscodeTokenSeconds });
+        });
+        open.MapGet("api/User/GetPassCodeStatus", (string token) =>
+        {
+            if (token == null || !store.RefreshTokens.TryGetValue(token, out var id)) return Error("invalid_grant", "Unknown token.");
+            var u = store.Users.First(x => x.Id == id);
+            return Json(new PasscodeResponseDto { PasscodeRetryDateTime = u.PasscodeRetry > DateTime.UtcNow ? u.PasscodeRetry : null });
+        });
+        auth.MapPost("api/User/RequestPassCodeReset", (HttpContext c) =>
+        {
+            var u = U(c);
+            u.PasscodeResetCode = Store.NewCode();
+            Store.Print($"passcode reset code for {u.FullPhone}: {u.PasscodeResetCode}");
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/ResetPassCode", async (HttpContext c) =>
+        {
+            var u = U(c);
+            var rq = await Body<ResetPasscodeRequestDto>(c);
+            if (u.PasscodeResetCode == null || rq?.ConfirmationCode != u.PasscodeResetCode)
+                return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
+            u.Passcode = u.PasscodeResetCode = null;
+            u.PasscodeRetry = null;
+            return Results.Ok();
+        });
+
+        // ---- RegistrationApi ----------------------------------------------------------------------------
+
+        open.MapPost("api/Registration/StartRegistration", async (HttpContext c) =>
+        {
+            var phone = Digits((await Body<StartRegistrationPhoneParameterDto>(c))?.Phone);
+            if (phone.Length < 6) return Error("PhoneNumberInvalid", "The phone number is not valid.");
+            if (store.FindUser(phone) != null) return Error("UserAlreadyExists", "A user with this phone number already exists.");
+            var code = Store.NewCode();
+            store.Registrations[phone] = (code, false, Device(c), null);
+            Store.Print($"verification code for +{phone}: {code}");
+            return Results.Ok();
+        });
+        open.MapPost("api/Registration/ResendConfirmationCode", async (HttpContext c) =>
+        {
+            var phone = Digits((await Body<ResendConfirmationDto>(c))?.Phone);
+            if (!store.Registrations.TryGetValue(phone, out var r)) return Error("RegistrationNotStarted", "Registration was not started for this phone number.");
+            store.Registrations[phone] = r with { Code = Store.NewCode(), Confirmed = false };
+            Store.Print($"verification code for +{phone}: {store.Registrations[phone].Code}");
+            return Results.Ok();
+        });
+        open.MapPost("api/Registration/Confirm", async (HttpContext c) =>
+        {
+            var rq = await Body<ConfirmRegistrationParametersDto>(c);
+            var phone = Digits(rq?.Phone);
+            if (!store.Registrations.TryGetValue(phone, out var r) || r.Code != rq.ConfirmationCode)
+                return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
+            store.Registrations[phone] = r with { Confirmed = true, Device = Device(c) };
+            return Results.Ok();
+        });
+        open.MapPost("api/Registration/FinishRegistration", async (HttpContext c) =>
+        {
+            var rq = await Body<FinishRegistrationDto>(c);
+            var phone = Digits(rq?.Phone);
+            if (!store.Registrations.TryGetValue(phone, out var r) || !r.Confirmed)
+                return Error("PhoneNotConfirmed", "The phone number has not been confirmed.");
+            if (string.IsNullOrWhiteSpace(rq.Email) || !rq.Email.Contains('@')) return Error("EmailInvalid", "The e-mail is not valid.");
+            if (store.FindUser(rq.Email) != null) return Error("EmailAlreadyUsed", "This e-mail is already used.");
+            store.Registrations.Remove(phone);
+            var u = new User { Id = store.NextId(), Phone = phone, Email = rq.Email, FirstName = rq.FirstName, LastName = rq.LastName };
+            u.Devices.Add(r.Device);
+            store.Users.Add(u);
+            SendEmailConfirmation(c, u);
+            Store.Print($"user {u.Id} registered: {u.FullPhone} {u.Email}");
+            return Results.Ok();
+        });
+
+        // ---- UserApi ------------------------------------------------------------------------------------
+
+        open.MapPost("api/User/Register", async (HttpContext c) =>
+        {
+            var rq = await Body<RegisterRequestDto>(c);
+            var phone = Digits(rq?.Phone);
+            if (phone.Length < 6 || string.IsNullOrEmpty(rq.Email) || !rq.Email.Contains('@'))
+                return Error("RegistrationDataInvalid", "The phone number or e-mail is not valid.");
+            if (store.FindUser(phone) != null || store.FindUser(rq.Email) != null)
+                return Error("UserAlreadyExists", "A user with this phone number or e-mail already exists.");
+            var u = new User
+            {
+                Id = store.NextId(), Phone = phone, Email = rq.Email, FirstName = rq.Name, LastName = rq.LastName, Password = rq.Password,
+                AgreementsAccepted = rq.AcceptsUserAgreements, DeviceCode = Store.NewCode(), DeviceCodeFor = rq.DeviceId ?? Device(c),
+            };
+            u.Preferences.AcceptsAdvertisingPush = rq.AcceptsAdvertisingPush;
+            u.Preferences.AcceptsAdvertisingEmail = rq.AcceptsAdvertisingEmail;
+            u.Preferences.AcceptsPartnerAdvertisingPush = rq.AcceptsPartnerAdvertisingPush;
+            u.Preferences.AcceptsPartnerAdvertisingEmail = rq.AcceptsPartnerAdvertisingEmail;
+            store.Users.Add(u);
+            Store.Print($"verification code for {u.FullPhone}: {u.DeviceCode}");
+            return Results.Ok();
+        });
+        open.MapPost("api/User/Confirm", async (HttpContext c) =>
+        {
+            var rq = await Body<UserConfirmPhoneDto>(c);
+            var u = store.FindUser(rq?.Username);
+            if (u?.DeviceCode == null || u.DeviceCode != rq.ConfirmationCode)
+                return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
+            u.Devices.Add(u.DeviceCodeFor);
+            u.DeviceCode = u.DeviceCodeFor = null;
+            return Results.Ok();
+        });
+        open.MapPost("api/User/ResendConfirmationCode", async (HttpContext c) =>
+        {
+            var rq = await Body<UserResendCodeDto>(c);
+            var u = store.FindUser(rq?.Username) ?? store.FindUser(rq?.Phone);
+            if (u == null) return Error("BadPasswordOrUsername", "The user was not found.");
+            if (!string.IsNullOrEmpty(rq.NewPhone) && u.NewPhone == Digits(rq.NewPhone))
+            {
+                u.NewPhoneCode = Store.NewCode();
+                Store.Print($"verification code for +{u.NewPhone}: {u.NewPhoneCode}");
+                return Results.Ok();
+            }
+            if (u.DeviceCode == null) return Error("NothingToConfirm", "There is no code waiting for confirmation.");
+            u.DeviceCode = Store.NewCode();
+            Store.Print($"verification code for {u.FullPhone}: {u.DeviceCode}");
+            return Results.Ok();
+        });
+        open.MapPost("api/User/ResetPassword", async (HttpContext c) =>
+        {
+            var u = store.FindUser((await Body<ResetPasswordRequestDto>(c))?.Email);
+            if (u == null) return Error("BadPasswordOrUsername", "The user was not found.");
+            Store.Print($"password reset e-mail sent to {u.Email}");
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/Logout", (HttpContext c) =>
+        {
+            store.Logout(U(c));
+            return Results.Ok();
+        });
+        auth.MapGet("api/User/GetUserAccounts", (HttpContext c) => Json(U(c).Accounts));
+        auth.MapPost("api/User/ChangeUserEmail", async (HttpContext c) =>
+        {
+            var email = (await Body<ChangeEmailDto>(c))?.Email;
+            var u = U(c);
+            if (string.IsNullOrWhiteSpace(email) || !email.Contains('@')) return Error("EmailInvalid", "The e-mail is not valid.");
+            if (store.FindUser(email) is { } other && other != u) return Error("EmailAlreadyUsed", "This e-mail is already used.");
+            u.Email = email;
+            u.EmailConfirmed = false;
+            SendEmailConfirmation(c, u);
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/ChangeUserPhone", async (HttpContext c) =>
+        {
+            var rq = await Body<ChangePhoneNumberDto>(c);
+            var u = U(c);
+            var phone = Digits(rq?.Phone);
+            if (phone.Length < 6) return Error("PhoneNumberInvalid", "The phone number is not valid.");
+            if (store.FindUser(phone) is { } other && other != u) return Error("UserAlreadyExists", "This phone number is already used.");
+            if (string.IsNullOrEmpty(rq.ConfirmationCode) || u.NewPhone != phone)
+            {
+                u.NewPhone = phone;
+                u.NewPhoneCode = Store.NewCode();
+                Store.Print($"verification code for +{phone}: {u.NewPhoneCode}");
+                return Json(new { message = "A confirmation code was sent to the new phone number.", error = "ConfirmationCodeSentPleaseConfirm" }, 207);
+            }
+            if (rq.ConfirmationCode != u.NewPhoneCode) return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
+            u.Phone = phone;
+            u.NewPhone = u.NewPhoneCode = null;
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/StartCreatePersonalAccount", async (HttpContext c) =>
+        {
+            var u = U(c);
+            u.PersonalAccountEmail = (await Body<CreatePersonalUserDto>(c))?.Email;
+            u.PersonalAccountCode = Store.NewCode();
+            Store.Print($"personal account code for {u.PersonalAccountEmail}: {u.PersonalAccountCode}");
+            return Results.Ok();
+        });
+        auth.MapPost("api/User/CompleteCreatePersonalAccount", async (HttpContext c) =>
+        {
+            var rq = await Body<CreatePersonalUserDto>(c);
+            var u = U(c);
+            if (u.PersonalAccountCode == null || rq?.Code != u.PersonalAccountCode || rq.Email != u.PersonalAccountEmail)
+                return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
+            u.Email = rq.Email;
+            u.PersonalAccountCode = u.PersonalAccountEmail = null;
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserPositionData/RegisterUserPositionData", async (HttpContext c) =>
+        {
+            var rq = await Body<UserPositionDataDto>(c);
+            var u = U(c);
+            (u.Latitude, u.Longitude) = ((double)rq.Latitude, (double)rq.Longitude);
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserPositionData/NavigateOnFoot", async (HttpContext c) =>
+        {
+            var rq = await Body<NavigateOnFootRequestDto>(c);
+            var meters = Store.Meters(rq.StartLatitude, rq.StartLongitude, rq.DestinationLatitude, rq.DestinationLongitude);
+            if (meters > store.Seed.AppSettings.MaxFootNavigationDistanceMeters) return Error("DestinationTooFar", "The destination is too far to walk.");
+            return Json(new NavigateOnFootRouteDto
+            {
+                Distance = Math.Round(meters), Duration = Math.Round(meters / 1.2),
+                Geometry = new NavigateOnFootRouteGeometryDto
+                {
+                    Type = "LineString",
+                    Coordinates = new() { new() { rq.StartLongitude, rq.StartLatitude }, new() { rq.DestinationLongitude, rq.DestinationLatitude } },
+                },
+            });
+        });
+
+        // ---- UserProfileApi, DriverLicenseApi -----------------------------------------------------------
+
+        auth.MapGet("api/UserProfile/Get", (HttpContext c) => Json(store.Profile(U(c))));
+        auth.MapGet("api/UserProfile/GetBase", (HttpContext c) =>
+        {
+            var u = U(c);
+            return Json(new BaseProfileDataDto
+            {
+                UserName = u.FirstName, UserLastName = u.LastName, UserEmail = u.Email, PhoneNumber = u.FullPhone,
+                StreetAddress = u.Address.StreetAddress, EmailConfirmed = u.EmailConfirmed, DriverLicenseValidUntil = u.LicenseValidUntil,
+                DriversLicenseStatus = u.License switch
+                {
+                    null => MyProfileDriverLicenseStatus.NotAdded,
+                    DriverLicenseStatus.Approved => MyProfileDriverLicenseStatus.Finished,
+                    DriverLicenseStatus.Started or DriverLicenseStatus.Pending => MyProfileDriverLicenseStatus.Started,
+                    _ => MyProfileDriverLicenseStatus.Failed,
+                },
+            });
+        });
+        auth.MapGet("api/UserProfile/GetUserAgreements", (HttpContext c) => Json(store.Agreements(U(c), store.Seed.Agreements, U(c).AgreementsAccepted)));
+        open.MapGet("api/UserProfile/GetPublicUserAgreements", () => Json(store.Agreements(null, store.Seed.Agreements, false)));
+        auth.MapPost("api/UserProfile/AcceptAgreement", (HttpContext c) =>
+        {
+            U(c).AgreementsAccepted = true;
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserProfile/UpdateProfile", async (HttpContext c) =>
+        {
+            var rq = await Body<UserProfileDto>(c);
+            var p = U(c).Preferences;
+            p.DateOfBirth = rq.DateOfBirth ?? p.DateOfBirth;
+            p.AcceptsAdvertisingPush = rq.AcceptsAdvertisingPush ?? p.AcceptsAdvertisingPush;
+            p.AcceptsAdvertisingEmail = rq.AcceptsAdvertisingEmail ?? p.AcceptsAdvertisingEmail;
+            p.AcceptsAdvertisingSms = rq.AcceptsAdvertisingSms ?? p.AcceptsAdvertisingSms;
+            p.AcceptsPartnerAdvertisingPush = rq.AcceptsPartnerAdvertisingPush ?? p.AcceptsPartnerAdvertisingPush;
+            p.AcceptsPartnerAdvertisingEmail = rq.AcceptsPartnerAdvertisingEmail ?? p.AcceptsPartnerAdvertisingEmail;
+            p.AcceptsAppflyerTracking = rq.AcceptsAppflyerTracking ?? p.AcceptsAppflyerTracking;
+            return Results.Ok();
+        });
+        auth.MapGet("api/UserProfile/GetAddress", (HttpContext c) => Json(U(c).Address));
+        auth.MapPost("api/UserProfile/UpdateAddress", async (HttpContext c) =>
+        {
+            var rq = await Body<AddressProfileDataDto>(c);
+            if (string.IsNullOrWhiteSpace(rq?.StreetAddress) || string.IsNullOrWhiteSpace(rq.City))
+                return Error("StreetAddressForUserMustBeFilled", "The street address and city must be filled.");
+            U(c).Address = rq;
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserProfile/ResendEmailConfirmation", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (u.EmailConfirmed) return Error("EmailAlreadyConfirmed", "The e-mail is already confirmed.");
+            SendEmailConfirmation(c, u);
+            return Results.Ok();
+        });
+        // The link in the confirmation e-mail.
+        open.MapGet("email/confirm", (string token) =>
+        {
+            if (token == null || !store.EmailConfirmations.Remove(token, out var email) || store.FindUser(email) is not { } u)
+                return Results.BadRequest();
+            u.EmailConfirmed = true;
+            return Results.Text("E-mail confirmed.");
+        });
+        auth.MapPost("api/UserProfile/RequestToBeDeleted", (HttpContext c) =>
+        {
+            U(c).RequestedDelete = true;
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserProfile/UpdateCommunicationLanguage", async (HttpContext c) =>
+        {
+            U(c).Language = (await Body<UserCommunicationLanguageDto>(c))?.Language ?? U(c).Language;
+            return Results.Ok();
+        });
+        auth.MapGet("api/UserProfile/GetBlockingReasonDescription", (HttpContext c) =>
+            Json(new BlockingReasonDto { Description = U(c).Debt > 0 ? $"Unpaid trips: {U(c).Debt:0.00} EUR" : null }));
+        // Valdalor's check: the app gets a token for the SDK, the SDK runs, then the app asks to check.
+        auth.MapPost("api/UserProfile/SetValdalorCheckToPending", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (u.License == DriverLicenseStatus.Approved) return Error("DriverLicenseAlreadyApproved", "The driver's license is already approved.");
+            u.License = DriverLicenseStatus.Pending;
+            u.LicenseCheckStarted = true;
+            return Json(Guid.NewGuid().ToString("N"));
+        });
+        auth.MapPost("api/UserProfile/StartNewValdalorCheck", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (!u.LicenseCheckStarted) return Error("DriverLicenseCheckNotFound", "No driver's license check was started.");
+            u.LicenseCheckStarted = false;
+            u.License = DriverLicenseStatus.Approved;
+            u.LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5);
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserProfile/StartNewValdalorFaceCheck", (HttpContext c) =>
+        {
+            U(c).FaceCheckStarted = true;
+            return Json(Guid.NewGuid().ToString("N"));
+        });
+        auth.MapPost("api/UserProfile/StartNewValdalorIdentityCardCheck", (HttpContext c) =>
+        {
+            var u = U(c);
+            u.License = DriverLicenseStatus.Pending;
+            u.LicenseCheckStarted = true;
+            return Json(Guid.NewGuid().ToString("N"));
+        });
+
+        // ---- StartupApi, AppSettingsApi, TranslationsApi, AdditionalFeesApi, ServiceApi -----------------
+
+        auth.MapGet("api/BootUp/FullUserProfile", (HttpContext c) => Json(new StartupDto
+        {
+            AvailableServices = store.Seed.Services.Where(s => s.IsVisible).ToList(), ProfileData = store.Profile(U(c)),
+            CreditCards = U(c).Cards, News = News(U(c), 0, 20),
+        }));
+        open.MapGet("api/AppSettings/GetAll", () => Json(store.Seed.AppSettings));
+        open.MapGet("api/AppTranslations/GetLastUpdateTime", () => Json(store.TranslationsUpdated));
+        open.MapGet("api/AppTranslations/GetTranslations", (HttpContext c) => Json(store.Seed.Translations.Keys
+            .Select(l => new TranslationUrlDto { Language = l, Url = $"{c.Request.Scheme}://{c.Request.Host}/translations/{l}.json" })));
+        // The file server the translation URLs point to.
+        open.MapGet("translations/{language}.json", (string language) =>
+            store.Seed.Translations.TryGetValue(language, out var terms) ? Results.Text(terms.ToString(), "application/json") : Results.NotFound());
+        open.MapGet("api/AdditionalFees/GetAll", () => Json(store.Seed.AdditionalFees));
+        open.MapGet("api/AvailableServices/Get", () => Json(store.Seed.Services.Where(s => s.IsVisible)));
+        auth.MapGet("api/AvailableServices/GetPricingPackagesForService", (HttpContext c, int serviceId) => Json(new PricingPackagesAndDiscountsDto
+        {
+            Packages = store.Seed.PricingPackages.GetValueOrDefault(serviceId) ?? new(),
+            Coupons = store.ValidDiscounts(U(c)).Select(d => new UserCouponDto { Id = d.Id, Value = d.Value, FreeKm = d.FreeKm, FreeMinutes = d.FreeMinutes }).ToList(),
+            GiftSum = (decimal)U(c).Gifts.Where(g => g.ValidTo > DateTime.UtcNow).Sum(g => g.RemainingValue),
+        }));
+        auth.MapGet("api/AvailableServices/GetPricingPackagesMatrixForService", (int serviceId) =>
+        {
+            // Rows by included hours, columns by included kilometres.
+            var packages = store.Seed.PricingPackages.GetValueOrDefault(serviceId) ?? new();
+            PricingPackagesPackageDto P(PricingPackageDto p) => new()
+            {
+                PackageId = p.PackageId, PromotionTitle = p.PromotionalTitles?.EnglishValue, Description = p.Descriptions?.EnglishValue,
+                PurchasePrice = (double)p.PurchasePrice, IncludedMinutes = p.IncludedMinutes, IncludedKm = p.IncludedKm,
+                ExtraKmPrice = p.ExtraKmPrice, ExtraMinutePrice = p.ExtraMinutePrice, ExtraHourPrice = p.ExtraHourPrice,
+                ExtraDayPrice = p.ExtraDayPrice, FranchisePrice = p.FranchisePrice,
+            };
+            return Json(new PricingPackagesMatrixDto
+            {
+                Packages = packages.Where(p => !p.IsPromotion && !p.IsDefaultTariff).GroupBy(p => p.IncludedMinutes / 60)
+                    .ToDictionary(g => g.Key, g => g.ToDictionary(p => p.IncludedKm, P)),
+                PromotionPackages = packages.Where(p => p.IsPromotion).Select(P).ToList(),
+            });
+        });
+        auth.MapGet("api/AvailableServices/GetPriceOfCustomPackage", (int serviceId, int km, int minutes) =>
+        {
+            if (store.Service(serviceId) is not { } s) return Error("ServiceNotFound", "The service was not found.");
+            // A custom package costs 80% of paying as you go for the same time and distance.
+            var payAsYouGo = (double)s.PricePerMinute * minutes + s.PriceAdditionalKilometer * km;
+            var price = Math.Round(payAsYouGo * 0.8, 2);
+            return Json(new CustomPricingPackageDto
+            {
+                PackagePrice = price, IncludedMinutes = minutes, IncludedKm = km, ExtraKmPrice = s.PriceAdditionalKilometer,
+                ExtraMinutePrice = (double)s.PricePerMinute, ExtraHourPrice = s.PricePerHour, ExtraDayPrice = s.PricePerDay,
+                FranchisePrice = (double?)s.FranchisePrice, SavingOverPayAsYouGo = Math.Round(payAsYouGo - price, 2),
+            });
+        });
+
+        // ---- CarApi, ZoneApi, DemandAreasApi ------------------------------------------------------------
+
+        open.MapGet("api/CarsLive/GetAvailableCars", () => Json(store.FreeCars().Select(c => new AssetLiveDataDto
+        {
+            Id = c.Id, Latitude = c.Latitude, Longitude = c.Longitude, ServiceId = c.ServiceId, FuelLevel = c.FuelLevel, Address = c.Address,
+            IdleCarDiscount = c.IdleCarDiscount, LowFuelDiscount = c.LowFuelDiscount, ParkingZoneDiscount = c.ParkingZoneDiscount,
+        })));
+        open.MapGet("api/CarsLive/GetCarsDetails", () => Json(store.Seed.Cars));
+        open.MapGet("api/ParkingZones/Get", () => Json(store.Seed.Zones));
+        open.MapGet("api/ParkingZones/GetVehicleZones", (int vehicleId) =>
+        {
+            var car = store.Seed.Cars.FirstOrDefault(c => c.Id == vehicleId);
+            if (car == null) return Error("AssetNotFound", "The vehicle was not found.");
+            return Json(store.ZonesForService(store.Service(car.ServiceId)).Select(z => (int)z["Id"]));
+        });
+        open.MapGet("ParkedAssetsCount", () => Json(store.Seed.Zones.Select(z => new ParkedAssetsDataDto
+        {
+            Id = (int)z["Id"], ParkedAssetsCount = store.FreeCars().Count(c => Store.InZone(z, c.Latitude, c.Longitude)),
+        })));
+        open.MapGet("api/AppDemandAreas/GetAllDemandAreas", () => Json(store.Seed.DemandAreas));
+        open.MapGet("api/AppDemandAreas/GetAllSupplyAreas", () => Json(store.Seed.SupplyAreas));
+
+        // ---- ReservationApi, ReservationHistoryApi ------------------------------------------------------
+
+        pass.MapPost("api/AssetReservation/Initialize", async (HttpContext c) =>
+        {
+            var rq = await Body<AssetReservationRequestDataDto>(c);
+            var u = U(c);
+            var car = store.Seed.Cars.FirstOrDefault(x => x.Id == rq?.AssetId);
+            return StartReservation(u, car, rq);
+        });
+        pass.MapPost("api/AssetReservation/InitializeByLockNumber", async (HttpContext c) =>
+        {
+            var rq = await Body<AssetReservationRequestDataDto>(c);
+            var car = store.Seed.Cars.FirstOrDefault(x => string.Equals(x.LicensePlate, rq?.AssetLockNumber, StringComparison.OrdinalIgnoreCase)
+                                                          || x.Id.ToString() == rq?.AssetLockNumber);
+            return StartReservation(U(c), car, rq);
+        });
+        auth.MapGet("api/AssetReservation/GetCurrent", (HttpContext c) => U(c).Trip is { } t ? Json(Current(U(c))) : Results.NoContent());
+        pass.MapPost("api/CarsLive/Unlock", async (HttpContext c) =>
+        {
+            var rq = await Body<StartTripRequestDto>(c);
+            var u = U(c);
+            if (u.Trip == null) return Error("ReservationNotFound", "You have no reservation.");
+            if (rq != null && (rq.PhoneLatitude != 0 || rq.PhoneLongitude != 0))
+            {
+                if (Store.Meters(rq.PhoneLatitude, rq.PhoneLongitude, u.Trip.Car.Latitude, u.Trip.Car.Longitude) > 500)
+                    return Error("TooFarFromCar", "Come closer to the car to unlock it.");
+                (u.Latitude, u.Longitude) = (rq.PhoneLatitude, rq.PhoneLongitude);
+            }
+            store.StartTrip(u);
+            return Json(Current(u));
+        });
+        pass.MapPost("api/AssetReservation/Extend/{id:int}", (HttpContext c, int id) =>
+        {
+            var u = U(c);
+            if (u.Trip?.Dto.Id != id) return Error("ReservationNotFound", "The reservation was not found.");
+            var status = u.Trip.Dto.ReservationStatusRaw;
+            if (status is not (ReservationStatus.Reserved or ReservationStatus.InUse)) return Error("ReservationCannotBeExtended", "The reservation cannot be extended.");
+            store.SetStatus(u, status == ReservationStatus.Reserved ? ReservationStatus.ReservedExtended : ReservationStatus.InUseExtended);
+            return Results.Ok();
+        });
+        pass.MapPost("api/AssetReservation/Stop/{id:int}", async (HttpContext c, int id) =>
+        {
+            var rq = await Body<StopReservationDto>(c);
+            var u = U(c);
+            if (u.Trip?.Dto.Id != id) return Error("ReservationNotFound", "The reservation was not found.");
+            var lat = (double?)rq?.Latitude ?? u.Latitude ?? u.Trip.Car.Latitude;
+            var lon = (double?)rq?.Longitude ?? u.Longitude ?? u.Trip.Car.Longitude;
+            if (u.Trip.StartedAt != null && (!store.Seed.Zones.Any(z => (int?)z["ZoneType"] == 0 && Store.InZone(z, lat, lon))
+                                             || store.Seed.Zones.Any(z => (int?)z["ZoneType"] == 2 && Store.InZone(z, lat, lon))))
+                return Error("ParkingNotAllowedHere", "The car must be parked in a parking zone.");
+            return Json(store.Stop(u, lat, lon));
+        });
+        pass.MapPost("api/AssetReservation/PayAll", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (u.Debt <= 0) return Results.Ok();
+            if (u.Cards.Count == 0) return Error("NoCreditCardProvided", "Add a payment card first.");
+            Store.Print($"charged {u.Debt:0.00} EUR of debt to user {u.Id}'s card");
+            u.Debt = 0;
+            return Results.Ok();
+        });
+        pass.MapPost("api/AssetReservation/RepeatReservePayment", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (u.Trip == null) return Error("ReservationNotFound", "You have no reservation.");
+            if (u.Cards.Count == 0) return Error("NoCreditCardProvided", "Add a payment card first.");
+            u.Trip.Dto.ReservePaymentFailed = false;
+            return Results.Ok();
+        });
+        pass.MapPost("api/AssetReservation/Lock", (HttpContext c) => LockCar(U(c), true));
+        pass.MapPost("api/AssetReservation/Unlock", (HttpContext c) => LockCar(U(c), false));
+        auth.MapGet("api/AssetReservation/GetFuelCardsForReservation", (HttpContext c) =>
+            U(c).Trip?.StartedAt == null ? Error("ReservationNotFound", "Fuel cards are given for a trip in progress.") : Json(store.Seed.FuelCards));
+        auth.MapGet("api/AssetReservation/GetCurrentTripPrice", (HttpContext c) =>
+            U(c).Trip == null ? Error("ReservationNotFound", "You have no reservation.") : Json(store.Pricing(U(c))));
+        pass.MapPost("api/AssetReservation/SelectPricingPackage", async (HttpContext c) =>
+        {
+            var rq = await Body<SelectPricingPackageDto>(c);
+            var u = U(c);
+            if (u.Trip == null) return Error("ReservationNotFound", "You have no reservation.");
+            var package = (store.Seed.PricingPackages.GetValueOrDefault(u.Trip.Car.ServiceId) ?? new()).FirstOrDefault(p => p.PackageId == rq?.PackageId);
+            if (package == null) return Error("PackageNotFound", "The package was not found.");
+            (u.Trip.Package, u.Trip.Franchise) = (package, rq.IncludeFranchise);
+            (u.Trip.Dto.PricingPackageId, u.Trip.Dto.UsesPackagePricing, u.Trip.Dto.IsFranchisePurchased) = (package.PackageId, true, rq.IncludeFranchise);
+            return Results.Ok();
+        });
+        auth.MapGet("api/AssetReservation/GetCurrentPackageInfo", (HttpContext c) =>
+        {
+            var t = U(c).Trip;
+            if (t == null) return Error("ReservationNotFound", "You have no reservation.");
+            var p = t.Package;
+            return Json(new CurrentPackageInfoDto
+            {
+                Title = p?.Titles?.EnglishValue ?? t.Service?.Name, IsDefaultTariff = p == null || p.IsDefaultTariff,
+                MinimalTripPrice = p?.MinimalTripPrice, ExtraMinPrice = p?.ExtraMinutePrice ?? (double?)t.Service?.PricePerMinute,
+                ExtraHourPrice = p?.ExtraHourPrice ?? t.Service?.PricePerHour, ExtraDayPrice = p?.ExtraDayPrice ?? t.Service?.PricePerDay,
+                ExtraDistanceRate = p?.ExtraKmPrice ?? t.Service?.PriceAdditionalKilometer, IsFranchiseActive = t.Franchise,
+                BasePrice = p?.BasePrice, PurchasePrice = (double?)p?.PurchasePrice,
+            });
+        });
+        auth.MapPost("api/AssetReservation/AttachImage/{id:int}", async (HttpContext c, int id) =>
+        {
+            var u = U(c);
+            var form = await c.Request.ReadFormAsync();
+            var h = u.History.FirstOrDefault(x => x.Id == id);
+            if (u.Trip?.Dto.Id != id && h == null) return Error("ReservationNotFound", "The reservation was not found.");
+            if (form.Files.Count == 0) return Error("NoImage", "No image was sent.");
+            if (u.Trip?.Dto.Id == id) u.Trip.Images += form.Files.Count;
+            Store.Print($"{form.Files.Count} image(s) attached to reservation {id}");
+            return Results.Ok();
+        });
+        auth.MapGet("api/AssetReservationHistory/GetHistoricalData", (HttpContext c, int skip, int take) => Json(new TripHistoryDto
+        {
+            TotalNumber = U(c).History.Count,
+            Reservations = U(c).History.Skip(skip).Take(take).Select(h => new TripHistoryItemDto
+            {
+                Id = h.Id, Make = h.Make, Model = h.Model, StartDateTime = h.StartDateTime, TotalPriceVat = (double)(h.TotalPriceWithVAT ?? 0),
+                IsPaid = (h.UnpaidAmount ?? 0) == 0 || U(c).Debt == 0,
+            }).ToList(),
+        }));
+        auth.MapGet("api/AssetReservationHistory/GetReservationHistoryItem", (HttpContext c, int id) =>
+            U(c).History.FirstOrDefault(h => h.Id == id) is { } h ? Json(h) : Error("ReservationNotFound", "The trip was not found."));
+        auth.MapPost("api/AssetReservationHistory/SendHistoricalReservationDetailsEmail", (HttpContext c, int reservationId) =>
+        {
+            if (U(c).History.All(h => h.Id != reservationId)) return Error("ReservationNotFound", "The trip was not found.");
+            Store.Print($"trip {reservationId} details e-mailed to {U(c).Email}");
+            return Results.Ok();
+        });
+        auth.MapGet("api/AssetReservationHistory/GetReservationInvoicePdf", (HttpContext c, int reservationId) =>
+            U(c).History.Any(h => h.Id == reservationId)
+                ? Json(new TripInvoiceDto { DownloadUrl = $"{c.Request.Scheme}://{c.Request.Host}/invoices/{U(c).Id}/{reservationId}.pdf" })
+                : Error("ReservationNotFound", "The trip was not found."));
+        // The invoice the download URL points to.
+        open.MapGet("invoices/{userId:int}/{id:int}.pdf", (int userId, int id) =>
+        {
+            var h = store.Users.FirstOrDefault(u => u.Id == userId)?.History.FirstOrDefault(x => x.Id == id);
+            return h == null ? Results.NotFound() : Results.Text(
+                $"Invoice for trip {h.Id}\n{h.Make} {h.Model} {h.NumberPlate}\n{h.StartDateTime:u} - {h.EndDateTime:u}\nTotal: {h.TotalPriceWithVAT:0.00} EUR\n",
+                "application/pdf");
+        });
+
+        // ---- CreditCardApi, WalletApi -------------------------------------------------------------------
+
+        auth.MapGet("api/UserCreditCard/GetAll", (HttpContext c) => Json(U(c).Cards));
+        pass.MapPost("api/UserCreditCard/SetDefault/{id:int}", (HttpContext c, int id) =>
+        {
+            var u = U(c);
+            if (u.Cards.All(x => x.Id != id)) return Error("CreditCardNotFound", "The card was not found.");
+            u.Cards.ForEach(x => x.Default = x.Id == id);
+            return Results.Ok();
+        });
+        pass.MapPost("api/UserCreditCard/Delete/{id:int}", (HttpContext c, int id) =>
+        {
+            var u = U(c);
+            var card = u.Cards.FirstOrDefault(x => x.Id == id);
+            if (card == null) return Error("CreditCardNotFound", "The card was not found.");
+            if (u.Trip != null && u.Cards.Count == 1) return Error("CannotDeleteCardWhileReserved", "The only card cannot be removed during a reservation.");
+            u.Cards.Remove(card);
+            if (card.Default && u.Cards.Count > 0) u.Cards[0].Default = true;
+            return Results.Ok();
+        });
+        pass.MapPost("api/UserCreditCard/StartSEBCreditCardAdd", (HttpContext c) =>
+        {
+            var uid = Guid.NewGuid().ToString("N");
+            U(c).SebCards[uid] = false;
+            return Json(new SebAddCardResponseDto { Uid = uid, PaymentLink = $"{c.Request.Scheme}://{c.Request.Host}/seb/cards/{uid}" });
+        });
+        // The bank's card page: the user's card is taken there, then the page returns to the app's address.
+        open.MapGet("seb/cards/{uid}", (string uid) =>
+        {
+            var u = store.Users.FirstOrDefault(x => x.SebCards.ContainsKey(uid));
+            if (u == null) return Results.NotFound();
+            u.SebCards[uid] = true;
+            return Results.Redirect($"{store.Seed.AppSettings.MelriFenSebAppRedirectUrl}?uid={uid}");
+        });
+        pass.MapPost("api/UserCreditCard/FinishSEBCreditCardAdd", async (HttpContext c) =>
+        {
+            var rq = await Body<SebFinishCardRequestDto>(c);
+            var u = U(c);
+            if (rq?.Uid == null || !u.SebCards.TryGetValue(rq.Uid, out var done) || !done)
+                return Error("CreditCardNotRegistered", "The card was not registered at the bank.");
+            u.SebCards.Remove(rq.Uid);
+            u.Cards.ForEach(x => x.Default = false);
+            var id = store.NextId();
+            u.Cards.Add(new CreditCardDto
+            {
+                Id = id, Name = $"Visa **** {1000 + id % 9000}", ValidTo = DateTime.UtcNow.Date.AddYears(3), Default = true, Type = CreditCardType.Visa,
+                Owner = rq.CompanyCode == null ? CreditCardOwnerType.Personal : CreditCardOwnerType.Business, CompanyName = rq.CompanyName,
+            });
+            return Results.Ok();
+        });
+        auth.MapGet("api/Wallet/Get", (HttpContext c) => Json(new WalletDto
+        {
+            CurrentAmount = Math.Round(U(c).Wallet, 2), HasPendingPayments = U(c).Debt > 0, DepositOffers = store.Seed.DepositOffers,
+        }));
+        pass.MapPost("api/Wallet/MakeDeposit", (HttpContext c, int? depositOfferId, decimal? amount) =>
+        {
+            var u = U(c);
+            if (u.Cards.Count == 0) return Error("NoCreditCardProvided", "Add a payment card first.");
+            var offer = store.Seed.DepositOffers.FirstOrDefault(o => o.Id == depositOfferId);
+            if (depositOfferId != null && offer == null) return Error("DepositOfferNotFound", "The deposit offer was not found.");
+            var paid = offer?.Amount ?? (double)(amount ?? 0);
+            if (paid <= 0) return Error("DepositAmountInvalid", "The amount must be positive.");
+            u.Wallet += paid + (offer?.DiscountAmount ?? 0);
+            Store.Print($"charged {paid:0.00} EUR to user {u.Id}'s card for the wallet");
+            return Json(new CurrentWalletAmountDto { CurrentWalletAmount = Math.Round(u.Wallet, 2) });
+        });
+
+        // ---- DiscountApi, LoyaltyProgramApi -------------------------------------------------------------
+
+        auth.MapGet("api/UserDiscounts/GetAvailableDiscounts", (HttpContext c, int skip, int take) =>
+        {
+            var list = store.ValidDiscounts(U(c)).ToList();
+            return Json(new UserDiscountsDto { Total = list.Count, Discounts = list.Skip(skip).Take(take).ToList() });
+        });
+        auth.MapPost("api/UserDiscounts/AddDiscountCode", async (HttpContext c) =>
+        {
+            var code = (await Body<AddDiscountCodeDto>(c))?.CouponCode?.Trim();
+            var u = U(c);
+            var seed = store.Seed.DiscountCodes.FirstOrDefault(d => string.Equals(d.Name, code, StringComparison.OrdinalIgnoreCase));
+            var referrer = store.Users.FirstOrDefault(x => string.Equals("REF" + x.Id, code, StringComparison.OrdinalIgnoreCase));
+            if (seed == null && referrer == null) return Error("DiscountCodeNotFound", "This discount code does not exist.");
+            if (referrer == u || u.Discounts.Any(d => string.Equals(d.Name, code, StringComparison.OrdinalIgnoreCase)))
+                return Error("DiscountCodeAlreadyUsed", "This discount code cannot be used again.");
+            UserDiscountDto Add(User to, string name, decimal? value, int? km, int? minutes, DiscountSource source, int days)
+            {
+                var d = new UserDiscountDto
+                {
+                    Id = store.NextId(), Name = name, Value = value, FreeKm = km, FreeMinutes = minutes, Valid = true,
+                    ValidTo = DateTime.UtcNow.Date.AddDays(days), CouponType = value != null ? 0 : 1, DiscountSource = source,
+                };
+                to.Discounts.Add(d);
+                return d;
+            }
+            if (seed != null) Add(u, seed.Name, seed.Value, seed.FreeKm, seed.FreeMinutes, DiscountSource.Code, 30);
+            else
+            {
+                Add(u, code.ToUpperInvariant(), 5, null, null, DiscountSource.Referal, 90);
+                Add(referrer, "REF" + referrer.Id, 5, null, null, DiscountSource.Referer, 90);
+            }
+            return Results.Ok();
+        });
+        auth.MapGet("api/LoyaltyProgram/GetFullInformation", (HttpContext c) =>
+        {
+            var u = U(c);
+            var gifts = u.Gifts.Where(g => g.ValidTo > DateTime.UtcNow && g.RemainingValue > 0).ToList();
+            return Json(new LoyaltyProgramFullInformationDto
+            {
+                BalanceOfValidGifts = Math.Round(gifts.Sum(g => g.RemainingValue), 2), UseLoyaltyGifts = u.UseLoyaltyGifts,
+                BasicInformation = store.Loyalty(u), ValidGifts = gifts,
+            });
+        });
+        auth.MapPost("api/LoyaltyProgram/UpdateLoyaltyGiftUsage", async (HttpContext c) =>
+        {
+            U(c).UseLoyaltyGifts = (await Body<LoyaltyProgramGiftUsageDto>(c))?.UseLoyaltyGifts ?? U(c).UseLoyaltyGifts;
+            return Results.Ok();
+        });
+
+        // ---- NewsApi, FeedbackApi, IntercomApi, SearchApi -----------------------------------------------
+
+        auth.MapGet("api/News/GetAll", (HttpContext c, int skip, int take) => Json(News(U(c), skip, take)));
+        auth.MapGet("api/News/GetDetails/{id:int}", (int id) =>
+            store.Seed.News.FirstOrDefault(n => n.Id == id) is { } n
+                ? Json(new NewsItemDto
+                {
+                    Id = n.Id, Title = n.Title, Description = n.Description, PictureUrl = n.PictureUrl, IconUrl = n.IconUrl,
+                    NewsAction = n.NewsAction, NewsActionUrl = n.NewsActionUrl,
+                })
+                : Error("NewsNotFound", "The news item was not found."));
+        auth.MapPost("api/News/MarkAsRead", (HttpContext c, int newsId) =>
+        {
+            if (store.Seed.News.All(n => n.Id != newsId)) return Error("NewsNotFound", "The news item was not found.");
+            U(c).NewsRead.Add(newsId);
+            return Results.Ok();
+        });
+        auth.MapPost("api/Feedback/Add", async (HttpContext c) =>
+        {
+            var list = await Body<List<SubmitFeedbackDto>>(c);
+            if (list == null || list.Count == 0) return Error("FeedbackEmpty", "No feedback was sent.");
+            foreach (var f in list)
+            {
+                f.FeedbackId = store.NextId();
+                store.Feedback.Add(f);
+                Store.Print($"feedback {f.FeedbackId} from user {U(c).Id}: rating {f.Rating}, \"{f.Text}\", {f.Images?.Count ?? 0} image(s)");
+            }
+            return Results.Ok();
+        });
+        open.MapGet("api/Feedback/GetReasons", () => Json(store.Seed.FeedbackReasons));
+        auth.MapPost("api/Feedback/UploadImage", async (HttpContext c) =>
+        {
+            var form = await c.Request.ReadFormAsync();
+            if (form.Files.Count == 0) return Error("NoImage", "No image was sent.");
+            var name = $"{Guid.NewGuid():N}{Path.GetExtension(form.Files[0].FileName)}";
+            store.FeedbackImages.Add(name);
+            return Results.Text(name);
+        });
+        open.MapGet("api/Intercom/GetHelpArticles", () => Json(store.Seed.HelpArticles));
+        open.MapGet("api/Intercom/GetStoryPages/{id:int}", (int id) => Json(store.Seed.StoryPages.Where(s => s.Id == id).SelectMany(s => s.Pages)));
+        open.MapGet("api/Intercom/GetStoryPages", (string type) =>
+            Json(store.Seed.StoryPages.Where(s => string.Equals(s.Type, type, StringComparison.OrdinalIgnoreCase)).SelectMany(s => s.Pages)));
+        auth.MapGet("api/Search/SearchCompany", (string code) => Json(store.Seed.Companies.Where(x =>
+            !string.IsNullOrWhiteSpace(code) && (x.CompanyCode.StartsWith(code.Trim()) || x.CompanyName.Contains(code.Trim(), StringComparison.OrdinalIgnoreCase)))));
+
+        // ---- RadarApi -----------------------------------------------------------------------------------
+
+        pass.MapPost("api/Radar/CreateRadar", async (HttpContext c) =>
+        {
+            var r = await Body<RadarModel>(c);
+            var u = U(c);
+            if (r == null || r.Radius <= 0 || r.Latitude == 0 || r.Longitude == 0) return Error("RadarInvalid", "The radar needs a place and a radius.");
+            if (u.Trip != null) return Error("ThereAreOtherActiveReservations", "You already have a reservation.");
+            if (r.AutoReserveCar && store.ReserveBlock(u) is { } block) return Error(block.Key, block.Message);
+            r.Id = store.NextId();
+            r.ValidFrom = DateTimeOffset.UtcNow;
+            u.Radar = r;
+            store.Send(u, "RadarInit", Store.RadarJson(r));
+            store.CheckRadar(u);
+            return Json(r);
+        });
+        pass.MapPost("api/Radar/DeleteRadar/{id:int}", (HttpContext c, int id) =>
+        {
+            var u = U(c);
+            if (u.Radar?.Id != id) return Error("RadarNotFound", "The radar was not found.");
+            u.Radar = null;
+            store.Send(u, "RadarStopped", id.ToString());
+            return Results.Ok();
+        });
+
+        // ---- outside servers: place search (Google Places' paths), Valdalor's sandbox ------------------
+
+        open.MapGet("maps/api/place/autocomplete/json", (string input, string types) =>
+        {
+            var words = (input ?? "").Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            var found = store.Seed.Places.Where(p => (types == null || p.City)
+                                                     && words.Length > 0 && words.All(w => p.Terms.Any(t => t.Contains(w, StringComparison.OrdinalIgnoreCase))))
+                .Select(p => new { place_id = p.PlaceId, description = string.Join(", ", p.Terms), terms = p.Terms.Select(t => new { value = t }) }).ToList();
+            return Results.Json(new { status = found.Count > 0 ? "OK" : "ZERO_RESULTS", predictions = found });
+        });
+        open.MapGet("maps/api/place/details/json", (string placeid) =>
+            store.Seed.Places.FirstOrDefault(p => p.PlaceId == placeid) is { } p
+                ? Results.Json(new { status = "OK", result = new { geometry = new { location = new { lat = p.Latitude, lng = p.Longitude } } } })
+                : Results.Json(new { status = "NOT_FOUND" }));
+        open.MapPost("v3/oauth/token", (HttpContext c) =>
+        {
+            if (!c.Request.Headers.Authorization.ToString().StartsWith("Basic ")) return Results.Unauthorized();
+            var token = Guid.NewGuid().ToString("N");
+            store.ValdalorTokens.Add(token);
+            return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = 3600 });
+        });
+        open.MapPost("v3/identifications/start", async (HttpContext c) =>
+        {
+            var bearer = c.Request.Headers.Authorization.ToString();
+            if (!bearer.StartsWith("Bearer ") || !store.ValdalorTokens.Contains(bearer[7..])) return Results.Unauthorized();
+            var email = (string)(await Body<JObject>(c))?["email"];
+            if (string.IsNullOrEmpty(email)) return Results.BadRequest();
+            return Results.Json(new { identificationId = Guid.NewGuid().ToString() });
+        });
+
+        return app;
+
+        // ---- helpers ------------------------------------------------------------------------------------
+
+        static User U(HttpContext c) => (User)c.Items["user"];
+
+        static string Digits(string s) => new((s ?? "").Where(char.IsDigit).ToArray());
+
+        static string Device(HttpContext c) => c.Request.Headers["DeviceId"].ToString();
+
+        static async Task<T> Body<T>(HttpContext c)
+        {
+            var text = await new StreamReader(c.Request.Body).ReadToEndAsync();
+            return string.IsNullOrWhiteSpace(text) ? default : JsonConvert.DeserializeObject<T>(text);
+        }
+
+        static IResult Json(object o, int status = 200) => Results.Text(JsonConvert.SerializeObject(o), "application/json", Encoding.UTF8, status);
+
+        /// <summary>The error body the app reads: "message" is shown, "error" is the key it compares.</summary>
+        static IResult Error(string key, string message, int status = 400) => Json(new { message, error = key }, status);
+
+        static IResult PasscodeLocked(HttpContext c, User u)
+        {
+            c.Response.Headers["PassCodeRetryDateTime"] = u.PasscodeRetry.Value.ToString("o");
+            return Error("PassCodeRetryLimitReached", "Too many wrong passcodes. Try again later.");
+        }
+
+        void SendEmailConfirmation(HttpContext c, User u)
+        {
+            var token = Guid.NewGuid().ToString("N");
+            store.EmailConfirmations[token] = u.Email;
+            Store.Print($"e-mail confirmation link for {u.Email}: {c.Request.Scheme}://{c.Request.Host}/email/confirm?token={token}");
+        }
+
+        NewsSummariesDto News(User u, int skip, int take) => new()
+        {
+            TotalRecords = store.Seed.News.Count, UnreadNewsCount = store.Seed.News.Count(n => !u.NewsRead.Contains(n.Id)),
+            News = store.Seed.News.OrderByDescending(n => n.CreatedAt).Skip(skip).Take(take).Select(n => new NewsSummaryDto
+            {
+                Id = n.Id, CreatedAt = n.CreatedAt, IsNewRead = u.NewsRead.Contains(n.Id), Language = u.Language, Title = n.Title,
+                ShortDescription = n.ShortDescription, IconUrl = n.IconUrl, IsStartup = n.IsStartup,
+            }).ToList(),
+        };
+
+        ReservationDto Current(User u)
+        {
+            var t = u.Trip;
+            var (price, minutes, km) = store.Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
+            var d = t.Dto;
+            d.TotalPrice = price;
+            d.TripDistance = km;
+            d.TripActiveTimer = t.StartedAt == null ? TimeSpan.Zero : DateTime.UtcNow - t.StartedAt.Value;
+            // The free reservation time runs down until the trip starts or the reservation is extended.
+            var free = TimeSpan.FromMinutes(15) - (DateTime.UtcNow - t.ReservedAt);
+            d.TripStartCountDown = t.StartedAt == null && d.ReservationStatusRaw == ReservationStatus.Reserved && free > TimeSpan.Zero ? free : TimeSpan.Zero;
+            d.FreeMileageLeft = Math.Max(0, d.FreeMileageLeftPurchased - km);
+            d.FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, (t.Package?.IncludedMinutes ?? 0) - minutes));
+            return d;
+        }
+
+        IResult StartReservation(User u, AssetStaticDataDto car, AssetReservationRequestDataDto rq)
+        {
+            if (u.Trip != null) return Error("ThereAreOtherActiveReservations", "You already have a reservation.");
+            if (car == null || store.CarTaken(car)) return Error("AssetIsNotAvailableForYouAtTheMoment", "This car is not available at the moment.");
+            if (store.ReserveBlock(u) is { } block) return Error(block.Key, block.Message);
+            var packages = store.Seed.PricingPackages.GetValueOrDefault(car.ServiceId) ?? new();
+            var package = packages.FirstOrDefault(p => p.PackageId == rq.PackageId);
+            if (rq.PackageId != null && package == null) return Error("PackageNotFound", "The package was not found.");
+            if (rq.CustomPackageParameters is { Minutes: > 0 } custom)
+            {
+                var s = store.Service(car.ServiceId);
+                package = new PricingPackageDto
+                {
+                    PackageId = store.NextId(), IncludedMinutes = custom.Minutes, IncludedKm = custom.Km,
+                    PurchasePrice = Math.Round(0.8m * (s.PricePerMinute * custom.Minutes + (decimal)s.PriceAdditionalKilometer * custom.Km), 2),
+                    ExtraMinutePrice = (double)s.PricePerMinute, ExtraKmPrice = s.PriceAdditionalKilometer,
+                    Titles = new LanguageItemDto { EnglishValue = $"{custom.Minutes} min / {custom.Km} km" },
+                };
+            }
+            var status = rq.StartType == ReservationStartType.InUse ? ReservationStatus.InUse : ReservationStatus.Reserved;
+            store.Reserve(u, car, package, rq.IncludeFranchise ?? false, status);
+            if (u.Radar != null)
+            {
+                store.Send(u, "RadarStopped", u.Radar.Id.ToString());
+                u.Radar = null;
+            }
+            return Json(Current(u));
+        }
+
+        IResult LockCar(User u, bool locked)
+        {
+            if (u.Trip?.StartedAt == null) return Error("ReservationNotFound", "There is no trip in progress.");
+            u.Trip.Dto.IsLocked = locked;
+            Store.Print($"car {u.Trip.Car.LicensePlate} {(locked ? "locked" : "unlocked")}");
+            return Results.Ok();
+        }
+    }
+}
