@@ -1,7 +1,7 @@
 // Stand-in for the MelriFen backend (the routes that MelriFen.Api's Api classes call), its SignalR hub
 // and the outside HTTP servers the app calls (place search, Valdalor's sandbox, the bank's card page,
 // the translation files). Start: dotnet run --project stubs/Backend -- --urls http://127.0.0.1:5080
-using System.Text;
+using System.Security.Cryptography;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Enum;
@@ -9,6 +9,7 @@ using MelriFen.Api.Models;
 using Microsoft.AspNetCore.SignalR;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using static MelriFen.Backend.Http;
 
 namespace MelriFen.Backend;
 
@@ -29,6 +30,23 @@ public static class BackendApp
         {
             await next();
             Store.Print($"{c.Request.Method} {c.Request.Path}{c.Request.QueryString} -> {c.Response.StatusCode}");
+        });
+        // The hub is joined with the app's bearer token; without a live one the upgrade is refused.
+        app.Use(async (c, next) =>
+        {
+            if (c.Request.Path.StartsWithSegments("/api/MainHub"))
+            {
+                User user;
+                await store.Gate.WaitAsync();
+                try { user = store.UserByAccessToken(c.Request.Headers.Authorization); }
+                finally { store.Gate.Release(); }
+                if (user == null)
+                {
+                    c.Response.StatusCode = 401;
+                    return;
+                }
+            }
+            await next();
         });
         app.UseWebSockets();
         app.MapHub<MainHub>("/api/MainHub");
@@ -90,7 +108,7 @@ public static class BackendApp
         });
         auth.MapPost("api/User/RegisterDevice", (HttpContext c) =>
         {
-            U(c).PushToken = c.Request.Headers.Where(h => h.Key.Contains("Push", StringComparison.OrdinalIgnoreCase))
+            U(c).PushToken = c.Request.Headers.Where(h => h.Key == MelriFen.Api.Helpers.HeaderNameConstants.BearerPushNotification)
                 .Select(h => (string)h.Value).FirstOrDefault();
             return Results.Ok();
         });
@@ -288,9 +306,11 @@ public static class BackendApp
             u.NewPhone = u.NewPhoneCode = null;
             return Results.Ok();
         });
+        // A company user's personal account; every user here already has one.
         auth.MapPost("api/User/StartCreatePersonalAccount", async (HttpContext c) =>
         {
             var u = U(c);
+            if (u.Accounts.Any(a => !a.IsCompany)) return Error("PersonalAccountExists", "You already have a personal account.");
             u.PersonalAccountEmail = (await Body<CreatePersonalUserDto>(c))?.Email;
             u.PersonalAccountCode = Store.NewCode();
             Store.Print($"personal account code for {u.PersonalAccountEmail}: {u.PersonalAccountCode}");
@@ -422,17 +442,52 @@ public static class BackendApp
             u.LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5);
             return Results.Ok();
         });
-        auth.MapPost("api/UserProfile/StartNewValdalorFaceCheck", (HttpContext c) =>
-        {
-            U(c).FaceCheckStarted = true;
-            return Json(Guid.NewGuid().ToString("N"));
-        });
+        auth.MapPost("api/UserProfile/StartNewValdalorFaceCheck", () => Json(Guid.NewGuid().ToString("N")));
         auth.MapPost("api/UserProfile/StartNewValdalorIdentityCardCheck", (HttpContext c) =>
         {
             var u = U(c);
             u.License = DriverLicenseStatus.Pending;
             u.LicenseCheckStarted = true;
             return Json(Guid.NewGuid().ToString("N"));
+        });
+
+        // Not yet in MelriFen.Api (005 calls them through IUserProfileApi, IAppSettingsApi and IDokobitApi):
+        // the driver's license methods of a country, and the Smart-ID / Mobile-ID check through Dokobit.
+        auth.MapGet("api/UserProfile/GetAvailableDlMethodsByCountryCode", (string driverLicenseNumber, string countryCode) =>
+        {
+            var country = store.Seed.Countries.FirstOrDefault(x => string.Equals(x.CountryCode, countryCode, StringComparison.OrdinalIgnoreCase));
+            if (string.IsNullOrWhiteSpace(driverLicenseNumber) || country == null) return Error("DriversLicenseIsNotValid", "The driver's license number or country is not valid.");
+            return Json(new AvailableDlMethodsByCountryCodeDto { Valdalor = true, SmartId = country.UsedWithSmartId, MobileId = country.MobileId });
+        });
+        open.MapGet("api/AppSettings/GetCountries", () => Json(store.Seed.Countries));
+        IResult StartDokobit(HttpContext c, BaseDokobitVerificationParamsModel rq, string how)
+        {
+            var u = U(c);
+            if (rq == null || rq.PersonalCode?.Length != 11 || !rq.PersonalCode.All(char.IsDigit) || string.IsNullOrWhiteSpace(rq.DriverLicenseNumber))
+                return Error("DriversLicenseIsNotValid", "The personal code or driver's license number is not valid.");
+            u.License = DriverLicenseStatus.Pending;
+            u.DokobitStarted = true;
+            var code = RandomNumberGenerator.GetInt32(1000, 10000).ToString();
+            Store.Print($"{how} check of {rq.PersonalCode} for user {u.Id}: verification code {code}");
+            return Json(new DokobitCodeDto { Code = code });
+        }
+        auth.MapPost("api/Dokobit/StartSmartIdVerification", async (HttpContext c) =>
+        {
+            return StartDokobit(c, await Body<SmartIdVerificationParamsModel>(c), "Smart-ID");
+        });
+        auth.MapPost("api/Dokobit/StartMobileIdVerification", async (HttpContext c) =>
+        {
+            return StartDokobit(c, await Body<MobileIdVerificationParamsModel>(c), "Mobile-ID");
+        });
+        // The person confirms on their own phone; here the confirmation has come by the first status request.
+        auth.MapGet("api/Dokobit/GetVerificationStatus", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (!u.DokobitStarted) return Error("DriverLicenseCheckNotFound", "No driver's license check was started.");
+            u.DokobitStarted = false;
+            u.License = DriverLicenseStatus.Approved;
+            u.LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5);
+            return Json(new DokobitStatusDto { ValidationStatus = DriverLicenseStatus.Approved });
         });
 
         // ---- StartupApi, AppSettingsApi, TranslationsApi, AdditionalFeesApi, ServiceApi -----------------
@@ -814,6 +869,8 @@ public static class BackendApp
         auth.MapGet("api/Search/SearchCompany", (string code) => Json(store.Seed.Companies.Where(x =>
             !string.IsNullOrWhiteSpace(code) && (x.CompanyCode.StartsWith(code.Trim()) || x.CompanyName.Contains(code.Trim(), StringComparison.OrdinalIgnoreCase)))));
 
+        auth.MapCarpool(store);
+
         // ---- RadarApi -----------------------------------------------------------------------------------
 
         pass.MapPost("api/Radar/CreateRadar", async (HttpContext c) =>
@@ -873,23 +930,6 @@ public static class BackendApp
 
         // ---- helpers ------------------------------------------------------------------------------------
 
-        static User U(HttpContext c) => (User)c.Items["user"];
-
-        static string Digits(string s) => new((s ?? "").Where(char.IsDigit).ToArray());
-
-        static string Device(HttpContext c) => c.Request.Headers["DeviceId"].ToString();
-
-        static async Task<T> Body<T>(HttpContext c)
-        {
-            var text = await new StreamReader(c.Request.Body).ReadToEndAsync();
-            return string.IsNullOrWhiteSpace(text) ? default : JsonConvert.DeserializeObject<T>(text);
-        }
-
-        static IResult Json(object o, int status = 200) => Results.Text(JsonConvert.SerializeObject(o), "application/json", Encoding.UTF8, status);
-
-        /// <summary>The error body the app reads: "message" is shown, "error" is the key it compares.</summary>
-        static IResult Error(string key, string message, int status = 400) => Json(new { message, error = key }, status);
-
         static IResult PasscodeLocked(HttpContext c, User u)
         {
             c.Response.Headers["PassCodeRetryDateTime"] = u.PasscodeRetry.Value.ToString("o");
@@ -948,7 +988,12 @@ public static class BackendApp
                     Titles = new LanguageItemDto { EnglishValue = $"{custom.Minutes} min / {custom.Km} km" },
                 };
             }
-            var status = rq.StartType == ReservationStartType.InUse ? ReservationStatus.InUse : ReservationStatus.Reserved;
+            var status = rq.StartType switch
+            {
+                ReservationStartType.InUse => ReservationStatus.InUse,
+                ReservationStartType.InUseExtended => ReservationStatus.ReservedExtended,
+                _ => ReservationStatus.Reserved,
+            };
             store.Reserve(u, car, package, rq.IncludeFranchise ?? false, status);
             if (u.Radar != null)
             {

@@ -31,7 +31,7 @@ public class User
     public AddressProfileDataDto Address = new();
     public DriverLicenseStatus? License;
     public DateTime? LicenseValidUntil;
-    public bool LicenseCheckStarted, FaceCheckStarted, DokobitStarted;
+    public bool LicenseCheckStarted, DokobitStarted;
     public readonly List<CreditCardDto> Cards = new();
     public readonly Dictionary<string, bool> SebCards = new(); // uid -> the bank page was completed
     public double Wallet;
@@ -86,6 +86,7 @@ public class Seed
     [JsonProperty("pricing_packages")] public Dictionary<int, List<PricingPackageDto>> PricingPackages;
     [JsonProperty("deposit_offers")] public List<DepositOffer> DepositOffers;
     [JsonProperty("places")] public List<Place> Places;
+    [JsonProperty("countries")] public List<Country> Countries;
     [JsonProperty("translations")] public Dictionary<string, JArray> Translations;
     [JsonProperty("carpool_listings")] public List<CarpoolSeed> CarpoolListings;
 }
@@ -102,6 +103,12 @@ public class StoryGroup
     public int Id;
     public string Type;
     public List<StoryPageDto> Pages;
+}
+
+public class Country : AppCountry
+{
+    [JsonIgnore] public bool MobileId;
+    [JsonProperty("MobileId")] private bool MobileIdSeed { set => MobileId = value; }
 }
 
 public class Place
@@ -140,6 +147,7 @@ public class Chat
 {
     public int Id, ListingId, PassengerId;
     public readonly List<(int? SenderId, string Sender, CarpoolChatMessageItemDto Message)> Messages = new();
+    public readonly Dictionary<int, DateTimeOffset> LastRead = new();
 }
 
 public class Store
