@@ -669,12 +669,11 @@ public static class BackendApp
         auth.MapPost("api/AssetReservation/AttachImage/{id:int}", async (HttpContext c, int id) =>
         {
             var u = U(c);
-            var form = await c.Request.ReadFormAsync();
+            var parts = await Parts(c);
             var h = u.History.FirstOrDefault(x => x.Id == id);
             if (u.Trip?.Dto.Id != id && h == null) return Error("ReservationNotFound", "The reservation was not found.");
-            if (form.Files.Count == 0) return Error("NoImage", "No image was sent.");
-            if (u.Trip?.Dto.Id == id) u.Trip.Images += form.Files.Count;
-            Store.Print($"{form.Files.Count} image(s) attached to reservation {id}");
+            if (parts.Count == 0 || parts.Any(p => p.Data.Length == 0)) return Error("NoImage", "No image was sent.");
+            Store.Print($"{string.Join(", ", parts.Select(p => p.Name))} attached to reservation {id}");
             return Results.Ok();
         });
         auth.MapGet("api/AssetReservationHistory/GetHistoricalData", (HttpContext c, int skip, int take) => Json(new TripHistoryDto
@@ -845,6 +844,8 @@ public static class BackendApp
         {
             var list = await Body<List<SubmitFeedbackDto>>(c);
             if (list == null || list.Count == 0) return Error("FeedbackEmpty", "No feedback was sent.");
+            if (list.SelectMany(f => f.Images ?? new()).FirstOrDefault(i => !store.FeedbackImages.Contains(i)) is { } missing)
+                return Error("ImageNotFound", $"The image {missing} was not uploaded.");
             foreach (var f in list)
             {
                 f.FeedbackId = store.NextId();
@@ -856,9 +857,9 @@ public static class BackendApp
         open.MapGet("api/Feedback/GetReasons", () => Json(store.Seed.FeedbackReasons));
         auth.MapPost("api/Feedback/UploadImage", async (HttpContext c) =>
         {
-            var form = await c.Request.ReadFormAsync();
-            if (form.Files.Count == 0) return Error("NoImage", "No image was sent.");
-            var name = $"{Guid.NewGuid():N}{Path.GetExtension(form.Files[0].FileName)}";
+            var parts = await Parts(c);
+            if (parts.Count == 0 || parts[0].Data.Length == 0) return Error("NoImage", "No image was sent.");
+            var name = $"{Guid.NewGuid():N}{Path.GetExtension(parts[0].Name)}";
             store.FeedbackImages.Add(name);
             return Results.Text(name);
         });

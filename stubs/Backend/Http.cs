@@ -1,5 +1,7 @@
 // Request and reply helpers of the MelriFen backend stand-in.
 using System.Text;
+using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Net.Http.Headers;
 using Newtonsoft.Json;
 
 namespace MelriFen.Backend;
@@ -17,6 +19,25 @@ public static class Http
     {
         var text = await new StreamReader(c.Request.Body).ReadToEndAsync();
         return string.IsNullOrWhiteSpace(text) ? default : JsonConvert.DeserializeObject<T>(text);
+    }
+
+    /// <summary>The parts of a multipart upload, named by whichever Content-Disposition parameter the client set
+    /// (the app's uploads use "name" or "File" and no "filename").</summary>
+    public static async Task<List<(string Name, byte[] Data)>> Parts(HttpContext c)
+    {
+        var parts = new List<(string, byte[])>();
+        if (!MediaTypeHeaderValue.TryParse(c.Request.ContentType, out var type) || type.Boundary.Length == 0) return parts;
+        var reader = new MultipartReader(HeaderUtilities.RemoveQuotes(type.Boundary).Value, c.Request.Body);
+        for (var section = await reader.ReadNextSectionAsync(); section != null; section = await reader.ReadNextSectionAsync())
+        {
+            ContentDispositionHeaderValue.TryParse(section.ContentDisposition, out var disposition);
+            var name = disposition?.FileName.Value ?? disposition?.Name.Value
+                       ?? disposition?.Parameters.FirstOrDefault(p => p.Name.Equals("File", StringComparison.OrdinalIgnoreCase)).Value.Value;
+            using var data = new MemoryStream();
+            await section.Body.CopyToAsync(data);
+            parts.Add((HeaderUtilities.RemoveQuotes(name).Value ?? "image", data.ToArray()));
+        }
+        return parts;
     }
 
     public static IResult Json(object o, int status = 200) =>

@@ -61,7 +61,6 @@ public class Trip
     public DateTime ReservedAt = DateTime.UtcNow;
     public DateTime? StartedAt;
     public double StartLatitude, StartLongitude;
-    public int Images;
 }
 
 public class Seed
@@ -379,7 +378,9 @@ public class Store
         var km = (int)Math.Round(Meters(t.StartLatitude, t.StartLongitude, lat, lon) / 1000);
         var kmPrice = (decimal)(t.Service?.PriceAdditionalKilometer ?? 0);
         decimal price;
-        if (t.Package != null)
+        if (t.StartedAt == null)
+            price = 0; // a reservation given up before the trip costs only its extension
+        else if (t.Package != null)
             price = t.Package.PurchasePrice
                     + Math.Max(0, minutes - t.Package.IncludedMinutes) * (decimal)t.Package.ExtraMinutePrice
                     + Math.Max(0, km - t.Package.IncludedKm) * (decimal)t.Package.ExtraKmPrice;
@@ -387,7 +388,7 @@ public class Store
             price = minutes * (t.Service?.PricePerMinute ?? 0) + km * kmPrice;
         if (t.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended)
             price += Seed.AppSettings.ParkingFeeMin;
-        if (t.Franchise) price += t.Service?.FranchisePrice ?? 0;
+        if (t.Franchise && t.StartedAt != null) price += t.Service?.FranchisePrice ?? 0;
         return (Math.Round(price, 2), minutes, km);
     }
 
@@ -417,6 +418,7 @@ public class Store
     public ReservationHistoryDto Stop(User u, double lat, double lon)
     {
         var t = u.Trip;
+        if (t.StartedAt == null) (lat, lon) = (t.Car.Latitude, t.Car.Longitude);
         var (price, minutes, km) = Price(t, lat, lon);
         var before = (double)price;
         var discounts = new List<UserDiscountDto>();
