@@ -459,7 +459,7 @@ public class Store
         var h = new ReservationHistoryDto
         {
             Id = t.Dto.Id, AssetId = t.Car.Id, Make = t.Car.Make, Model = t.Car.Model, NumberPlate = t.Car.LicensePlate,
-            StartAddress = t.Car.Address, EndAddress = $"{lat:0.00000}, {lon:0.00000}",
+            StartAddress = t.Car.Address, EndAddress = Address(lat, lon),
             StartDateTime = t.StartedAt ?? t.ReservedAt, EndDateTime = end, CarImageUri = t.Car.Image2dUri,
             Duration = TimeSpan.FromMinutes(minutes), Distance = km, LatitudeFrom = t.StartLatitude, LongitudeFrom = t.StartLongitude,
             LatitudeTo = lat, LongitudeTo = lon, TotalPriceWithVAT = price, IsFirstTrip = u.History.Count == 0,
@@ -476,6 +476,12 @@ public class Store
         foreach (var other in Users.Where(o => o.Radar != null).ToList()) CheckRadar(other);
         return h;
     }
+
+    /// <summary>The nearest known street address within 300 m, else the coordinates.</summary>
+    public string Address(double lat, double lon) =>
+        Seed.Places.Where(p => !p.City && Meters(lat, lon, p.Latitude, p.Longitude) < 300)
+            .OrderBy(p => Meters(lat, lon, p.Latitude, p.Longitude)).Select(p => string.Join(", ", p.Terms.SkipLast(1))).FirstOrDefault()
+        ?? FormattableString.Invariant($"{lat:0.00000}, {lon:0.00000}");
 
     // ---- radar --------------------------------------------------------------------------------
 
