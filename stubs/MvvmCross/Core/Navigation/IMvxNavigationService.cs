@@ -8,7 +8,11 @@ namespace MvvmCross.Navigation
     {
         Task<bool> Navigate<TViewModel>() where TViewModel : IMvxViewModel;
 
-        Task<bool> Navigate<TViewModel, TParameter>(TParameter param) where TViewModel : IMvxViewModel<TParameter>;
+        /// <summary>
+        /// The presentation bundle's values go to the presenter with the request.
+        /// </summary>
+        Task<bool> Navigate<TViewModel, TParameter>(TParameter param, IMvxBundle presentationBundle = null)
+            where TViewModel : IMvxViewModel<TParameter>;
 
         Task<bool> Close(IMvxViewModel viewModel);
     }

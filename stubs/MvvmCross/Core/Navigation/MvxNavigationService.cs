@@ -28,13 +28,14 @@ namespace MvvmCross.Navigation
         public Task<bool> Navigate<TViewModel>() where TViewModel : IMvxViewModel
         {
             var viewModel = _viewModelLoader.LoadViewModel(new MvxViewModelRequest(typeof(TViewModel)), null, null);
-            return Show(viewModel);
+            return Show(viewModel, null);
         }
 
-        public Task<bool> Navigate<TViewModel, TParameter>(TParameter param) where TViewModel : IMvxViewModel<TParameter>
+        public Task<bool> Navigate<TViewModel, TParameter>(TParameter param, IMvxBundle presentationBundle = null)
+            where TViewModel : IMvxViewModel<TParameter>
         {
             var viewModel = _viewModelLoader.LoadViewModel(new MvxViewModelRequest(typeof(TViewModel)), param, null, null);
-            return Show(viewModel);
+            return Show(viewModel, presentationBundle);
         }
 
         public Task<bool> Close(IMvxViewModel viewModel)
@@ -57,11 +58,19 @@ namespace MvvmCross.Navigation
             return Task.FromResult(true);
         }
 
-        private Task<bool> Show(IMvxViewModel viewModel)
+        private Task<bool> Show(IMvxViewModel viewModel, IMvxBundle presentationBundle)
         {
             var presenter = Presenter;
             if (presenter != null)
-                return presenter.Show(new MvxViewModelInstanceRequest(viewModel));
+            {
+                var request = new MvxViewModelInstanceRequest(viewModel);
+                if (presentationBundle?.Data != null)
+                {
+                    foreach (var pair in presentationBundle.Data)
+                        request.PresentationValues[pair.Key] = pair.Value;
+                }
+                return presenter.Show(request);
+            }
 
             lock (_shownWithoutPresenter)
             {

@@ -1,4 +1,5 @@
-// Stand-in for MvvmCross (package MvvmCross): saved view model state, as the loader is handed it.
+// Stand-in for MvvmCross (package MvvmCross): a bag of string values: saved view model state for
+// the loader, presentation values for navigation.
 using System.Collections.Generic;
 
 namespace MvvmCross.ViewModels

@@ -1,5 +1,6 @@
 // Stand-in for MvvmCross (package MvvmCross): what a presenter is asked to show.
 using System;
+using System.Collections.Generic;
 
 namespace MvvmCross.ViewModels
 {
@@ -11,6 +12,11 @@ namespace MvvmCross.ViewModels
         }
 
         public Type ViewModelType { get; set; }
+
+        /// <summary>
+        /// Values for the presenter, from the presentation bundle given to Navigate.
+        /// </summary>
+        public IDictionary<string, string> PresentationValues { get; } = new Dictionary<string, string>();
 
         public static MvxViewModelRequest GetDefaultRequest(Type viewModelType)
         {
