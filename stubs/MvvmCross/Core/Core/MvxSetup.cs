@@ -33,8 +33,6 @@ namespace MvvmCross.Core
         private readonly object _lock = new object();
         private bool _initialized;
 
-        public bool IsInitialized => _initialized;
-
         /// <summary>
         /// Runs once; later calls do nothing.
         /// </summary>

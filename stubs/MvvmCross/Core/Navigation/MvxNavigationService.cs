@@ -1,5 +1,6 @@
 // Stand-in for MvvmCross (package MvvmCross): navigation between view models.
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross.IoC;
 using MvvmCross.Presenters;
@@ -31,10 +32,15 @@ namespace MvvmCross.Navigation
             return Show(viewModel, null);
         }
 
-        public Task<bool> Navigate<TViewModel, TParameter>(TParameter param, IMvxBundle presentationBundle = null)
+        public Task<bool> Navigate<TViewModel, TParameter>(TParameter param, IMvxBundle presentationBundle = null,
+            CancellationToken cancellationToken = default)
             where TViewModel : IMvxViewModel<TParameter>
         {
+            if (cancellationToken.IsCancellationRequested)
+                return Task.FromResult(false);
             var viewModel = _viewModelLoader.LoadViewModel(new MvxViewModelRequest(typeof(TViewModel)), param, null, null);
+            if (cancellationToken.IsCancellationRequested)
+                return Task.FromResult(false);
             return Show(viewModel, presentationBundle);
         }
 

@@ -28,7 +28,7 @@ namespace MvvmCross.ViewModels
 
         public Task RaisePropertyChanged([CallerMemberName] string whichProperty = "")
         {
-            return RaisePropertyChanged(new PropertyChangedEventArgs(whichProperty));
+            return Raise(new PropertyChangedEventArgs(whichProperty));
         }
 
         /// <summary>
@@ -36,10 +36,10 @@ namespace MvvmCross.ViewModels
         /// </summary>
         public Task RaiseAllPropertiesChanged()
         {
-            return RaisePropertyChanged(new PropertyChangedEventArgs(string.Empty));
+            return Raise(new PropertyChangedEventArgs(string.Empty));
         }
 
-        public Task RaisePropertyChanged(PropertyChangedEventArgs changedArgs)
+        private Task Raise(PropertyChangedEventArgs changedArgs)
         {
             return MvxMainThreadAsyncDispatcher.Current.ExecuteOnMainThreadAsync(
                 () => PropertyChanged?.Invoke(this, changedArgs));
