@@ -122,7 +122,7 @@ public class DistanceService : IDistanceService
 
                 var result = JsonSerializer.Deserialize<GooglePlaceResponse>(responseData);
 
-                if (result != null && result.Status == GooglePlaceStatus.OK)
+                if (result != null && result.Status == GooglePlaceResponseStatus.OK)
                 {
                     return new PointGeoLibrary(result.Result.Geometry.Location.Longitude, result.Result.Geometry.Location.Latitude);
                 }
@@ -169,7 +169,7 @@ public class DistanceService : IDistanceService
         {
             var result = JsonSerializer.Deserialize<GooglePlaceResponse>(responseData);
 
-            if (result != null && result.Status == GooglePlaceStatus.OK)
+            if (result != null && result.Status == GooglePlaceResponseStatus.OK)
             {
                 // Returns null instead of an empty list when an OK response carries no
                 // predictions.
