@@ -1,5 +1,5 @@
 using MelriFen.Api;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Mvvm;
@@ -14,11 +14,9 @@ using System.Timers;
 using MelriFen.Core.Services.Internal.Biometrics;
 using static MelriFen.Core.Language.en.TranslateKeys;
 using Xamarin.Essentials;
-using MelriFen.Core.Enum.Registration;
 using MelriFen.Core.ViewModels.UserAccount;
 using MelriFen.Core.ViewModels.Registration;
 using System.Threading.Tasks;
-using MelriFen.Core.Utils.Forms;
 
 namespace MelriFen.Core.ViewModels.Authorize
 {

@@ -21,7 +21,6 @@ using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Map;
 using MelriFen.Core.ViewModels.Misc;
 using MelriFen.Core.ViewModels.Profile.Payments;
-using MelriFen.Core.Utils.Interfaces;
 using MelriFen.Core.Services.Internal.Drawer;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;

@@ -16,7 +16,6 @@ using MelriFen.Core.Services.Internal.Country;
 using MelriFen.Core.Services.Internal.Platform;
 using MelriFen.Core.Services.Internal.WebSockets.Handlers;
 using MelriFen.Core.Utils;
-using MelriFen.Core.ViewModels.Base;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Map.AssetDrawer;
 using MelriFen.Core.ViewModels.Misc;

@@ -1,8 +1,6 @@
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MelriFen.Api.Dto;
-using MelriFen.Api.Dto.Exceptions;
-using MelriFen.Core.ADUB;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Messages;
@@ -15,19 +13,9 @@ using MelriFen.Core.Services.Internal;
 using MelriFen.Core.Services.Internal.Country;
 using MelriFen.Core.Services.Internal.Drawer;
 using MelriFen.Core.Services.Internal.Platform;
-using MelriFen.Core.Services.MessageHandlers;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.ItemViewModels;
-using MelriFen.Core.ViewModels.Map.AssetDetails;
 using MelriFen.Core.ViewModels.Misc;
-using MelriFen.Core.ViewModels.Misc.CS;
-using MelriFen.Core.ViewModels.Misc.Welcome;
-using MelriFen.Core.ViewModels.Radar;
-using MelriFen.Core.ViewModels.Reservation.WaitingForCarReservation;
-using MelriFen.Core.ViewModels.ReservationDrawer;
-using MelriFen.Core.ViewModels.Scorecard.FreeEquipment;
-using MelriFen.Core.ViewModels.Trips.ActiveTrip;
-using MelriFen.Core.Views.Reservation.WaitingForCarReservation;
 using MelriFenLogger;
 using System;
 using System.Collections.Generic;
@@ -37,7 +25,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross.Base;
 using Microsoft.Maui.ApplicationModel;
-using MelriFen.Core.Services.Internal.Parking;
 
 namespace MelriFen.Core.ViewModels.Map
 {

@@ -1,10 +1,10 @@
 using MelriFen.Api.Dto;
 using MelriFen.Api.Models;
 using MelriFen.Core.Enum;
+using MelriFen.Core.Mvvm;
 using MelriFen.Core.Models;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Internal.Country;
-using MelriFen.Core.Services.Internal.Dialogs;
 using MelriFen.Core.Services.Internal.Platform;
 using MelriFen.Core.ViewModels.Misc.FinesAndDamages;
 

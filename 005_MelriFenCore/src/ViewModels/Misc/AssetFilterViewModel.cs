@@ -1,8 +1,7 @@
-using MelriFen.Api.Client.HttpClients;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;
+using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business;
-using MelriFen.Core.Services.Common;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MvvmCross.Plugin.Messenger;
 

@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using MelriFen.Api.Models;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Messages;
-using MelriFen.Core.Helpers;
-using MelriFen.Core.Resources;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.ViewModels.Registration;
 using MvvmCross.Commands;
@@ -23,7 +21,7 @@ namespace MelriFen.Core.ViewModels.Misc
     {
         private readonly IUserProfileService _service;
 
-        private List<Api.DTO.AgreementDto> _agreements;
+        private List<Api.Dto.AgreementDto> _agreements;
 
         private string _currentLanguageName;
 
@@ -41,7 +39,7 @@ namespace MelriFen.Core.ViewModels.Misc
             }, MvxReference.Strong);
 
             _service = userProfileService;
-            _agreements = new List<Api.DTO.AgreementDto>();
+            _agreements = new List<Api.Dto.AgreementDto>();
             // Parent culture gives the neutral language name, e.g. "en-GB" yields "English" rather
             // than "English (United Kingdom)".
             CurrentLanguageName = CultureInfo.CurrentUICulture.Parent.NativeName;
@@ -57,7 +55,7 @@ namespace MelriFen.Core.ViewModels.Misc
 
         public IMvxCommand GoToLanguageChange { get; }
 
-        public List<Api.DTO.AgreementDto> Agreements
+        public List<Api.Dto.AgreementDto> Agreements
         {
             get => _agreements;
             set

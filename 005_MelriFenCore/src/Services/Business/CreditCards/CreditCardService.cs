@@ -3,7 +3,6 @@ using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Messages;
-using MelriFen.Core.Services.BusinessLogic;
 using MelriFen.Core.Services.Internal.Network;
 using MvvmCross.Plugin.Messenger;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 namespace MelriFen.Core.Services.Business.CustomerSupport;
 
 using System.Linq;
-using MelriFen.Api.Dto.CreateUpdate;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Internal.Country;

@@ -1,5 +1,5 @@
-using MelriFen.Api.DTO;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto;
+using MelriFen.Api.Dto.Enum;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

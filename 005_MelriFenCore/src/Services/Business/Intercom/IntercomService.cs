@@ -1,10 +1,8 @@
-using MelriFen.Api.DTO;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto;
+using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Interfaces;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Mvvm;
-using MelriFen.Core.Services.Internal.Resources;
-using MelriFen.Logging.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.IoC;

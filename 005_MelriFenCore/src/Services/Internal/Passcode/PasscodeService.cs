@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
-using MelriFen.Core.Configuration;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business;

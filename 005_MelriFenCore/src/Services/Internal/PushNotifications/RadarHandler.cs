@@ -9,7 +9,6 @@ using MelriFen.Core.Services.Internal.Drawer;
 using MelriFen.Core.Services.Internal.Notification;
 using MelriFen.Core.Services.Internal.Platform;
 using MelriFen.Core.ViewModels;
-using MelriFen.Core.ViewModels.Base;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.Utils;
 using MvvmCross;

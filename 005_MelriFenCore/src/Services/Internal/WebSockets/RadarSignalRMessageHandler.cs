@@ -1,10 +1,8 @@
 using System;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Models;
-using MelriFen.Core.Clients;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business.Radar;
-using MelriFen.Core.Services.Internal.Connection;
 using MelriFen.Core.Utils;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;

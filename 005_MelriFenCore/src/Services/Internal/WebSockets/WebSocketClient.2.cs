@@ -8,7 +8,7 @@ using MelriFen.Core.Services.Internal.WebSockets;
 using Microsoft.AspNetCore.SignalR.Client;
 using MelriFen.Core.Utils;
 using System.Threading.Tasks;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
 using Xamarin.Essentials;

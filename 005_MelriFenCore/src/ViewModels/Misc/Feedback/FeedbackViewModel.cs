@@ -1,5 +1,5 @@
 using MelriFen.Api.Dto;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Models;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@ using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc.PricingPackages.MatrixItems;
 using MelriFen.Core.ViewModels.Misc.PricingPackages.PromotionalItems;
 using MelriFen.Core.ViewModels.Popover;
-using MelriFen.Core.ViewModels.Strategy.PricingBreakdown;
 using Microsoft.Maui.Storage;
 using MvvmCross.Navigation;
 using System;

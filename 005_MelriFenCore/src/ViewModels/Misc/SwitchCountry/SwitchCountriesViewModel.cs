@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Internal.Country;
-using MelriFen.Core.ViewModels.Main;
-using MelriFen.Core.ViewModels.Popups;
 using MelriFen.Core.ViewModels;
 using MvvmCross.ViewModels;
 using MvvmCross.Commands;

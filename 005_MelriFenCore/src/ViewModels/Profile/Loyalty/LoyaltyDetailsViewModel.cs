@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using MelriFen.Api.Const;
 using MelriFen.Api.Dto;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Messages;

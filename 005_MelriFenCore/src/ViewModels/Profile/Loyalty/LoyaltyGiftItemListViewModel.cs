@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using MelriFen.Api.Const;
 using MelriFen.Api.Dto;
 
 namespace MelriFen.Core.ViewModels.Profile.Loyalty;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelriFen.Api.Dto;
-using MelriFen.Api.Dto.Caching;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Utils;

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Core.Extensions;
 using MvvmCross.ViewModels;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using MelriFen.Api.Dto;
-using MelriFen.Core.Commands;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Messages;

@@ -1,4 +1,4 @@
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Mvvm;
 using MelriFen.Core.Services.Business.Wallet;

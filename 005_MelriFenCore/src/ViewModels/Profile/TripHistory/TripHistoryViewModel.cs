@@ -3,15 +3,11 @@ using System.Globalization;
 using MelriFen.Api;
 using MelriFen.Api.Dto;
 using MelriFen.Core.Extensions;
-using MelriFen.Core.IosServices.Notification.Interfaces;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Mvvm;
-using MelriFen.Core.Output;
 using MelriFen.Core.Services.Business.ReservationHistory;
 using MelriFen.Core.ViewModels.Profile.MyTrips;
 using MelriFen.Core.ViewModels.Profile.TripHistory.Items;
-using SolbeRia.Core.Services.Interfaces.NotificationService;
-using SolbeRia.Core.Services.Interfaces.SettingsService;
 using MvvmCross.Commands;
 
 namespace MelriFen.Core.ViewModels.Profile.TripHistory;

@@ -11,7 +11,6 @@ using MelriFen.Core.Services.Business.CreditCards;
 using MelriFen.Core.Services.Business.Language;
 using MelriFen.Core.ViewModels.Misc.Seb;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
-using SolbeRia.Core.Services.Interfaces.NotificationService;
 using MvvmCross.Commands;
 
 namespace MelriFen.Core.ViewModels.Profile.WorkProfile;

@@ -3,8 +3,6 @@ using MelriFen.Api.Interfaces;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Mvvm;
 using MelriFen.Core.Services.Internal;
-using MelriFen.Core.Services.Submit;
-using MelriFen.Localization;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
