@@ -9,5 +9,18 @@ namespace MelriFen.Core
         public const string IncorrectDataTitle = "IncorrectDataTitle";
         public const string IncorrectDataText = "IncorrectDataText";
         public const string RegistrationDurationError = "RegistrationDurationError";
+        public const string NoInternetConnection = "noNetworkMessage";
+    }
+
+    /// <summary>
+    /// Translation keys of messages, grouped as L.Message.
+    /// </summary>
+    public static class L
+    {
+        public static class Message
+        {
+            public const string NoInternetConnection = Strings.NoInternetConnection;
+            public const string CameraAccessDeniedPleaseAllowAccessInSettings = "CameraAccessDeniedPleaseAllowAccessInSettings";
+        }
     }
 }

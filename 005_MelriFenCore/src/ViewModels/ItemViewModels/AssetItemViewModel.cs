@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using MelriFen.Api.Dto;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;

@@ -1,5 +1,6 @@
 using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;
+using MelriFen.Api.Enum;
 using MelriFen.Api.Models;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;
