@@ -84,6 +84,9 @@ namespace MelriFen.Api.Dto
             get { return isStartup; }
             set { isStartup = value; }
         }
+
+        [JsonProperty]
+        public MelriFen.Api.Dto.Enum.ToastDisplayType DisplayType { get; set; }
         #endregion
     }
 }

@@ -114,6 +114,9 @@ namespace MelriFen.Api.Dto
         [JsonProperty("my_bee_data")]
         public MyBeeDataDto MyBeeData { get; set; }
 
+        [JsonProperty("identity_check_status")]
+        public MelriFen.Api.Dto.Enum.IdentityCheckStatus? IdentityCheckStatus { get; set; }
+
         [JsonProperty("is_carpool_blocked")]
         public bool IsCarpoolBlocked { get; set; }
 

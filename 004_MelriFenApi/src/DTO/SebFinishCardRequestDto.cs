@@ -27,5 +27,8 @@ namespace MelriFen.Api.Dto
 
         [JsonProperty("CompanyVatCode")]
         public string CompanyVatCode { get; set; }
+
+        [JsonProperty("CompanyFullAddress")]
+        public CompanyFullAddressDto CompanyFullAddressDto { get; set; }
     }
 }

@@ -35,4 +35,6 @@ public class ApiErrorHandler : IApiErrorHandler
     {
         Logger.Trace(message);
     }
+
+    public int Platform => App.RuntimePlatform == Enum.RuntimePlatform.Android ? (int)Api.Platform.Android : (int)Api.Platform.iOS;
 }

@@ -107,6 +107,11 @@ namespace MelriFen.Core.Services.Internal
             return AppConfig.VALID_SUBJECTS;
         }
 
+        public List<string> GetCertificatePublicKeys()
+        {
+            return GetValidSslSubjects();
+        }
+
         public string GetId()
         {
             return _device.GetDeviceId();

@@ -11,6 +11,7 @@ using MvvmCross.ViewModels;
 using MvvmCross.ViewModels.Result;
 using System;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using MelriFen.Core.Services.Internal.Biometrics;
 using static MelriFen.Core.Language.en.TranslateKeys;
 using Xamarin.Essentials;

@@ -198,7 +198,7 @@ public class PasscodeOverlayViewModel : BaseViewModel
         _passcodeSavedOnThisDevice = await _passcodeService.IsPasscodeSavedOnThisDevice();
 
         _availableBiometrics = await _biometricsService.IsBiometricsPossible();
-        ApiResponse<PasscodeStatusDto> apiResult = await _passcodeService.GetPasscodeStatus(CommonService.AuthorizeService.CurrentUser.RefreshToken);
+        ApiResponse<PasscodeResponseDto> apiResult = await _passcodeService.GetPasscodeStatus(CommonService.AuthorizeService.CurrentUser.RefreshToken);
         // A retry date still in the future means the server already locked this user out, so the
         // countdown resumes even across app restarts.
         if (apiResult.Result?.PasscodeRetryDateTime is not null && apiResult.Result.PasscodeRetryDateTime > SystemDateTime.Now)

@@ -1,5 +1,6 @@
 namespace MelriFen.Core.Services.Business.CustomerSupport;
 
+using MelriFen.Api.Dto;
 using System.Linq;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Messages;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Models;

@@ -42,6 +42,6 @@ namespace MelriFen.Core.Services.Internal.Passcode
         void RemovePasscodeData();
         Task<ApiResponse> RequestResetPasscode();
         Task<bool> ResetPasscode(ResetPasscodeRequestDto data);
-        Task<ApiResponse<PasscodeStatusDto>> GetPasscodeStatus(string token);
+        Task<ApiResponse<PasscodeResponseDto>> GetPasscodeStatus(string token);
     }
 }

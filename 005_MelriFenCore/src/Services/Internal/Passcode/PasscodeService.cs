@@ -424,7 +424,7 @@ public class PasscodeService : IPasscodeService
         }
     }
 
-    public async Task<ApiResponse<PasscodeStatusDto>> GetPasscodeStatus(string token)
+    public async Task<ApiResponse<PasscodeResponseDto>> GetPasscodeStatus(string token)
     {
         Logger.Trace("GetPasscodeStatus starting.");
 

@@ -7,6 +7,8 @@ using MelriFen.Core.Messages;
 using MelriFen.Core.Mvvm;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Internal;
+using MelriFen.Core.Services.Internal.Notification;
+using MelriFen.Core.Services.Business.DriverLicense;
 using MelriFen.Core.Services.Internal.Country;
 using MelriFen.Core.Utils;
 using MvvmCross.Commands;

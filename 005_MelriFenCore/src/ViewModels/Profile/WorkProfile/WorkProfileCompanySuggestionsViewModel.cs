@@ -3,6 +3,7 @@ using MelriFen.Api.Interfaces;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Mvvm;
 using MelriFen.Core.Services.Internal;
+using MelriFen.Core.Services.Internal.Notification;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

@@ -1,0 +1,20 @@
+using System;
+
+namespace MelriFen.Api.Dto.Enum
+{
+    /// <summary>
+    /// Kinds of vehicles a filter entry covers; a relocation package sums one flag per kind.
+    /// </summary>
+    [Flags]
+    public enum FilterServiceTypes
+    {
+        CarSharing = 1,
+        Ridesharing = 2,
+        ElectricCarSharing = 4,
+        ElectricCarSharingNoCharging = 8,
+        Car = 16,
+        Electric = 32,
+        Fuel = 64,
+        Scooter = 128
+    }
+}
