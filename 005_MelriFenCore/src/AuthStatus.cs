@@ -9,5 +9,8 @@ namespace MelriFen.Core
         LoggedIn,
         LoggedOut,
         LoggedInWithPasscode,
+        MustUpdate = 4,
+        NeedVerification = 5,
+        NotInitialized = Unknown,
     }
 }

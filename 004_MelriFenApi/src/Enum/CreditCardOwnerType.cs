@@ -6,6 +6,7 @@ namespace MelriFen.Api.Enum
         /// Personal is 0 and is the default for an unset field.
         /// </summary>
         Personal,
-        Business
+        Business,
+        Company = Business,
     }
 }

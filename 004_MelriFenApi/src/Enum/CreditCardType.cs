@@ -17,6 +17,9 @@ namespace MelriFen.Api.Enum
         Maestro,
         UnionPay,
         Wallet,
-        Deleted
+        Deleted,
+        AmericanExpress = Amex,
+        MasterCard = Mastercard,
+        MelriFenWallet = Wallet,
     }
 }

@@ -94,6 +94,13 @@ namespace MelriFen.Api.Enum
         /// <summary>
         /// Driver non critical data items fails to find in VALDALOR data
         /// </summary>
-        FailedToGetCriticalDataFromValdalor = 101
+        FailedToGetCriticalDataFromValdalor = 101,
+        Checking = Pending,
+        Initial = Started,
+        InvalidDocumentType = 102,
+        None = 103,
+        PoorImageQuality = 104,
+        UnsupportedDocument = 105,
+        Verified = Approved,
     }
 }

@@ -13,5 +13,7 @@ namespace MelriFen.Api.Enum
         Finished = 4,
         CanceledByAdmin = 5,
         AutoStop = 6,
+        InProgress = 7,
+        PayAll = 8,
     }
 }

@@ -14,6 +14,9 @@ namespace MelriFen.Api.Models
         About,
         Help,
         Subscriptions,
-        Carpooling
+        Carpooling,
+        Discounts = 10,
+        Payments = 11,
+        SubscriptionPlans = 12,
     }
 }

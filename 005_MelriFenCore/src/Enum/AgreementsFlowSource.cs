@@ -8,6 +8,7 @@ namespace MelriFen.Core.Enum
         AfterPasscodeNoAgreement,
         AfterPasscodeWithAgreement,
         CountryChangeNoAgreement,
-        CountryChangeWithAgreement
+        CountryChangeWithAgreement,
+        None = 4,
     }
 }

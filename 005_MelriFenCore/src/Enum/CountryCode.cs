@@ -8,6 +8,8 @@ namespace MelriFen.Core.Enum
         None = 0,
         EE = 3,
         LV = 4,
-        LT = 1
+        LT = 1,
+        ALL = 5,
+        Unknown = None,
     }
 }

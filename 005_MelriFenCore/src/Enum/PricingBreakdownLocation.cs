@@ -7,6 +7,7 @@ namespace MelriFen.Core.Enum
     {
         Details,
         PackageList,
-        Custom
+        Custom,
+        FinesAndDamages = 3,
     }
 }

@@ -11,6 +11,9 @@ namespace MelriFen.Core.Enum
         AssetDrawerViewModelRelocation,
         ReservationDrawerViewModel,
         ReservationDrawerViewModelInUse,
-        ReservationDrawerViewModelExtended
+        ReservationDrawerViewModelExtended,
+        PricingPackageViewModel = 5,
+        RelocationPackageViewModel = 6,
+        TopMenu = 7,
     }
 }

@@ -9,6 +9,8 @@ namespace MelriFen.Core.Enum
         Info,
         ActiveAccount,
         NetworkConnected,
-        NetworkLost
+        NetworkLost,
+        Internet = 4,
+        NoInternetConnection = NetworkLost,
     }
 }

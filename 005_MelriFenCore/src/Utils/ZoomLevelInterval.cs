@@ -10,6 +10,7 @@ namespace MelriFen.Core.Utils
         CityZoomLevel,
         SmallZoomLevel,
         DefaultZoomLevel,
-        DetailedZoomLevel
+        DetailedZoomLevel,
+        ZoomMax5 = 6,
     }
 }

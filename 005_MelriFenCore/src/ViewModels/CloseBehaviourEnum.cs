@@ -9,5 +9,7 @@ namespace MelriFen.Core.ViewModels
         Last,
         StackWithRoot,
         StackUntilRoot,
+        Normal = 3,
+        StayOpen = 4,
     }
 }

@@ -8,6 +8,9 @@ namespace MelriFen.Api.Dto.Enum
         /// sent agreement type means.
         /// </summary>
         PrivacyPolicy = 1,
-        CarpoolRules = 2
+        CarpoolRules = 2,
+        Car = 3,
+        Privacy = PrivacyPolicy,
+        Terms = GeneralRules,
     }
 }

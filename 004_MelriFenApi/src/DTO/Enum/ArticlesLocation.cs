@@ -24,6 +24,9 @@ namespace MelriFen.Api.Dto.Enum
         //
         // Summary:
         //     Welcome screen
-        Welcome = 5
+        Welcome = 5,
+        AdditionalPopover = 6,
+        AssetDrawer = 7,
+        Popover = 8,
     }
 }

@@ -12,6 +12,7 @@ namespace MelriFen.Api.Dto.Enum
         Rejected,
         Canceled,
         AdminCancel,
-        DriverCancelCarpool
+        DriverCancelCarpool,
+        Approved = Accepted,
     }
 }

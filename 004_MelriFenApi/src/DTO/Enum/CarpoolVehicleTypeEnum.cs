@@ -8,6 +8,9 @@ namespace MelriFen.Api.Dto.Enum
         /// Personal is 0 and is also the value a field of this type has when it is never set.
         /// </summary>
         Personal,
-        MelriFen
+        MelriFen,
+        Car = Personal,
+        CarShared = MelriFen,
+        MelrifenCar = 2,
     }
 }

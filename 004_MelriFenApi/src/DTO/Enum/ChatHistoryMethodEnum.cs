@@ -8,6 +8,10 @@ namespace MelriFen.Api.Dto.Enum
         /// Chat is 0, Listing is 1.
         /// </summary>
         Chat,
-        Listing
+        Listing,
+        Direct = Chat,
+        GetHistoryById = 2,
+        GetOne = 3,
+        Group = Listing,
     }
 }

@@ -17,6 +17,10 @@ namespace MelriFen.Api.Dto.Enum
         LoyaltyCashBack = 8,
         ParkingZone = 9,
         LoyaltyProgram = 10,
-        WebHook = 11
+        WebHook = 11,
+        FuelLevel = 12,
+        Parking = ParkingZone,
+        Referral = Referal,
+        Refuel = FuelRefill,
     }
 }

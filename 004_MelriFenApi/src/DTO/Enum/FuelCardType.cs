@@ -10,6 +10,7 @@ namespace MelriFen.Api.Dto.Enum
         FUNN,
         Orlen,
         Elinta,
-        Ignitis
+        Ignitis,
+        Customer = 5,
     }
 }

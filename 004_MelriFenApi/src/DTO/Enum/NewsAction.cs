@@ -20,6 +20,21 @@ namespace MelriFen.Api.Dto.Enum
         SettingsLanguage = 16,
         Radar = 17,
         Url = 18,
-        LoyaltyProgramDetails = 21
+        LoyaltyProgramDetails = 21,
+        AddDriversLicense = 22,
+        ChangeCard = 23,
+        ChangeLanguage = 24,
+        Discounts = 25,
+        DiscountsBusiness = 26,
+        DriversLicenses = 27,
+        Driving = 28,
+        Loyalty = 29,
+        None = 30,
+        PaymentList = 31,
+        Referral = 32,
+        Route = 33,
+        ShowList = 34,
+        Statistics = 35,
+        Statistics2 = 36,
     }
 }

@@ -8,6 +8,9 @@ namespace MelriFen.Api.Dto.Enum
         ParkingZone = 0,
         CountryZone = 1,
         NoParkingZone = 2,
-        CityTariffZone = 3
+        CityTariffZone = 3,
+        CBTaxi = 4,
+        InvisibleZone = 5,
+        Parking = ParkingZone,
     }
 }

@@ -15,6 +15,18 @@ namespace MelriFen.Api.Dto.Enum
         SUV = 7,
         Luxury = 8,
         Retro = 9,
-        Specials = 10
+        Specials = 10,
+        Dealers = 11,
+        ElectricCars = 12,
+        FuelCars = 13,
+        Popular = 14,
+        Premium = 15,
+        Relocation = 16,
+        Scooters = 17,
+        SmartBrabus = 18,
+        SmartCabrio = 19,
+        SmartCoupe = 20,
+        VanL = 21,
+        VanXL = 22,
     }
 }

@@ -10,6 +10,11 @@ namespace MelriFen.Api.Dto.Enum
         Discounted = 2,
         Cargo = 3,
         NonCargo = 4,
-        Electric = 5
+        Electric = 5,
+        Discount = Discounted,
+        Fuel = 6,
+        LowLoad = 7,
+        New = NewArrivals,
+        Scooters = 8,
     }
 }

@@ -10,5 +10,13 @@ namespace MelriFen.Api.Dto.Enum
         Cargo = 3,
         ElectricCar = 4,
         ElectricCargo = 9,
+        CarSharing = Car,
+        CarSharingElectric = ElectricCar,
+        CarSharingFuel = 10,
+        Combustion = 11,
+        ElectricCarSharing = ElectricCar,
+        ElectricCarSharingNoCharging = 12,
+        Ridesharing = 13,
+        Scooter = 14,
     }
 }

@@ -9,6 +9,9 @@ namespace MelriFen.Api.Dto.Enum
         RadarInit = 0,
         RadarFound = 1,
         RadarAutoReserved = 2,
-        RadarStopped = 3
+        RadarStopped = 3,
+        SubscriptionBought = 4,
+        SubscriptionInit = 5,
+        SubscriptionUsed = 6,
     }
 }

@@ -568,8 +568,8 @@ namespace MelriFen.Core.ViewModels.Carpool
             // is passed as the destructive-button argument, with an empty cancel.
             string action = await UserDialogs.Instance.ActionSheetAsync(
                 LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.CarpoolActionSelect"),
-                App.RuntimePlatform == DevicePlatform.iOs ? LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.DialogCancel") : string.Empty, 
-                App.RuntimePlatform == DevicePlatform.iOs ? null : LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.DialogCancel"),
+                App.RuntimePlatform == RuntimePlatform.iOS ? LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.DialogCancel") : string.Empty, 
+                App.RuntimePlatform == RuntimePlatform.iOS ? null : LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.DialogCancel"),
                 null, list.ToArray());
 
             // The chosen action is matched by its translated text. Any other choice, including

@@ -10,6 +10,8 @@ namespace MelriFen.Core.Services.Internal.Biometrics
 		/// </summary>
 		NotAvailable,
 		TouchId,
-		FaceId
+		FaceId,
+		NoBiometrics = 3,
+		None = NotAvailable,
 	}
 }

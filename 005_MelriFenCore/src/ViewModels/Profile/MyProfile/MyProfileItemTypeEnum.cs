@@ -9,6 +9,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile
     {
         General,
         Security,
-        Logout
+        Logout,
+        None = 3,
     }
 }
