@@ -1,3 +1,4 @@
+using MelriFen.Api.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;

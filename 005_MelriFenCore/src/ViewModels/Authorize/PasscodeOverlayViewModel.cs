@@ -1,3 +1,4 @@
+using MelriFen.Api.Enum;
 using MelriFen.Api;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;

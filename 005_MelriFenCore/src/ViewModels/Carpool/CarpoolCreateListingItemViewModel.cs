@@ -1,3 +1,4 @@
+using MelriFen.Core.Enum;
 using System.Globalization;
 using Acr.UserDialogs;
 using MelriFen.Api;

@@ -16,7 +16,6 @@ using MelriFen.Core.Services.Internal.Platform;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Misc;
-using MelriFenLogger;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

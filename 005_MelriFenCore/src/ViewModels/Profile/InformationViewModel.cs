@@ -24,8 +24,10 @@ namespace MelriFen.Core.ViewModels.Profile
                 string mainIcon = null,
                 IOSPresenterType iOSPresenterType = IOSPresenterType.PopOverModalWrappedInNavController,
                 bool isMainIconVisible = true,
-                bool isClosable = true)
+                bool isClosable = true,
+                string identifier = null)
             {
+                Identifier = identifier;
                 Header = header;
                 Description = description;
                 MainButtonFunc = mainButtonFunc;
@@ -48,6 +50,11 @@ namespace MelriFen.Core.ViewModels.Profile
             public IOSPresenterType IOSPresenterType { get; set; }
             public bool IsMainIconVisible { get; set; }
             public bool IsClosable { get; set; }
+            /// <summary>
+            /// Names which information screen this is (e.g. forced upgrade), for the view to tell
+            /// them apart.
+            /// </summary>
+            public string Identifier { get; set; }
         }
 
         private string _header;

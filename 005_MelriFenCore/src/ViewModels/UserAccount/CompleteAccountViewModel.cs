@@ -1,3 +1,4 @@
+using MelriFen.Api.Enum;
 using System.Linq;
 using System.Threading.Tasks;
 using MelriFen.Api.Dto;

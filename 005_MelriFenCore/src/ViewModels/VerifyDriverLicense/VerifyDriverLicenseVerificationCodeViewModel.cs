@@ -1,3 +1,4 @@
+using MelriFen.Api.Enum;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

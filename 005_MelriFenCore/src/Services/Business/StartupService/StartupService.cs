@@ -6,7 +6,7 @@ using MvvmCross.Plugin.Messenger;
 using System;
 using System.Net;
 using System.Threading.Tasks;
-using Texts = MelriFen.Core.Strings;
+using Texts = MelriFen.Core.Texts;
 
 namespace MelriFen.Core.Services.Business.StartupService
 {

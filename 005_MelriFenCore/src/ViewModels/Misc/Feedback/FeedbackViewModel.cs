@@ -1,3 +1,4 @@
+using MelriFen.Core.Enum;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Models;

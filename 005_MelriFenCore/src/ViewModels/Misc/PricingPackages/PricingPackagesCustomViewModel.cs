@@ -268,7 +268,7 @@ namespace MelriFen.Core.ViewModels.Misc.PricingPackages
                 PrefilledValues = parameter.PrefilledValues;
                 if(PrefilledValues is not null)
                 {
-                    if(PrefilledValues.FocusField == FocusField.Time)
+                    if(PrefilledValues.FocusField == CustomPackageFocusField.Duration)
                     {
                         // The prefilled value is read as minutes. The TimeSpan carries the
                         // overflow into hours and days, so 1500 becomes 1 day and 1 hour.

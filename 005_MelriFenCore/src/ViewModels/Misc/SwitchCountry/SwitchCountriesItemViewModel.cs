@@ -45,7 +45,7 @@ namespace MelriFen.Core.ViewModels.Misc.SwitchCountry
             string country =  _countryCode.ToString().ToLower();
             // iOS image names need the "Resources/" folder prefix; other platforms use the bare
             // name, e.g. "country_de".
-            return (App.RuntimePlatform == Device.iOS ? "Resources/" : string.Empty) + "country_" + country;
+            return (App.RuntimePlatform == RuntimePlatform.iOS ? "Resources/" : string.Empty) + "country_" + country;
         }
     }
 }

@@ -14,6 +14,7 @@ using MelriFen.Core.Utils;
 using MvvmCross.Commands;
 using Plugin.Permissions;
 using Xamarin.Essentials;
+using MainThread = Xamarin.Essentials.MainThread;
 
 namespace MelriFen.Core.ViewModels.Profile.DriverLicense
 {

@@ -371,7 +371,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile
 
             // An unknown device country falls back to "LT", and the chosen code is written into
             // the address as a side effect of reading it.
-            var defaultCountryCode = _countryManager.CurrentCountry == Countries.Unknown ?
+            var defaultCountryCode = _countryManager.CurrentCountry == CountryCode.Unknown ?
                 "LT" :
                 _countryManager.CurrentCountry.ToString();
             var defaultCountry = allCountries.SingleOrDefault(c => c.Code == defaultCountryCode);

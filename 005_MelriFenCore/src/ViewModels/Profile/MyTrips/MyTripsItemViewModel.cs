@@ -36,7 +36,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyTrips
             StartDateTimeFormatted = item.StartDateTime.MakeShortFormatWithHour();
             // Price text is the VAT-inclusive total, then the From string, then the currency
             // symbol, each separated by one space.
-            TotalPrice = $"{item.TotalPriceVat} " + ApplicationStrings.From + $" {currencySymbol}";
+            TotalPrice = $"{item.TotalPriceVat} " + Texts.From.GetTranslated() + $" {currencySymbol}";
         }
 
         public string FullName

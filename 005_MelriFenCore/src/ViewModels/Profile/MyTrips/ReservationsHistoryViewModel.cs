@@ -10,6 +10,9 @@ using MelriFen.Core.ViewModels.Profile.MyTrips;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using Xamarin.Essentials;
+using Connectivity = Xamarin.Essentials.Connectivity;
+using NetworkAccess = Xamarin.Essentials.NetworkAccess;
+using MainThread = Xamarin.Essentials.MainThread;
 
 namespace MelriFen.Core.ViewModels.Profile.MyTrips
 {

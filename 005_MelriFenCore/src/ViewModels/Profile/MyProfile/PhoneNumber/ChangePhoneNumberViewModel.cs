@@ -102,7 +102,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile.PhoneNumber
             // null if no country has that code.
             SelectedCountry = _countryManager.CurrentCountry != default(CountryEnum)
                 ? allCountries.FirstOrDefault(c => c.Code == _countryManager.CurrentCountry.ToString())
-                : allCountries.FirstOrDefault(c => c.Code == CountryEnum.LT.ToString());
+                : allCountries.FirstOrDefault(c => c.Code == CountryCode.LT.ToString());
 
             // A dial code found in the current number takes precedence over the country chosen
             // above.

@@ -1,0 +1,13 @@
+namespace MelriFen.Core
+{
+    /// <summary>
+    /// Translation keys of common words and messages.
+    /// </summary>
+    public static class Texts
+    {
+        public const string Yes = "Yes";
+        public const string No = "No";
+        public const string From = "From";
+        public const string NoInternetConnection = Strings.NoInternetConnection;
+    }
+}
