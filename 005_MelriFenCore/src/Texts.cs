@@ -9,5 +9,6 @@ namespace MelriFen.Core
         public const string No = "No";
         public const string From = "From";
         public const string NoInternetConnection = Strings.NoInternetConnection;
+        public const string __ = "__";
     }
 }

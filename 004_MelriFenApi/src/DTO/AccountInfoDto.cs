@@ -17,5 +17,7 @@ namespace MelriFen.Api.Dto
         /// </summary>
         [JsonProperty("email")]
         public string Email { get; set; }
+
+        [JsonProperty("company_name")] public string CompanyName { get; set; }
     }
 }

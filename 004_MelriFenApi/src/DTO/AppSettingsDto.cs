@@ -158,5 +158,25 @@ namespace MelriFen.Api.Dto
 
         [JsonProperty("MONTHLY_SUBSCRIPTION_PURCHASE_PAGE")]
         public string MonthlySubscriptionPurchasePageUrl { get; set; }
+
+        [JsonProperty("CitiesToShow")] public List<CityDto> CitiesToShow { get; set; }
+
+        [JsonProperty("VignetteUrl")] public string VignetteUrl { get; set; }
+
+        [JsonProperty("RadarDurationMinutes")] public int RadarDurationMinutes { get; set; }
+
+        [JsonProperty("BelongingsRadarDurationMinutes")] public int BelongingsRadarDurationMinutes { get; set; }
+
+        [JsonProperty("IsAgeRestrictionEnabled")] public bool IsAgeRestrictionEnabled { get; set; }
+
+        [JsonProperty("ForgotBelongingsShowToastHours")] public int ForgotBelongingsShowToastHours { get; set; }
+
+        [JsonProperty("ForgotBelongingsMaxTripTimeMinutes")] public int ForgotBelongingsMaxTripTimeMinutes { get; set; }
+
+        [JsonProperty("ForgotBelongingsAvailabilityHours")] public int ForgotBelongingsAvailabilityHours { get; set; }
+
+        [JsonProperty("DriverLicenceNumberHelpParameterizedUrl")] public string DriverLicenceNumberHelpParameterizedUrl { get; set; }
+
+        [JsonProperty("DamageReportHelpUrl")] public string DamageReportHelpUrl { get; set; }
     }
 }

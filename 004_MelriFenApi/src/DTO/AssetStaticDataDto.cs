@@ -61,6 +61,7 @@ namespace MelriFen.Api.Dto
             Automatic = data.Automatic;
             ImageUri = data.ImageUri;
             Image2dUri = data.Image2dUri;
+            RelocationId = data.RelocationId;
 
             // Copying flag by flag keeps this instance's own Features object; without newer
             // features the current flags remain.
@@ -84,5 +85,7 @@ namespace MelriFen.Api.Dto
         {
             return !string.IsNullOrEmpty(Make) && !string.IsNullOrEmpty(Model) && !string.IsNullOrEmpty(LicensePlate);
         }
+
+        [JsonProperty("RelocationId")] public int? RelocationId { get; set; }
     }
 }

@@ -30,5 +30,13 @@ namespace MelriFen.Api.Dto
 		/// </summary>
 		[JsonIgnore]
 		public bool IsLast { get; set; }
-	}
+
+        public string CompanyAddress2 { get; set; }
+
+        public string CompanyCity { get; set; }
+
+        public string CompanyCountry { get; set; }
+
+        public string CompanyZipCode { get; set; }
+    }
 }

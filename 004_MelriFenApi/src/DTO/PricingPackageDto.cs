@@ -49,5 +49,7 @@ namespace MelriFen.Api.Dto
         /// </summary>
         [JsonProperty("BasePrice")]
         public Double? BasePrice { get; set; }
+
+        [JsonProperty("OopsyFee")] public double? OopsyFee { get; set; }
     }
 }

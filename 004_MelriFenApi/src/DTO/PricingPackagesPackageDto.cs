@@ -46,5 +46,7 @@ namespace MelriFen.Api.Dto
         /// </summary>
         [JsonProperty("IsDriveOver")]
         public bool IsDriveOver { get; set; }
+
+        [JsonProperty("SavingOverPayAsYouGo")] public double? SavingOverPayAsYouGo { get; set; }
     }
 }

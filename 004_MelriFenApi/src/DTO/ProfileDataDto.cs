@@ -175,5 +175,17 @@ namespace MelriFen.Api.Dto
                    && IntercomIosHmac == other.IntercomIosHmac
                    && IntercomAndroidHmac == other.IntercomAndroidHmac;
         }
+
+        [JsonProperty("requires_identity_check")] public bool RequiresIdentityCheck { get; set; }
+
+        [JsonProperty("recently_used_vehicles")] public List<int> RecentlyUsedVehicles { get; set; }
+
+        [JsonProperty("show_account_activation_story")] public bool ShowAccountActivationStory { get; set; }
+
+        [JsonProperty("latest_reservation_id_for_belongings")] public int? LatestReservationIdForBelongings { get; set; }
+
+        [JsonProperty("days_until_minimum_age")] public int? DaysUntilMinimumAge { get; set; }
+
+        [JsonProperty("face_check_required")] public bool FaceCheckRequired { get; set; }
     }
 }

@@ -27,5 +27,7 @@ namespace MelriFen.Api.Dto
         /// </summary>
         [JsonProperty]
         public bool RequirePhotos { get; set; }
+
+        [JsonProperty("FeedbackType")] public MelriFen.Api.Dto.Enum.FeedbackType FeedbackType { get; set; }
     }
 }

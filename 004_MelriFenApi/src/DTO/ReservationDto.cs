@@ -158,5 +158,7 @@ namespace MelriFen.Api.Dto
 
         [JsonProperty("is_first_trip")]
         public bool? IsFirstTrip { get; set; }
+
+        [JsonProperty("SubscriptionUsed")] public bool SubscriptionUsed { get; set; }
     }
 }

@@ -94,5 +94,29 @@ namespace MelriFen.Api.Dto
 
         [JsonProperty("invoice_pdf_available")]
         public bool? InvoiceAvailable { get; set; }
+
+        [JsonProperty("VehicleId")] public int VehicleId { get; set; }
+
+        [JsonProperty("TotalPriceWithWithSubsciption")] public decimal? TotalPriceWithWithSubsciption { get; set; }
+
+        [JsonProperty("Packages")] public List<TripHistoryPackagesDto> Packages { get; set; }
+
+        [JsonProperty("PaygDurationPrice")] public decimal? PaygDurationPrice { get; set; }
+
+        [JsonProperty("PaygDistancePrice")] public decimal? PaygDistancePrice { get; set; }
+
+        [JsonProperty("ParkingFee")] public decimal? ParkingFee { get; set; }
+
+        [JsonProperty("OopsyFee")] public decimal? OopsyFee { get; set; }
+
+        [JsonProperty("MinTripFee")] public decimal? MinTripFee { get; set; }
+
+        [JsonProperty("FranchiseFee")] public decimal? FranchiseFee { get; set; }
+
+        [JsonProperty("CountryChangeFee")] public decimal? CountryChangeFee { get; set; }
+
+        [JsonProperty("AmortizationFee")] public decimal? AmortizationFee { get; set; }
+
+        [JsonProperty("SubscriptionUsed")] public bool SubscriptionUsed { get; set; }
     }
 }

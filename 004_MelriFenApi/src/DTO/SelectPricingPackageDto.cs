@@ -15,5 +15,7 @@ namespace MelriFen.Api.Dto
         /// </summary>
         [JsonProperty("IncludeFranchise")]
         public bool IncludeFranchise { get; set; }
+
+        [JsonProperty("CustomPackageParameters")] public CustomPackageParametersDto CustomPackageParameters { get; set; }
     }
 }

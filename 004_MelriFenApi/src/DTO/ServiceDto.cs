@@ -83,5 +83,6 @@ namespace MelriFen.Api.Dto
         [JsonProperty]
         public string BrandIconUri { get; set; }
 
+        [JsonProperty("MinimalTripPrice")] public decimal? MinimalTripPrice { get; set; }
     }
 }

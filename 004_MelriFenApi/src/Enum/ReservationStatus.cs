@@ -15,5 +15,9 @@ namespace MelriFen.Api.Enum
         AutoStop = 6,
         InProgress = 7,
         PayAll = 8,
+        ForReservationExtension = 9,
+        NotStarted = 10,
+        Starting = 11,
+        Unknown = 12,
     }
 }

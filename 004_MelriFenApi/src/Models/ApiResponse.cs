@@ -31,6 +31,11 @@ public class ApiResponse
     public bool FailedToSend => StatusCode == 0 && !Success && Message == null && Exception != null;
 
     /// <summary>
+    /// The backend answers 426 Upgrade Required when this app version is no longer served.
+    /// </summary>
+    public bool IsUpgradeRequired => StatusCode == HttpStatusCode.UpgradeRequired;
+
+    /// <summary>
     /// StatusCode has a private setter, so this is the only way to assign it.
     /// </summary>
     public void SetStatusCode(HttpStatusCode httpStatusCode)

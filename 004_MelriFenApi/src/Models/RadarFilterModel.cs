@@ -14,4 +14,6 @@ public class RadarFilterModel
 
     [JsonProperty("services")]
     public List<int> FilterServices { get; set; } //ID's of filtered services
+
+    [JsonProperty("SpecificVehicleId")] public int? SpecificVehicleId { get; set; }
 }

@@ -47,6 +47,7 @@ namespace MelriFen.Api.Models
             hashCode = hashCode * -1521134295 + Id.GetHashCode();
             return hashCode;
         }
-       
+
+        [JsonProperty("IsQuickRadar")] public bool IsQuickRadar { get; set; }
     }
 }

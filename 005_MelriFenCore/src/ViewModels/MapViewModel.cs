@@ -87,6 +87,8 @@ namespace MelriFen.Core.ViewModels
         private bool _isAccountActivationStorySeen;
 
         public static MapViewModel Instance { get; private set; }
+
+        private IMvxMessenger Messenger => CommonService.Messenger;
         public static bool IsAndroidFragmentAttached { get; set; }
 
         public MapViewModel(

@@ -1,5 +1,6 @@
 #region
 
+using MelriFen.Core.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -553,7 +554,7 @@ namespace MelriFen.Core.ViewModels.Drawers
             {
                 // Only the slider property of the current platform is refreshed: Zoom on iOS,
                 // AndroidZoom elsewhere.
-                RaisePropertyChanged(App.RuntimePlatform == Api.Dto.Enum.Platforms.iOS ? nameof(Zoom) : nameof(AndroidZoom));
+                RaisePropertyChanged(App.RuntimePlatform == RuntimePlatform.iOS ? nameof(Zoom) : nameof(AndroidZoom));
             }
         }
 

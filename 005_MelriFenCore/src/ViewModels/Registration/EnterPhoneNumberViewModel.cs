@@ -243,7 +243,7 @@ namespace MelriFen.Core.ViewModels.Registration
 
         private CountryCode GetSupportedCountryCode(string countryCode)
         {
-            return ((CountryCode[])Enum.GetValues(typeof(CountryCode)))
+            return ((CountryCode[])System.Enum.GetValues(typeof(CountryCode)))
                 .FirstOrDefault(x => x.ToString() == countryCode.ToUpper());
         }
     }

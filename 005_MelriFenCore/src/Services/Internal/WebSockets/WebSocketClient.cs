@@ -136,7 +136,7 @@ public class WebSocketClient : IWebSocketClient
     private void HandleMessage(string messageType, string message)
     {
         // Parsing ignores case; a name that matches no enum value is logged and dropped.
-        if (Enum.TryParse<SignalRMessageType>(messageType, true, out var type))
+        if (System.Enum.TryParse<SignalRMessageType>(messageType, true, out var type))
         {
             foreach (var handler in _handlers)
             {
