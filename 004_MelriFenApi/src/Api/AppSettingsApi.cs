@@ -23,5 +23,10 @@ namespace MelriFen.Api.Api
         {
             return await GetDataBaseApi<AppSettingsDto>(GetAllRoute, false);
         }
+
+        public Task<ApiResponse<List<AppCountry>>> GetCountries()
+        {
+            return GetDataBaseApi<List<AppCountry>>("api/AppSettings/GetCountries");
+        }
     }
 }

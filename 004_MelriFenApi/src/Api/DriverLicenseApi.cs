@@ -44,5 +44,20 @@ namespace MelriFen.Api.Api
         {
             return PostDataBaseApi<string>(_START_IDENTITY_CARD_CHECK, false);
         }
+
+        public Task<ApiResponse<string>> StartIdentityCheck()
+        {
+            return PostDataBaseApi<string>("api/UserProfile/StartNewValdalorIdentityCheck", false);
+        }
+
+        public Task<ApiResponse> SetIdentityCheckToPending()
+        {
+            return PostDataBaseApi("api/UserProfile/SetValdalorIdentityCheckToPending", false);
+        }
+
+        public Task<ApiResponse> CompleteFaceCheck()
+        {
+            return PostDataBaseApi("api/UserProfile/CompleteValdalorFaceCheck", false);
+        }
     }
 }

@@ -25,5 +25,8 @@ namespace MelriFen.Api.Api
         /// </summary>
         public Task<ApiResponse> DeleteRadarAsync(int id) =>
             PostDataBaseApi(string.Format(AnonUrlDeleteRadar, id));
+
+        public Task<ApiResponse<RadarModel>> CreateRadarForBelongingsAsync(MelriFen.Api.Dto.RadarForgotBelongingsDto radarForgotBelongingsDto) =>
+            PostDataBaseApi<RadarModel, MelriFen.Api.Dto.RadarForgotBelongingsDto>("api/Radar/CreateRadarForBelongings", radarForgotBelongingsDto);
     }
 }

@@ -180,5 +180,15 @@ namespace MelriFen.Api.Api
 				return response;
 			}
 		}
+
+        public Task<ApiResponse> SetEmail(string phone, string email)
+        {
+            return PostDataBaseApi("api/Registration/SetEmail", new SetEmailParameterDto { Phone = phone, Email = email });
+        }
+
+        public Task<ApiResponse> SetName(string phone, string firstName, string lastName)
+        {
+            return PostDataBaseApi("api/Registration/SetName", new SetNameParameterDto { Phone = phone, FirstName = firstName, LastName = lastName });
+        }
     }
 }

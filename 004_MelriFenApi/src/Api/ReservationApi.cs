@@ -241,5 +241,28 @@ namespace MelriFen.Api.Api
         {
             return await GetDataBaseApi<CurrentPackageInfoDto>(GetCurrentPackageInfoEndpoint);
         }
+
+        /// <summary>
+        /// Like Start; with startExtended the reservation starts in the extended mode (InUseExtended).
+        /// </summary>
+        public Task<ApiResponse<ReservationDto>> Reserve(int assetId, int? packageId, bool? includeFranchise, CustomPackageParametersDto customPackageParametersDto, bool startExtended)
+        {
+            var assetReservationRequestDataDto = new AssetReservationRequestDataDto()
+            {
+                AssetId = assetId,
+                PackageId = packageId,
+                IncludeFranchise = includeFranchise,
+                CustomPackageParameters = customPackageParametersDto,
+                StartType = startExtended ? Enum.ReservationStartType.InUseExtended : Enum.ReservationStartType.Reserved,
+                Software = apiHeaders.GetDeviceType() == DeviceType.Android ? "Android" : "iOS",
+                ReservationType = ReservationType.Common,
+            };
+            return PostDataBaseApi<ReservationDto, AssetReservationRequestDataDto>(StartReservationEndpoint, assetReservationRequestDataDto);
+        }
+
+        public Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistory(int skip, int take)
+        {
+            return GetDataBaseApi<ReservationHistoriesDto>($"api/AssetReservationHistory/GetReservationHistories?skip={skip}&take={take}");
+        }
     }
 }

@@ -51,5 +51,10 @@ namespace MelriFen.Api.Api
          return await GetDataBaseApi<CustomPricingPackageDto>
             (string.Format(ApiGetPriceOfCustomPackage, serviceId, distance, minutes));
       }
-   }
+
+        public Task<ApiResponse<List<RelocationPackageDto>>> GetAllRelocations()
+      {
+         return GetDataBaseApi<List<RelocationPackageDto>>("api/AvailableServices/GetAllRelocations");
+      }
+    }
 }

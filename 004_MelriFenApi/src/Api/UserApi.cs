@@ -354,5 +354,10 @@ namespace MelriFen.Api.Api
             }
             return result;
         }
+
+        public Task<ApiResponse<NavigateOnFootRouteDto>> GetNavigationByCarRoute(NavigateOnFootRequestDto navigateOnFootRequestDto)
+        {
+            return PostDataBaseApi<NavigateOnFootRouteDto, NavigateOnFootRequestDto>("api/UserPositionData/NavigateByCar", navigateOnFootRequestDto);
+        }
     }
 }

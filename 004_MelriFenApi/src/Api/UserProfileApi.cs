@@ -143,5 +143,15 @@ namespace MelriFen.Api.Api
         {
             return await GetDataBaseApi<BlockingReasonDto>(GetBlockingReasonDescriptionEndpoint, false);
         }
+
+        public Task<ApiResponse<AvailableDlMethodsByCountryCodeDto>> GetAvailableDlMethodsByCountryCode(string driverLicenseNumber, string countryCode)
+        {
+            return GetDataBaseApi<AvailableDlMethodsByCountryCodeDto>($"api/UserProfile/GetAvailableDlMethodsByCountryCode?driverLicenseNumber={System.Uri.EscapeDataString(driverLicenseNumber ?? string.Empty)}&countryCode={System.Uri.EscapeDataString(countryCode ?? string.Empty)}");
+        }
+
+        public Task<ApiResponse> ConfirmActivationStoryOpened()
+        {
+            return PostDataBaseApi("api/UserProfile/ConfirmActivationStoryOpened");
+        }
     }
 }

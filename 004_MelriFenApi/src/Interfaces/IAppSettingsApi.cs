@@ -10,5 +10,7 @@ namespace MelriFen.Api.Interfaces
         /// Returns the settings wrapped in ApiResponse.
         /// </summary>
         Task<ApiResponse<AppSettingsDto>> GetAppSettings();
+
+        Task<ApiResponse<List<AppCountry>>> GetCountries();
     }
 }

@@ -24,5 +24,11 @@ namespace MelriFen.Api.Interfaces
         /// Creates Id card check URL - to start with.
         /// </summary>
         Task<ApiResponse<string>> StartIdentityCardCheck();
+
+        Task<ApiResponse<string>> StartIdentityCheck();
+
+        Task<ApiResponse> SetIdentityCheckToPending();
+
+        Task<ApiResponse> CompleteFaceCheck();
     }
 }

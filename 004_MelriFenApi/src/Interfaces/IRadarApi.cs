@@ -18,5 +18,7 @@ namespace MelriFen.Api.Interfaces
         /// <returns>The radar async.</returns>
         /// <param name="id">Identifier.</param>
         Task<ApiResponse> DeleteRadarAsync(int id);
+
+        Task<ApiResponse<RadarModel>> CreateRadarForBelongingsAsync(MelriFen.Api.Dto.RadarForgotBelongingsDto radarForgotBelongingsDto);
     }
 }

@@ -32,5 +32,9 @@ namespace MelriFen.Api.Interfaces
             string email,
             string firstName,
             string lastName);
+
+        Task<ApiResponse> SetEmail(string phone, string email);
+
+        Task<ApiResponse> SetName(string phone, string firstName, string lastName);
     }
 }

@@ -46,5 +46,9 @@ namespace MelriFen.Api.Interfaces
         Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id);
         Task<ApiResponse> SendReservationHistoryDetailsEmail(int id);
         Task<ApiResponse<CurrentPackageInfoDto>> GetCurrentPackageInfo();
+
+        Task<ApiResponse<ReservationDto>> Reserve(int assetId, int? packageId, bool? includeFranchise, CustomPackageParametersDto customPackageParametersDto, bool startExtended);
+
+        Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistory(int skip, int take);
     }
 }

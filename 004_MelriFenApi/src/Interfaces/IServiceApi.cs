@@ -17,5 +17,7 @@ namespace MelriFen.Api.Interfaces
         /// The price is requested for the given distance and minutes.
         /// </summary>
         Task<ApiResponse<CustomPricingPackageDto>> GetPriceOfCustomPackage(int serviceId, int distance, int minutes);
+
+        Task<ApiResponse<List<RelocationPackageDto>>> GetAllRelocations();
     }
 }

@@ -63,5 +63,7 @@ namespace MelriFen.Api.Interfaces
         /// Logout takes no arguments.
         /// </summary>
         Task<ApiResponse> Logout();
+
+        Task<ApiResponse<NavigateOnFootRouteDto>> GetNavigationByCarRoute(NavigateOnFootRequestDto navigateOnFootRequestDto);
     }
 }

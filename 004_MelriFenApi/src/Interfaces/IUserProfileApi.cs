@@ -58,5 +58,9 @@ namespace MelriFen.Api.Interfaces
         /// </summary>
         /// <returns>blockedReasonResponse</returns>
         Task<ApiResponse<BlockingReasonDto>> GetBlockingReasonDescription();
+
+        Task<ApiResponse<AvailableDlMethodsByCountryCodeDto>> GetAvailableDlMethodsByCountryCode(string driverLicenseNumber, string countryCode);
+
+        Task<ApiResponse> ConfirmActivationStoryOpened();
     }
 }
