@@ -28,6 +28,11 @@ namespace MelriFen.Api.Interfaces
         /// </summary>
         List<string> GetCertificatePublicKeys();
 
+        /// <summary>
+        /// Certificate subjects the country switch client accepts.
+        /// </summary>
+        List<string> GetValidSslSubjects();
+
         string GetId();
 
         /// <summary>

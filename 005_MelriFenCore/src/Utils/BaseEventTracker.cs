@@ -256,6 +256,20 @@ namespace MelriFen.Core.Utils
             TrackEvent("IdentityVerificationStarted", GetDefaultDictionary(), EventClassificationEnum.Marketing);
         }
 
+        public void WalletTopUpSuccess(decimal amount, string source, int bonus)
+        {
+            var pars = GetDefaultDictionary();
+            pars.Add("amount", amount);
+            pars.Add("source", source);
+            pars.Add("bonus", bonus);
+            TrackEvent("WalletTopUpSuccess", pars, EventClassificationEnum.Marketing);
+        }
+
+        public void MenuTripListOpened()
+        {
+            TrackEvent("MenuTripListOpened", GetDefaultDictionary(), EventClassificationEnum.Essential);
+        }
+
         public void FaceCheckStarted()
         {
             TrackEvent("FaceCheckStarted", GetDefaultDictionary(), EventClassificationEnum.Essential);

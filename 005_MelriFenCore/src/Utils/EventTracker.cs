@@ -94,6 +94,10 @@ namespace MelriFen.Core.Utils
         /// </summary>
         void IdentityVerificationStarted();
 
+        void WalletTopUpSuccess(decimal amount, string source, int bonus);
+
+        void MenuTripListOpened();
+
         /// <summary>
         /// Triggered on first open of Verification page with FaceCheck (Fully verified user with FaceCheck required)
         /// </summary>

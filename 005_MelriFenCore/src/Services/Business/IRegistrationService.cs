@@ -19,5 +19,9 @@ namespace MelriFen.Core.Services.Business
         Task<ApiResponse> ResendCode(string phone);
 
 		Task<ApiResponse> FinishRegistration(string phone, string email, string firstName, string lastName);
+
+		Task<ApiResponse> SetEmail(string phone, string email);
+
+		Task<ApiResponse> SetName(string phone, string firstName, string lastName);
 	}
 }

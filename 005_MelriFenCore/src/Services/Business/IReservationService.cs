@@ -32,6 +32,15 @@ namespace MelriFen.Core.Services.Business
         /// </summary>
         Task<ApiResponse<ReservationDto>> ReserveAsync(int assetId, int? packageId, bool? includeFranchise, CustomPackageParametersDto customPackageParametersDto, bool startExtended = false);
 
+        /// <summary>
+        /// Finished reservations, newest first, paged by skip and take.
+        /// </summary>
+        Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistoryAsync(int skip, int take);
+
+        Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id);
+
+        Task<ApiResponse> SendReservationHistoryDetailsEmail(int id);
+
         Task<ApiResponse<ReservationDto>> StartTripAsync(int assetId);
 
         /// <summary>

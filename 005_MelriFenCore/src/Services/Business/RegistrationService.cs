@@ -35,5 +35,15 @@ namespace MelriFen.Core.Services.Business
         {
             return _registrationApi.FinishRegistration(phone, email, firstName, lastName);
         }
+
+        public Task<ApiResponse> SetEmail(string phone, string email)
+        {
+            return _registrationApi.SetEmail(phone, email);
+        }
+
+        public Task<ApiResponse> SetName(string phone, string firstName, string lastName)
+        {
+            return _registrationApi.SetName(phone, firstName, lastName);
+        }
     }
 }

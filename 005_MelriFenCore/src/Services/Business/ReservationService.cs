@@ -183,6 +183,21 @@ namespace MelriFen.Core.Services.Business
             return result;
         }
 
+        public Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistoryAsync(int skip, int take)
+        {
+            return _reservationApi.GetReservationsHistory(skip, take);
+        }
+
+        public Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id)
+        {
+            return _reservationApi.GetReservationHistoryItem(id);
+        }
+
+        public Task<ApiResponse> SendReservationHistoryDetailsEmail(int id)
+        {
+            return _reservationApi.SendReservationHistoryDetailsEmail(id);
+        }
+
         public async Task<ApiResponse> ExtendReservationAsync(int reservationId)
         {
             if (!_networkService.IsNetworkAvailable)

@@ -12,10 +12,12 @@ namespace MelriFen.Core.Services.Business.ReservationHistory;
 public class ReservationHistoryService : IReservationHistoryService
 {
     private readonly IReservationHistoryApi _reservationHistoryApi;
+    private readonly IReservationApi _reservationApi;
 
-    public ReservationHistoryService(IReservationHistoryApi reservationHistoryApi)
+    public ReservationHistoryService(IReservationHistoryApi reservationHistoryApi, IReservationApi reservationApi)
     {
         _reservationHistoryApi = reservationHistoryApi;
+        _reservationApi = reservationApi;
     }
 
     /// <summary>
@@ -45,14 +47,14 @@ public class ReservationHistoryService : IReservationHistoryService
 
     public async Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id)
     {
-        var apiResponse = await _reservationHistoryApi.GetReservationHistoryItem(id);
+        var apiResponse = await _reservationApi.GetReservationHistoryItem(id);
 
         return apiResponse;
     }
 
     public async Task<ApiResponse> SendReservationHistoryDetailsEmail(int id)
     {
-        var apiResponse = await _reservationHistoryApi.SendReservationHistoryDetailsEmail(id);
+        var apiResponse = await _reservationApi.SendReservationHistoryDetailsEmail(id);
 
         return apiResponse;
     }

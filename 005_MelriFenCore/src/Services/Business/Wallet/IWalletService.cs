@@ -10,5 +10,7 @@ namespace MelriFen.Core.Services.Business.Wallet
     public interface IWalletService
     {
         Task<ApiResponse<WalletDto>> GetWalletAsync(bool refreshedStatus = false);
+
+        Task<ApiResponse<CurrentWalletAmountDto>> MakeDepositAsync(decimal amount);
     }
 }

@@ -23,5 +23,10 @@ namespace MelriFen.Core.Services.Business.Wallet
         {
             return await _walletApi.GetWallet(refreshedStatus);
         }
+
+        public Task<ApiResponse<CurrentWalletAmountDto>> MakeDepositAsync(decimal amount)
+        {
+            return _walletApi.MakeDeposit(amount);
+        }
     }
 }
