@@ -22,5 +22,15 @@ namespace MelriFen.Core
             public const string NoInternetConnection = Strings.NoInternetConnection;
             public const string CameraAccessDeniedPleaseAllowAccessInSettings = "CameraAccessDeniedPleaseAllowAccessInSettings";
         }
+
+        public static class Reservation
+        {
+            public const string Open = "Open";
+        }
+
+        public static class Button
+        {
+            public const string Cancel = "NotificationsCancel";
+        }
     }
 }

@@ -10,5 +10,6 @@ namespace MelriFen.Core
         public const string From = "From";
         public const string NoInternetConnection = Strings.NoInternetConnection;
         public const string __ = "__";
+        public const string Reset_Passcode_Explanation = "Reset_Passcode_Explanation";
     }
 }

@@ -226,6 +226,14 @@ namespace MelriFen.Api.Api
             return await PostDataBaseApi<ApiResponse, SelectPricingPackageDto>(SelectPricingPackageEndpoint, selectPricingPackageDto);
         }
 
+        /// <summary>
+        /// Selects a package given whole, custom package parameters included.
+        /// </summary>
+        public async Task<ApiResponse> SelectPricingPackage(SelectPricingPackageDto selectPricingPackageDto)
+        {
+            return await PostDataBaseApi<ApiResponse, SelectPricingPackageDto>(SelectPricingPackageEndpoint, selectPricingPackageDto);
+        }
+
         public async Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id)
         {
             // The id goes into the query string, so 7 gives "...GetReservationHistoryItem?id=7".

@@ -23,7 +23,7 @@ namespace MelriFen.Api.Dto
         /// App story id.
         /// </summary>
         [JsonProperty("AppStoryId")]
-        public string AppStoryId { get; set; }
+        public int? AppStoryId { get; set; }
 
         /// <summary>
         /// IconUrl.

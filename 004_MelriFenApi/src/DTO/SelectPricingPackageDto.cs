@@ -8,7 +8,7 @@ namespace MelriFen.Api.Dto
     public class SelectPricingPackageDto
     {
         [JsonProperty("PackageId")]
-        public int PackageId { get; set; }
+        public int? PackageId { get; set; }
 
         /// <summary>
         /// Whether the franchise price is added to the selection.

@@ -8,10 +8,10 @@ namespace MelriFen.Api.Dto
     public class TripHistoryPackagesDto
     {
         [JsonProperty("IncludedMinutes")]
-        public int? IncludedMinutes { get; set; }
+        public int IncludedMinutes { get; set; }
 
         [JsonProperty("IncludedKm")]
-        public int? IncludedKm { get; set; }
+        public int IncludedKm { get; set; }
 
         [JsonProperty("Price")]
         public double Price { get; set; }

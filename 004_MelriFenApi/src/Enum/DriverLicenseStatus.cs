@@ -102,5 +102,11 @@ namespace MelriFen.Api.Enum
         PoorImageQuality = 104,
         UnsupportedDocument = 105,
         Verified = Approved,
+        ATTRIBUTE_NOT_FOUND = 106,
+        NotFound = 107,
+        NotIdentified = 108,
+        OnReview = 109,
+        PendingApproval = Pending,
+        Unknown = 110,
     }
 }

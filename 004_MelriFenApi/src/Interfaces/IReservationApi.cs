@@ -43,6 +43,7 @@ namespace MelriFen.Api.Interfaces
         /// Takes the package id and whether the franchise is included.
         /// </summary>
         Task<ApiResponse> SelectPricingPackage(int packageId, bool franchiseIncluded);
+        Task<ApiResponse> SelectPricingPackage(SelectPricingPackageDto selectPricingPackageDto);
         Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id);
         Task<ApiResponse> SendReservationHistoryDetailsEmail(int id);
         Task<ApiResponse<CurrentPackageInfoDto>> GetCurrentPackageInfo();

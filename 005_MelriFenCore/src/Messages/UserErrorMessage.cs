@@ -7,7 +7,7 @@ namespace MelriFen.Core.Messages
         /// <summary>
         /// ClickAction runs when the user taps the error. It may be null.
         /// </summary>
-        public UserErrorMessage(object sender, string text, Action clickAction) : base(sender)
+        public UserErrorMessage(object sender, string text, Action clickAction = null) : base(sender)
         {
             Text = text;
             ClickAction = clickAction;

@@ -8,6 +8,9 @@ namespace MelriFen.Core.Models
         /// <summary>
         /// Passes default, which leaves Result null.
         /// </summary>
+        public PopoverButtonConfig(string title, PopoverButtonActionType actionType)
+            : this(title, actionType, null, default){}
+
         public PopoverButtonConfig(string title, PopoverButtonActionType actionType, AsyncCommand command) 
             : this(title, actionType, command, default){}
 

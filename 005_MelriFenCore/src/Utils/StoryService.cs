@@ -138,6 +138,11 @@ namespace MelriFen.Core.Utils
             }
         }
 
+        public Task<VoidResult> ShowIfNotSeen(StoryCaller caller, StoryType storyType)
+        {
+            return ShowIfNotSeen(caller, storyType, false);
+        }
+
         public async Task<VoidResult> ShowIfNotSeen(StoryCaller caller, StoryType storyType, bool onlyIfFirstTrip)
         {
             return await ShowIfNotSeen(caller, storyType, onlyIfFirstTrip, false);

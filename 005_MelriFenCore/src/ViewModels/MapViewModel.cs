@@ -78,7 +78,7 @@ namespace MelriFen.Core.ViewModels
         private CancellationTokenSource _routeCancellationTokenSource;
         private ServiceType _selectedServiceType;
         private bool _isActiveAccountInfoVisible;
-        private int? _loggedInUserId;
+        private string _loggedInUserId;
         private CancellationTokenSource _navigationByCarRouteCancellationTokenSource;
         private NavigateOnFootRouteDto _navigationRouteByCar;
         private TripDestination _tripDestination;
@@ -613,15 +613,15 @@ namespace MelriFen.Core.ViewModels
         private async void OnPasscodeFlowCompleted(PasscodeFlowCompletedMessage message)
         {
             await _userProfileService.WaitWhileProfileDataUpdateFinishes();
-            Messenger.Publish(new WillCheckAgreementsStatusMessage(this), true);
+            Messenger.Publish(new WillCheckAgreementsStatusMessage(this));
             if (_userProfileService.ProfileData?.NeedToConfirmRules ?? false)
             {
                 await OpenAgreements();
-                Messenger.Publish(new AgreementsFlowFinishedMessage(this, AgreementsFlowSource.AfterPasscodeWithAgreement), true);
+                Messenger.Publish(new AgreementsFlowFinishedMessage(this, AgreementsFlowSource.AfterPasscodeWithAgreement));
             }
             else
             {
-                Messenger.Publish(new AgreementsFlowFinishedMessage(this, AgreementsFlowSource.AfterPasscodeNoAgreement), true);
+                Messenger.Publish(new AgreementsFlowFinishedMessage(this, AgreementsFlowSource.AfterPasscodeNoAgreement));
             }
             await _deepLinkProcessor.ProcessDeepLink(DeepLinkProcessorSource.PasscodeFlow);
 
@@ -862,12 +862,12 @@ namespace MelriFen.Core.ViewModels
                 // Route coordinates are stored longitude first, so index 1 is latitude and index 0
                 // is longitude. The fit uses the route's real end point when a car route exists,
                 // and otherwise the searched point.
-                var point = NavigationRouteByCar?.Geometry?.Coordinates.LastOrDefault();
+                var routeEndPoint = NavigationRouteByCar?.Geometry?.Coordinates.LastOrDefault();
                 
-                if (point != null)
+                if (routeEndPoint != null)
                 {
-                    destinationLatitude = point[1];
-                    destinationLongitude = point[0];
+                    destinationLatitude = routeEndPoint[1];
+                    destinationLongitude = routeEndPoint[0];
                 }
 
                 _mainMapController.FitIntoMapFrame(

@@ -136,7 +136,7 @@ namespace MelriFen.Core.Services.Business
         public async Task<ApiResponse<ReservationHistoryDto>> StopReservationAsync(
             int reservationId, StopReservationDto stopReservation = null)
         {
-            ReservationHistoryDto result = null;
+            ApiResponse<ReservationHistoryDto> result = null;
             try
             {
                 var current = CurrentReservations.FirstOrDefault();

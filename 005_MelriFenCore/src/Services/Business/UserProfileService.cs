@@ -58,7 +58,7 @@ public class UserProfileService : IUserProfileService
                 {
                     // A non-null profile with LogUser set also changes the global logger level, so
                     // every assignment has that side effect.
-                    Logger.LoggerLevel = _profileData.LogUser.Value;
+                    Logger.LoggerLevel = (LoggerLevel)_profileData.LogUser.Value;
                 }
             }
         }

@@ -24,6 +24,8 @@ namespace MelriFen.Core.Services.Internal
         /// <summary>
         /// Shows only unseen stories; onlyIfFirstTrip narrows it further.
         /// </summary>
+        Task<VoidResult> ShowIfNotSeen(StoryCaller caller, StoryType storyType);
+
         Task<VoidResult> ShowIfNotSeen(StoryCaller caller, StoryType storyType, bool onlyIfFirstTrip);
 
         Task<VoidResult> ShowIfNotSeen(StoryCaller caller, StoryType storyType, bool onlyIfFirstTrip, bool awaitClose);

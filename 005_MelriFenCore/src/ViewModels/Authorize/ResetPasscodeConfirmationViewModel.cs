@@ -131,7 +131,7 @@ namespace MelriFen.Core.ViewModels.Authorize
 
         #endregion
 
-        public string Explanation => string.Format(LanguageExtensions.GetTranslated(() => Texts.Reset_Passcode_Explanation), CommonService.AuthorizeService.CurrentUser?.Username);
+        public string Explanation => string.Format(LanguageExtensions.GetTranslated(Texts.Reset_Passcode_Explanation), CommonService.AuthorizeService.CurrentUser?.Username);
 
         public override void ViewCreated()
         {

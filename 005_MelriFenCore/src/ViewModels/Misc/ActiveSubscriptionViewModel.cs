@@ -1,3 +1,4 @@
+using MelriFen.Core.Extensions;
 using MelriFen.Core.Utils;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Models;

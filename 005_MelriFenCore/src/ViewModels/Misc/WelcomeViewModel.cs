@@ -79,10 +79,10 @@ namespace MelriFen.Core.ViewModels.Misc
         /// <summary>
         /// Recomputed on each read, so it follows the current translation.
         /// </summary>
-        public string RulesAndAgreementText => nameof(LanguageResources.Registration_ReadingTermsAndConditions1).GetTranslated() + "\n\n" +
-                                                              nameof(LanguageResources.Registration_ReadingTermsAndConditions2).GetTranslated() + "\n\n" +
-                                                              nameof(LanguageResources.Registration_ReadingTermsAndConditions3).GetTranslated() + "\n\n" +
-                                                              nameof(LanguageResources.Registration_ReadingTermsAndConditions4).GetTranslated();
+        public string RulesAndAgreementText => "Registration_ReadingTermsAndConditions1".GetTranslated() + "\n\n" +
+                                                              "Registration_ReadingTermsAndConditions2".GetTranslated() + "\n\n" +
+                                                              "Registration_ReadingTermsAndConditions3".GetTranslated() + "\n\n" +
+                                                              "Registration_ReadingTermsAndConditions4".GetTranslated();
 
         public override async Task Initialize()
         {

@@ -30,7 +30,7 @@ namespace MelriFen.Core.ViewModels.UserAccount
 
         public override void ViewAppearing()
         {
-            CommonService.Messenger.Publish(new ViewTypePushHandlerMessage(this, ViewTypeOpened.IdentityVerification), false);
+            CommonService.Messenger.Publish(new ViewTypePushHandlerMessage(this, ViewTypeOpened.IdentityVerification));
             // Publishing a "None" view type on disappearing is the counterpart of this message, so
             // both must stay paired or the handler keeps treating this screen as open.
             base.ViewAppeared();
@@ -38,7 +38,7 @@ namespace MelriFen.Core.ViewModels.UserAccount
 
         public override void ViewDisappearing()
         {
-            CommonService.Messenger.Publish(new ViewTypePushHandlerMessage(this, ViewTypeOpened.None), false);
+            CommonService.Messenger.Publish(new ViewTypePushHandlerMessage(this, ViewTypeOpened.None));
             base.ViewDisappearing();
         }
 

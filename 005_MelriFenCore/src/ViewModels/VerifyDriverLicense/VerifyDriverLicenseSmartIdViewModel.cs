@@ -161,7 +161,7 @@ namespace MelriFen.Core.ViewModels.VerifyDriverLicense
 
                 if (!response.Success)
                 {
-                    await CommonService.NotificationService.ErrorAsync(response, nameShort: nameof(StartSmartIdVerificationCommandBehavior));
+                    await CommonService.NotificationService.ErrorAsync(response, callerName: nameof(StartSmartIdVerificationCommandBehavior));
                     return;
                 }
 
@@ -179,7 +179,7 @@ namespace MelriFen.Core.ViewModels.VerifyDriverLicense
             catch (Exception exception)
             {
                 Utils.Logger.Error(exception, nameof(StartSmartIdVerificationCommandBehavior));
-                await CommonService.NotificationService.UnknownErrorAsync(nameShort: nameof(StartSmartIdVerificationCommandBehavior));
+                await CommonService.NotificationService.UnknownErrorAsync(callerName: nameof(StartSmartIdVerificationCommandBehavior));
             }
         }
 

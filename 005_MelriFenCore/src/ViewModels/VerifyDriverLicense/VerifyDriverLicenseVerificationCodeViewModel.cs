@@ -311,7 +311,7 @@ namespace MelriFen.Core.ViewModels.VerifyDriverLicense
                 // notification and stops polling, while the state stays at Progress.
                 if (errorCounter >= 5)
                 {
-                    await CommonService.NotificationService.ErrorAsync(statusResponse, nameShort: nameof(CheckDokobitStatusAsync));
+                    await CommonService.NotificationService.ErrorAsync(statusResponse, callerName: nameof(CheckDokobitStatusAsync));
                     return;
                 }
 

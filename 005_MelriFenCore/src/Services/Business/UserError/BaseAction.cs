@@ -38,9 +38,8 @@ namespace MelriFen.Core.Services.Business.UserError
                     buttonFunc,
                     buttonText,
                     mainIcon: mainIcon,
-                    presenterType: IOSPresenterType.PopOverModalWrappedInNavController,
-                    disableCloseButton: true,
-                    disableBackHandler: true));
+                    iOSPresenterType: IOSPresenterType.PopOverModalWrappedInNavController,
+                    isClosable: false));
             };
         }
     }

@@ -31,6 +31,17 @@ namespace MelriFen.Core.Services.Internal.Notification
         Task<bool> ErrorAsync(string title, string message);
 
         /// <summary>
+        /// An error with only a message and no title.
+        /// </summary>
+        Task<bool> ErrorAsync(string message);
+
+        /// <summary>
+        /// A dialog of up to two buttons; each runs its command, if any, when tapped. The loading
+        /// texts and colour are not shown by the popover.
+        /// </summary>
+        Task<bool> DialogAsync(string headerText, string contentText, MvvmCross.Commands.IMvxCommand btn1Command, string btn1Text = null, string btn1LoadingText = null, string btn2Text = null, string btn2LoadingText = null, MvvmCross.Commands.IMvxCommand btn2Command = null, string btn1Color = null);
+
+        /// <summary>
         /// The command lets the error dialog offer an action.
         /// </summary>
         Task<bool> ErrorAsync(string title, string message, AsyncCommand command);

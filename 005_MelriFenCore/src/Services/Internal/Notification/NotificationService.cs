@@ -40,6 +40,40 @@ public class NotificationService : INotificationService
         return ErrorAsync(title, message, null);
     }
 
+    public Task<bool> ErrorAsync(string message)
+    {
+        return ErrorAsync(string.Empty, message, null);
+    }
+
+    public Task<bool> DialogAsync(string headerText, string contentText, MvvmCross.Commands.IMvxCommand btn1Command, string btn1Text = null, string btn1LoadingText = null, string btn2Text = null, string btn2LoadingText = null, MvvmCross.Commands.IMvxCommand btn2Command = null, string btn1Color = null)
+    {
+        var buttons = new List<PopoverButtonConfig>
+        {
+            new PopoverButtonConfig(btn1Text ?? "NotificationsOk".GetTranslated(), PopoverButtonActionType.Primary, ToAsyncCommand(btn1Command), true)
+        };
+        if (!string.IsNullOrEmpty(btn2Text))
+        {
+            buttons.Add(new PopoverButtonConfig(btn2Text, PopoverButtonActionType.Secondary, ToAsyncCommand(btn2Command), false));
+        }
+
+        return AlertAsync(headerText, contentText, buttons);
+    }
+
+    private static AsyncCommand ToAsyncCommand(MvvmCross.Commands.IMvxCommand command)
+    {
+        return new AsyncCommand(async () =>
+        {
+            if (command is MvvmCross.Commands.IMvxAsyncCommand asyncCommand)
+            {
+                await asyncCommand.ExecuteAsync();
+            }
+            else
+            {
+                command?.Execute();
+            }
+        });
+    }
+
     public async Task<bool> ErrorAsync(string title, string message, AsyncCommand? command)
     {
         // Only one notification shows at a time; further requests return false straight away and
@@ -60,8 +94,8 @@ public class NotificationService : INotificationService
             // A custom command replaces the default buttons with a single primary OK that runs it.
             viewModel.ClearButtons();
             viewModel.AddActionButton(new PopoverButtonConfig(
-                text: "NotificationsOk".GetTranslated(),
-                type: PopoverButtonActionType.Primary,
+                title: "NotificationsOk".GetTranslated(),
+                actionType: PopoverButtonActionType.Primary,
                 command: command));
         }
 
@@ -210,10 +244,9 @@ public class NotificationService : INotificationService
         var buttons = new List<PopoverButtonConfig>()
         {
             new PopoverButtonConfig(
-                text: "NotificationsOk".GetTranslated(),
-                type: PopoverButtonActionType.Secondary,
-                command: null,
-                closeOnAction: true)
+                title: "NotificationsOk".GetTranslated(),
+                actionType: PopoverButtonActionType.Secondary,
+                command: null)
         };
 
         return AlertAsync(title, message, buttons);

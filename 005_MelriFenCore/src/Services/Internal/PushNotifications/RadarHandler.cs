@@ -121,7 +121,7 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
                 var openFoundAssetCommand = new AsyncCommand(async () =>
                 {
                     MainViewModel.Instance?.ShowTabInteraction.Raise(MainViewTab.Map);
-                    await MapViewModel.Instance.SetSelectedItemInMapController(asset, isEventFromUserInput: true);
+                    await MapViewModel.Instance.SetSelectedItemInMapController(asset, selectedFromRadarPush: true);
                 });
 
                 await _notificationService.AlertAsync(

@@ -63,15 +63,15 @@ namespace MelriFen.Core.Services.Internal.StateMachine
 			_stateMachine.Configure(AppState.ColdStart).Permit(AppTrigger.Start, AppState.Foreground);
 			// Entry actions are keyed by trigger, so entering Foreground via Start runs full
 			// start-up and entering via Resume runs only the resume steps.
-			_stateMachine.Configure(AppState.Foreground).OnEntryFromAsync(AppTrigger.Start, async delegate
+			_stateMachine.Configure(AppState.Foreground).OnEntryFromAsync(AppTrigger.Start, async () =>
 			{
 				await OnStart();
-			}).OnEntryFromAsync(AppTrigger.Resume, async delegate
+			}).OnEntryFromAsync(AppTrigger.Resume, async () =>
 			{
 				await OnForegroundEntry();
 			}).Ignore(AppTrigger.Resume)
 				.Permit(AppTrigger.Sleep, AppState.Background);
-			_stateMachine.Configure(AppState.Background).OnEntryAsync(async delegate
+			_stateMachine.Configure(AppState.Background).OnEntryAsync(async () =>
 			{
 				await OnBackgroundEntry();
 			}).Ignore(AppTrigger.Sleep)

@@ -437,13 +437,13 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
     {
         // Custom duration keeps the km of the current package and lets the user set the minutes.
         // SelectedPricingPackagesPackage must already be set.
-        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(freeKm: SelectedPricingPackagesPackage.IncludedKm, CustomPackageFocusField.Duration));
+        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(prefilledValue: SelectedPricingPackagesPackage.IncludedKm, CustomPackageFocusField.Duration));
     }
 
     private async Task MatrixCustomDistanceSelectCommandBehavior()
     {
         // Custom distance keeps the current minutes and focuses the km field.
-        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(freeMinutes: SelectedPricingPackagesPackage.IncludedMinutes, CustomPackageFocusField.Distance));
+        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(prefilledValue: SelectedPricingPackagesPackage.IncludedMinutes, CustomPackageFocusField.Distance));
     }
 
     private async Task NavigateToCustomItem(PricingPackagesCustomPrefilledItemViewModel prop)

@@ -346,7 +346,7 @@ public class PaymentsViewModel : BaseViewModel<PaymentsViewModel.NavParameter>
         var url = GetRegisterCompanyUrl();
         if (string.IsNullOrEmpty(url))
         {
-            Utils.Logger.Error("Register company Url is null", memberName: nameof(CreateCompanyAccountCommandBehaviour));
+            Utils.Logger.Error("Register company Url is null", callerName: nameof(CreateCompanyAccountCommandBehaviour));
             await CommonService.NotificationService.UnknownErrorAsync(nameof(CreateCompanyAccountCommandBehaviour));
             return;
         }

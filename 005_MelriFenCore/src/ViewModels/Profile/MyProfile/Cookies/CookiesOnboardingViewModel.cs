@@ -73,7 +73,7 @@ public class CookiesOnboardingViewModel : BaseViewModel
 			// The prompt is closed before navigating, so the customise screen is not stacked on
 			// top of it.
 			await BackCommandBehaviour();
-			await base.Navigation.Navigate<CookiesViewModel, System.Collections.Generic.List<CookiesItemViewModel>>(_cookiesService.CurrentCookies);
+			await base.Navigation.Navigate<CookiesViewModel>();
 		}
 	}
 
