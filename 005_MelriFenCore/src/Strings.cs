@@ -21,6 +21,8 @@ namespace MelriFen.Core
         {
             public const string NoInternetConnection = Strings.NoInternetConnection;
             public const string CameraAccessDeniedPleaseAllowAccessInSettings = "CameraAccessDeniedPleaseAllowAccessInSettings";
+            public const string UnknownErrorTitle = "UnknownErrorTitle";
+            public const string UnknownErrorSubTitle = "UnknownErrorSubTitle";
         }
 
         public static class Reservation

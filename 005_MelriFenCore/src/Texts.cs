@@ -11,5 +11,6 @@ namespace MelriFen.Core
         public const string NoInternetConnection = Strings.NoInternetConnection;
         public const string __ = "__";
         public const string Reset_Passcode_Explanation = "Reset_Passcode_Explanation";
+        public const string WPEstablishmentName = "WPEstablishmentName";
     }
 }

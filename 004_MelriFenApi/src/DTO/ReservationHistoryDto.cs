@@ -118,5 +118,7 @@ namespace MelriFen.Api.Dto
         [JsonProperty("AmortizationFee")] public decimal? AmortizationFee { get; set; }
 
         [JsonProperty("SubscriptionUsed")] public bool SubscriptionUsed { get; set; }
+
+        [JsonProperty("ReservationStatus")] public MelriFen.Api.Enum.ReservationStatus ReservationStatus { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using MelriFen.Core.Mvvm;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Models;

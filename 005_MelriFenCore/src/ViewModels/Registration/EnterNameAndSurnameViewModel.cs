@@ -102,7 +102,7 @@ namespace MelriFen.Core.ViewModels.Registration
                 }
                 // Reached whether sign-in succeeded or failed; the error is only reported, not a
                 // stop.
-                await Navigation.Navigate<MarketingPreferencesViewModel, bool>(true);
+                await Navigation.Navigate<MarketingPreferencesViewModel, MarketingPreferencesViewModel.NavParameter>(new MarketingPreferencesViewModel.NavParameter(true, false));
             }
         }
     }

@@ -1137,7 +1137,7 @@ namespace MelriFen.Core.ViewModels.Reservation
                 return;
             }
 
-            await Navigation.Navigate<PaymentsViewModel, PaymentsViewModel.NavParameter>(new PaymentsViewModel.NavParameter(inReservation: true));
+            await Navigation.Navigate<PaymentsViewModel, PaymentsViewModel.NavParameter>(new PaymentsViewModel.NavParameter(true));
         }
 
         #endregion

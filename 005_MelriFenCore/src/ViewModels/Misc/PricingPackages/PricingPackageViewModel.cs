@@ -510,7 +510,7 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
 
     public class NavParameter
     {
-        public NavParameter(int assetId, int serviceId, int? relocationPackageId, PricingPackageViewCaller caller, Func<StartReservationParams, Task<bool>> startReservationFunction)
+        public NavParameter(int assetId, int serviceId, int? relocationPackageId, PricingPackageViewCaller caller, Func<StartReservationParams, Task<bool>> startReservationFunction = null)
         {
             Caller = caller;
             AssetId = assetId;

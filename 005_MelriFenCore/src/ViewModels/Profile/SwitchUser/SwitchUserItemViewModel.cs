@@ -20,7 +20,28 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
         /// Computed from ItemType and CompanyName without its own change notification; changing
         /// ItemType does not announce a new Name.
         /// </summary>
-        public string Name => GetTitle();
+        private string _name;
+
+        /// <summary>
+        /// A name given at init replaces the one made from the item type.
+        /// </summary>
+        public string Name
+        {
+            get => _name ?? GetTitle();
+            init => _name = value;
+        }
+
+        /// <summary>
+        /// Loading rows of the account list: shown faded (PlaceholderAlpha) until the accounts
+        /// arrive.
+        /// </summary>
+        public bool IsPlaceholder { get; init; }
+
+        public float PlaceholderAlpha { get; init; } = 1f;
+
+        public bool IsLast { get; init; }
+
+        public bool IsLogout { get; init; }
         
         public string CustomIcon { get; init; }
         

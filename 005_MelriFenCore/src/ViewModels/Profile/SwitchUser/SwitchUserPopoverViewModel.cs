@@ -107,7 +107,7 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
 							// The selection is recomputed from the current user after the call, so
 							// a failed login leaves the previous account marked.
 							var loginResponse = await CommonService.AuthorizeService
-								.LoginAsync(account.Email, isRefreshing: false);
+								.LoginAsync(account.Email, cleanNonDigits: false);
 
 							models.ForEach(a =>
 							{
@@ -125,7 +125,7 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
 								// A short delay lets the map tab appear before the passcode view
 								// opens on top of it.
 								await Task.Delay(300);
-								_passcodeService.OpenPasscodeView(verifyPasscode: true, openMap: false);
+								_passcodeService.OpenPasscodeView(needCreate: false);
 							}
 							else
 							{

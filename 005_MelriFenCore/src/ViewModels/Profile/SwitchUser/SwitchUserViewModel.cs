@@ -20,6 +20,12 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
     /// </summary>
     public class SwitchUserViewModel : BaseViewModel
     {
+        private const string LogoutLabel = "SwitchUserViewModel.Logout";
+        private const string NotificationLabel = "SwitchUserViewModel.LogoutConfirm";
+        private const string CancelLabel = "NotificationsCancel";
+        private const string BusinessLabel = "SwitchUserViewModel.Business";
+        private const string PersonalLabel = "SwitchUserViewModel.Personal";
+
         private readonly IUserService _userService;
         private readonly IPasscodeService _passcodeService;
         private bool _isLoading;
@@ -99,7 +105,7 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
             catch (Exception e)
             {
                 await CommonService.NotificationService.UnknownErrorAsync();
-                Logger.Error(e, Message.UnknownErrorTitle, Message.UnknownErrorSubTitle);
+                Logger.Error(e, L.Message.UnknownErrorTitle, L.Message.UnknownErrorSubTitle);
             }
         }
 

@@ -102,7 +102,7 @@ namespace MelriFen.Core.ViewModels.Profile.WorkProfile
             // When offline, the notice is shown and the current suggestions are kept.
             if (!NetworkService.IsNetworkAvailable)
             {
-                await m_notificationService.InfoAsync(LangResources.NoInternetConnection.GetTranslated());
+                await m_notificationService.InfoAsync(Texts.NoInternetConnection.GetTranslated());
                 return;
             }
             
@@ -158,7 +158,7 @@ namespace MelriFen.Core.ViewModels.Profile.WorkProfile
         {
             Suggestions = new List<CompanySearchDto>();
             // Assigning the text also restarts the search logic with this localized placeholder.
-            SuggestionSearchText = LangResources.WPEstablishmentName;
+            SuggestionSearchText = Texts.WPEstablishmentName.GetTranslated();
         }
 
         public void ClearSuggestions()

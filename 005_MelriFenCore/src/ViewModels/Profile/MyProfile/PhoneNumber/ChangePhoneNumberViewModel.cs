@@ -100,7 +100,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile.PhoneNumber
             var allCountries = _languageService.GetAllCountries();
             // The current country is used when one is set, otherwise LT; either lookup may give
             // null if no country has that code.
-            SelectedCountry = _countryManager.CurrentCountry != default(CountryEnum)
+            SelectedCountry = _countryManager.CurrentCountry != default(CountryCode)
                 ? allCountries.FirstOrDefault(c => c.Code == _countryManager.CurrentCountry.ToString())
                 : allCountries.FirstOrDefault(c => c.Code == CountryCode.LT.ToString());
 
