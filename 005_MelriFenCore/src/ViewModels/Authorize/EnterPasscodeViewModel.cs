@@ -8,7 +8,6 @@ using MelriFen.Core.Services.Business;
 using MelriFen.Core.Utils;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.ViewModels.Result;
 using System;
 using System.Timers;
 using Timer = System.Timers.Timer;
