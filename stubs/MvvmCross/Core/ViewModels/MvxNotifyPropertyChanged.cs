@@ -59,6 +59,18 @@ namespace MvvmCross.ViewModels
             return true;
         }
 
+        /// <summary>
+        /// As above, and runs afterChange once the new value is stored and raised.
+        /// </summary>
+        protected bool SetProperty<T>(ref T storage, T value, Action afterChange, [CallerMemberName] string propertyName = null)
+        {
+            if (!SetProperty(ref storage, value, propertyName))
+                return false;
+
+            afterChange?.Invoke();
+            return true;
+        }
+
         private static string PropertyName<T>(Expression<Func<T>> property)
         {
             var body = property.Body is UnaryExpression unary ? unary.Operand : property.Body;
