@@ -67,7 +67,7 @@ namespace MelriFen.Core
             RuntimePlatform = runtimePlatform;
 
             // Any platform other than Android is reported to the logger as iOS.
-            MelriFenLogger.Logger.Configure(VersionTracking.CurrentVersion, "https://logs.example/app.prod",
+            MelriFenLogger.Logger.Configure(VersionTracking.CurrentVersion, Environment.GetEnvironmentVariable("MELRIFEN_LOG_URL") ?? "https://logs.example/app.prod",
                 "YOUR_LOGGER_API_KEY",
                 RuntimePlatform == RuntimePlatform.Android ? MelriFenLogger.Platform.Android : MelriFenLogger.Platform.Ios,
                 DeviceInfo.VersionString);
@@ -198,7 +198,7 @@ namespace MelriFen.Core
                 () => new HttpClientFactory(
                     Mvx.IoCProvider.Resolve<IApiHeaders>(), 
                     Mvx.IoCProvider.Resolve<IApiErrorHandler>(),
-                    () => "https://gus.example/",
+                    () => Environment.GetEnvironmentVariable("MELRIFEN_AUTH_URL") ?? Environment.GetEnvironmentVariable("MELRIFEN_BACKEND_URL") ?? "https://gus.example/",
                     () => Mvx.IoCProvider.Resolve<ICountryManager>().CurrentCountryConfig.AppUrl,
                     () => AppSettingsViewModel.Instance?.CacheVersion));
             

@@ -60,6 +60,9 @@ namespace MelriFen.Core.Services.Business.CountrySwitch
 
         private string GetBackendUrl(CountryCode countryCodeFor)
         {
+            if (Environment.GetEnvironmentVariable("MELRIFEN_BACKEND_URL") is { Length: > 0 } backendUrl)
+                return backendUrl;
+
             switch (countryCodeFor)
             {
                 case CountryCode.LT:

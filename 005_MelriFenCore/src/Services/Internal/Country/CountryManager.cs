@@ -102,7 +102,7 @@ public class CountryManager : ICountryManager
     {
         // LT, None and any other code, including PL, get the Lithuanian backend. Each ReferralUrl
         // holds a {0} placeholder for string.Format.
-        return countryCode switch
+        var config = countryCode switch
         {
             CountryCode.LV => new CountryConfig()
             {
@@ -150,6 +150,10 @@ public class CountryManager : ICountryManager
                 ReferralUrl = "https://referral.sharing-lt.example/{0}",
             }
         };
+        // MELRIFEN_BACKEND_URL / MELRIFEN_HUB_URL, when set, point the app at another backend and hub.
+        config.AppUrl = Environment.GetEnvironmentVariable("MELRIFEN_BACKEND_URL") ?? config.AppUrl;
+        config.WebSocketUrl = Environment.GetEnvironmentVariable("MELRIFEN_HUB_URL") ?? config.WebSocketUrl;
+        return config;
     }
 
     /// <summary>

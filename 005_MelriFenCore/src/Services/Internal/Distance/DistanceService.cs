@@ -109,7 +109,7 @@ public class DistanceService : IDistanceService
             var content =
                 $"/maps/api/place/details/json?placeid={placeId}&key={GoogleMapsApiKey}&fields=geometry";
 
-            using var client = new HttpClient { BaseAddress = new Uri("https://maps.googleapis.com") };
+            using var client = new HttpClient { BaseAddress = new Uri(Environment.GetEnvironmentVariable("MELRIFEN_PLACES_URL") ?? "https://maps.googleapis.com") };
             
 
             var response = await client.GetAsync(content);
@@ -158,7 +158,7 @@ public class DistanceService : IDistanceService
 
         // A non-success HTTP status throws here and reaches the caller, unlike
         // GetPositionByPlaceIdAsync, which only catches cancellation.
-        using var client = new HttpClient { BaseAddress = new Uri("https://maps.googleapis.com") };
+        using var client = new HttpClient { BaseAddress = new Uri(Environment.GetEnvironmentVariable("MELRIFEN_PLACES_URL") ?? "https://maps.googleapis.com") };
         
         var response = await client.GetAsync(options, ct);
         response.EnsureSuccessStatusCode();
