@@ -12,7 +12,7 @@ namespace MelriFen.Tests.Api;
 /// A minimal HTTP/1.1 server on 127.0.0.1 for the Api tests: each request gets the reply the
 /// test's handler builds, and is recorded.
 /// </summary>
-sealed class LocalServer : IDisposable
+public sealed class LocalServer : IDisposable
 {
     public sealed record Request(string Method, string Path, Dictionary<string, string> Headers, string Body);
 
@@ -93,6 +93,7 @@ sealed class TestApiHeaders(string token) : IApiHeaders
     public void AddRemainingHeaders(IDictionary<string, string> headers, long ticks, string hash) => headers.Add("Token", hash);
     public string GetPasscodeTokenHeader() => null;
     public List<string> GetCertificatePublicKeys() => new();
+    public List<string> GetValidSslSubjects() => new();
     public string GetId() => "device";
     public string GetFormat() => "{0}{1}{2}{3}";
     public string GetString() => "s";
