@@ -1,3 +1,4 @@
+using MelriFen.Core.Extensions;
 using MelriFen.Core.Services.Business;
 using Xunit;
 using MelriFen.Core.Services.Internal;
@@ -20,6 +21,8 @@ public class AppStartTests(CoreHost host)
         Assert.IsType<ReservationService>(ioc.Resolve<IReservationService>());
         Assert.NotNull(ioc.Resolve<ICommonService>().Messenger);
         Assert.IsType<AppStateMachine>(ioc.Resolve<IAppStateMachine>());
+        // Texts not downloaded yet come from the built-in resource.
+        Assert.Equal("OK", "NotificationsOk".GetTranslated());
 
         await ioc.Resolve<IMvxAppStart>().StartAsync();
 
