@@ -12,5 +12,6 @@ namespace MelriFen.Api.Dto.Enum
         Car = 3,
         Privacy = PrivacyPolicy,
         Terms = GeneralRules,
+        TermsAndConditions = GeneralRules,
     }
 }
