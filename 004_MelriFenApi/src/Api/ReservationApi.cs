@@ -226,6 +226,14 @@ namespace MelriFen.Api.Api
             return await PostDataBaseApi<ApiResponse, SelectPricingPackageDto>(SelectPricingPackageEndpoint, selectPricingPackageDto);
         }
 
+        /// <summary>
+        /// Selects a package given whole, custom package parameters included.
+        /// </summary>
+        public async Task<ApiResponse> SelectPricingPackage(SelectPricingPackageDto selectPricingPackageDto)
+        {
+            return await PostDataBaseApi<ApiResponse, SelectPricingPackageDto>(SelectPricingPackageEndpoint, selectPricingPackageDto);
+        }
+
         public async Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id)
         {
             // The id goes into the query string, so 7 gives "...GetReservationHistoryItem?id=7".
@@ -240,6 +248,29 @@ namespace MelriFen.Api.Api
         public async Task<ApiResponse<CurrentPackageInfoDto>> GetCurrentPackageInfo()
         {
             return await GetDataBaseApi<CurrentPackageInfoDto>(GetCurrentPackageInfoEndpoint);
+        }
+
+        /// <summary>
+        /// Like Start; with startExtended the reservation starts in the extended mode (InUseExtended).
+        /// </summary>
+        public Task<ApiResponse<ReservationDto>> Reserve(int assetId, int? packageId, bool? includeFranchise, CustomPackageParametersDto customPackageParametersDto, bool startExtended)
+        {
+            var assetReservationRequestDataDto = new AssetReservationRequestDataDto()
+            {
+                AssetId = assetId,
+                PackageId = packageId,
+                IncludeFranchise = includeFranchise,
+                CustomPackageParameters = customPackageParametersDto,
+                StartType = startExtended ? Enum.ReservationStartType.InUseExtended : Enum.ReservationStartType.Reserved,
+                Software = apiHeaders.GetDeviceType() == DeviceType.Android ? "Android" : "iOS",
+                ReservationType = ReservationType.Common,
+            };
+            return PostDataBaseApi<ReservationDto, AssetReservationRequestDataDto>(StartReservationEndpoint, assetReservationRequestDataDto);
+        }
+
+        public Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistory(int skip, int take)
+        {
+            return GetDataBaseApi<ReservationHistoriesDto>($"api/AssetReservationHistory/GetReservationHistories?skip={skip}&take={take}");
         }
     }
 }

@@ -8,12 +8,14 @@ namespace MelriFen.Api.Dto
     public class SelectPricingPackageDto
     {
         [JsonProperty("PackageId")]
-        public int PackageId { get; set; }
+        public int? PackageId { get; set; }
 
         /// <summary>
         /// Whether the franchise price is added to the selection.
         /// </summary>
         [JsonProperty("IncludeFranchise")]
         public bool IncludeFranchise { get; set; }
+
+        [JsonProperty("CustomPackageParameters")] public CustomPackageParametersDto CustomPackageParameters { get; set; }
     }
 }

@@ -13,5 +13,11 @@ namespace MelriFen.Api.Enum
         Finished = 4,
         CanceledByAdmin = 5,
         AutoStop = 6,
+        InProgress = 7,
+        PayAll = 8,
+        ForReservationExtension = 9,
+        NotStarted = 10,
+        Starting = 11,
+        Unknown = 12,
     }
 }

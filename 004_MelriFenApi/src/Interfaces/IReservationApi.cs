@@ -43,8 +43,13 @@ namespace MelriFen.Api.Interfaces
         /// Takes the package id and whether the franchise is included.
         /// </summary>
         Task<ApiResponse> SelectPricingPackage(int packageId, bool franchiseIncluded);
+        Task<ApiResponse> SelectPricingPackage(SelectPricingPackageDto selectPricingPackageDto);
         Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id);
         Task<ApiResponse> SendReservationHistoryDetailsEmail(int id);
         Task<ApiResponse<CurrentPackageInfoDto>> GetCurrentPackageInfo();
+
+        Task<ApiResponse<ReservationDto>> Reserve(int assetId, int? packageId, bool? includeFranchise, CustomPackageParametersDto customPackageParametersDto, bool startExtended);
+
+        Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistory(int skip, int take);
     }
 }

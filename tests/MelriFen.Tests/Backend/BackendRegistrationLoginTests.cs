@@ -69,6 +69,7 @@ public class BackendRegistrationLoginTests
         public void AddRemainingHeaders(IDictionary<string, string> headers, long ticks, string token) => headers["DateTime"] = ticks.ToString();
         public string GetPasscodeTokenHeader() => null;
         public List<string> GetCertificatePublicKeys() => new();
+        public List<string> GetValidSslSubjects() => new();
         public string GetId() => "test-device";
         public string GetFormat() => "{0}{1}{2}{3}";
         public string GetString() => string.Empty;

@@ -136,7 +136,7 @@ namespace MelriFen.Core.Services.Business
         public async Task<ApiResponse<ReservationHistoryDto>> StopReservationAsync(
             int reservationId, StopReservationDto stopReservation = null)
         {
-            ReservationHistoryDto result = null;
+            ApiResponse<ReservationHistoryDto> result = null;
             try
             {
                 var current = CurrentReservations.FirstOrDefault();
@@ -181,6 +181,21 @@ namespace MelriFen.Core.Services.Business
             }
 
             return result;
+        }
+
+        public Task<ApiResponse<ReservationHistoriesDto>> GetReservationsHistoryAsync(int skip, int take)
+        {
+            return _reservationApi.GetReservationsHistory(skip, take);
+        }
+
+        public Task<ApiResponse<ReservationHistoryDto>> GetReservationHistoryItem(int id)
+        {
+            return _reservationApi.GetReservationHistoryItem(id);
+        }
+
+        public Task<ApiResponse> SendReservationHistoryDetailsEmail(int id)
+        {
+            return _reservationApi.SendReservationHistoryDetailsEmail(id);
         }
 
         public async Task<ApiResponse> ExtendReservationAsync(int reservationId)

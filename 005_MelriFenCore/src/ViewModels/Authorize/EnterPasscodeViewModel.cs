@@ -1,5 +1,5 @@
 using MelriFen.Api;
-using MelriFen.Api.DTO;
+using MelriFen.Api.Dto;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Mvvm;
@@ -8,17 +8,19 @@ using MelriFen.Core.Services.Business;
 using MelriFen.Core.Utils;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.ViewModels.Result;
 using System;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using MelriFen.Core.Services.Internal.Biometrics;
 using static MelriFen.Core.Language.en.TranslateKeys;
 using Xamarin.Essentials;
-using MelriFen.Core.Enum.Registration;
+using Connectivity = Xamarin.Essentials.Connectivity;
+using NetworkAccess = Xamarin.Essentials.NetworkAccess;
+using Preferences = Xamarin.Essentials.Preferences;
+using SecureStorage = Xamarin.Essentials.SecureStorage;
 using MelriFen.Core.ViewModels.UserAccount;
 using MelriFen.Core.ViewModels.Registration;
 using System.Threading.Tasks;
-using MelriFen.Core.Utils.Forms;
 
 namespace MelriFen.Core.ViewModels.Authorize
 {

@@ -1,5 +1,6 @@
 #region
 
+using MelriFen.Core.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +22,6 @@ using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Map;
 using MelriFen.Core.ViewModels.Misc;
 using MelriFen.Core.ViewModels.Profile.Payments;
-using MelriFen.Core.Utils.Interfaces;
 using MelriFen.Core.Services.Internal.Drawer;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
@@ -554,7 +554,7 @@ namespace MelriFen.Core.ViewModels.Drawers
             {
                 // Only the slider property of the current platform is refreshed: Zoom on iOS,
                 // AndroidZoom elsewhere.
-                RaisePropertyChanged(App.RuntimePlatform == Api.Dto.Enum.Platforms.iOS ? nameof(Zoom) : nameof(AndroidZoom));
+                RaisePropertyChanged(App.RuntimePlatform == RuntimePlatform.iOS ? nameof(Zoom) : nameof(AndroidZoom));
             }
         }
 

@@ -1,3 +1,5 @@
+using MelriFen.Core.Mvvm;
+using MelriFen.Core.Extensions;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Models;
 using MelriFen.Core.Services.Business;

@@ -109,7 +109,7 @@ public class DistanceService : IDistanceService
             var content =
                 $"/maps/api/place/details/json?placeid={placeId}&key={GoogleMapsApiKey}&fields=geometry";
 
-            using var client = new HttpClient { BaseAddress = new Uri("https://maps.googleapis.com") };
+            using var client = new HttpClient { BaseAddress = new Uri(Environment.GetEnvironmentVariable("MELRIFEN_PLACES_URL") ?? "https://maps.googleapis.com") };
             
 
             var response = await client.GetAsync(content);
@@ -122,7 +122,7 @@ public class DistanceService : IDistanceService
 
                 var result = JsonSerializer.Deserialize<GooglePlaceResponse>(responseData);
 
-                if (result != null && result.Status == GooglePlaceStatus.OK)
+                if (result != null && result.Status == GooglePlaceResponseStatus.OK)
                 {
                     return new PointGeoLibrary(result.Result.Geometry.Location.Longitude, result.Result.Geometry.Location.Latitude);
                 }
@@ -158,7 +158,7 @@ public class DistanceService : IDistanceService
 
         // A non-success HTTP status throws here and reaches the caller, unlike
         // GetPositionByPlaceIdAsync, which only catches cancellation.
-        using var client = new HttpClient { BaseAddress = new Uri("https://maps.googleapis.com") };
+        using var client = new HttpClient { BaseAddress = new Uri(Environment.GetEnvironmentVariable("MELRIFEN_PLACES_URL") ?? "https://maps.googleapis.com") };
         
         var response = await client.GetAsync(options, ct);
         response.EnsureSuccessStatusCode();
@@ -169,7 +169,7 @@ public class DistanceService : IDistanceService
         {
             var result = JsonSerializer.Deserialize<GooglePlaceResponse>(responseData);
 
-            if (result != null && result.Status == GooglePlaceStatus.OK)
+            if (result != null && result.Status == GooglePlaceResponseStatus.OK)
             {
                 // Returns null instead of an empty list when an OK response carries no
                 // predictions.

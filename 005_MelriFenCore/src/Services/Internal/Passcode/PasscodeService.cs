@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using MelriFen.Api.Dto;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
-using MelriFen.Core.Configuration;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business;
@@ -425,7 +424,7 @@ public class PasscodeService : IPasscodeService
         }
     }
 
-    public async Task<ApiResponse<PasscodeStatusDto>> GetPasscodeStatus(string token)
+    public async Task<ApiResponse<PasscodeResponseDto>> GetPasscodeStatus(string token)
     {
         Logger.Trace("GetPasscodeStatus starting.");
 

@@ -9,7 +9,6 @@ using MelriFen.Core.Services.Internal.Drawer;
 using MelriFen.Core.Services.Internal.Notification;
 using MelriFen.Core.Services.Internal.Platform;
 using MelriFen.Core.ViewModels;
-using MelriFen.Core.ViewModels.Base;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.Utils;
 using MvvmCross;
@@ -122,7 +121,7 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
                 var openFoundAssetCommand = new AsyncCommand(async () =>
                 {
                     MainViewModel.Instance?.ShowTabInteraction.Raise(MainViewTab.Map);
-                    await MapViewModel.Instance.SetSelectedItemInMapController(asset, isEventFromUserInput: true);
+                    await MapViewModel.Instance.SetSelectedItemInMapController(asset, selectedFromRadarPush: true);
                 });
 
                 await _notificationService.AlertAsync(

@@ -11,7 +11,6 @@ using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc.PricingPackages.MatrixItems;
 using MelriFen.Core.ViewModels.Misc.PricingPackages.PromotionalItems;
 using MelriFen.Core.ViewModels.Popover;
-using MelriFen.Core.ViewModels.Strategy.PricingBreakdown;
 using Microsoft.Maui.Storage;
 using MvvmCross.Navigation;
 using System;
@@ -438,13 +437,13 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
     {
         // Custom duration keeps the km of the current package and lets the user set the minutes.
         // SelectedPricingPackagesPackage must already be set.
-        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(freeKm: SelectedPricingPackagesPackage.IncludedKm, CustomPackageFocusField.Duration));
+        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(prefilledValue: SelectedPricingPackagesPackage.IncludedKm, CustomPackageFocusField.Duration));
     }
 
     private async Task MatrixCustomDistanceSelectCommandBehavior()
     {
         // Custom distance keeps the current minutes and focuses the km field.
-        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(freeMinutes: SelectedPricingPackagesPackage.IncludedMinutes, CustomPackageFocusField.Distance));
+        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(prefilledValue: SelectedPricingPackagesPackage.IncludedMinutes, CustomPackageFocusField.Distance));
     }
 
     private async Task NavigateToCustomItem(PricingPackagesCustomPrefilledItemViewModel prop)
@@ -511,7 +510,7 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
 
     public class NavParameter
     {
-        public NavParameter(int assetId, int serviceId, int? relocationPackageId, PricingPackageViewCaller caller, Func<StartReservationParams, Task<bool>> startReservationFunction)
+        public NavParameter(int assetId, int serviceId, int? relocationPackageId, PricingPackageViewCaller caller, Func<StartReservationParams, Task<bool>> startReservationFunction = null)
         {
             Caller = caller;
             AssetId = assetId;

@@ -7,11 +7,14 @@ using MelriFen.Core.Messages;
 using MelriFen.Core.Mvvm;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Internal;
+using MelriFen.Core.Services.Internal.Notification;
+using MelriFen.Core.Services.Business.DriverLicense;
 using MelriFen.Core.Services.Internal.Country;
 using MelriFen.Core.Utils;
 using MvvmCross.Commands;
 using Plugin.Permissions;
 using Xamarin.Essentials;
+using MainThread = Xamarin.Essentials.MainThread;
 
 namespace MelriFen.Core.ViewModels.Profile.DriverLicense
 {
