@@ -3,7 +3,6 @@
 namespace MelriFen.Android
 {
 	/// <summary>Application data for resource items packaged with your app</summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
 	public partial class Resource
 	{
 		

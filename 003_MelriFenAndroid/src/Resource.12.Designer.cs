@@ -7,7 +7,6 @@ namespace MelriFen.Android {
     ///  Helper classes for fetching size-qualified resource IDs.
     ///   All of the IDs are marked as locale-neutral, to suppress lint warnings in such cases.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
     public partial class Resource {
         public partial class Styleable {
             private Styleable() {
