@@ -3,7 +3,7 @@
 namespace MelriFen.Android {
     public partial class Resource {
         
-        public class Layout {
+        public partial class Layout {
             
             public const int abc_action_bar_title_item = 2131558400;
             
