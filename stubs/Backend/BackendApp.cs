@@ -176,14 +176,22 @@ public static class BackendApp
             if (phone.Length < 6) return Error("PhoneNumberInvalid", "The phone number is not valid.");
             if (store.FindUser(phone) != null) return Error("UserAlreadyExists", "A user with this phone number already exists.");
             var code = Store.NewCode();
-            store.Registrations[phone] = (code, false, Device(c), null);
+            store.Registrations[phone] = (code, false, DateTime.UtcNow);
             Store.Print($"verification code for +{phone}: {code}");
             return Results.Ok();
         });
+        // The app confirms both a phone being registered and a known user's new device (the code sent at login) here.
         open.MapPost("api/Registration/ResendConfirmationCode", async (HttpContext c) =>
         {
             var phone = Digits((await Body<ResendConfirmationDto>(c))?.Phone);
+            if (store.FindUser(phone) is { DeviceCode: not null } known)
+            {
+                known.DeviceCode = Store.NewCode();
+                Store.Print($"verification code for {known.FullPhone}: {known.DeviceCode}");
+                return Results.Ok();
+            }
             if (!store.Registrations.TryGetValue(phone, out var r)) return Error("RegistrationNotStarted", "Registration was not started for this phone number.");
+            if (r.Confirmed) return Error("NothingToConfirm", "There is no code waiting for confirmation.");
             store.Registrations[phone] = r with { Code = Store.NewCode(), Confirmed = false };
             Store.Print($"verification code for +{phone}: {store.Registrations[phone].Code}");
             return Results.Ok();
@@ -192,25 +200,50 @@ public static class BackendApp
         {
             var rq = await Body<ConfirmRegistrationParametersDto>(c);
             var phone = Digits(rq?.Phone);
+            if (store.FindUser(phone) is { DeviceCode: not null } known)
+            {
+                if (known.DeviceCode != rq.ConfirmationCode) return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
+                known.Devices.Add(known.DeviceCodeFor);
+                known.DeviceCode = known.DeviceCodeFor = null;
+                return Results.Ok();
+            }
             if (!store.Registrations.TryGetValue(phone, out var r) || r.Code != rq.ConfirmationCode)
                 return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
-            store.Registrations[phone] = r with { Confirmed = true, Device = Device(c) };
+            // The confirmed phone opens the account on this device (the app logs in next); e-mail and name follow.
+            if (!r.Confirmed)
+            {
+                var u = new User { Id = store.NextId(), Phone = phone };
+                u.Devices.Add(Device(c));
+                store.Users.Add(u);
+                Store.Print($"user {u.Id} registered: {u.FullPhone}");
+            }
+            store.Registrations[phone] = r with { Confirmed = true };
             return Results.Ok();
         });
+        open.MapPost("api/Registration/SetEmail", async (HttpContext c) =>
+        {
+            var rq = await Body<SetEmailParameterDto>(c);
+            if (Registering(rq?.Phone) is not { } u) return Error("PhoneNotConfirmed", "The phone number has not been confirmed, or the registration time is over.");
+            return RegistrationEmail(c, u, rq.Email) ?? Results.Ok();
+        });
+        open.MapPost("api/Registration/SetName", async (HttpContext c) =>
+        {
+            var rq = await Body<SetNameParameterDto>(c);
+            if (Registering(rq?.Phone) is not { } u) return Error("PhoneNotConfirmed", "The phone number has not been confirmed, or the registration time is over.");
+            if (string.IsNullOrWhiteSpace(rq.FirstName) || string.IsNullOrWhiteSpace(rq.LastName)) return Error("NameInvalid", "Enter your first and last name.");
+            (u.FirstName, u.LastName) = (rq.FirstName, rq.LastName);
+            return Results.Ok();
+        });
+        // Finishes with the e-mail and name given here, or those set before.
         open.MapPost("api/Registration/FinishRegistration", async (HttpContext c) =>
         {
             var rq = await Body<FinishRegistrationDto>(c);
-            var phone = Digits(rq?.Phone);
-            if (!store.Registrations.TryGetValue(phone, out var r) || !r.Confirmed)
-                return Error("PhoneNotConfirmed", "The phone number has not been confirmed.");
-            if (string.IsNullOrWhiteSpace(rq.Email) || !rq.Email.Contains('@')) return Error("EmailInvalid", "The e-mail is not valid.");
-            if (store.FindUser(rq.Email) != null) return Error("EmailAlreadyUsed", "This e-mail is already used.");
-            store.Registrations.Remove(phone);
-            var u = new User { Id = store.NextId(), Phone = phone, Email = rq.Email, FirstName = rq.FirstName, LastName = rq.LastName };
-            u.Devices.Add(r.Device);
-            store.Users.Add(u);
-            SendEmailConfirmation(c, u);
-            Store.Print($"user {u.Id} registered: {u.FullPhone} {u.Email}");
+            if (Registering(rq?.Phone) is not { } u) return Error("PhoneNotConfirmed", "The phone number has not been confirmed, or the registration time is over.");
+            if (RegistrationEmail(c, u, string.IsNullOrWhiteSpace(rq.Email) ? u.Email : rq.Email) is { } invalid) return invalid;
+            u.FirstName = string.IsNullOrWhiteSpace(rq.FirstName) ? u.FirstName : rq.FirstName;
+            u.LastName = string.IsNullOrWhiteSpace(rq.LastName) ? u.LastName : rq.LastName;
+            store.Registrations.Remove(u.Phone);
+            Store.Print($"user {u.Id} finished registration: {u.FullPhone} {u.Email} {u.FirstName} {u.LastName}");
             return Results.Ok();
         });
 
@@ -338,15 +371,12 @@ public static class BackendApp
             var rq = await Body<NavigateOnFootRequestDto>(c);
             var meters = Store.Meters(rq.StartLatitude, rq.StartLongitude, rq.DestinationLatitude, rq.DestinationLongitude);
             if (meters > store.Seed.AppSettings.MaxFootNavigationDistanceMeters) return Error("DestinationTooFar", "The destination is too far to walk.");
-            return Json(new NavigateOnFootRouteDto
-            {
-                Distance = Math.Round(meters), Duration = Math.Round(meters / 1.2),
-                Geometry = new NavigateOnFootRouteGeometryDto
-                {
-                    Type = "LineString",
-                    Coordinates = new() { new() { rq.StartLongitude, rq.StartLatitude }, new() { rq.DestinationLongitude, rq.DestinationLatitude } },
-                },
-            });
+            return Json(Route(rq, 1.2));
+        });
+        // From the car to where the user goes, at town speed.
+        auth.MapPost("api/UserPositionData/NavigateByCar", async (HttpContext c) =>
+        {
+            return Json(Route(await Body<NavigateOnFootRequestDto>(c), 8.3));
         });
 
         // ---- UserProfileApi, DriverLicenseApi -----------------------------------------------------------
@@ -442,7 +472,41 @@ public static class BackendApp
             u.LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5);
             return Results.Ok();
         });
-        auth.MapPost("api/UserProfile/StartNewValdalorFaceCheck", () => Json(Guid.NewGuid().ToString("N")));
+        auth.MapPost("api/UserProfile/StartNewValdalorFaceCheck", (HttpContext c) =>
+        {
+            U(c).FaceCheckStarted = true;
+            return Json(Guid.NewGuid().ToString("N"));
+        });
+        auth.MapPost("api/UserProfile/CompleteValdalorFaceCheck", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (!u.FaceCheckStarted) return Error("FaceCheckNotFound", "No face check was started.");
+            u.FaceCheckStarted = false;
+            Store.Print($"face check of user {u.Id} completed");
+            return Results.Ok();
+        });
+        // The identity check: a token for the SDK, then the SDK's result is set to pending and reviewed a little later.
+        auth.MapPost("api/UserProfile/StartNewValdalorIdentityCheck", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (u.Identity == IdentityCheckStatus.Verified) return Error("IdentityAlreadyVerified", "Your identity is already verified.");
+            u.IdentityCheckStarted = true;
+            return Json(Guid.NewGuid().ToString("N"));
+        });
+        auth.MapPost("api/UserProfile/SetValdalorIdentityCheckToPending", (HttpContext c) =>
+        {
+            var u = U(c);
+            if (!u.IdentityCheckStarted) return Error("IdentityCheckNotFound", "No identity check was started.");
+            u.IdentityCheckStarted = false;
+            u.IdentityCheck = IdentityCheckStatus.OnVerification;
+            u.IdentityReviewedAt = DateTime.UtcNow.AddSeconds(Store.ReviewSeconds);
+            return Results.Ok();
+        });
+        auth.MapPost("api/UserProfile/ConfirmActivationStoryOpened", (HttpContext c) =>
+        {
+            U(c).ActivationStoryOpened = true;
+            return Results.Ok();
+        });
         auth.MapPost("api/UserProfile/StartNewValdalorIdentityCardCheck", (HttpContext c) =>
         {
             var u = U(c);
@@ -451,8 +515,7 @@ public static class BackendApp
             return Json(Guid.NewGuid().ToString("N"));
         });
 
-        // Not yet in MelriFen.Api (005 calls them through IUserProfileApi, IAppSettingsApi and IDokobitApi):
-        // the driver's license methods of a country, and the Smart-ID / Mobile-ID check through Dokobit.
+        // The driver's license methods of a country, and the Smart-ID / Mobile-ID check through Dokobit.
         auth.MapGet("api/UserProfile/GetAvailableDlMethodsByCountryCode", (string driverLicenseNumber, string countryCode) =>
         {
             var country = store.Seed.Countries.FirstOrDefault(x => string.Equals(x.CountryCode, countryCode, StringComparison.OrdinalIgnoreCase));
@@ -465,8 +528,7 @@ public static class BackendApp
             var u = U(c);
             if (rq == null || rq.PersonalCode?.Length != 11 || !rq.PersonalCode.All(char.IsDigit) || string.IsNullOrWhiteSpace(rq.DriverLicenseNumber))
                 return Error("DriversLicenseIsNotValid", "The personal code or driver's license number is not valid.");
-            u.License = DriverLicenseStatus.Pending;
-            u.DokobitStarted = true;
+            u.License = u.Dokobit = DriverLicenseStatus.Pending;
             var code = RandomNumberGenerator.GetInt32(1000, 10000).ToString();
             Store.Print($"{how} check of {rq.PersonalCode} for user {u.Id}: verification code {code}");
             return Json(new DokobitCodeDto { Code = code });
@@ -480,14 +542,17 @@ public static class BackendApp
             return StartDokobit(c, await Body<MobileIdVerificationParamsModel>(c), "Mobile-ID");
         });
         // The person confirms on their own phone; here the confirmation has come by the first status request.
+        // Later requests report the latest check's result.
         auth.MapGet("api/Dokobit/GetVerificationStatus", (HttpContext c) =>
         {
             var u = U(c);
-            if (!u.DokobitStarted) return Error("DriverLicenseCheckNotFound", "No driver's license check was started.");
-            u.DokobitStarted = false;
-            u.License = DriverLicenseStatus.Approved;
-            u.LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5);
-            return Json(new DokobitStatusDto { ValidationStatus = DriverLicenseStatus.Approved });
+            if (u.Dokobit == null) return Error("DriverLicenseCheckNotFound", "No driver's license check was started.");
+            if (u.Dokobit == DriverLicenseStatus.Pending)
+            {
+                u.License = u.Dokobit = DriverLicenseStatus.Approved;
+                u.LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5);
+            }
+            return Json(new DokobitStatusDto { ValidationStatus = u.Dokobit.Value });
         });
 
         // ---- StartupApi, AppSettingsApi, TranslationsApi, AdditionalFeesApi, ServiceApi -----------------
@@ -516,18 +581,11 @@ public static class BackendApp
         {
             // Rows by included hours, columns by included kilometres.
             var packages = store.Seed.PricingPackages.GetValueOrDefault(serviceId) ?? new();
-            PricingPackagesPackageDto P(PricingPackageDto p) => new()
-            {
-                PackageId = p.PackageId, PromotionTitle = p.PromotionalTitles?.EnglishValue, Description = p.Descriptions?.EnglishValue,
-                PurchasePrice = (double)p.PurchasePrice, IncludedMinutes = p.IncludedMinutes, IncludedKm = p.IncludedKm,
-                ExtraKmPrice = p.ExtraKmPrice, ExtraMinutePrice = p.ExtraMinutePrice, ExtraHourPrice = p.ExtraHourPrice,
-                ExtraDayPrice = p.ExtraDayPrice, FranchisePrice = p.FranchisePrice,
-            };
             return Json(new PricingPackagesMatrixDto
             {
                 Packages = packages.Where(p => !p.IsPromotion && !p.IsDefaultTariff).GroupBy(p => p.IncludedMinutes / 60)
-                    .ToDictionary(g => g.Key, g => g.ToDictionary(p => p.IncludedKm, P)),
-                PromotionPackages = packages.Where(p => p.IsPromotion).Select(P).ToList(),
+                    .ToDictionary(g => g.Key, g => g.ToDictionary(p => p.IncludedKm, PackageDto)),
+                PromotionPackages = packages.Where(p => p.IsPromotion).Select(PackageDto).ToList(),
             });
         });
         auth.MapGet("api/AvailableServices/GetPriceOfCustomPackage", (int serviceId, int km, int minutes) =>
@@ -543,6 +601,11 @@ public static class BackendApp
                 FranchisePrice = (double?)s.FranchisePrice, SavingOverPayAsYouGo = Math.Round(payAsYouGo - price, 2),
             });
         });
+        open.MapGet("api/AvailableServices/GetAllRelocations", () => Json(store.Seed.Relocations.Select(r => new RelocationPackageDto
+        {
+            Id = r.Id, IconUri = r.IconUri, StartZone = new RelocationZoneDto { City = r.StartCity }, FinishZone = new RelocationZoneDto { City = r.FinishCity },
+            PricingPackage = PackageDto(r.Package), DefaultPackagePrice = r.DefaultPackagePrice,
+        })));
 
         // ---- CarApi, ZoneApi, DemandAreasApi ------------------------------------------------------------
 
@@ -646,7 +709,7 @@ public static class BackendApp
             var rq = await Body<SelectPricingPackageDto>(c);
             var u = U(c);
             if (u.Trip == null) return Error("ReservationNotFound", "You have no reservation.");
-            var package = (store.Seed.PricingPackages.GetValueOrDefault(u.Trip.Car.ServiceId) ?? new()).FirstOrDefault(p => p.PackageId == rq?.PackageId);
+            var package = PackageFor(u.Trip.Car, rq?.PackageId, rq?.CustomPackageParameters);
             if (package == null) return Error("PackageNotFound", "The package was not found.");
             (u.Trip.Package, u.Trip.Franchise) = (package, rq.IncludeFranchise);
             (u.Trip.Dto.PricingPackageId, u.Trip.Dto.UsesPackagePricing, u.Trip.Dto.IsFranchisePurchased) = (package.PackageId, true, rq.IncludeFranchise);
@@ -683,6 +746,14 @@ public static class BackendApp
             {
                 Id = h.Id, Make = h.Make, Model = h.Model, StartDateTime = h.StartDateTime, TotalPriceVat = (double)(h.TotalPriceWithVAT ?? 0),
                 IsPaid = (h.UnpaidAmount ?? 0) == 0 || U(c).Debt == 0,
+            }).ToList(),
+        }));
+        auth.MapGet("api/AssetReservationHistory/GetReservationHistories", (HttpContext c, int skip, int take) => Json(new ReservationHistoriesDto
+        {
+            TotalNumber = U(c).History.Count,
+            Reservations = U(c).History.Skip(skip).Take(take).Select(h => new ReservationHistoriesItemDto
+            {
+                Id = h.Id, Make = h.Make, Model = h.Model, StartDateTime = h.StartDateTime, TotalPriceVat = (double)(h.TotalPriceWithVAT ?? 0),
             }).ToList(),
         }));
         auth.MapGet("api/AssetReservationHistory/GetReservationHistoryItem", (HttpContext c, int id) =>
@@ -883,10 +954,22 @@ public static class BackendApp
             if (r.AutoReserveCar && store.ReserveBlock(u) is { } block) return Error(block.Key, block.Message);
             r.Id = store.NextId();
             r.ValidFrom = DateTimeOffset.UtcNow;
-            u.Radar = r;
-            store.Send(u, "RadarInit", Store.RadarJson(r));
-            store.CheckRadar(u);
-            return Json(r);
+            return StartRadar(u, r);
+        });
+        // Belongings left in the car of a recent trip: a radar for that car, wherever it is, that reserves it once it is free.
+        pass.MapPost("api/Radar/CreateRadarForBelongings", async (HttpContext c) =>
+        {
+            var rq = await Body<RadarForgotBelongingsDto>(c);
+            var u = U(c);
+            var trip = store.BelongingsTrips(u).FirstOrDefault(h => h.Id == rq?.Id);
+            if (trip == null) return Error("ReservationNotFound", "No recent trip has this id.");
+            if (u.Trip != null) return Error("ThereAreOtherActiveReservations", "You already have a reservation.");
+            if (store.ReserveBlock(u) is { } block) return Error(block.Key, block.Message);
+            return StartRadar(u, new RadarModel
+            {
+                Id = store.NextId(), Latitude = rq.Latitude, Longitude = rq.Longitude, ValidFrom = DateTimeOffset.UtcNow, AutoReserveCar = true,
+                RadarFilter = new RadarFilterModel { SpecificVehicleId = trip.VehicleId },
+            });
         });
         pass.MapPost("api/Radar/DeleteRadar/{id:int}", (HttpContext c, int id) =>
         {
@@ -930,6 +1013,59 @@ public static class BackendApp
         return app;
 
         // ---- helpers ------------------------------------------------------------------------------------
+
+        // The account registered under this phone, while its registration is confirmed and within the time the app allows.
+        User Registering(string phone) =>
+            store.Registrations.TryGetValue(Digits(phone), out var r) && r.Confirmed
+            && DateTime.UtcNow < r.Started.AddMinutes(store.Seed.AppSettings.MaxRegistrationTimeInMinutes) ? store.FindUser(Digits(phone)) : null;
+
+        // Gives a registering user the e-mail (a confirmation link goes to a new one); the error when it is not valid or taken.
+        IResult RegistrationEmail(HttpContext c, User u, string email)
+        {
+            if (string.IsNullOrWhiteSpace(email) || !email.Contains('@')) return Error("EmailInvalid", "The e-mail is not valid.");
+            if (store.FindUser(email) is { } other && other != u) return Error("EmailAlreadyUsed", "This e-mail is already used.");
+            if (email == u.Email) return null;
+            (u.Email, u.EmailConfirmed) = (email, false);
+            SendEmailConfirmation(c, u);
+            return null;
+        }
+
+        static NavigateOnFootRouteDto Route(NavigateOnFootRequestDto rq, double metersPerSecond)
+        {
+            var meters = Store.Meters(rq.StartLatitude, rq.StartLongitude, rq.DestinationLatitude, rq.DestinationLongitude);
+            return new NavigateOnFootRouteDto
+            {
+                Distance = Math.Round(meters), Duration = Math.Round(meters / metersPerSecond),
+                Geometry = new NavigateOnFootRouteGeometryDto
+                {
+                    Type = "LineString",
+                    Coordinates = new() { new() { rq.StartLongitude, rq.StartLatitude }, new() { rq.DestinationLongitude, rq.DestinationLatitude } },
+                },
+            };
+        }
+
+        static PricingPackagesPackageDto PackageDto(PricingPackageDto p) => new()
+        {
+            PackageId = p.PackageId, PromotionTitle = p.PromotionalTitles?.EnglishValue, Description = p.Descriptions?.EnglishValue,
+            PurchasePrice = (double)p.PurchasePrice, IncludedMinutes = p.IncludedMinutes, IncludedKm = p.IncludedKm,
+            ExtraKmPrice = p.ExtraKmPrice, ExtraMinutePrice = p.ExtraMinutePrice, ExtraHourPrice = p.ExtraHourPrice,
+            ExtraDayPrice = p.ExtraDayPrice, FranchisePrice = p.FranchisePrice,
+        };
+
+        // The package a reservation or a purchase names: the user's own minutes and kilometres, else a package of the
+        // car's service or of the relocation the car is offered for.
+        PricingPackageDto PackageFor(AssetStaticDataDto car, int? id, CustomPackageParametersDto custom) =>
+            custom is { Minutes: > 0 } ? store.CustomPackage(store.Service(car.ServiceId), custom.Minutes, custom.Km)
+            : (store.Seed.PricingPackages.GetValueOrDefault(car.ServiceId) ?? new()).FirstOrDefault(p => p.PackageId == id)
+              ?? store.Seed.Relocations.FirstOrDefault(r => r.Id == car.RelocationId && r.Package.PackageId == id)?.Package;
+
+        IResult StartRadar(User u, RadarModel r)
+        {
+            u.Radar = r;
+            store.Send(u, "RadarInit", Store.RadarJson(r));
+            store.CheckRadar(u);
+            return Json(r);
+        }
 
         static IResult PasscodeLocked(HttpContext c, User u)
         {
@@ -975,20 +1111,10 @@ public static class BackendApp
             if (u.Trip != null) return Error("ThereAreOtherActiveReservations", "You already have a reservation.");
             if (car == null || store.CarTaken(car)) return Error("AssetIsNotAvailableForYouAtTheMoment", "This car is not available at the moment.");
             if (store.ReserveBlock(u) is { } block) return Error(block.Key, block.Message);
-            var packages = store.Seed.PricingPackages.GetValueOrDefault(car.ServiceId) ?? new();
-            var package = packages.FirstOrDefault(p => p.PackageId == rq.PackageId);
+            if (rq.StartType == ReservationStartType.Reserved && u.FreeTimeEnded.GetValueOrDefault(car.Id) > DateTime.UtcNow)
+                return Error("FreeTimeEndedForVehicle", "Your free reservation time for this car is used up; the reservation starts paid.");
+            var package = PackageFor(car, rq.PackageId, rq.CustomPackageParameters);
             if (rq.PackageId != null && package == null) return Error("PackageNotFound", "The package was not found.");
-            if (rq.CustomPackageParameters is { Minutes: > 0 } custom)
-            {
-                var s = store.Service(car.ServiceId);
-                package = new PricingPackageDto
-                {
-                    PackageId = store.NextId(), IncludedMinutes = custom.Minutes, IncludedKm = custom.Km,
-                    PurchasePrice = Math.Round(0.8m * (s.PricePerMinute * custom.Minutes + (decimal)s.PriceAdditionalKilometer * custom.Km), 2),
-                    ExtraMinutePrice = (double)s.PricePerMinute, ExtraKmPrice = s.PriceAdditionalKilometer,
-                    Titles = new LanguageItemDto { EnglishValue = $"{custom.Minutes} min / {custom.Km} km" },
-                };
-            }
             var status = rq.StartType switch
             {
                 ReservationStartType.InUse => ReservationStatus.InUse,

@@ -29,9 +29,13 @@ public class User
     public bool EmailConfirmed, AgreementsAccepted, CarpoolAgreementAccepted, RequestedDelete;
     public UserProfileDto Preferences = new() { AcceptsAdvertisingPush = false, AcceptsAdvertisingEmail = false, AcceptsAdvertisingSms = false };
     public AddressProfileDataDto Address = new();
-    public DriverLicenseStatus? License;
+    public DriverLicenseStatus? License, Dokobit; // Dokobit: the latest Smart-ID / Mobile-ID check
     public DateTime? LicenseValidUntil;
-    public bool LicenseCheckStarted, DokobitStarted;
+    public bool LicenseCheckStarted, IdentityCheckStarted, FaceCheckStarted, ActivationStoryOpened;
+    public IdentityCheckStatus? IdentityCheck;
+    public DateTime IdentityReviewedAt; // a check set to pending is reviewed by then
+    public IdentityCheckStatus? Identity =>
+        IdentityCheck == IdentityCheckStatus.OnVerification && DateTime.UtcNow >= IdentityReviewedAt ? IdentityCheckStatus.Verified : IdentityCheck;
     public readonly List<CreditCardDto> Cards = new();
     public readonly Dictionary<string, bool> SebCards = new(); // uid -> the bank page was completed
     public double Wallet;
@@ -41,6 +45,7 @@ public class User
     public double LoyaltyAccumulated;
     public readonly List<LoyaltyProgramGiftDto> Gifts = new();
     public readonly HashSet<int> NewsRead = new();
+    public readonly Dictionary<int, DateTime> FreeTimeEnded = new(); // car id -> until when its reservation starts paid
     public Trip Trip;
     public readonly List<ReservationHistoryDto> History = new();
     public RadarModel Radar;
@@ -86,6 +91,7 @@ public class Seed
     [JsonProperty("deposit_offers")] public List<DepositOffer> DepositOffers;
     [JsonProperty("places")] public List<Place> Places;
     [JsonProperty("countries")] public List<Country> Countries;
+    [JsonProperty("relocations")] public List<Relocation> Relocations;
     [JsonProperty("translations")] public Dictionary<string, JArray> Translations;
     [JsonProperty("carpool_listings")] public List<CarpoolSeed> CarpoolListings;
 }
@@ -108,6 +114,15 @@ public class Country : AppCountry
 {
     [JsonIgnore] public bool MobileId;
     [JsonProperty("MobileId")] private bool MobileIdSeed { set => MobileId = value; }
+}
+
+/// <summary>A priced drive of a car from one city to another, with its package.</summary>
+public class Relocation
+{
+    public int Id;
+    public string IconUri, StartCity, FinishCity;
+    public PricingPackageDto Package;
+    public double DefaultPackagePrice;
 }
 
 public class Place
@@ -151,10 +166,10 @@ public class Chat
 
 public class Store
 {
-    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800;
+    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800, FreeReservationMinutes = 15, ReviewSeconds = 10;
     public readonly Seed Seed;
     public readonly List<User> Users = new();
-    public readonly Dictionary<string, (string Code, bool Confirmed, string Device, string Email)> Registrations = new();
+    public readonly Dictionary<string, (string Code, bool Confirmed, DateTime Started)> Registrations = new();
     public readonly Dictionary<string, (int UserId, DateTime Expires)> AccessTokens = new(), PasscodeTokens = new();
     public readonly Dictionary<string, int> RefreshTokens = new();
     public readonly Dictionary<string, string> EmailConfirmations = new(); // token -> email
@@ -255,10 +270,14 @@ public class Store
 
     public IEnumerable<UserDiscountDto> ValidDiscounts(User u) => u.Discounts.Where(d => d.Valid && d.ValidTo > DateTime.UtcNow);
 
+    /// <summary>Finished trips recent enough to look for belongings left in the car, the latest first.</summary>
+    public IEnumerable<ReservationHistoryDto> BelongingsTrips(User u) => u.History.Where(h => h.ReservationStatus == ReservationStatus.Finished
+        && h.EndDateTime > DateTimeOffset.UtcNow.AddHours(-Seed.AppSettings.ForgotBelongingsAvailabilityHours));
+
     public ProfileDataDto Profile(User u)
     {
         var discounts = ValidDiscounts(u).ToList();
-        return new ProfileDataDto
+        var p = new ProfileDataDto
         {
             IsCompany = false, Name = u.FirstName, UserLastName = u.LastName, UserEmail = u.Email, PhoneNumber = u.FullPhone,
             StreetAddress = u.Address.StreetAddress, EmailConfirmed = u.EmailConfirmed,
@@ -276,8 +295,14 @@ public class Store
             MyBeeData = new MyBeeDataDto { HasRent = u.Trip != null }, HasRequestedDelete = u.RequestedDelete,
             LoyaltyProgramInfo = Loyalty(u),
             DiscountTotalMoney = discounts.Sum(d => d.Value ?? 0), DiscountTotalKm = discounts.Sum(d => d.FreeKm ?? 0),
-            DiscountTotalMinutes = discounts.Sum(d => d.FreeMinutes ?? 0),
+            DiscountTotalMinutes = discounts.Sum(d => d.FreeMinutes ?? 0), IdentityCheckStatus = u.Identity,
+            RecentlyUsedVehicles = BelongingsTrips(u).Select(h => h.VehicleId).Distinct().Reverse().ToList(), // the latest last
+            LatestReservationIdForBelongings = BelongingsTrips(u).FirstOrDefault()?.Id,
         };
+        // The story of an activated account is shown once the account is complete, until the app says it was opened.
+        p.ShowAccountActivationStory = !u.ActivationStoryOpened && !p.NeedToAddCC && !p.NeedToAddDriverLicense && u.EmailConfirmed
+                                       && !string.IsNullOrEmpty(u.Address.StreetAddress);
+        return p;
     }
 
     public List<AgreementDto> Agreements(User u, List<AgreementDto> list, bool accepted) => list.Select(a => new AgreementDto
@@ -289,6 +314,15 @@ public class Store
     // ---- cars and zones -----------------------------------------------------------------------
 
     public ServiceDto Service(int id) => Seed.Services.FirstOrDefault(s => s.Id == id);
+
+    /// <summary>A package of the user's own minutes and kilometres costs 80% of paying as you go for them.</summary>
+    public PricingPackageDto CustomPackage(ServiceDto s, int minutes, int km) => new()
+    {
+        PackageId = NextId(), IncludedMinutes = minutes, IncludedKm = km,
+        PurchasePrice = Math.Round(0.8m * (s.PricePerMinute * minutes + (decimal)s.PriceAdditionalKilometer * km), 2),
+        ExtraMinutePrice = (double)s.PricePerMinute, ExtraKmPrice = s.PriceAdditionalKilometer,
+        Titles = new LanguageItemDto { EnglishValue = $"{minutes} min / {km} km" },
+    };
 
     public bool CarTaken(AssetStaticDataDto car) => Users.Any(u => u.Trip?.Car == car);
 
@@ -465,8 +499,12 @@ public class Store
             LatitudeTo = lat, LongitudeTo = lon, TotalPriceWithVAT = price, IsFirstTrip = u.History.Count == 0,
             Discounts = discounts, UsedPackagePricing = t.Package != null, CashBackAmount = cashback,
             UnpaidAmount = rest > 0 && card == null ? (double)rest : 0, TotalBeforeDiscount = before,
-            TotalDiscount = before - (double)price, Payments = payments, InvoiceAvailable = true,
+            TotalDiscount = before - (double)price, Payments = payments, InvoiceAvailable = true, VehicleId = t.Car.Id,
+            ReservationStatus = t.StartedAt == null ? ReservationStatus.Canceled : ReservationStatus.Finished,
+            Packages = t.Package == null ? new() : new() { new() { IncludedMinutes = t.Package.IncludedMinutes, IncludedKm = t.Package.IncludedKm, Price = (double)t.Package.PurchasePrice } },
         };
+        // A reservation given up before the trip has had the car's free time: the car is reserved again with paid time for a while.
+        if (t.StartedAt == null) u.FreeTimeEnded[t.Car.Id] = DateTime.UtcNow.AddMinutes(FreeReservationMinutes);
         u.History.Insert(0, h);
         SetStatus(u, t.StartedAt == null ? ReservationStatus.Canceled : ReservationStatus.Finished);
         t.Car.Latitude = lat;
@@ -490,15 +528,17 @@ public class Store
         : System.Text.Json.JsonSerializer.Serialize(r, new System.Text.Json.JsonSerializerOptions
             { Converters = { new System.Text.Json.Serialization.JsonStringEnumConverter() } });
 
-    /// <summary>Looks for a free car in the radar's circle; reserves it when the radar asks so.</summary>
+    /// <summary>Looks for a free car in the radar's circle (or the one car it is for, wherever it is); reserves it when the radar asks so.</summary>
     public void CheckRadar(User u)
     {
         var r = u.Radar;
         if (r == null || u.Trip != null) return;
+        var only = r.RadarFilter?.SpecificVehicleId;
         var car = FreeCars()
-            .Where(c => r.RadarFilter?.FilterServices == null || r.RadarFilter.FilterServices.Count == 0 || r.RadarFilter.FilterServices.Contains(c.ServiceId))
+            .Where(c => only != null ? c.Id == only
+                : r.RadarFilter?.FilterServices == null || r.RadarFilter.FilterServices.Count == 0 || r.RadarFilter.FilterServices.Contains(c.ServiceId))
             .Select(c => (Car: c, Distance: Meters(r.Latitude, r.Longitude, c.Latitude, c.Longitude)))
-            .Where(c => c.Distance <= r.Radius).OrderBy(c => c.Distance).Select(c => c.Car).FirstOrDefault();
+            .Where(c => only != null || c.Distance <= r.Radius).OrderBy(c => c.Distance).Select(c => c.Car).FirstOrDefault();
         if (car == null) return;
         Send(u, "RadarFound", JsonConvert.SerializeObject(car));
         if (!r.AutoReserveCar) return;

@@ -6,6 +6,7 @@ using MelriFen.Api.Enum;
 using MelriFen.Api.Factories;
 using MelriFen.Api.Interfaces;
 using MelriFen.Backend;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
@@ -20,12 +21,8 @@ public class BackendRegistrationLoginTests
     [Fact]
     public async Task RegistrationThenLogin_IssuesTokenThatOpensTheProfile()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var url = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
-        listener.Stop();
-        await using var backend = BackendApp.Build(new[] { "--urls", url });
-        await backend.StartAsync();
+        var (backend, url) = await StartBackend();
+        await using var _ = backend;
 
         var headers = new Headers();
         var errors = new Errors();
@@ -59,11 +56,46 @@ public class BackendRegistrationLoginTests
         await backend.StopAsync();
     }
 
+    /// <summary>
+    /// The app confirms a known user's new device with the code sent at login through the registration confirm route.
+    /// </summary>
+    [Fact]
+    public async Task LoginOnANewDevice_IsConfirmedThroughRegistrationConfirm()
+    {
+        var (backend, url) = await StartBackend();
+        await using var _ = backend;
+        var headers = new Headers();
+        var factory = new HttpClientFactory(headers, new Errors(), () => url, () => url, () => 1);
+        var authorizeApi = new AuthorizeApi(factory, new Errors());
+        var registrationApi = new RegistrationApi(factory, new Errors());
+        var store = backend.Services.GetRequiredService<Store>();
+        const string phone = "+37061234567";
+        await registrationApi.StartRegistration(phone);
+        Assert.True((await registrationApi.ConfirmRegistration(phone, store.Registrations["37061234567"].Code)).Success);
+
+        headers.Device = "second-phone";
+        Assert.Equal("DeviceVerificationNeeded", (await authorizeApi.GetToken(phone)).MessageKey);
+        Assert.True((await registrationApi.ConfirmRegistration(phone, store.FindUser(phone).DeviceCode)).Success);
+        var login = await authorizeApi.GetToken(phone);
+        Assert.True(login.Success, login.Message);
+    }
+
+    private static async Task<(WebApplication Backend, string Url)> StartBackend()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
+        listener.Stop();
+        var backend = BackendApp.Build(new[] { "--urls", url });
+        await backend.StartAsync();
+        return (backend, url);
+    }
+
     private class Headers : IApiHeaders
     {
-        public string Token;
+        public string Token, Device = "test-device";
         public DeviceType GetDeviceType() => DeviceType.Android;
-        public List<KeyValuePair<string, string>> GetHeaders() => new() { new("DeviceId", "test-device"), new("Country", "LT") };
+        public List<KeyValuePair<string, string>> GetHeaders() => new() { new("DeviceId", Device), new("Country", "LT") };
         public AuthenticationHeaderValue GetAuthenticationHeader() => Token == null ? null : new AuthenticationHeaderValue("Bearer", Token);
         public void AddRemainingHeaders(HttpRequestHeaders headers, long ticks, string token) => headers.Add("DateTime", ticks.ToString());
         public void AddRemainingHeaders(IDictionary<string, string> headers, long ticks, string token) => headers["DateTime"] = ticks.ToString();
