@@ -8,8 +8,8 @@ namespace MelriFen.Api.Dto.Enum
         NotAdded = 0,
         OnVerification = 1,
         Verified = 2,
-        Checking = 3,
-        Finished = 4,
-        Failed = 5
+        Checking = OnVerification,
+        Finished = Verified,
+        Failed = 3
     }
 }
