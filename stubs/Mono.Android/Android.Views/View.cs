@@ -1,14 +1,473 @@
-// Stand-in for the Android host's Mono.Android surface (android.view.View and its click and touch listeners).
+// Stand-in for the Android host's Mono.Android surface (android.view.View, its listeners and event arguments,
+// ViewStates, IViewParent). A view keeps what is set on it (id, visibility, enabled, alpha, tag, background,
+// padding, layout parameters, focus) and its listeners; the device performs clicks through PerformClick /
+// PerformLongClick and focus through RequestFocus. Posted work goes to the main thread's loop (DeviceHost).
 using System;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
 using Android.Runtime;
+using Android.Util;
 using Java.Interop;
 
 namespace Android.Views
 {
+	public enum ViewStates
+	{
+		Visible = 0,
+		Invisible = 4,
+		Gone = 8,
+	}
+
+	[Register ("android/view/ViewParent", "", "Android.Views.IViewParentInvoker")]
+	public partial interface IViewParent : IJavaObject, IJavaPeerable
+	{
+		IViewParent Parent { get; }
+	}
+
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public partial class View : Java.Lang.Object
 	{
+		public const int NoId = -1;
+
+		Context context;
+		int id = NoId;
+		ViewStates visibility = ViewStates.Visible;
+		bool enabled = true;
+		bool focused;
+		float alpha = 1f;
+		Java.Lang.Object tag;
+		ViewGroup.LayoutParams layoutParameters;
+		Handler handler;
+		ViewTreeObserver floatingTreeObserver;
+
+		internal IViewParent parent;
+
+		IOnClickListener onClickListener;
+		IOnLongClickListener onLongClickListener;
+		IOnTouchListener onTouchListener;
+		IOnFocusChangeListener onFocusChangeListener;
+
+		public View (Context context)
+		{
+			this.context = context;
+		}
+
+		public View (Context context, IAttributeSet attrs)
+			: this (context)
+		{
+		}
+
+		public View (Context context, IAttributeSet attrs, int defStyleAttr)
+			: this (context, attrs)
+		{
+		}
+
+		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+			: this (context, attrs, defStyleAttr)
+		{
+		}
+
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Context Context => context;
+
+		public virtual int Id {
+			get => id;
+			set => id = value;
+		}
+
+		public virtual ViewStates Visibility {
+			get => visibility;
+			set => visibility = value;
+		}
+
+		// Shown: visible itself and every parent up to the root.
+		public bool IsShown {
+			get {
+				for (View v = this; v != null; v = v.parent as View)
+					if (v.Visibility != ViewStates.Visible)
+						return false;
+				return true;
+			}
+		}
+
+		public virtual bool Enabled {
+			get => enabled;
+			set => enabled = value;
+		}
+
+		public virtual float Alpha {
+			get => alpha;
+			set => alpha = value;
+		}
+
+		public virtual Java.Lang.Object Tag {
+			get => tag;
+			set => tag = value;
+		}
+
+		public virtual ViewGroup.LayoutParams LayoutParameters {
+			get => layoutParameters;
+			set => layoutParameters = value;
+		}
+
+		public IViewParent Parent => parent;
+
+		public View RootView {
+			get {
+				View v = this;
+				while (v.parent is View p)
+					v = p;
+				return v;
+			}
+		}
+
+		public Handler Handler => handler ??= new Handler (Looper.MainLooper);
+
+		public static View Inflate (Context context, int resource, ViewGroup root) =>
+			LayoutInflater.From (context).Inflate (resource, root);
+
+		// ---- finding views ----
+
+		public View FindViewById (int id) => id == NoId ? null : FindViewTraversal (id);
+
+		public T FindViewById<T> (int id) where T : View => FindViewById (id) as T;
+
+		internal virtual View FindViewTraversal (int id) => this.id == id ? this : null;
+
+		public View FindViewWithTag (Java.Lang.Object tag) => tag == null ? null : FindViewWithTagTraversal (tag);
+
+		internal virtual View FindViewWithTagTraversal (Java.Lang.Object tag) => tag.Equals (this.tag) ? this : null;
+
+		// ---- clicks ----
+
+		public event EventHandler Click;
+		public event EventHandler<LongClickEventArgs> LongClick;
+
+		public virtual bool Clickable { get; set; }
+		public virtual bool LongClickable { get; set; }
+
+		public virtual void SetOnClickListener (IOnClickListener l)
+		{
+			Clickable = true;
+			onClickListener = l;
+		}
+
+		public virtual void SetOnLongClickListener (IOnLongClickListener l)
+		{
+			LongClickable = true;
+			onLongClickListener = l;
+		}
+
+		public bool HasOnClickListeners => onClickListener != null || Click != null;
+
+		// Calls the click listener and the Click handlers; true when there was one.
+		public virtual bool PerformClick ()
+		{
+			bool handled = false;
+			if (onClickListener != null) {
+				onClickListener.OnClick (this);
+				handled = true;
+			}
+			if (Click != null) {
+				Click (this, EventArgs.Empty);
+				handled = true;
+			}
+			return handled;
+		}
+
+		public virtual bool PerformLongClick ()
+		{
+			bool handled = false;
+			if (onLongClickListener != null)
+				handled = onLongClickListener.OnLongClick (this);
+			if (LongClick != null) {
+				var e = new LongClickEventArgs (true);
+				LongClick (this, e);
+				handled |= e.Handled;
+			}
+			return handled;
+		}
+
+		// ---- touch ----
+
+		public event EventHandler<TouchEventArgs> Touch;
+
+		public virtual void SetOnTouchListener (IOnTouchListener l)
+		{
+			onTouchListener = l;
+		}
+
+		public virtual bool DispatchTouchEvent (MotionEvent e)
+		{
+			if (onTouchListener != null && enabled && onTouchListener.OnTouch (this, e))
+				return true;
+			if (Touch != null && enabled) {
+				var args = new TouchEventArgs (true, e);
+				Touch (this, args);
+				if (args.Handled)
+					return true;
+			}
+			return OnTouchEvent (e);
+		}
+
+		public virtual bool OnTouchEvent (MotionEvent e)
+		{
+			if (!enabled || !(Clickable || LongClickable))
+				return Clickable || LongClickable;
+			if (e != null && e.Action == MotionEventActions.Up)
+				PerformClick ();
+			return true;
+		}
+
+		// ---- focus ----
+
+		public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+		public IOnFocusChangeListener OnFocusChangeListener {
+			get => onFocusChangeListener;
+			set => onFocusChangeListener = value;
+		}
+
+		public virtual bool Focusable { get; set; }
+		public virtual bool FocusableInTouchMode { get; set; }
+
+		public virtual bool IsFocused => focused;
+
+		public virtual bool HasFocus => FindFocus () != null;
+
+		public virtual View FindFocus () => focused ? this : null;
+
+		// Takes the focus of the tree this view is in; the view that had it loses it.
+		public bool RequestFocus ()
+		{
+			if (focused)
+				return true;
+			if (visibility != ViewStates.Visible)
+				return false;
+			RootView.FindFocus ()?.SetFocused (false);
+			SetFocused (true);
+			return true;
+		}
+
+		public virtual void ClearFocus ()
+		{
+			if (focused)
+				SetFocused (false);
+		}
+
+		void SetFocused (bool gained)
+		{
+			focused = gained;
+			OnFocusChanged (gained, FocusSearchDirection.Forward, null);
+			onFocusChangeListener?.OnFocusChange (this, gained);
+			FocusChange?.Invoke (this, new FocusChangeEventArgs (true, gained));
+		}
+
+		protected virtual void OnFocusChanged (bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
+		{
+		}
+
+		// ---- posting work to the main thread ----
+
+		public bool Post (Action action) => Handler.Post (action);
+
+		public bool Post (Java.Lang.IRunnable action) => Handler.Post (action);
+
+		public bool PostDelayed (Action action, long delayMillis) => Handler.PostDelayed (action, delayMillis);
+
+		public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis) => Handler.PostDelayed (action, delayMillis);
+
+		public bool RemoveCallbacks (Action action)
+		{
+			Handler.RemoveCallbacks (action);
+			return true;
+		}
+
+		// ---- window attachment ----
+
+		public bool IsAttachedToWindow { get; private set; }
+
+		Binder windowToken;
+
+		// The token of the window the view is shown in; none while detached.
+		public IBinder WindowToken => IsAttachedToWindow ? RootView.windowToken ??= new Binder () : null;
+
+		protected virtual void OnAttachedToWindow ()
+		{
+		}
+
+		protected virtual void OnDetachedFromWindow ()
+		{
+		}
+
+		internal virtual void DispatchAttachedToWindow ()
+		{
+			if (IsAttachedToWindow)
+				return;
+			IsAttachedToWindow = true;
+			OnAttachedToWindow ();
+		}
+
+		internal virtual void DispatchDetachedFromWindow ()
+		{
+			if (!IsAttachedToWindow)
+				return;
+			IsAttachedToWindow = false;
+			OnDetachedFromWindow ();
+		}
+
+		// The tree's observer is its root's; a detached subtree keeps its own and hands its listeners
+		// to the tree it joins.
+		public ViewTreeObserver ViewTreeObserver {
+			get {
+				var root = RootView;
+				return root.floatingTreeObserver ??= new ViewTreeObserver ();
+			}
+		}
+
+		internal void MergeTreeObserverInto (View newRoot)
+		{
+			if (floatingTreeObserver == null)
+				return;
+			var target = newRoot.ViewTreeObserver;
+			if (!ReferenceEquals (target, floatingTreeObserver))
+				target.Merge (floatingTreeObserver);
+			floatingTreeObserver = null;
+		}
+
+		// ---- scrolling: the position is kept; a change tells OnScrollChanged and the ScrollChange handlers ----
+
+		public event EventHandler<ScrollChangeEventArgs> ScrollChange;
+
+		public int ScrollX { get; private set; }
+		public int ScrollY { get; private set; }
+
+		public virtual void ScrollTo (int x, int y)
+		{
+			if (x == ScrollX && y == ScrollY)
+				return;
+			int oldX = ScrollX, oldY = ScrollY;
+			ScrollX = x;
+			ScrollY = y;
+			OnScrollChanged (x, y, oldX, oldY);
+			ScrollChange?.Invoke (this, new ScrollChangeEventArgs (this, x, y, oldX, oldY));
+		}
+
+		public virtual void ScrollBy (int x, int y) => ScrollTo (ScrollX + x, ScrollY + y);
+
+		protected virtual void OnScrollChanged (int l, int t, int oldl, int oldt)
+		{
+		}
+
+		// ---- looks: kept, not drawn ----
+
+		Drawable background;
+
+		public virtual Drawable Background {
+			get => background;
+			set => background = value;
+		}
+
+		public virtual void SetBackgroundColor (Color color)
+		{
+			background = new ColorDrawable (color);
+		}
+
+		public virtual void SetBackgroundResource (int resid)
+		{
+			background = resid == 0 ? null : Context?.GetDrawable (resid);
+		}
+
+		public virtual void SetBackgroundDrawable (Drawable d)
+		{
+			background = d;
+		}
+
+		public virtual Content.Res.ColorStateList BackgroundTintList { get; set; }
+
+		public virtual bool Selected { get; set; }
+		public virtual bool Activated { get; set; }
+
+		public int PaddingLeft { get; private set; }
+		public int PaddingTop { get; private set; }
+		public int PaddingRight { get; private set; }
+		public int PaddingBottom { get; private set; }
+
+		public virtual void SetPadding (int left, int top, int right, int bottom)
+		{
+			PaddingLeft = left;
+			PaddingTop = top;
+			PaddingRight = right;
+			PaddingBottom = bottom;
+		}
+
+		public virtual void Invalidate ()
+		{
+		}
+
+		public virtual void RequestLayout ()
+		{
+		}
+
+		protected virtual void OnDraw (Canvas canvas)
+		{
+		}
+
+		// ---- size: the device does not lay out, so sizes stay as set ----
+
+		public int Width { get; private set; }
+		public int Height { get; private set; }
+		public int MeasuredWidth { get; private set; }
+		public int MeasuredHeight { get; private set; }
+
+		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight)
+		{
+			MeasuredWidth = measuredWidth;
+			MeasuredHeight = measuredHeight;
+		}
+
+		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			SetMeasuredDimension (MeasureSpec.GetSize (widthMeasureSpec), MeasureSpec.GetSize (heightMeasureSpec));
+		}
+
+		public void Measure (int widthMeasureSpec, int heightMeasureSpec) => OnMeasure (widthMeasureSpec, heightMeasureSpec);
+
+		protected virtual void OnSizeChanged (int w, int h, int oldw, int oldh)
+		{
+		}
+
+		public void Layout (int l, int t, int r, int b)
+		{
+			int oldw = Width, oldh = Height;
+			Width = r - l;
+			Height = b - t;
+			if (oldw != Width || oldh != Height)
+				OnSizeChanged (Width, Height, oldw, oldh);
+			OnLayout (oldw != Width || oldh != Height, l, t, r, b);
+		}
+
+		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom)
+		{
+		}
+
+		public static partial class MeasureSpec
+		{
+			const int ModeShift = 30;
+			const int ModeMask = 0x3 << ModeShift;
+
+			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) => (size & ~ModeMask) | ((int) mode & ModeMask);
+
+			public static int GetSize (int measureSpec) => measureSpec & ~ModeMask;
+
+			public static MeasureSpecMode GetMode (int measureSpec) => (MeasureSpecMode) (measureSpec & ModeMask);
+		}
+
+		// ---- listeners and event arguments ----
 
 		[Register ("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
 		public partial interface IOnClickListener : IJavaObject, IJavaPeerable
@@ -16,10 +475,91 @@ namespace Android.Views
 			void OnClick (View v);
 		}
 
+		[Register ("android/view/View$OnLongClickListener", "", "Android.Views.View/IOnLongClickListenerInvoker")]
+		public partial interface IOnLongClickListener : IJavaObject, IJavaPeerable
+		{
+			bool OnLongClick (View v);
+		}
+
 		[Register ("android/view/View$OnTouchListener", "", "Android.Views.View/IOnTouchListenerInvoker")]
 		public partial interface IOnTouchListener : IJavaObject, IJavaPeerable
 		{
 			bool OnTouch (View v, MotionEvent e);
 		}
+
+		[Register ("android/view/View$OnFocusChangeListener", "", "Android.Views.View/IOnFocusChangeListenerInvoker")]
+		public partial interface IOnFocusChangeListener : IJavaObject, IJavaPeerable
+		{
+			void OnFocusChange (View v, bool hasFocus);
+		}
+
+		public partial class LongClickEventArgs : EventArgs
+		{
+			public LongClickEventArgs (bool handled)
+			{
+				Handled = handled;
+			}
+
+			public bool Handled { get; set; }
+		}
+
+		public partial class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs (bool handled, MotionEvent e)
+			{
+				Handled = handled;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; }
+		}
+
+		public partial class ScrollChangeEventArgs : EventArgs
+		{
+			public ScrollChangeEventArgs (View v, int scrollX, int scrollY, int oldScrollX, int oldScrollY)
+			{
+				V = v;
+				ScrollX = scrollX;
+				ScrollY = scrollY;
+				OldScrollX = oldScrollX;
+				OldScrollY = oldScrollY;
+			}
+
+			public View V { get; }
+			public int ScrollX { get; }
+			public int ScrollY { get; }
+			public int OldScrollX { get; }
+			public int OldScrollY { get; }
+		}
+
+		public partial class FocusChangeEventArgs : EventArgs
+		{
+			public FocusChangeEventArgs (bool handled, bool hasFocus)
+			{
+				Handled = handled;
+				HasFocus = hasFocus;
+			}
+
+			public bool Handled { get; set; }
+			public bool HasFocus { get; }
+		}
+	}
+
+	public enum MeasureSpecMode
+	{
+		Unspecified = 0,
+		Exactly = 1073741824,
+		AtMost = -2147483648,
+	}
+
+	public enum FocusSearchDirection
+	{
+		Backward = 1,
+		Forward = 2,
+		Left = 17,
+		Up = 33,
+		Right = 66,
+		Down = 130,
 	}
 }

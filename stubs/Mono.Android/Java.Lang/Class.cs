@@ -8,6 +8,7 @@ namespace Java.Lang
 	public sealed partial class Class : Object
 	{
 		readonly string name;
+		readonly Type type;
 
 		public Class (IntPtr handle, JniHandleOwnership transfer)
 			: base (handle, transfer)
@@ -23,8 +24,17 @@ namespace Java.Lang
 		{
 			if (type == null)
 				throw new ArgumentNullException (nameof (type));
-			return new Class (type.FullName);
+			return new Class (type);
 		}
+
+		Class (Type type)
+			: this (type.FullName)
+		{
+			this.type = type;
+		}
+
+		// A managed class answers for its instances; a class known only by name for none.
+		public bool IsInstance (Object @object) => type != null && type.IsInstanceOfType (@object);
 
 		public string Name => name;
 

@@ -136,4 +136,30 @@ namespace Java.Lang
 		public IllegalArgumentException (string message, Throwable cause) : base (message, cause) { }
 		public IllegalArgumentException (Throwable cause) : base (cause) { }
 	}
+
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public partial class IllegalStateException : RuntimeException
+	{
+		public IllegalStateException () { }
+		public IllegalStateException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public IllegalStateException (string message) : base (message) { }
+		public IllegalStateException (string message, Throwable cause) : base (message, cause) { }
+		public IllegalStateException (Throwable cause) : base (cause) { }
+	}
+
+	[Register ("java/lang/NullPointerException", DoNotGenerateAcw = true)]
+	public partial class NullPointerException : RuntimeException
+	{
+		public NullPointerException () { }
+		public NullPointerException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public NullPointerException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/IndexOutOfBoundsException", DoNotGenerateAcw = true)]
+	public partial class IndexOutOfBoundsException : RuntimeException
+	{
+		public IndexOutOfBoundsException () { }
+		public IndexOutOfBoundsException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public IndexOutOfBoundsException (string message) : base (message) { }
+	}
 }

@@ -1,0 +1,225 @@
+// Stand-in-only plumbing of the Android host (no such class in Android): the hooks that the device stand-in
+// (stubs/Device) fills to play the operating system's part, and the calls through which it drives the app.
+// The host classes of this stand-in (Activity, Context, View, Handler, LayoutInflater, Resources, Dialog) go
+// through here for all that the OS would do: run work on the main thread's loop, start and finish activities,
+// inflate layouts, read resources, show dialogs. A hook left unset gets a plain default (work runs inline,
+// nothing is started, inflating gives nothing, a resource reads as its name or 0).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+
+namespace Android.App
+{
+	public static class DeviceHost
+	{
+		// ---- hooks the device sets ----
+
+		/// <summary>Queues an action on the main thread's loop (Handler.Post, View.Post, RunOnUiThread). Unset: the action runs inline.</summary>
+		public static Action<Action> Post { get; set; }
+
+		/// <summary>The managed thread id of the device's main thread. Unset: every thread counts as the main one.</summary>
+		public static int? MainThreadId { get; set; }
+
+		/// <summary>Context.StartActivity / Activity.StartActivityForResult: the context starting, the intent, the request code (null when no result is asked).</summary>
+		public static Action<Context, Intent, int?> StartActivity { get; set; }
+
+		/// <summary>Activity.Finish: the activity is to be closed (its result is in ResultCode/ResultData).</summary>
+		public static Action<Activity> Finish { get; set; }
+
+		/// <summary>Activity.FinishAffinity: this activity and those below it in the task are to be closed.</summary>
+		public static Action<Activity> FinishAffinity { get; set; }
+
+		/// <summary>LayoutInflater.Inflate (layout id, root, attach to root): builds the views of a layout resource.</summary>
+		public static Func<LayoutInflater, int, ViewGroup, bool, View> Inflate { get; set; }
+
+		/// <summary>Resources.GetString / GetText / Context.GetString: a string (or colour, dimension) resource's text.</summary>
+		public static Func<int, string> GetString { get; set; }
+
+		/// <summary>Resources.GetColor: a colour resource as ARGB.</summary>
+		public static Func<int, int> GetColor { get; set; }
+
+		/// <summary>Resources.GetDimension / GetDimensionPixelSize: a dimension resource in pixels.</summary>
+		public static Func<int, float> GetDimension { get; set; }
+
+		/// <summary>Dialog.Show / Dismiss: told of each dialog shown (true) or dismissed (false).</summary>
+		public static Action<Dialog, bool> DialogChanged { get; set; }
+
+		/// <summary>Context.GetSystemService: a service the device offers by name; unset or null: the stand-in's own.</summary>
+		public static Func<Context, string, Java.Lang.Object> GetSystemService { get; set; }
+
+		/// <summary>The application's package name (Context.PackageName). Unset: "app".</summary>
+		public static string PackageName { get; set; }
+
+		// ---- state the host classes keep for the device ----
+
+		/// <summary>Activity.IsTaskRoot: whether the activity is the first of its task. Unset: true.</summary>
+		public static Func<Activity, bool> IsTaskRoot { get; set; }
+
+		/// <summary>The screen (Resources.DisplayMetrics); the device may change its values.</summary>
+		public static Util.DisplayMetrics DisplayMetrics { get; } = new Util.DisplayMetrics ();
+
+		/// <summary>The application the device created (Application.Context); set by the first Application made.</summary>
+		public static Application Application { get; set; }
+
+		static readonly List<Dialog> dialogs = new List<Dialog> ();
+
+		/// <summary>The dialogs now shown, oldest first.</summary>
+		public static IReadOnlyList<Dialog> Dialogs {
+			get {
+				lock (dialogs)
+					return dialogs.ToArray ();
+			}
+		}
+
+		public static bool IsMainThread => MainThreadId is not int id || Environment.CurrentManagedThreadId == id;
+
+		// ---- the device drives an activity's life cycle through these ----
+
+		public static void Create (Activity activity, Bundle savedInstanceState) => activity.PerformCreate (savedInstanceState);
+		public static void Start (Activity activity) => activity.PerformStart ();
+		public static void Resume (Activity activity) => activity.PerformResume ();
+		public static void Pause (Activity activity) => activity.PerformPause ();
+		public static void Stop (Activity activity) => activity.PerformStop ();
+		public static void Destroy (Activity activity) => activity.PerformDestroy ();
+		public static void BackPressed (Activity activity) => activity.PerformBackPressed ();
+		public static void NewIntent (Activity activity, Intent intent) => activity.PerformNewIntent (intent);
+		public static void ActivityResult (Activity activity, int requestCode, Result resultCode, Intent data) =>
+			activity.PerformActivityResult (requestCode, resultCode, data);
+		public static void RequestPermissionsResult (Activity activity, int requestCode, string[] permissions, Content.PM.Permission[] grantResults) =>
+			activity.PerformRequestPermissionsResult (requestCode, permissions, grantResults);
+
+		// ---- the device inflates a layout through these ----
+
+		/// <summary>Makes the view of one layout element: the inflater's Factory2/Factory first, else the named class
+		/// (android.widget.TextView, a .NET class name in any case) by its (Context, IAttributeSet) constructor.</summary>
+		public static View CreateView (LayoutInflater inflater, View parent, string name, Util.IAttributeSet attrs) =>
+			inflater.CreateViewFromTag (parent, name, attrs);
+
+		// ---- used by the host classes ----
+
+		/// <summary>Runs an action on the main thread's loop (inline when no loop is set).</summary>
+		public static void RunOnMainThread (Action action)
+		{
+			if (action == null)
+				return;
+			var post = Post;
+			if (post == null)
+				action ();
+			else
+				post (action);
+		}
+
+		/// <summary>Runs an action on the main thread's loop after a delay; the returned timer stops it when disposed first.</summary>
+		public static IDisposable RunOnMainThreadDelayed (Action action, long delayMillis)
+		{
+			if (delayMillis <= 0) {
+				RunOnMainThread (action);
+				return new Timer (_ => { });
+			}
+			Timer timer = null;
+			timer = new Timer (_ => {
+				timer?.Dispose ();
+				RunOnMainThread (action);
+			}, null, delayMillis, Timeout.Infinite);
+			return timer;
+		}
+
+		internal static void DialogShown (Dialog dialog)
+		{
+			lock (dialogs) {
+				if (dialogs.Contains (dialog))
+					return;
+				dialogs.Add (dialog);
+			}
+			DialogChanged?.Invoke (dialog, true);
+		}
+
+		internal static void DialogDismissed (Dialog dialog)
+		{
+			lock (dialogs) {
+				if (!dialogs.Remove (dialog))
+					return;
+			}
+			DialogChanged?.Invoke (dialog, false);
+		}
+
+		/// <summary>The name of a resource id: the constant holding it in a loaded Resource class, else null.</summary>
+		public static string ResourceName (int id)
+		{
+			lock (resourceNames) {
+				if (resourceNames.TryGetValue (id, out var name))
+					return name;
+			}
+			var found = FindResourceName (id);
+			lock (resourceNames)
+				resourceNames [id] = found;
+			return found;
+		}
+
+		static readonly Dictionary<int, string> resourceNames = new Dictionary<int, string> ();
+
+		/// <summary>The id of a resource by its type as Android names it ("drawable", "mipmap", "dimen", "string" …)
+		/// and its name: the constant Resource.Type.name of a loaded Resource class, else 0.</summary>
+		public static int ResourceId (string name, string type)
+		{
+			string nested;
+			switch (type) {
+			case "dimen": nested = "Dimension"; break;
+			case "anim": nested = "Animation"; break;
+			case "attr": nested = "Attribute"; break;
+			case "bool": nested = "Boolean"; break;
+			default: nested = char.ToUpperInvariant (type [0]) + type.Substring (1); break;
+			}
+			foreach (var type_ in ResourceClasses ()) {
+				if (type_.Name != nested)
+					continue;
+				var field = type_.GetField (name, BindingFlags.Public | BindingFlags.Static);
+				if (field != null && field.IsLiteral && field.FieldType == typeof (int))
+					return (int) field.GetRawConstantValue ();
+			}
+			return 0;
+		}
+
+		// The classes nested in loaded Resource classes (Resource.Id, Resource.Layout …), found again when assemblies are added.
+		static Type [] resourceClasses;
+		static int resourceClassesAssemblyCount;
+
+		static Type [] ResourceClasses ()
+		{
+			var assemblies = AppDomain.CurrentDomain.GetAssemblies ();
+			lock (resourceNames) {
+				if (resourceClasses != null && resourceClassesAssemblyCount == assemblies.Length)
+					return resourceClasses;
+				var found = new List<Type> ();
+				foreach (var assembly in assemblies) {
+					Type [] types;
+					try {
+						types = assembly.GetTypes ();
+					} catch (ReflectionTypeLoadException e) {
+						types = e.Types.Where (t => t != null).ToArray ();
+					}
+					found.AddRange (types.Where (t => t.DeclaringType != null && t.DeclaringType.Name == "Resource"));
+				}
+				resourceClassesAssemblyCount = assemblies.Length;
+				return resourceClasses = found.ToArray ();
+			}
+		}
+
+		static string FindResourceName (int id)
+		{
+			foreach (var type in ResourceClasses ()) {
+				foreach (var field in type.GetFields (BindingFlags.Public | BindingFlags.Static)) {
+					if (field.IsLiteral && field.FieldType == typeof (int) && (int) field.GetRawConstantValue () == id)
+						return field.Name;
+				}
+			}
+			return null;
+		}
+
+	}
+}

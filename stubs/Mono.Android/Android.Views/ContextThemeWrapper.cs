@@ -1,0 +1,31 @@
+// Stand-in for the Android host's Mono.Android surface (android.view.ContextThemeWrapper): a context wrapper
+// that keeps its theme resource.
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Views
+{
+	[Register ("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
+	public partial class ContextThemeWrapper : ContextWrapper
+	{
+		int themeResId;
+
+		public ContextThemeWrapper () : base ((Context) null) { }
+
+		public ContextThemeWrapper (Context @base, int themeResId)
+			: base (@base)
+		{
+			this.themeResId = themeResId;
+		}
+
+		protected ContextThemeWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public virtual void SetTheme (int resid)
+		{
+			themeResId = resid;
+		}
+
+		public int ThemeResId => themeResId;
+	}
+}
