@@ -37,6 +37,8 @@ namespace Android.App
 
 		public override Context ApplicationContext => (Context) DeviceHost.Application ?? this;
 
+		public string Title { get; set; }
+
 		public bool IsFinishing { get; private set; }
 
 		public bool IsDestroyed { get; private set; }

@@ -49,6 +49,9 @@ namespace Android.App
 		/// <summary>Dialog.Show / Dismiss: told of each dialog shown (true) or dismissed (false).</summary>
 		public static Action<Dialog, bool> DialogChanged { get; set; }
 
+		/// <summary>Process.KillProcess / Runtime.Exit: the app ends its process (the pid given). Unset: this process exits.</summary>
+		public static Action<int> KillProcess { get; set; }
+
 		/// <summary>Context.GetSystemService: a service the device offers by name; unset or null: the stand-in's own.</summary>
 		public static Func<Context, string, Java.Lang.Object> GetSystemService { get; set; }
 
@@ -99,6 +102,54 @@ namespace Android.App
 		/// (android.widget.TextView, a .NET class name in any case) by its (Context, IAttributeSet) constructor.</summary>
 		public static View CreateView (LayoutInflater inflater, View parent, string name, Util.IAttributeSet attrs) =>
 			inflater.CreateViewFromTag (parent, name, attrs);
+
+		// ---- the device starts activities through these ----
+
+		/// <summary>The activity class marked [Activity (MainLauncher = true)] in the loaded assemblies.</summary>
+		public static Type LauncherActivity ()
+		{
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
+				Type [] types;
+				try {
+					types = assembly.GetTypes ();
+				} catch (ReflectionTypeLoadException e) {
+					types = e.Types.Where (t => t != null).ToArray ();
+				}
+				foreach (var type in types)
+					if (typeof (Activity).IsAssignableFrom (type) && type.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true)
+						return type;
+			}
+			return null;
+		}
+
+		/// <summary>The activity class an intent names: the type it was made with, else the loaded Activity class whose
+		/// full name, or [Activity (Name)], is its component's class name; null when there is none.</summary>
+		public static Type ActivityType (Intent intent)
+		{
+			var component = intent?.Component;
+			if (component == null)
+				return null;
+			if (component.Type != null)
+				return component.Type;
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
+				Type [] types;
+				try {
+					types = assembly.GetTypes ();
+				} catch (ReflectionTypeLoadException e) {
+					types = e.Types.Where (t => t != null).ToArray ();
+				}
+				foreach (var type in types) {
+					if (!typeof (Activity).IsAssignableFrom (type))
+						continue;
+					if (type.FullName == component.ClassName || type.GetCustomAttribute<ActivityAttribute> (false)?.Name == component.ClassName)
+						return type;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>What an activity finished with, for the activity that started it for a result.</summary>
+		public static (Result ResultCode, Intent Data) ResultOf (Activity activity) => (activity.ResultCode, activity.ResultData);
 
 		// ---- used by the host classes ----
 

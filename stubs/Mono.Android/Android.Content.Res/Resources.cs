@@ -53,6 +53,12 @@ namespace Android.Content.Res
 
 		public virtual Drawable GetDrawable (int id, Theme theme) => new ResourceDrawable (id);
 
+		public virtual DisplayMetrics DisplayMetrics => DeviceHost.DisplayMetrics;
+
+		public virtual Configuration Configuration => configuration ??= new Configuration ();
+
+		Configuration configuration;
+
 		public virtual float GetDimension (int id) => DeviceHost.GetDimension?.Invoke (id) ?? 0f;
 
 		public virtual int GetDimensionPixelSize (int id) => (int) Math.Round (GetDimension (id));

@@ -77,10 +77,29 @@ namespace Android.Content
 				return new LayoutInflater (this);
 			case InputMethodService:
 				return new Views.InputMethods.InputMethodManager ();
+			case NotificationService:
+				return new NotificationManager ();
+			case ConnectivityService:
+				return new Net.ConnectivityManager ();
+			case LocationService:
+				return new Locations.LocationManager ();
 			default:
 				return null;
 			}
 		}
+
+		public virtual PM.PackageManager PackageManager => packageManager ??= new PM.PackageManager ();
+
+		public virtual ContentResolver ContentResolver => contentResolver ??= new DeviceContentResolver ();
+
+		PM.PackageManager packageManager;
+		ContentResolver contentResolver;
+
+		public TypedArray ObtainStyledAttributes (Util.IAttributeSet set, int [] attrs) => ObtainStyledAttributes (set, attrs, 0, 0);
+
+		// The values the attribute set gives for the attributes asked for (found by their resource names).
+		public TypedArray ObtainStyledAttributes (Util.IAttributeSet set, int [] attrs, int defStyleAttr, int defStyleRes) =>
+			new TypedArray (Resources, set, attrs);
 
 		public virtual void StartActivity (Intent intent)
 		{

@@ -137,6 +137,17 @@ namespace Android.Content
 			return this;
 		}
 
+		// The activity that handles the intent: its component when it names an app activity, the chooser for a chooser
+		// of such intents; nothing else is installed on the device.
+		public ComponentName ResolveActivity (PM.PackageManager pm)
+		{
+			if (Component != null)
+				return Android.App.DeviceHost.ActivityType (this) != null ? Component : null;
+			if (Action == ActionChooser)
+				return (GetParcelableExtra (ExtraIntent) as Intent)?.ResolveActivity (pm);
+			return null;
+		}
+
 		public static Intent CreateChooser (Intent target, string title)
 		{
 			var chooser = new Intent (ActionChooser);

@@ -16,9 +16,25 @@ namespace Android.Graphics.Drawables
 
 		public virtual int Alpha { get; set; } = 255;
 
-		public virtual void SetTint (int tintColor)
+		public virtual int IntrinsicWidth => -1;
+
+		public virtual int IntrinsicHeight => -1;
+
+		public Rect Bounds { get; private set; } = new Rect ();
+
+		public void SetBounds (int left, int top, int right, int bottom) => Bounds = new Rect (left, top, right, bottom);
+
+		public virtual ColorFilter ColorFilter { get; private set; }
+
+		public virtual void SetColorFilter (ColorFilter colorFilter) => ColorFilter = colorFilter;
+
+		public void SetColorFilter (Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter (color, mode);
+
+		public virtual void Draw (Canvas canvas)
 		{
 		}
+
+		public virtual void SetTint (int tintColor) => SetColorFilter (new Color (tintColor), PorterDuff.Mode.SrcIn);
 
 		public virtual Drawable Mutate () => this;
 	}
@@ -65,5 +81,9 @@ namespace Android.Graphics.Drawables
 		protected BitmapDrawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Bitmap Bitmap { get; }
+
+		public override int IntrinsicWidth => Bitmap?.Width ?? -1;
+
+		public override int IntrinsicHeight => Bitmap?.Height ?? -1;
 	}
 }

@@ -25,6 +25,10 @@ namespace Android.Graphics
 
 		public int Height () => Bottom - Top;
 
+		public void SetEmpty () => Set (0, 0, 0, 0);
+
+		public bool IsEmpty => Left >= Right || Top >= Bottom;
+
 		public void Set (int left, int top, int right, int bottom)
 		{
 			Left = left;

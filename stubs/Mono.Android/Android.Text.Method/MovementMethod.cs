@@ -1,6 +1,6 @@
-// Stand-in for the Android host's Mono.Android surface (android.text.method MovementMethod,
-// TransformationMethod, LinkMovementMethod, PasswordTransformationMethod): kept on the text view; a link in
-// its text is opened by the ClickableSpan's OnClick.
+// Stand-in for the Android host's Mono.Android surface (android.text.method MovementMethod, KeyListener,
+// TextKeyListener, TransformationMethod, LinkMovementMethod): kept on the text view; a link in its text is
+// opened by the ClickableSpan's OnClick.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -15,6 +15,21 @@ namespace Android.Text.Method
 	[Register ("android/text/method/TransformationMethod", "", "Android.Text.Method.ITransformationMethodInvoker")]
 	public partial interface ITransformationMethod : IJavaObject, IJavaPeerable
 	{
+	}
+
+	[Register ("android/text/method/KeyListener", "", "Android.Text.Method.IKeyListenerInvoker")]
+	public partial interface IKeyListener : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("android/text/method/TextKeyListener", DoNotGenerateAcw = true)]
+	public partial class TextKeyListener : Java.Lang.Object, IKeyListener
+	{
+		public TextKeyListener ()
+		{
+		}
+
+		protected TextKeyListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/text/method/BaseMovementMethod", DoNotGenerateAcw = true)]

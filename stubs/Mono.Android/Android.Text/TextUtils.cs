@@ -70,11 +70,5 @@ namespace Android.Text
 		}
 
 		protected TextPaint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public virtual Graphics.Color Color { get; set; }
-
-		public virtual bool UnderlineText { get; set; }
-
-		public virtual float TextSize { get; set; }
 	}
 }

@@ -343,16 +343,25 @@ namespace Android.Views
 
 		public event EventHandler<ScrollChangeEventArgs> ScrollChange;
 
-		public int ScrollX { get; private set; }
-		public int ScrollY { get; private set; }
+		public int ScrollX {
+			get => scrollX;
+			set => ScrollTo (value, scrollY);
+		}
+
+		public int ScrollY {
+			get => scrollY;
+			set => ScrollTo (scrollX, value);
+		}
+
+		int scrollX, scrollY;
 
 		public virtual void ScrollTo (int x, int y)
 		{
 			if (x == ScrollX && y == ScrollY)
 				return;
-			int oldX = ScrollX, oldY = ScrollY;
-			ScrollX = x;
-			ScrollY = y;
+			int oldX = scrollX, oldY = scrollY;
+			scrollX = x;
+			scrollY = y;
 			OnScrollChanged (x, y, oldX, oldY);
 			ScrollChange?.Invoke (this, new ScrollChangeEventArgs (this, x, y, oldX, oldY));
 		}
@@ -366,6 +375,8 @@ namespace Android.Views
 		// ---- looks: kept, not drawn ----
 
 		Drawable background;
+
+		public virtual Drawable Foreground { get; set; }
 
 		public virtual Drawable Background {
 			get => background;
@@ -419,8 +430,12 @@ namespace Android.Views
 
 		// ---- size: the device does not lay out, so sizes stay as set ----
 
-		public int Width { get; private set; }
-		public int Height { get; private set; }
+		public int Left { get; private set; }
+		public int Top { get; private set; }
+		public int Right { get; private set; }
+		public int Bottom { get; private set; }
+		public int Width => Right - Left;
+		public int Height => Bottom - Top;
 		public int MeasuredWidth { get; private set; }
 		public int MeasuredHeight { get; private set; }
 
@@ -441,14 +456,106 @@ namespace Android.Views
 		{
 		}
 
+		public event EventHandler<LayoutChangeEventArgs> LayoutChange;
+
+		// Places the view (the device lays nothing out itself): size changes and layout-change handlers are told.
 		public void Layout (int l, int t, int r, int b)
 		{
+			int oldL = Left, oldT = Top, oldR = Right, oldB = Bottom;
 			int oldw = Width, oldh = Height;
-			Width = r - l;
-			Height = b - t;
+			Left = l;
+			Top = t;
+			Right = r;
+			Bottom = b;
+			bool changed = oldL != l || oldT != t || oldR != r || oldB != b;
 			if (oldw != Width || oldh != Height)
 				OnSizeChanged (Width, Height, oldw, oldh);
-			OnLayout (oldw != Width || oldh != Height, l, t, r, b);
+			OnLayout (changed, l, t, r, b);
+			if (changed)
+				LayoutChange?.Invoke (this, new LayoutChangeEventArgs (this, l, t, r, b, oldL, oldT, oldR, oldB));
+		}
+
+		// Where the view is on the screen: its edges plus its parents', moved by translation and scrolling.
+		public void GetLocationOnScreen (int [] outLocation)
+		{
+			float x = 0, y = 0;
+			for (View v = this; v != null; v = v.parent as View) {
+				x += v.Left + v.TranslationX - (v == this ? 0 : v.ScrollX);
+				y += v.Top + v.TranslationY - (v == this ? 0 : v.ScrollY);
+			}
+			outLocation [0] = (int) x;
+			outLocation [1] = (int) y;
+		}
+
+		public void GetLocationInWindow (int [] outLocation) => GetLocationOnScreen (outLocation);
+
+		public void GetDrawingRect (Rect outRect) => outRect.Set (ScrollX, ScrollY, ScrollX + Width, ScrollY + Height);
+
+		public virtual float TranslationX { get; set; }
+		public virtual float TranslationY { get; set; }
+		public virtual float TranslationZ { get; set; }
+		public virtual float ScaleX { get; set; } = 1f;
+		public virtual float ScaleY { get; set; } = 1f;
+		public virtual float Rotation { get; set; }
+		public virtual float Elevation { get; set; }
+
+		public float GetX () => Left + TranslationX;
+		public float GetY () => Top + TranslationY;
+		public void SetX (float x) => TranslationX = x - Left;
+		public void SetY (float y) => TranslationY = y - Top;
+
+		public virtual bool ClipToOutline { get; set; }
+
+		public virtual int MinimumHeight { get; set; }
+		public virtual int MinimumWidth { get; set; }
+
+		public virtual OverScrollMode OverScrollMode { get; set; }
+
+		public virtual bool NestedScrollingEnabled { get; set; }
+
+		public virtual bool CanScrollVertically (int direction) => false;
+
+		public virtual TextAlignment TextAlignment { get; set; } = TextAlignment.Gravity;
+
+		public virtual string ContentDescription { get; set; }
+
+		public Content.Res.Resources Resources => Context?.Resources;
+
+		static int nextGeneratedId = 1;
+
+		public static int GenerateViewId () => System.Threading.Interlocked.Increment (ref nextGeneratedId);
+
+		public virtual void BringToFront ()
+		{
+			if (parent is ViewGroup g)
+				g.BringChildToFront (this);
+		}
+
+		public void CancelPendingInputEvents ()
+		{
+		}
+
+		public virtual void Draw (Canvas canvas) => OnDraw (canvas);
+
+		// ---- animation ----
+
+		ViewPropertyAnimator animator;
+
+		public ViewPropertyAnimator Animate () => animator ??= new ViewPropertyAnimator (this);
+
+		public Animations.Animation Animation { get; set; }
+
+		public void StartAnimation (Animations.Animation animation)
+		{
+			Animation?.Stop ();
+			Animation = animation;
+			animation?.StartOn (this);
+		}
+
+		public void ClearAnimation ()
+		{
+			Animation?.Stop ();
+			Animation = null;
 		}
 
 		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom)
@@ -533,6 +640,32 @@ namespace Android.Views
 			public int OldScrollY { get; }
 		}
 
+		public partial class LayoutChangeEventArgs : EventArgs
+		{
+			public LayoutChangeEventArgs (View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom)
+			{
+				V = v;
+				Left = left;
+				Top = top;
+				Right = right;
+				Bottom = bottom;
+				OldLeft = oldLeft;
+				OldTop = oldTop;
+				OldRight = oldRight;
+				OldBottom = oldBottom;
+			}
+
+			public View V { get; }
+			public int Left { get; }
+			public int Top { get; }
+			public int Right { get; }
+			public int Bottom { get; }
+			public int OldLeft { get; }
+			public int OldTop { get; }
+			public int OldRight { get; }
+			public int OldBottom { get; }
+		}
+
 		public partial class FocusChangeEventArgs : EventArgs
 		{
 			public FocusChangeEventArgs (bool handled, bool hasFocus)
@@ -551,6 +684,24 @@ namespace Android.Views
 		Unspecified = 0,
 		Exactly = 1073741824,
 		AtMost = -2147483648,
+	}
+
+	public enum OverScrollMode
+	{
+		Always = 0,
+		IfContentScrolls = 1,
+		Never = 2,
+	}
+
+	public enum TextAlignment
+	{
+		Inherit = 0,
+		Gravity = 1,
+		TextStart = 2,
+		TextEnd = 3,
+		Center = 4,
+		ViewStart = 5,
+		ViewEnd = 6,
 	}
 
 	public enum FocusSearchDirection

@@ -101,6 +101,23 @@ namespace Android.Views
 			OnViewRemoved (child);
 		}
 
+		public virtual void RemoveViews (int start, int count)
+		{
+			for (int i = start + count - 1; i >= start; i--)
+				RemoveChildAt (i);
+		}
+
+		// The child moves to the end of the list (drawn last, on top).
+		public virtual void BringChildToFront (View child)
+		{
+			if (children.Remove (child))
+				children.Add (child);
+		}
+
+		public virtual bool ClipChildren { get; set; } = true;
+
+		public virtual void SetClipChildren (bool clipChildren) => ClipChildren = clipChildren;
+
 		public virtual void RemoveAllViews ()
 		{
 			for (int i = children.Count - 1; i >= 0; i--)

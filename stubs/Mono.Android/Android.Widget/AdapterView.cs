@@ -1,8 +1,10 @@
 // Stand-in for the Android host's Mono.Android surface (android.widget.AdapterView, AbsListView, ListView, the
 // adapter interfaces, BaseAdapter and android.database.DataSetObserver). With no layout pass, a list view shows
 // every item: when its adapter is set or tells of a change, it asks the adapter for each item's view and holds
-// them as its children. The device picks an item with PerformItemClick.
+// them as its children, after its header views and before its footer views; a child's index is its position, as
+// in Android. The device picks an item with PerformItemClick.
 using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.Database;
 using Android.Runtime;
@@ -147,6 +149,8 @@ namespace Android.Widget
 	{
 		IListAdapter adapter;
 		Observer observer;
+		readonly List<View> headers = new List<View> ();
+		readonly List<View> footers = new List<View> ();
 
 		public ListView (Context context) : base (context) { }
 		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -170,26 +174,90 @@ namespace Android.Widget
 			}
 		}
 
-		// Each item's view, as the adapter gives it (reusing the view it had at that position).
+		public int HeaderViewsCount => headers.Count;
+
+		public int FooterViewsCount => footers.Count;
+
+		public void AddHeaderView (View v) => AddHeaderView (v, null, true);
+
+		public void AddHeaderView (View v, Java.Lang.Object data, bool isSelectable)
+		{
+			headers.Add (v);
+			FillFromAdapter ();
+		}
+
+		public bool RemoveHeaderView (View v)
+		{
+			bool removed = headers.Remove (v);
+			if (removed)
+				FillFromAdapter ();
+			return removed;
+		}
+
+		public void AddFooterView (View v) => AddFooterView (v, null, true);
+
+		public void AddFooterView (View v, Java.Lang.Object data, bool isSelectable)
+		{
+			footers.Add (v);
+			FillFromAdapter ();
+		}
+
+		public bool RemoveFooterView (View v)
+		{
+			bool removed = footers.Remove (v);
+			if (removed)
+				FillFromAdapter ();
+			return removed;
+		}
+
+		// The headers, each item's view as the adapter gives it (reusing the view it had at that position), the footers.
 		void FillFromAdapter ()
 		{
 			var old = new View [ChildCount];
 			for (int i = 0; i < old.Length; i++)
 				old [i] = GetChildAt (i);
 			RemoveAllViewsInLayout ();
+			foreach (var header in headers)
+				AddChild (header);
 			int count = adapter?.Count ?? 0;
 			for (int i = 0; i < count; i++) {
-				var convert = i < old.Length && adapter.GetItemViewType (i) >= 0 ? old [i] : null;
+				int at = headers.Count + i;
+				var convert = at < old.Length && !headers.Contains (old [at]) && !footers.Contains (old [at]) ? old [at] : null;
 				var child = adapter.GetView (i, convert, this);
-				if (child == null)
-					continue;
-				if (child.Parent is ViewGroup p)
-					p.RemoveView (child);
-				AddViewInLayout (child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams ());
+				if (child != null)
+					AddChild (child);
 			}
+			foreach (var footer in footers)
+				AddChild (footer);
+		}
+
+		void AddChild (View child)
+		{
+			if (child.Parent is ViewGroup p)
+				p.RemoveView (child);
+			AddViewInLayout (child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams ());
+		}
+
+		// Positions count the headers first, as in Android.
+		public override Java.Lang.Object GetItemAtPosition (int position)
+		{
+			int index = position - headers.Count;
+			return adapter != null && index >= 0 && index < adapter.Count ? adapter.GetItem (index) : null;
+		}
+
+		public override long GetItemIdAtPosition (int position)
+		{
+			int index = position - headers.Count;
+			return adapter != null && index >= 0 && index < adapter.Count ? adapter.GetItemId (index) : -1;
 		}
 
 		public virtual int DividerHeight { get; set; }
+
+		public virtual Graphics.Drawables.Drawable Divider { get; set; } = new Graphics.Drawables.ColorDrawable (Graphics.Color.Gray);
+
+		public void SetFooterDividersEnabled (bool footerDividersEnabled)
+		{
+		}
 
 		sealed class Observer : DataSetObserver
 		{

@@ -35,6 +35,7 @@ namespace Android.Widget
 		private protected void MakeEditable ()
 		{
 			editable = true;
+			KeyListener = new Android.Text.Method.TextKeyListener ();
 			text = NewEditable (text);
 		}
 
@@ -257,6 +258,14 @@ namespace Android.Widget
 		}
 
 		public TextPaint Paint { get; } = new TextPaint ();
+
+		public virtual PaintFlags PaintFlags {
+			get => Paint.Flags;
+			set => Paint.Flags = value;
+		}
+
+		// An editable text has a key listener and takes typing; set to null it is read-only (the device checks it).
+		public Android.Text.Method.IKeyListener KeyListener { get; set; }
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]

@@ -7,6 +7,8 @@ namespace Android
 		public sealed partial class Attribute
 		{
 			public const int StateSelected = 16842913;
+			public const int Text = 16843087;
+			public const int Hint = 16843088;
 		}
 
 		public sealed partial class Id
