@@ -83,6 +83,15 @@ namespace Android.App
 
 		// ---- the device drives an activity's life cycle through these ----
 
+		/// <summary>Before Create: gives the new activity the intent it was started with and the application as its
+		/// base context (AttachBaseContext, where MvvmCross wraps it).</summary>
+		public static void Attach (Activity activity, Intent intent)
+		{
+			activity.Intent = intent;
+			if (activity.BaseContext == null && Application != null)
+				activity.Attach (Application);
+		}
+
 		public static void Create (Activity activity, Bundle savedInstanceState) => activity.PerformCreate (savedInstanceState);
 		public static void Start (Activity activity) => activity.PerformStart ();
 		public static void Resume (Activity activity) => activity.PerformResume ();

@@ -1,6 +1,6 @@
 // Stand-in for the Android host's Mono.Android surface (android.content.Context and ContextWrapper).
 // A context answers resources through the device's hooks (DeviceHost), hands out the host's services by
-// name, and starts activities through the device; a wrapper asks its base context when it has one.
+// name, and starts activities through the device; a wrapper asks its base context for services when it has one.
 using System;
 using Android.App;
 using Android.Content.Res;
@@ -128,7 +128,15 @@ namespace Android.Content
 
 		protected virtual void AttachBaseContext (Context @base)
 		{
+			if (baseContext != null)
+				throw new Java.Lang.IllegalStateException ("Base context already set");
 			baseContext = @base;
 		}
+
+		internal void Attach (Context @base) => AttachBaseContext (@base);
+
+		// The base context's services, as Android's wrapper hands them on.
+		public override Java.Lang.Object GetSystemService (string name) =>
+			baseContext != null ? baseContext.GetSystemService (name) : base.GetSystemService (name);
 	}
 }

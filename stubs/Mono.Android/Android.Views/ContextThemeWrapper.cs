@@ -1,5 +1,5 @@
 // Stand-in for the Android host's Mono.Android surface (android.view.ContextThemeWrapper): a context wrapper
-// that keeps its theme resource.
+// that keeps its theme resource and has its own layout inflater.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -20,6 +20,16 @@ namespace Android.Views
 		}
 
 		protected ContextThemeWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		LayoutInflater inflater;
+
+		// Its own inflater, cloned from its base context's into this context, as Android's theme wrapper does.
+		public override Java.Lang.Object GetSystemService (string name)
+		{
+			if (name == LayoutInflaterService && BaseContext != null)
+				return inflater ??= LayoutInflater.From (BaseContext).CloneInContext (this);
+			return base.GetSystemService (name);
+		}
 
 		public virtual void SetTheme (int resid)
 		{

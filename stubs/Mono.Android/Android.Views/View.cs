@@ -2,6 +2,8 @@
 // ViewStates, IViewParent). A view keeps what is set on it (id, visibility, enabled, alpha, tag, background,
 // padding, layout parameters, focus) and its listeners; the device performs clicks through PerformClick /
 // PerformLongClick and focus through RequestFocus. Posted work goes to the main thread's loop (DeviceHost).
+// Made from a layout, a view reads the android: attributes it knows (visibility, enabled; text and hint, checked
+// in the widgets) from its attribute set; the device sets its Id.
 using System;
 using Android.App;
 using Android.Content;
@@ -55,9 +57,34 @@ namespace Android.Views
 			this.context = context;
 		}
 
+		// From a layout: android:visibility and android:enabled are read from the attributes.
 		public View (Context context, IAttributeSet attrs)
 			: this (context)
 		{
+			switch (AndroidAttribute (attrs, "visibility")) {
+			case "invisible":
+				visibility = ViewStates.Invisible;
+				break;
+			case "gone":
+				visibility = ViewStates.Gone;
+				break;
+			}
+			if (AndroidAttribute (attrs, "enabled") == "false")
+				enabled = false;
+		}
+
+		internal const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
+
+		// An android: attribute of a layout element; a reference to a string resource (@string/name) reads as the string.
+		internal string AndroidAttribute (IAttributeSet attrs, string name)
+		{
+			var value = attrs?.GetAttributeValue (AndroidNamespace, name);
+			if (value != null && value.StartsWith ("@string/", StringComparison.Ordinal)) {
+				int resId = DeviceHost.ResourceId (value.Substring (8), "string");
+				if (resId != 0 && context != null)
+					return context.Resources.GetString (resId);
+			}
+			return value;
 		}
 
 		public View (Context context, IAttributeSet attrs, int defStyleAttr)
@@ -66,7 +93,7 @@ namespace Android.Views
 		}
 
 		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
-			: this (context, attrs, defStyleAttr)
+			: this (context, attrs)
 		{
 		}
 

@@ -18,9 +18,15 @@ namespace Android.Widget
 		IOnCheckedChangeListener onCheckedChangeListener;
 
 		protected CompoundButton (Context context) : base (context) { }
-		protected CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected CompoundButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected CompoundButton (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
+		// From a layout: android:checked is read from the attributes.
+		protected CompoundButton (Context context, IAttributeSet attrs)
+			: base (context, attrs)
+		{
+			isChecked = AndroidAttribute (attrs, "checked") == "true";
+		}
+
+		protected CompoundButton (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
+		protected CompoundButton (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs) { }
 		protected CompoundButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual bool Checked {

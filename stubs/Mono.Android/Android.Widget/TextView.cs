@@ -1,7 +1,8 @@
 // Stand-in for the Android host's Mono.Android surface (android.widget.TextView, EditText, Button). A text view
-// keeps its text, hint, colours, size, typeface, gravity, lines, input type and filters. Setting the text (or,
-// in an EditText, changing its editable) tells the text watchers and the BeforeTextChanged / TextChanged /
-// AfterTextChanged handlers, as Android does; OnEditorAction raises EditorAction.
+// keeps its text (passed through its input filters), hint, colours, size, typeface, gravity, lines and input
+// type. Setting the text (or, in an EditText, changing its editable) tells the text watchers and the
+// BeforeTextChanged / TextChanged / AfterTextChanged handlers, as Android does; OnEditorAction raises
+// EditorAction.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -26,9 +27,18 @@ namespace Android.Widget
 		bool editable;
 
 		public TextView (Context context) : base (context) { }
-		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		public TextView (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
+		// From a layout: android:text and android:hint are read from the attributes.
+		public TextView (Context context, IAttributeSet attrs)
+			: base (context, attrs)
+		{
+			var initial = AndroidAttribute (attrs, "text");
+			if (initial != null)
+				text = new Java.Lang.String (initial);
+			Hint = AndroidAttribute (attrs, "hint");
+		}
+
+		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
+		public TextView (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs) { }
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		// An EditText holds its text as an editable that reports its own changes.
@@ -74,6 +84,11 @@ namespace Android.Widget
 		public virtual void SetText (ICharSequence text, BufferType type)
 		{
 			text ??= new Java.Lang.String (string.Empty);
+			foreach (var filter in filters) {
+				var filtered = filter.FilterFormatted (text, 0, text.Length (), new SpannableString (string.Empty), 0, 0);
+				if (filtered != null)
+					text = filtered;
+			}
 			int oldLength = this.text?.Length () ?? 0;
 			SendBeforeTextChanged (this.text, 0, oldLength, text.Length ());
 			if (editable || type == BufferType.Editable)
