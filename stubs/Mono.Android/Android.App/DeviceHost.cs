@@ -115,21 +115,8 @@ namespace Android.App
 		// ---- the device starts activities through these ----
 
 		/// <summary>The activity class marked [Activity (MainLauncher = true)] in the loaded assemblies.</summary>
-		public static Type LauncherActivity ()
-		{
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type [] types;
-				try {
-					types = assembly.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types.Where (t => t != null).ToArray ();
-				}
-				foreach (var type in types)
-					if (typeof (Activity).IsAssignableFrom (type) && type.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true)
-						return type;
-			}
-			return null;
-		}
+		public static Type LauncherActivity () =>
+			LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && t.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true);
 
 		/// <summary>The activity class an intent names: the type it was made with, else the loaded Activity class whose
 		/// full name, or [Activity (Name)], is its component's class name; null when there is none.</summary>
@@ -140,21 +127,24 @@ namespace Android.App
 				return null;
 			if (component.Type != null)
 				return component.Type;
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
+			return LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t)
+				&& (t.FullName == component.ClassName || t.GetCustomAttribute<ActivityAttribute> (false)?.Name == component.ClassName));
+		}
+
+		// Every type of the loaded assemblies, the application's first.
+		internal static IEnumerable<Type> LoadedTypes ()
+		{
+			var app = Application?.GetType ().Assembly;
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ().OrderBy (a => a == app ? 0 : 1)) {
 				Type [] types;
 				try {
 					types = assembly.GetTypes ();
 				} catch (ReflectionTypeLoadException e) {
 					types = e.Types.Where (t => t != null).ToArray ();
 				}
-				foreach (var type in types) {
-					if (!typeof (Activity).IsAssignableFrom (type))
-						continue;
-					if (type.FullName == component.ClassName || type.GetCustomAttribute<ActivityAttribute> (false)?.Name == component.ClassName)
-						return type;
-				}
+				foreach (var type in types)
+					yield return type;
 			}
-			return null;
 		}
 
 		/// <summary>What an activity finished with, for the activity that started it for a result.</summary>
@@ -179,7 +169,7 @@ namespace Android.App
 		{
 			if (delayMillis <= 0) {
 				RunOnMainThread (action);
-				return new Timer (_ => { });
+				return NothingPending.Instance;
 			}
 			Timer timer = null;
 			timer = new Timer (_ => {
@@ -187,6 +177,15 @@ namespace Android.App
 				RunOnMainThread (action);
 			}, null, delayMillis, Timeout.Infinite);
 			return timer;
+		}
+
+		sealed class NothingPending : IDisposable
+		{
+			public static readonly NothingPending Instance = new NothingPending ();
+
+			public void Dispose ()
+			{
+			}
 		}
 
 		internal static void DialogShown (Dialog dialog)
@@ -211,11 +210,12 @@ namespace Android.App
 		/// <summary>The name of a resource id: the constant holding it in a loaded Resource class, else null.</summary>
 		public static string ResourceName (int id)
 		{
+			var classes = ResourceClasses ();
 			lock (resourceNames) {
 				if (resourceNames.TryGetValue (id, out var name))
 					return name;
 			}
-			var found = FindResourceName (id);
+			var found = FindResourceName (classes, id);
 			lock (resourceNames)
 				resourceNames [id] = found;
 			return found;
@@ -245,34 +245,26 @@ namespace Android.App
 			return 0;
 		}
 
-		// The classes nested in loaded Resource classes (Resource.Id, Resource.Layout …), found again when assemblies are added.
+		// The classes nested in loaded Resource classes (Resource.Id, Resource.Layout …), the application's first;
+		// found again (and names looked up again) when assemblies are added or the application is made.
 		static Type [] resourceClasses;
-		static int resourceClassesAssemblyCount;
+		static (int, Assembly) resourceClassesKey;
 
 		static Type [] ResourceClasses ()
 		{
-			var assemblies = AppDomain.CurrentDomain.GetAssemblies ();
+			var key = (AppDomain.CurrentDomain.GetAssemblies ().Length, Application?.GetType ().Assembly);
 			lock (resourceNames) {
-				if (resourceClasses != null && resourceClassesAssemblyCount == assemblies.Length)
+				if (resourceClasses != null && resourceClassesKey == key)
 					return resourceClasses;
-				var found = new List<Type> ();
-				foreach (var assembly in assemblies) {
-					Type [] types;
-					try {
-						types = assembly.GetTypes ();
-					} catch (ReflectionTypeLoadException e) {
-						types = e.Types.Where (t => t != null).ToArray ();
-					}
-					found.AddRange (types.Where (t => t.DeclaringType != null && t.DeclaringType.Name == "Resource"));
-				}
-				resourceClassesAssemblyCount = assemblies.Length;
-				return resourceClasses = found.ToArray ();
+				resourceNames.Clear ();
+				resourceClassesKey = key;
+				return resourceClasses = LoadedTypes ().Where (t => t.DeclaringType != null && t.DeclaringType.Name == "Resource").ToArray ();
 			}
 		}
 
-		static string FindResourceName (int id)
+		static string FindResourceName (Type [] classes, int id)
 		{
-			foreach (var type in ResourceClasses ()) {
+			foreach (var type in classes) {
 				foreach (var field in type.GetFields (BindingFlags.Public | BindingFlags.Static)) {
 					if (field.IsLiteral && field.FieldType == typeof (int) && (int) field.GetRawConstantValue () == id)
 						return field.Name;
@@ -280,6 +272,5 @@ namespace Android.App
 			}
 			return null;
 		}
-
 	}
 }

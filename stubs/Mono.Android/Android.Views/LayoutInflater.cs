@@ -123,24 +123,10 @@ namespace Android.Views
 				if (viewTypes.TryGetValue (name, out var known))
 					return known;
 			}
-			Type registered = null, named = null;
 			string jniName = name.Replace ('.', '/');
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type [] types;
-				try {
-					types = assembly.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types.Where (t => t != null).ToArray ();
-				}
-				foreach (var type in types) {
-					if (!typeof (View).IsAssignableFrom (type) || type.IsAbstract || type.IsGenericTypeDefinition)
-						continue;
-					if (registered == null && type.GetCustomAttribute<RegisterAttribute> (false)?.Name == jniName)
-						registered = type;
-					if (named == null && string.Equals (type.FullName, name, StringComparison.OrdinalIgnoreCase))
-						named = type;
-				}
-			}
+			var candidates = DeviceHost.LoadedTypes ().Where (t => typeof (View).IsAssignableFrom (t) && !t.IsAbstract && !t.IsGenericTypeDefinition).ToList ();
+			var registered = candidates.FirstOrDefault (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name == jniName);
+			var named = candidates.FirstOrDefault (t => string.Equals (t.FullName, name, StringComparison.OrdinalIgnoreCase));
 			var found = registered ?? named;
 			lock (viewTypes)
 				viewTypes [name] = found;

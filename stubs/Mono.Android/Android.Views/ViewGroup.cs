@@ -14,10 +14,10 @@ namespace Android.Views
 	{
 		readonly List<View> children = new List<View> ();
 
-		protected ViewGroup (Context context) : base (context) { }
-		protected ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
+		public ViewGroup (Context context) : base (context) { }
+		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		IViewParent IViewParent.Parent => Parent;
