@@ -4,6 +4,12 @@
 // through here for all that the OS would do: run work on the main thread's loop, start and finish activities,
 // inflate layouts, read resources, show dialogs. A hook left unset gets a plain default (work runs inline,
 // nothing is started, inflating gives nothing, a resource reads as its name or 0).
+// The device: sets the hooks; makes the Application and calls OnCreate; for each activity it starts makes it with
+// its parameterless constructor, calls Attach, then Create/Start/Resume (and Pause/Stop/Destroy when it goes,
+// ActivityResult to the one that asked); inflates a layout by calling CreateView for each element and AddView;
+// shows the top of Dialogs over the activity's Window.DecorView; performs input on the views themselves
+// (PerformClick, Text, Checked, PerformItemClick, RequestFocus) and calls ViewTreeObserver.DispatchOnGlobalLayout
+// after it has changed the tree.
 using System;
 using System.Collections.Generic;
 using System.Linq;
