@@ -1,4 +1,4 @@
-// Stand-in for the FlexboxLayout binding (com.google.android.flexbox.FlexboxLayout and its LayoutParams): a view
+// Stand-in for the FlexboxLayout binding (com.google.android.flexbox.FlexboxLayout with its LayoutParams, FlexWrap): a view
 // group that wraps its children into rows; nothing is laid out here, so it holds its children and their layout
 // params like any view group.
 using System;
@@ -17,6 +17,9 @@ namespace Android.Flexbox
 		public FlexboxLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected FlexboxLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		/// <summary>Whether children wrap onto new lines (a FlexWrap value).</summary>
+		public virtual int FlexWrap { get; set; } = Flexbox.FlexWrap.NoWrap;
+
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () =>
 			new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
@@ -27,5 +30,12 @@ namespace Android.Flexbox
 
 			protected LayoutParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		}
+	}
+
+	[Register ("com/google/android/flexbox/FlexWrap", DoNotGenerateAcw = true)]
+	public static partial class FlexWrap
+	{
+		public const int NoWrap = 0;
+		public const int Wrap = 1;
 	}
 }
