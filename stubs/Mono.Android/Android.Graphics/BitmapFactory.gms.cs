@@ -1,15 +1,13 @@
-// Stand-in for the Android host's Mono.Android surface (android.graphics.BitmapFactory): decoding image data.
-// The stand-in has no image decoder: data that starts as a PNG, JPEG, GIF, WebP or BMP file does becomes a
-// blank bitmap; anything else gives null, as undecodable data does. Added for the Glide stand-in.
+// Stand-in for the Android host's Mono.Android surface (android.graphics.BitmapFactory.decodeByteArray): the device
+// has no image decoder, so data that starts as a PNG, JPEG, GIF, WebP or BMP file does becomes a 1 x 1 bitmap (as
+// a decoded resource is), and anything else gives null, as undecodable data does. Added for the Glide stand-in.
 using System;
 using System.Linq;
 using System.Text;
-using Android.Runtime;
 
 namespace Android.Graphics
 {
-	[Register ("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
-	public partial class BitmapFactory : Java.Lang.Object
+	public partial class BitmapFactory
 	{
 		public static Bitmap DecodeByteArray (byte [] data, int offset, int length)
 		{
@@ -22,7 +20,7 @@ namespace Android.Graphics
 				|| Starts (Encoding.ASCII.GetBytes ("GIF8"))
 				|| (Starts (Encoding.ASCII.GetBytes ("RIFF")) && Encoding.ASCII.GetString (head, 8, 4) == "WEBP")
 				|| Starts ((byte) 'B', (byte) 'M');
-			return isImage ? new Bitmap (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) : null;
+			return isImage ? new Bitmap (1, 1, Bitmap.Config.Argb8888) : null;
 		}
 	}
 }
