@@ -43,13 +43,13 @@ namespace Android.Gms.Location
 	public sealed partial class LocationRequest : Java.Lang.Object
 	{
 		public const int PriorityHighAccuracy = 100;
-		public const int PriorityBalancedPowerAccuracy = 102;
 
 		LocationRequest () { }
 
 		public static LocationRequest Create () => new LocationRequest ();
 
-		public int Priority { get; private set; } = PriorityBalancedPowerAccuracy;
+		// PRIORITY_BALANCED_POWER_ACCURACY (102) until set.
+		public int Priority { get; private set; } = 102;
 
 		public LocationRequest SetPriority (int priority)
 		{
