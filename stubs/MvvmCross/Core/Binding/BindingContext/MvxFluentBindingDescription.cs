@@ -3,6 +3,7 @@ using System;
 using System.Linq.Expressions;
 using System.Windows.Input;
 using MvvmCross.Binding.Bindings;
+using MvvmCross.Binding.Combiners;
 using MvvmCross.Converters;
 using MvvmCross.Logging;
 
@@ -54,6 +55,19 @@ namespace MvvmCross.Binding.BindingContext
         public MvxFluentBindingDescription<TTarget, TSource> To(Expression<Func<TSource, object>> sourcePropertyPath)
         {
             _description.SourcePath = Path(Unwrap(sourcePropertyPath.Body), sourcePropertyPath.Parameters[0]);
+            return this;
+        }
+
+        /// <summary>
+        /// The source is the named combiner's combination ("And", "Or") of the properties' values,
+        /// updated when any of them changes.
+        /// </summary>
+        public MvxFluentBindingDescription<TTarget, TSource> ByCombining(string combinerName, params Expression<Func<TSource, object>>[] properties)
+        {
+            _description.Combiner = MvxValueCombiners.Find(combinerName)
+                                    ?? throw new ArgumentException($"No value combiner named {combinerName}");
+            _description.CombinedSourcePaths = Array.ConvertAll(properties, p => Path(Unwrap(p.Body), p.Parameters[0]));
+            _description.SourcePath = string.Join(",", _description.CombinedSourcePaths);
             return this;
         }
 

@@ -1,4 +1,6 @@
 // Stand-in for MvvmCross (package MvvmCross): one binding, as the fluent API or an MvxBind text describes it.
+using System.Collections.Generic;
+using MvvmCross.Binding.Combiners;
 using MvvmCross.Converters;
 
 namespace MvvmCross.Binding.Bindings
@@ -14,6 +16,14 @@ namespace MvvmCross.Binding.Bindings
         /// Dotted property path from the data context; empty binds the data context itself.
         /// </summary>
         public string SourcePath { get; set; }
+
+        /// <summary>
+        /// With a combiner, the source is the combination of the values of CombinedSourcePaths
+        /// (ByCombining) instead of SourcePath.
+        /// </summary>
+        public IMvxValueCombiner Combiner { get; set; }
+
+        public IReadOnlyList<string> CombinedSourcePaths { get; set; }
 
         public IMvxValueConverter Converter { get; set; }
 

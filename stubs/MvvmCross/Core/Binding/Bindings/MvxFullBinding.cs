@@ -19,7 +19,7 @@ namespace MvvmCross.Binding.Bindings
         private readonly IMvxTargetBinding _targetBinding;
         private readonly MvxBindingDescription _description;
         private readonly MvxBindingMode _mode;
-        private MvxSourcePath _source;
+        private IMvxBindingSource _source;
         private object _dataContext;
         private bool _disposed;
 
@@ -52,7 +52,10 @@ namespace MvvmCross.Binding.Bindings
                     _source?.Dispose();
                     _dataContext = value;
                     var watch = _mode == MvxBindingMode.OneWay || _mode == MvxBindingMode.TwoWay;
-                    _source = new MvxSourcePath(value, _description.SourcePath, watch ? UpdateTargetFromSource : () => { });
+                    Action changed = watch ? UpdateTargetFromSource : () => { };
+                    _source = _description.Combiner != null
+                        ? new MvxCombinedSource(value, _description.CombinedSourcePaths, _description.Combiner, changed)
+                        : new MvxSourcePath(value, _description.SourcePath, changed);
                 }
 
                 if (_mode != MvxBindingMode.OneWayToSource)
@@ -76,7 +79,7 @@ namespace MvvmCross.Binding.Bindings
 
         private void UpdateTargetFromSource()
         {
-            MvxSourcePath source;
+            IMvxBindingSource source;
             lock (_lock)
             {
                 source = _source;
@@ -120,7 +123,7 @@ namespace MvvmCross.Binding.Bindings
 
         private void OnTargetValueChanged(object sender, MvxTargetChangedEventArgs e)
         {
-            MvxSourcePath source;
+            IMvxBindingSource source;
             lock (_lock)
             {
                 source = _source;

@@ -10,7 +10,7 @@ namespace MvvmCross.Binding.Bindings
     /// Follows "A.B.C" from a root object and listens to INotifyPropertyChanged on every object
     /// along the way, so a change at any step reports once and re-follows the rest of the path.
     /// </summary>
-    internal sealed class MvxSourcePath : IDisposable
+    internal sealed class MvxSourcePath : IMvxBindingSource
     {
         private readonly string[] _steps;
         private readonly Action _changed;

@@ -1,0 +1,97 @@
+// Stand-in for the Material Components binding (com.google.android.material.bottomsheet.BottomSheetBehavior and
+// its BottomSheetCallback): keeps the sheet's settings and state; a new state is told to the callbacks at once
+// (there is no drag or animation here, so no settling or sliding in between).
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using AndroidX.CoordinatorLayout.Widget;
+
+namespace Google.Android.Material.BottomSheet
+{
+	[Register ("com/google/android/material/bottomsheet/BottomSheetBehavior", DoNotGenerateAcw = true)]
+	public partial class BottomSheetBehavior : CoordinatorLayout.Behavior
+	{
+		public const int StateDragging = 1;
+		public const int StateSettling = 2;
+		public const int StateExpanded = 3;
+		public const int StateCollapsed = 4;
+		public const int StateHidden = 5;
+		public const int StateHalfExpanded = 6;
+		public const int PeekHeightAuto = -1;
+
+		readonly List<BottomSheetCallback> callbacks = new List<BottomSheetCallback> ();
+		int state = StateCollapsed;
+
+		public BottomSheetBehavior () { }
+
+		public BottomSheetBehavior (Context context, IAttributeSet attrs) { }
+
+		// The sheet the behavior moves, as far as it is known (BottomSheetDialog's, or one handed to From).
+		internal View Sheet { get; set; }
+
+		public static BottomSheetBehavior From (View view)
+		{
+			var behavior = new BottomSheetBehavior { Sheet = view };
+			return behavior;
+		}
+
+		public virtual int State {
+			get => state;
+			set {
+				if (value == StateHidden && !Hideable)
+					return;
+				if (state == value)
+					return;
+				state = value;
+				BottomSheetCallback [] current;
+				lock (callbacks)
+					current = callbacks.ToArray ();
+				foreach (var callback in current)
+					callback.OnStateChanged (Sheet, value);
+			}
+		}
+
+		public virtual int PeekHeight { get; set; } = PeekHeightAuto;
+
+		public virtual void SetPeekHeight (int peekHeight, bool animate) => PeekHeight = peekHeight;
+
+		public virtual float HalfExpandedRatio { get; set; } = 0.5f;
+
+		public virtual int ExpandedOffset { get; set; }
+
+		public virtual bool Hideable { get; set; }
+
+		public virtual bool SkipCollapsed { get; set; }
+
+		public virtual bool FitToContents { get; set; } = true;
+
+		public virtual bool Draggable { get; set; } = true;
+
+		public virtual void AddBottomSheetCallback (BottomSheetCallback callback)
+		{
+			lock (callbacks)
+				if (callback != null && !callbacks.Contains (callback))
+					callbacks.Add (callback);
+		}
+
+		public virtual void RemoveBottomSheetCallback (BottomSheetCallback callback)
+		{
+			lock (callbacks)
+				callbacks.Remove (callback);
+		}
+
+		[Register ("com/google/android/material/bottomsheet/BottomSheetBehavior$BottomSheetCallback", DoNotGenerateAcw = true)]
+		public abstract partial class BottomSheetCallback : Java.Lang.Object
+		{
+			protected BottomSheetCallback () { }
+			protected BottomSheetCallback (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+			public abstract void OnSlide (View bottomSheet, float slideOffset);
+
+			public abstract void OnStateChanged (View bottomSheet, int newState);
+		}
+	}
+}
