@@ -4,6 +4,12 @@
 // through here for all that the OS would do: run work on the main thread's loop, start and finish activities,
 // inflate layouts, read resources, show dialogs. A hook left unset gets a plain default (work runs inline,
 // nothing is started, inflating gives nothing, a resource reads as its name or 0).
+// The device: sets the hooks; makes the Application and calls OnCreate; for each activity it starts makes it with
+// its parameterless constructor, calls Attach, then Create/Start/Resume (and Pause/Stop/Destroy when it goes,
+// ActivityResult to the one that asked); inflates a layout by calling CreateView for each element and AddView;
+// shows the top of Dialogs over the activity's Window.DecorView; performs input on the views themselves
+// (PerformClick, Text, Checked, PerformItemClick, RequestFocus) and calls ViewTreeObserver.DispatchOnGlobalLayout
+// after it has changed the tree.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,6 +55,9 @@ namespace Android.App
 		/// <summary>Dialog.Show / Dismiss: told of each dialog shown (true) or dismissed (false).</summary>
 		public static Action<Dialog, bool> DialogChanged { get; set; }
 
+		/// <summary>Process.KillProcess / Runtime.Exit: the app ends its process (the pid given). Unset: this process exits.</summary>
+		public static Action<int> KillProcess { get; set; }
+
 		/// <summary>Context.GetSystemService: a service the device offers by name; unset or null: the stand-in's own.</summary>
 		public static Func<Context, string, Java.Lang.Object> GetSystemService { get; set; }
 
@@ -80,6 +89,15 @@ namespace Android.App
 
 		// ---- the device drives an activity's life cycle through these ----
 
+		/// <summary>Before Create: gives the new activity the intent it was started with and the application as its
+		/// base context (AttachBaseContext, where MvvmCross wraps it).</summary>
+		public static void Attach (Activity activity, Intent intent)
+		{
+			activity.Intent = intent;
+			if (activity.BaseContext == null && Application != null)
+				activity.Attach (Application);
+		}
+
 		public static void Create (Activity activity, Bundle savedInstanceState) => activity.PerformCreate (savedInstanceState);
 		public static void Start (Activity activity) => activity.PerformStart ();
 		public static void Resume (Activity activity) => activity.PerformResume ();
@@ -100,6 +118,44 @@ namespace Android.App
 		public static View CreateView (LayoutInflater inflater, View parent, string name, Util.IAttributeSet attrs) =>
 			inflater.CreateViewFromTag (parent, name, attrs);
 
+		// ---- the device starts activities through these ----
+
+		/// <summary>The activity class marked [Activity (MainLauncher = true)] in the loaded assemblies.</summary>
+		public static Type LauncherActivity () =>
+			LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && t.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true);
+
+		/// <summary>The activity class an intent names: the type it was made with, else the loaded Activity class whose
+		/// full name, or [Activity (Name)], is its component's class name; null when there is none.</summary>
+		public static Type ActivityType (Intent intent)
+		{
+			var component = intent?.Component;
+			if (component == null)
+				return null;
+			if (component.Type != null)
+				return component.Type;
+			return LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t)
+				&& (t.FullName == component.ClassName || t.GetCustomAttribute<ActivityAttribute> (false)?.Name == component.ClassName));
+		}
+
+		// Every type of the loaded assemblies, the application's first.
+		internal static IEnumerable<Type> LoadedTypes ()
+		{
+			var app = Application?.GetType ().Assembly;
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ().OrderBy (a => a == app ? 0 : 1)) {
+				Type [] types;
+				try {
+					types = assembly.GetTypes ();
+				} catch (ReflectionTypeLoadException e) {
+					types = e.Types.Where (t => t != null).ToArray ();
+				}
+				foreach (var type in types)
+					yield return type;
+			}
+		}
+
+		/// <summary>What an activity finished with, for the activity that started it for a result.</summary>
+		public static (Result ResultCode, Intent Data) ResultOf (Activity activity) => (activity.ResultCode, activity.ResultData);
+
 		// ---- used by the host classes ----
 
 		/// <summary>Runs an action on the main thread's loop (inline when no loop is set).</summary>
@@ -119,7 +175,7 @@ namespace Android.App
 		{
 			if (delayMillis <= 0) {
 				RunOnMainThread (action);
-				return new Timer (_ => { });
+				return NothingPending.Instance;
 			}
 			Timer timer = null;
 			timer = new Timer (_ => {
@@ -127,6 +183,15 @@ namespace Android.App
 				RunOnMainThread (action);
 			}, null, delayMillis, Timeout.Infinite);
 			return timer;
+		}
+
+		sealed class NothingPending : IDisposable
+		{
+			public static readonly NothingPending Instance = new NothingPending ();
+
+			public void Dispose ()
+			{
+			}
 		}
 
 		internal static void DialogShown (Dialog dialog)
@@ -151,11 +216,12 @@ namespace Android.App
 		/// <summary>The name of a resource id: the constant holding it in a loaded Resource class, else null.</summary>
 		public static string ResourceName (int id)
 		{
+			var classes = ResourceClasses ();
 			lock (resourceNames) {
 				if (resourceNames.TryGetValue (id, out var name))
 					return name;
 			}
-			var found = FindResourceName (id);
+			var found = FindResourceName (classes, id);
 			lock (resourceNames)
 				resourceNames [id] = found;
 			return found;
@@ -185,34 +251,26 @@ namespace Android.App
 			return 0;
 		}
 
-		// The classes nested in loaded Resource classes (Resource.Id, Resource.Layout …), found again when assemblies are added.
+		// The classes nested in loaded Resource classes (Resource.Id, Resource.Layout …), the application's first;
+		// found again (and names looked up again) when assemblies are added or the application is made.
 		static Type [] resourceClasses;
-		static int resourceClassesAssemblyCount;
+		static (int, Assembly) resourceClassesKey;
 
 		static Type [] ResourceClasses ()
 		{
-			var assemblies = AppDomain.CurrentDomain.GetAssemblies ();
+			var key = (AppDomain.CurrentDomain.GetAssemblies ().Length, Application?.GetType ().Assembly);
 			lock (resourceNames) {
-				if (resourceClasses != null && resourceClassesAssemblyCount == assemblies.Length)
+				if (resourceClasses != null && resourceClassesKey == key)
 					return resourceClasses;
-				var found = new List<Type> ();
-				foreach (var assembly in assemblies) {
-					Type [] types;
-					try {
-						types = assembly.GetTypes ();
-					} catch (ReflectionTypeLoadException e) {
-						types = e.Types.Where (t => t != null).ToArray ();
-					}
-					found.AddRange (types.Where (t => t.DeclaringType != null && t.DeclaringType.Name == "Resource"));
-				}
-				resourceClassesAssemblyCount = assemblies.Length;
-				return resourceClasses = found.ToArray ();
+				resourceNames.Clear ();
+				resourceClassesKey = key;
+				return resourceClasses = LoadedTypes ().Where (t => t.DeclaringType != null && t.DeclaringType.Name == "Resource").ToArray ();
 			}
 		}
 
-		static string FindResourceName (int id)
+		static string FindResourceName (Type [] classes, int id)
 		{
-			foreach (var type in ResourceClasses ()) {
+			foreach (var type in classes) {
 				foreach (var field in type.GetFields (BindingFlags.Public | BindingFlags.Static)) {
 					if (field.IsLiteral && field.FieldType == typeof (int) && (int) field.GetRawConstantValue () == id)
 						return field.Name;
@@ -220,6 +278,5 @@ namespace Android.App
 			}
 			return null;
 		}
-
 	}
 }

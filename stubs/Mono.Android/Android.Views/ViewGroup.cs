@@ -14,10 +14,10 @@ namespace Android.Views
 	{
 		readonly List<View> children = new List<View> ();
 
-		protected ViewGroup (Context context) : base (context) { }
-		protected ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
+		public ViewGroup (Context context) : base (context) { }
+		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		IViewParent IViewParent.Parent => Parent;
@@ -100,6 +100,23 @@ namespace Android.Views
 			child.parent = null;
 			OnViewRemoved (child);
 		}
+
+		public virtual void RemoveViews (int start, int count)
+		{
+			for (int i = start + count - 1; i >= start; i--)
+				RemoveChildAt (i);
+		}
+
+		// The child moves to the end of the list (drawn last, on top).
+		public virtual void BringChildToFront (View child)
+		{
+			if (children.Remove (child))
+				children.Add (child);
+		}
+
+		public virtual bool ClipChildren { get; set; } = true;
+
+		public virtual void SetClipChildren (bool clipChildren) => ClipChildren = clipChildren;
 
 		public virtual void RemoveAllViews ()
 		{
