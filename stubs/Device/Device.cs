@@ -1,0 +1,442 @@
+// Stands in for the phone: the Android host's part for the app, and no more. It creates the [Application] class
+// and calls OnCreate, starts the launcher activity, keeps the task's activities and runs their life cycles as the
+// app starts and finishes them (fragments follow their activity), keeps the main thread's loop, inflates layouts,
+// and takes a user's input: screen, tap ID, type ID TEXT, item ID N, back, wait MS, quit.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using AndroidX.Lifecycle;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.ViewPager.Widget;
+using MauiMainThread = Microsoft.Maui.ApplicationModel.MainThread;
+using MauiPlatform = Microsoft.Maui.ApplicationModel.Platform;
+
+namespace MelriFen.Device
+{
+    public sealed class Device
+    {
+        public const string Commands = "screen | tap ID | type ID TEXT | item ID N | back | wait MS | quit";
+
+        // An activity of the task, with who asked for its result and how far its life cycle has gone.
+        private sealed class Record
+        {
+            public Activity Activity;
+            public Activity Caller;
+            public int? RequestCode;
+            public bool NoHistory, Started, Resumed;
+        }
+
+        private readonly List<Record> _task = new List<Record>();
+        private readonly Action<string> _print;
+        private AppResources _resources;
+        private int _startedCount;
+
+        public Device(Action<string> print = null)
+        {
+            _print = print ?? Console.WriteLine;
+        }
+
+        public MainLoop Loop { get; private set; }
+
+        /// <summary>The app has ended (quit, or it killed its process).</summary>
+        public bool Ended { get; private set; }
+
+        private Record Top => _task.LastOrDefault();
+
+        private void Print(string line) => _print("[device] " + line);
+
+        // ---- start ----
+
+        /// <summary>Sets the host's hooks, creates the application, starts the launcher activity and waits until the
+        /// app has put up its first screen and is idle.</summary>
+        public void Start(int timeoutMs = 60000)
+        {
+            var app = Assembly.Load(new AssemblyName("MelriFen.Android"));
+            _resources = new AppResources(app);
+            Loop = new MainLoop(e => Print("the app threw on the main thread: " + e));
+            SetHooks();
+            Type launcher = null;
+            Loop.Invoke(() =>
+            {
+                var applicationType = app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null)
+                                      ?? throw new InvalidOperationException("The app has no [Application] class");
+                var application = (Application)(applicationType.GetConstructor(Type.EmptyTypes) != null
+                    ? Activator.CreateInstance(applicationType)
+                    : Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+                DeviceHost.Application = application;
+                MauiPlatform.AppContext = application;
+                application.OnCreate();
+                launcher = DeviceHost.LauncherActivity() ?? throw new InvalidOperationException("The app has no MainLauncher activity");
+                Launch(application, new Intent(application, launcher).SetAction(Intent.ActionMain), null);
+            });
+            var end = Environment.TickCount64 + timeoutMs;
+            while (!Ended && Environment.TickCount64 < end && OnLoop(() => Top?.Activity.GetType() == launcher))
+                Thread.Sleep(50);
+            Settle();
+        }
+
+        private void SetHooks()
+        {
+            DeviceHost.Post = Loop.Enqueue;
+            DeviceHost.MainThreadId = Loop.ThreadId;
+            MauiMainThread.Dispatcher = Loop.Enqueue;
+            MauiMainThread.MainThreadId = Loop.ThreadId;
+            DeviceHost.StartActivity = (context, intent, requestCode) => Loop.Enqueue(() => Launch(context, intent, requestCode));
+            DeviceHost.Finish = activity => Loop.Enqueue(() => Close(activity));
+            DeviceHost.FinishAffinity = activity => Loop.Enqueue(() =>
+            {
+                var index = _task.FindIndex(r => r.Activity == activity);
+                foreach (var record in _task.Take(index + 1).Reverse().ToList())
+                    Close(record.Activity);
+            });
+            DeviceHost.IsTaskRoot = activity => _task.FirstOrDefault()?.Activity == activity;
+            DeviceHost.PackageName = _resources.PackageName;
+            DeviceHost.Inflate = _resources.Inflate;
+            DeviceHost.GetString = _resources.GetString;
+            DeviceHost.GetColor = _resources.GetColor;
+            DeviceHost.GetDimension = _resources.GetDimension;
+            DeviceHost.DialogChanged = (dialog, shown) => Print($"{(shown ? "shown" : "closed")}: {dialog.GetType().Name}");
+            DeviceHost.KillProcess = pid =>
+            {
+                Print("the app ended its process");
+                Ended = true;
+                Loop.Stop();
+            };
+            Acr.UserDialogs.UserDialogs.ChooseAction = (title, buttons) =>
+            {
+                var answer = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
+                Loop.Enqueue(() => new ActionSheet((Context)Top?.Activity ?? DeviceHost.Application, title, buttons, answer).Show());
+                return answer.Task;
+            };
+        }
+
+        // ---- the task's activities ----
+
+        private void Launch(Context context, Intent intent, int? requestCode)
+        {
+            var type = DeviceHost.ActivityType(intent);
+            if (type == null)
+            {
+                Print($"nothing on this phone opens {intent}");
+                return;
+            }
+            var attribute = type.GetCustomAttribute<ActivityAttribute>(false);
+            var launchMode = attribute?.LaunchMode ?? LaunchMode.Multiple;
+            if (intent.Flags.HasFlag(ActivityFlags.NewTask) && intent.Flags.HasFlag(ActivityFlags.ClearTask))
+                foreach (var record in _task.AsEnumerable().Reverse().ToList())
+                    Destroy(record);
+
+            var existing = _task.LastOrDefault(r => r.Activity.GetType() == type && !r.Activity.IsFinishing);
+            var singleTop = launchMode == LaunchMode.SingleTop || intent.Flags.HasFlag(ActivityFlags.SingleTop);
+            var clearTop = launchMode == LaunchMode.SingleTask || launchMode == LaunchMode.SingleInstance || intent.Flags.HasFlag(ActivityFlags.ClearTop);
+            if (existing != null && (clearTop || (singleTop && existing == Top)))
+            {
+                // The instance is brought to the front: those above it go; it gets the new intent (a standard one
+                // asked to clear the top is made again).
+                foreach (var above in _task.Skip(_task.IndexOf(existing) + 1).Reverse().ToList())
+                    Destroy(above);
+                if (singleTop || launchMode != LaunchMode.Multiple)
+                {
+                    Pause(existing);
+                    DeviceHost.NewIntent(existing.Activity, intent);
+                    Resume(existing);
+                    return;
+                }
+                Destroy(existing);
+            }
+
+            var previous = Top;
+            var activity = (Activity)Activator.CreateInstance(type);
+            var created = new Record
+            {
+                Activity = activity,
+                Caller = requestCode != null ? context as Activity : null,
+                RequestCode = requestCode,
+                NoHistory = attribute?.NoHistory == true || intent.Flags.HasFlag(ActivityFlags.NoHistory),
+            };
+            if (previous != null)
+                Pause(previous);
+            _task.Add(created);
+            DeviceHost.Attach(activity, intent);
+            DeviceHost.Create(activity, null);
+            if (activity.IsFinishing)
+                return;
+            Resume(created);
+            Print("activity: " + type.Name);
+            if (previous != null && _task.Contains(previous))
+            {
+                Stop(previous);
+                if (previous.NoHistory)
+                    previous.Activity.Finish();
+            }
+        }
+
+        /// <summary>Activity.Finish: it goes; the one below comes back (told the result first, if it asked for one).</summary>
+        private void Close(Activity activity)
+        {
+            var record = _task.FirstOrDefault(r => r.Activity == activity);
+            if (record == null)
+                return;
+            var wasTop = record == Top;
+            Pause(record);
+            _task.Remove(record);
+            if (record.RequestCode is int code && record.Caller != null && !record.Caller.IsDestroyed)
+            {
+                var (resultCode, data) = DeviceHost.ResultOf(activity);
+                DeviceHost.ActivityResult(record.Caller, code, resultCode, data);
+            }
+            if (wasTop && Top != null)
+            {
+                Resume(Top);
+                Print("activity: " + Top.Activity.GetType().Name);
+            }
+            Stop(record);
+            DeviceHost.Destroy(activity);
+            if (_task.Count == 0)
+            {
+                Print("no activity left: the app is in the background");
+                SetCurrent(null);
+            }
+        }
+
+        private void Destroy(Record record)
+        {
+            Pause(record);
+            _task.Remove(record);
+            Stop(record);
+            DeviceHost.Destroy(record.Activity);
+        }
+
+        private void Resume(Record record)
+        {
+            if (!record.Started)
+            {
+                record.Started = true;
+                DeviceHost.Start(record.Activity);
+                if (_startedCount++ == 0)
+                    ProcessLifecycleOwner.PerformStart();
+            }
+            if (!record.Resumed)
+            {
+                record.Resumed = true;
+                DeviceHost.Resume(record.Activity);
+                SetCurrent(record.Activity);
+            }
+        }
+
+        private void Pause(Record record)
+        {
+            if (!record.Resumed)
+                return;
+            record.Resumed = false;
+            DeviceHost.Pause(record.Activity);
+        }
+
+        private void Stop(Record record)
+        {
+            Pause(record);
+            if (!record.Started)
+                return;
+            record.Started = false;
+            DeviceHost.Stop(record.Activity);
+            if (--_startedCount == 0)
+                ProcessLifecycleOwner.PerformStop();
+        }
+
+        private static void SetCurrent(Activity activity)
+        {
+            MauiPlatform.CurrentActivity = activity;
+            Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = activity;
+        }
+
+        // ---- input ----
+
+        /// <summary>Runs one typed command and gives what it printed, once the app is idle again.</summary>
+        public string Execute(string line)
+        {
+            var words = (line ?? "quit").Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+                return string.Empty;
+            if (Ended)
+                return "the app has ended";
+            try
+            {
+                switch (words[0])
+                {
+                    case "screen":
+                        return OnLoop(Describe);
+                    case "tap" when words.Length >= 2:
+                        return Input(words[1], view => view.PerformClick() ? "tapped" : "tapped (nothing answers a tap there)");
+                    case "type" when words.Length >= 2:
+                        return Input(words[1], view =>
+                        {
+                            if (!(view is TextView text))
+                                return "not a text field";
+                            view.RequestFocus();
+                            text.Text = words.Length > 2 ? words[2] : string.Empty;
+                            return "typed";
+                        });
+                    case "item" when words.Length >= 3 && int.TryParse(words[2], out var n):
+                        return Input(words[1], view => Item(view, n));
+                    case "back":
+                        return After(OnLoop(Back));
+                    case "wait" when words.Length >= 2 && int.TryParse(words[1], out var ms):
+                        Thread.Sleep(ms);
+                        return After($"waited {ms} ms");
+                    case "quit":
+                        Quit();
+                        return "bye";
+                    default:
+                        return "commands: " + Commands;
+                }
+            }
+            catch (Exception e)
+            {
+                return "the app threw: " + e;
+            }
+        }
+
+        private string Input(string name, Func<View, string> act) => After(OnLoop(() =>
+        {
+            var view = Screen.Find(Windows().Select(w => w.Root), name, IdName);
+            if (view == null)
+                return $"no view {name} on screen";
+            if (!view.IsShown || !view.Enabled)
+                return Screen.Line(view, IdName) + ": can't be reached";
+            var done = act(view);
+            return done + ": " + Screen.Line(view, IdName);
+        }));
+
+        private static string Item(View view, int n)
+        {
+            switch (view)
+            {
+                case ViewPager pager:
+                    pager.CurrentItem = n;
+                    return $"page {n} of";
+                case AdapterView list when n >= 0 && n < list.ChildCount:
+                    list.PerformItemClick(list.GetChildAt(n), n, list.GetItemIdAtPosition(n));
+                    return $"item {n} of";
+                case ViewGroup group when n >= 0 && n < group.ChildCount:
+                    group.GetChildAt(n).PerformClick();
+                    return $"item {n} of";
+                case ViewGroup group:
+                    return $"no item {n} (it has {group.ChildCount}) in";
+                default:
+                    return "not a list";
+            }
+        }
+
+        private string Back()
+        {
+            var dialog = DeviceHost.Dialogs.LastOrDefault(d => d.IsShowing);
+            if (dialog != null)
+            {
+                dialog.OnBackPressed();
+                return "back: " + dialog.GetType().Name;
+            }
+            if (Top == null)
+                return "no activity";
+            DeviceHost.BackPressed(Top.Activity);
+            return "back: " + Top.Activity.GetType().Name;
+        }
+
+        private void Quit()
+        {
+            if (!Ended && Loop != null)
+                Loop.Invoke(() =>
+                {
+                    foreach (var record in _task.AsEnumerable().Reverse().ToList())
+                        Destroy(record);
+                });
+            Ended = true;
+            Loop?.Stop();
+        }
+
+        // After input: the app runs until idle, then its layout listeners hear of the changed tree.
+        private string After(string result)
+        {
+            Settle();
+            return result;
+        }
+
+        private void Settle()
+        {
+            Loop.Settle();
+            if (Ended)
+                return;
+            Loop.Invoke(() =>
+            {
+                foreach (var (_, root) in Windows())
+                    root?.ViewTreeObserver.DispatchOnGlobalLayout();
+            });
+            Loop.Settle();
+        }
+
+        private T OnLoop<T>(Func<T> work)
+        {
+            T result = default;
+            Loop.Invoke(() => result = work());
+            return result;
+        }
+
+        // ---- the screen ----
+
+        // The windows on screen, top first: the dialogs shown (newest first), then the top activity's.
+        private IEnumerable<(string Title, View Root)> Windows()
+        {
+            foreach (var dialog in DeviceHost.Dialogs.Where(d => d.IsShowing).Reverse())
+                yield return ("dialog " + dialog.GetType().Name, dialog.Window.DecorView);
+            if (Top != null)
+                yield return ("activity " + Top.Activity.GetType().Name, Top.Activity.Window.DecorView);
+        }
+
+        private string Describe() => Top == null && DeviceHost.Dialogs.Count == 0
+            ? "nothing on screen (no activity)"
+            : Screen.Describe(Windows(), IdName);
+
+        private string IdName(int id) => _resources.NameOf("Id", id);
+
+        // Acr.UserDialogs' action sheet as the phone shows it: its title and a button for each choice; back dismisses it.
+        private sealed class ActionSheet : Dialog
+        {
+            private readonly string _title;
+            private readonly string[] _buttons;
+            private readonly TaskCompletionSource<string> _answer;
+
+            public ActionSheet(Context context, string title, string[] buttons, TaskCompletionSource<string> answer) : base(context)
+            {
+                _title = title;
+                _buttons = buttons;
+                _answer = answer;
+                DismissEvent += (s, e) => _answer.TrySetResult(null);
+            }
+
+            protected override void OnCreate(global::Android.OS.Bundle savedInstanceState)
+            {
+                var panel = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+                panel.AddView(new TextView(Context) { Id = global::Android.Resource.Id.Title, Text = _title });
+                foreach (var text in _buttons)
+                {
+                    var button = new Button(Context) { Text = text };
+                    button.Click += (s, e) =>
+                    {
+                        _answer.TrySetResult(text);
+                        Dismiss();
+                    };
+                    panel.AddView(button);
+                }
+                SetContentView(panel);
+            }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+// Stands in for the phone: its screen and touch. Lists the views of the windows on screen (the top activity's,
+// with the dialogs and sheets shown over it), one line each: id name (Resource.Id), type, text, shown or not;
+// finds a view by its id name (or, for a button without one, its text) the way a user would find it on top.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Android.Views;
+using Android.Widget;
+
+namespace MelriFen.Device
+{
+    public static class Screen
+    {
+        /// <summary>The views of the windows, top window first: each line indented by depth; a hidden view's
+        /// children are left out.</summary>
+        public static string Describe(IEnumerable<(string Title, View Root)> windows, Func<int, string> idName)
+        {
+            var text = new StringBuilder();
+            foreach (var (title, root) in windows)
+            {
+                text.AppendLine(title);
+                // The window's own frames are left out: its content view and what else it holds are listed.
+                var decor = root as ViewGroup;
+                for (var i = 0; i < (decor?.ChildCount ?? 0); i++)
+                {
+                    var child = decor.GetChildAt(i);
+                    if (child.Id == global::Android.Resource.Id.Content && child is ViewGroup content)
+                        for (var j = 0; j < content.ChildCount; j++)
+                            Append(text, content.GetChildAt(j), 1, idName);
+                    else
+                        Append(text, child, 1, idName);
+                }
+            }
+            return text.ToString().TrimEnd();
+        }
+
+        private static void Append(StringBuilder text, View view, int depth, Func<int, string> idName)
+        {
+            text.Append(' ', depth * 2).Append(Line(view, idName));
+            if (view.Visibility != ViewStates.Visible && view is ViewGroup hidden && hidden.ChildCount > 0)
+            {
+                text.AppendLine($" ({hidden.ChildCount} inside)");
+                return;
+            }
+            text.AppendLine();
+            if (view is ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    Append(text, group.GetChildAt(i), depth + 1, idName);
+        }
+
+        public static string Line(View view, Func<int, string> idName)
+        {
+            var line = new StringBuilder(view.Id == View.NoId ? "-" : idName(view.Id) ?? "#" + view.Id.ToString("x"));
+            line.Append(' ').Append(view.GetType().Name);
+            if (view is TextView textView)
+            {
+                line.Append(" \"").Append(textView.Text.Replace("\n", "\\n")).Append('"');
+                if (textView.Text.Length == 0 && !string.IsNullOrEmpty(textView.Hint))
+                    line.Append(" hint=\"").Append(textView.Hint).Append('"');
+            }
+            if (view is ICheckable checkable)
+                line.Append(checkable.Checked ? " checked" : " unchecked");
+            line.Append(view.IsShown ? " shown" : view.Visibility == ViewStates.Visible ? " not shown" : " " + view.Visibility.ToString().ToLowerInvariant());
+            if (!view.Enabled)
+                line.Append(" disabled");
+            return line.ToString();
+        }
+
+        /// <summary>The view named by its id name in the windows (top first), shown ones first; else a button whose text it is.</summary>
+        public static View Find(IEnumerable<View> roots, string name, Func<int, string> idName)
+        {
+            var all = roots.Where(r => r != null).SelectMany(All).ToList();
+            return all.Where(v => v.Id != View.NoId && string.Equals(idName(v.Id), name, StringComparison.Ordinal))
+                       .OrderBy(v => v.IsShown ? 0 : 1).FirstOrDefault()
+                   ?? all.FirstOrDefault(v => v.IsShown && v is TextView t && string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase)
+                                              && (v.HasOnClickListeners || v.Clickable));
+        }
+
+        public static IEnumerable<View> All(View view)
+        {
+            yield return view;
+            if (view is ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    foreach (var child in All(group.GetChildAt(i)))
+                        yield return child;
+        }
+    }
+}
