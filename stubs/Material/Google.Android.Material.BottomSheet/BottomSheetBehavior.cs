@@ -1,6 +1,7 @@
 // Stand-in for the Material Components binding (com.google.android.material.bottomsheet.BottomSheetBehavior and
 // its BottomSheetCallback): keeps the sheet's settings and state; a new state is told to the callbacks at once
-// (there is no drag or animation here, so no settling or sliding in between).
+// (there is no drag or animation here, so no settling or sliding in between). The sheet is not moved: a
+// hidden sheet keeps its visibility, as the real one stays VISIBLE below the screen.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -27,10 +28,19 @@ namespace Google.Android.Material.BottomSheet
 
 		public BottomSheetBehavior () { }
 
-		public BottomSheetBehavior (Context context, IAttributeSet attrs) { }
+		public BottomSheetBehavior (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		// The sheet the behavior moves, as far as it is known (BottomSheetDialog's, or one handed to From).
+		protected BottomSheetBehavior (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		// The sheet the behavior moves: the coordinator's child it is laid out with (or BottomSheetDialog's, or
+		// the view handed to From).
 		internal View Sheet { get; set; }
+
+		public override bool OnLayoutChild (CoordinatorLayout parent, View child, int layoutDirection)
+		{
+			Sheet = child;
+			return false;
+		}
 
 		public static BottomSheetBehavior From (View view)
 		{

@@ -29,7 +29,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
     /// <summary>
     /// Shows ItemsSource: each item's view is an IMvxListItemView made from the item template
     /// (CreateBindableView) whose data context is the item; a view handed back for reuse with the
-    /// same template only gets the new item. A collection that tells of its changes refreshes
+    /// same template only gets the new item. With no template, an item shows as its text. A collection that tells of its changes refreshes
     /// the list (on the main thread).
     /// </summary>
     public class MvxAdapter : BaseAdapter, IMvxAdapter
@@ -126,12 +126,24 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
         protected virtual View GetBindableView(View convertView, object dataContext, ViewGroup parent, int templateId)
         {
+            if (templateId == 0)
+                return GetSimpleView(convertView, dataContext);
             if (convertView is IMvxListItemView reusable && reusable.TemplateId == templateId)
             {
                 reusable.DataContext = dataContext;
                 return convertView;
             }
             return CreateBindableView(dataContext, parent, templateId) as View;
+        }
+
+        /// <summary>
+        /// With no item template, the item's text in a text view.
+        /// </summary>
+        protected virtual View GetSimpleView(View convertView, object dataContext)
+        {
+            var view = convertView as TextView ?? new TextView(Context);
+            view.Text = dataContext?.ToString() ?? string.Empty;
+            return view;
         }
 
         protected virtual IMvxListItemView CreateBindableView(object dataContext, ViewGroup parent, int templateId) =>

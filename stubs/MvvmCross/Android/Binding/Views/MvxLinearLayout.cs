@@ -11,7 +11,8 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 {
     /// <summary>
     /// A linear layout whose children are the item views its adapter makes for ItemsSource
-    /// (template: ItemTemplateId or the MvxItemTemplate attribute), made again on every change.
+    /// (template: ItemTemplateId or the MvxItemTemplate attribute), made again on every change (an item view
+    /// at the same place with the same template is reused with its new item).
     /// </summary>
     public class MvxLinearLayout : LinearLayout
     {
@@ -80,15 +81,19 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
         private void OnDataSetChanged(object sender, NotifyCollectionChangedEventArgs e) => Refill();
 
+        // The adapter may reuse the item view that stood at the same place.
         private void Refill()
         {
+            var old = new global::Android.Views.View[ChildCount];
+            for (var i = 0; i < old.Length; i++)
+                old[i] = GetChildAt(i);
             RemoveAllViews();
             var adapter = _adapter;
             if (adapter == null)
                 return;
             for (var i = 0; i < adapter.Count; i++)
             {
-                var view = adapter.GetView(i, null, this);
+                var view = adapter.GetView(i, i < old.Length ? old[i] : null, this);
                 if (view != null)
                     AddView(view);
             }
