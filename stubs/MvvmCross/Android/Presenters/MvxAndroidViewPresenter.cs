@@ -8,9 +8,11 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using AndroidX.Fragment.App;
+using AndroidX.ViewPager.Widget;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Platforms.Android.Views.Fragments;
+using MvvmCross.Platforms.Android.Views.ViewPager;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Attributes;
 using MvvmCross.ViewModels;
@@ -41,7 +43,7 @@ namespace MvvmCross.Platforms.Android.Presenters
     /// Close finishes the activity that shows the view model, or takes its fragment away (popping
     /// the back stack down to it when it is on it).
     /// </summary>
-    public partial class MvxAndroidViewPresenter : IMvxAndroidViewPresenter
+    public class MvxAndroidViewPresenter : IMvxAndroidViewPresenter
     {
         public const string ViewModelRequestBundleKey = "MvxSubViewModelKey";
 
@@ -303,6 +305,61 @@ namespace MvvmCross.Platforms.Android.Presenters
             }
             manager = null;
             return null;
+        }
+
+        // ---- pages ----
+
+        /// <summary>
+        /// The fragment becomes the last page of the host's view pager (ViewPagerResourceId),
+        /// whose adapter is made here the first time. The tab layout (TabLayoutResourceId) is
+        /// left to the host: its tabs are the pager's pages.
+        /// </summary>
+        protected virtual void ShowViewPagerFragment(FragmentActivity host, MvxViewPagerFragmentPresentationAttribute attribute, IMvxViewModel viewModel)
+        {
+            var pager = host.FindViewById(attribute.ViewPagerResourceId) as ViewPager
+                        ?? throw new InvalidOperationException($"No view pager to show {attribute.ViewType?.Name} in");
+            if (!(pager.Adapter is MvxCachingFragmentStatePagerAdapter adapter))
+            {
+                adapter = new MvxCachingFragmentStatePagerAdapter(host, host.SupportFragmentManager, new List<MvxViewPagerFragmentInfo>());
+                pager.Adapter = adapter;
+            }
+            adapter.FragmentsInfo.Add(new MvxViewPagerFragmentInfo(attribute.Title, attribute.Tag ?? attribute.ViewType.FullName,
+                attribute.ViewType, viewModel));
+            adapter.NotifyDataSetChanged();
+        }
+
+        /// <summary>
+        /// The page of the fragment leaves its pager.
+        /// </summary>
+        protected virtual bool CloseViewPagerFragment(Fragment fragment)
+        {
+            foreach (var host in LiveActivitiesTopFirst.OfType<FragmentActivity>())
+            {
+                foreach (var pager in Descendants(host.Window.DecorView).OfType<ViewPager>())
+                {
+                    if (!(pager.Adapter is MvxCachingFragmentStatePagerAdapter adapter))
+                        continue;
+                    var removed = adapter.FragmentsInfo.RemoveAll(info => info.CachedFragment == fragment);
+                    if (removed == 0)
+                        continue;
+                    adapter.NotifyDataSetChanged();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        private static IEnumerable<global::Android.Views.View> Descendants(global::Android.Views.View view)
+        {
+            yield return view;
+            if (view is global::Android.Views.ViewGroup group)
+            {
+                for (var i = 0; i < group.ChildCount; i++)
+                {
+                    foreach (var child in Descendants(group.GetChildAt(i)))
+                        yield return child;
+                }
+            }
         }
     }
 }
