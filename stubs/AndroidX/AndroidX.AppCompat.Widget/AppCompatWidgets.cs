@@ -1,6 +1,7 @@
 // Stand-in for the AndroidX AppCompat binding (androidx.appcompat.widget.AppCompatButton, AppCompatEditText,
-// AppCompatImageView, SwitchCompat): the host's widgets under their AppCompat names; a SwitchCompat keeps Checked and raises
-// CheckedChange as the host's two-state buttons do, and keeps its thumb and track drawables (plain ones at first).
+// AppCompatImageView, AppCompatSeekBar, SwitchCompat): the host's widgets under their AppCompat names; a
+// SwitchCompat keeps Checked and raises CheckedChange as the host's two-state buttons do, and keeps its thumb
+// and track drawables (plain ones at first).
 using System;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -35,6 +36,15 @@ namespace AndroidX.AppCompat.Widget
 		public AppCompatImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public AppCompatImageView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected AppCompatImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("androidx/appcompat/widget/AppCompatSeekBar", DoNotGenerateAcw = true)]
+	public partial class AppCompatSeekBar : SeekBar
+	{
+		public AppCompatSeekBar (Context context) : base (context) { }
+		public AppCompatSeekBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public AppCompatSeekBar (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		protected AppCompatSeekBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("androidx/appcompat/widget/SwitchCompat", DoNotGenerateAcw = true)]

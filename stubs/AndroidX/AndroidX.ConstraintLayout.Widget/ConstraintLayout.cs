@@ -15,15 +15,19 @@ namespace AndroidX.ConstraintLayout.Widget
 		public ConstraintLayout (Context context) : base (context) { }
 		public ConstraintLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ConstraintLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		public ConstraintLayout (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
 		protected ConstraintLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () =>
 			new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
-		// A group and the views it names agree on visibility whichever is added last, as after the next layout.
+		// A child's parameters become constraint layout parameters, as the real layout makes them. A group and the
+		// views it names agree on visibility whichever is added last, as after the next layout.
 		public override void OnViewAdded (View child)
 		{
 			base.OnViewAdded (child);
+			if (child.LayoutParameters is not LayoutParams)
+				child.LayoutParameters = new LayoutParams (child.LayoutParameters ?? GenerateDefaultLayoutParams ());
 			for (int i = 0; i < ChildCount; i++)
 				if (GetChildAt (i) is ConstraintHelper helper)
 					helper.UpdatePreLayout (this);
@@ -57,6 +61,7 @@ namespace AndroidX.ConstraintLayout.Widget
 					EndToEnd = p.EndToEnd;
 					HorizontalBias = p.HorizontalBias;
 					VerticalBias = p.VerticalBias;
+					GoneRightMargin = p.GoneRightMargin;
 				}
 			}
 
@@ -76,6 +81,8 @@ namespace AndroidX.ConstraintLayout.Widget
 			public int EndToEnd { get; set; } = Unset;
 			public float HorizontalBias { get; set; } = 0.5f;
 			public float VerticalBias { get; set; } = 0.5f;
+			// The right margin kept while the view the right side is constrained to is gone.
+			public int GoneRightMargin { get; set; } = int.MinValue;
 		}
 	}
 }

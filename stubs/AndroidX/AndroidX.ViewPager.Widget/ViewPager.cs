@@ -1,7 +1,7 @@
 // Stand-in for the AndroidX ViewPager binding (androidx.viewpager.widget.ViewPager): a view group that keeps its
 // adapter and current page and has the adapter make the pages around the current one (one on each side),
 // drop the others and mark the current one as primary, as the real pager does on each change; the device
-// turns pages by setting CurrentItem.
+// turns pages by setting CurrentItem, which tells the PageSelected handlers of a new page.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,10 +50,16 @@ namespace AndroidX.ViewPager.Widget
 			set {
 				if (adapter == null || adapter.Count <= 0)
 					return;
-				currentItem = Math.Max (0, Math.Min (value, adapter.Count - 1));
+				int item = Math.Max (0, Math.Min (value, adapter.Count - 1));
+				bool changed = item != currentItem;
+				currentItem = item;
 				Populate ();
+				if (changed)
+					PageSelected?.Invoke (this, new PageSelectedEventArgs (item));
 			}
 		}
+
+		public event EventHandler<PageSelectedEventArgs> PageSelected;
 
 		// The adapter's pages changed: pages it says are gone are dropped, moved ones follow, then the pages are made again.
 		void DataSetChanged ()
@@ -97,6 +103,16 @@ namespace AndroidX.ViewPager.Widget
 			if (count > 0 && current.Object != null)
 				adapter.SetPrimaryItem (this, currentItem, current.Object);
 			adapter.FinishUpdate (this);
+		}
+	
+		public partial class PageSelectedEventArgs : EventArgs
+		{
+			public PageSelectedEventArgs (int position)
+			{
+				Position = position;
+			}
+
+			public int Position { get; }
 		}
 	}
 }
