@@ -15,7 +15,7 @@ namespace AndroidX.ConstraintLayout.Widget
 	[Register ("androidx/constraintlayout/widget/ConstraintHelper", DoNotGenerateAcw = true)]
 	public abstract partial class ConstraintHelper : View
 	{
-		int [] referencedIds = new int [0];
+		readonly int [] referencedIds = new int [0];
 
 		protected ConstraintHelper (Context context) : base (context) { }
 
@@ -32,15 +32,6 @@ namespace AndroidX.ConstraintLayout.Widget
 
 		protected ConstraintHelper (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
 		protected ConstraintHelper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public virtual int [] GetReferencedIds () => (int []) referencedIds.Clone ();
-
-		public virtual void SetReferencedIds (int [] ids)
-		{
-			referencedIds = ids == null ? new int [0] : (int []) ids.Clone ();
-			if (Parent is ConstraintLayout layout)
-				UpdatePreLayout (layout);
-		}
 
 		// The views this helper names, found in the layout it is in.
 		protected IEnumerable<View> ReferencedViews (ConstraintLayout container) =>

@@ -59,8 +59,6 @@ namespace AndroidX.ConstraintLayout.Widget
 					StartToEnd = p.StartToEnd;
 					EndToStart = p.EndToStart;
 					EndToEnd = p.EndToEnd;
-					HorizontalBias = p.HorizontalBias;
-					VerticalBias = p.VerticalBias;
 					GoneRightMargin = p.GoneRightMargin;
 				}
 			}
@@ -79,8 +77,6 @@ namespace AndroidX.ConstraintLayout.Widget
 			public int StartToEnd { get; set; } = Unset;
 			public int EndToStart { get; set; } = Unset;
 			public int EndToEnd { get; set; } = Unset;
-			public float HorizontalBias { get; set; } = 0.5f;
-			public float VerticalBias { get; set; } = 0.5f;
 			// The right margin kept while the view the right side is constrained to is gone.
 			public int GoneRightMargin { get; set; } = int.MinValue;
 		}

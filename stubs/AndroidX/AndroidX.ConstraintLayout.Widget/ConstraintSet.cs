@@ -16,12 +16,9 @@ namespace AndroidX.ConstraintLayout.Widget
 		public const int Right = 2;
 		public const int Top = 3;
 		public const int Bottom = 4;
-		public const int Baseline = 5;
 		public const int Start = 6;
 		public const int End = 7;
 		public const int ChainSpread = 0;
-		public const int ChainSpreadInside = 1;
-		public const int ChainPacked = 2;
 
 		// The constraints of each view by its id, kept as layout parameters.
 		readonly Dictionary<int, ConstraintLayout.LayoutParams> constraints = new Dictionary<int, ConstraintLayout.LayoutParams> ();

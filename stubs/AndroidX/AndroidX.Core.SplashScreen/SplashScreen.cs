@@ -12,16 +12,13 @@ namespace AndroidX.Core.SplashScreen
 	{
 		IKeepOnScreenCondition keepOnScreenCondition;
 
-		SplashScreen (Activity activity)
+		SplashScreen ()
 		{
-			Activity = activity;
 		}
 
 		internal SplashScreen (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public Activity Activity { get; }
-
-		public static SplashScreen InstallSplashScreen (Activity activity) => new SplashScreen (activity);
+		public static SplashScreen InstallSplashScreen (Activity activity) => new SplashScreen ();
 
 		public void SetKeepOnScreenCondition (IKeepOnScreenCondition condition) => keepOnScreenCondition = condition;
 

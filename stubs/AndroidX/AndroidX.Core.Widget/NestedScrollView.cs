@@ -1,21 +1,18 @@
 // Stand-in for the AndroidX Core binding (androidx.core.widget.NestedScrollView): a frame whose scroll position is
-// kept; a change of it tells the scroll-change listener and the ScrollChange handlers (with this class's own
-// event arguments, as the binding has them).
+// kept; a change of it tells the ScrollChange handlers (with this class's own event arguments, as the binding
+// has them).
 using System;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Java.Interop;
 
 namespace AndroidX.Core.Widget
 {
 	[Register ("androidx/core/widget/NestedScrollView", DoNotGenerateAcw = true)]
 	public partial class NestedScrollView : FrameLayout
 	{
-		IOnScrollChangeListener onScrollChangeListener;
-
 		public NestedScrollView (Context context) : base (context) { }
 		public NestedScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public NestedScrollView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
@@ -23,31 +20,13 @@ namespace AndroidX.Core.Widget
 
 		public new event EventHandler<ScrollChangeEventArgs> ScrollChange;
 
-		public virtual void SetOnScrollChangeListener (IOnScrollChangeListener l) => onScrollChangeListener = l;
-
 		protected override void OnScrollChanged (int l, int t, int oldl, int oldt)
 		{
 			base.OnScrollChanged (l, t, oldl, oldt);
-			onScrollChangeListener?.OnScrollChange (this, l, t, oldl, oldt);
 			ScrollChange?.Invoke (this, new ScrollChangeEventArgs (this, l, t, oldl, oldt));
 		}
 
-		public virtual bool FullScroll (FocusSearchDirection direction)
-		{
-			if (direction == FocusSearchDirection.Up)
-				ScrollTo (ScrollX, 0);
-			return true;
-		}
-
-		public void SmoothScrollTo (int x, int y) => ScrollTo (x, y);
-
 		public void SmoothScrollBy (int dx, int dy) => ScrollBy (dx, dy);
-
-		[Register ("androidx/core/widget/NestedScrollView$OnScrollChangeListener", "", "AndroidX.Core.Widget.NestedScrollView/IOnScrollChangeListenerInvoker")]
-		public partial interface IOnScrollChangeListener : IJavaObject, IJavaPeerable
-		{
-			void OnScrollChange (NestedScrollView v, int scrollX, int scrollY, int oldScrollX, int oldScrollY);
-		}
 
 		public new partial class ScrollChangeEventArgs : EventArgs
 		{

@@ -24,8 +24,6 @@ namespace AndroidX.Transitions
 
 		public virtual long Duration { get; private set; } = -1;
 
-		public virtual IList<int> TargetIds => targetIds;
-
 		public virtual Transition SetDuration (long duration)
 		{
 			Duration = duration;
@@ -42,12 +40,6 @@ namespace AndroidX.Transitions
 		public virtual Transition AddListener (ITransitionListener listener)
 		{
 			listeners.Add (listener);
-			return this;
-		}
-
-		public virtual Transition RemoveListener (ITransitionListener listener)
-		{
-			listeners.Remove (listener);
 			return this;
 		}
 
@@ -98,8 +90,6 @@ namespace AndroidX.Transitions
 		}
 
 		protected TransitionManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public static void BeginDelayedTransition (ViewGroup sceneRoot) => BeginDelayedTransition (sceneRoot, null);
 
 		public static void BeginDelayedTransition (ViewGroup sceneRoot, Transition transition)
 		{

@@ -1,7 +1,6 @@
 // Stand-in for the AndroidX ViewPager binding (androidx.viewpager.widget.PagerAdapter): the pages' source a pager
-// asks to make, drop and mark as current its pages; NotifyDataSetChanged tells the pager and the observers.
+// asks to make, drop and mark as current its pages; NotifyDataSetChanged tells the pager.
 using System;
-using Android.Database;
 using Android.Runtime;
 using Android.Views;
 
@@ -12,8 +11,6 @@ namespace AndroidX.ViewPager.Widget
 	{
 		public const int PositionUnchanged = -1;
 		public const int PositionNone = -2;
-
-		readonly DataSetObservable observable = new DataSetObservable ();
 
 		// The pager showing this adapter's pages.
 		internal Action PagerObserver;
@@ -28,10 +25,7 @@ namespace AndroidX.ViewPager.Widget
 
 		public abstract bool IsViewFromObject (View view, Java.Lang.Object @object);
 
-		public virtual void StartUpdate (ViewGroup container) => StartUpdate ((View) container);
-
-		[Obsolete]
-		public virtual void StartUpdate (View container)
+		public virtual void StartUpdate (ViewGroup container)
 		{
 		}
 
@@ -47,30 +41,16 @@ namespace AndroidX.ViewPager.Widget
 		public virtual void DestroyItem (View container, int position, Java.Lang.Object @object) =>
 			throw new Java.Lang.UnsupportedOperationException ("Required method destroyItem was not overridden");
 
-		public virtual void SetPrimaryItem (ViewGroup container, int position, Java.Lang.Object @object) => SetPrimaryItem ((View) container, position, @object);
-
-		[Obsolete]
-		public virtual void SetPrimaryItem (View container, int position, Java.Lang.Object @object)
+		public virtual void SetPrimaryItem (ViewGroup container, int position, Java.Lang.Object @object)
 		{
 		}
 
-		public virtual void FinishUpdate (ViewGroup container) => FinishUpdate ((View) container);
-
-		[Obsolete]
-		public virtual void FinishUpdate (View container)
+		public virtual void FinishUpdate (ViewGroup container)
 		{
 		}
 
 		public virtual int GetItemPosition (Java.Lang.Object @object) => PositionUnchanged;
 
-		public virtual void NotifyDataSetChanged ()
-		{
-			PagerObserver?.Invoke ();
-			observable.NotifyChanged ();
-		}
-
-		public virtual void RegisterDataSetObserver (DataSetObserver observer) => observable.RegisterObserver (observer);
-
-		public virtual void UnregisterDataSetObserver (DataSetObserver observer) => observable.UnregisterObserver (observer);
+		public virtual void NotifyDataSetChanged () => PagerObserver?.Invoke ();
 	}
 }

@@ -22,11 +22,7 @@ namespace Google.Android.Material.AppBar
 
 		public virtual int TotalScrollRange { get; set; }
 
-		public bool Expanded => verticalOffset == 0;
-
-		public virtual void SetExpanded (bool expanded) => SetExpanded (expanded, true);
-
-		public virtual void SetExpanded (bool expanded, bool animate)
+		public virtual void SetExpanded (bool expanded)
 		{
 			int offset = expanded ? 0 : -TotalScrollRange;
 			if (offset == verticalOffset)
