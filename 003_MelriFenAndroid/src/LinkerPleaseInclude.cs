@@ -1,4 +1,3 @@
-using Android.Appwidget;
 using Android.Widget;
 using Android.Webkit;
 using System.Collections.Specialized;

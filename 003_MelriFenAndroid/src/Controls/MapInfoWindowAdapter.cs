@@ -17,7 +17,7 @@ namespace MelriFen.Android.Controls
 	/// </summary>
 	public class MapInfoWindowAdapter : Java.Lang.Object, GoogleMap.IInfoWindowAdapter
 	{
-		public Android.Views.View GetInfoContents(Marker marker)
+		public global::Android.Views.View GetInfoContents(Marker marker)
 		{
 			var layout = new LinearLayout(MainView.Instance)
 			{
@@ -67,12 +67,12 @@ namespace MelriFen.Android.Controls
 		/// Returning null keeps the default window frame and lets GetInfoContents fill only its
 		/// inside.
 		/// </summary>
-		public Android.Views.View GetInfoWindow(Marker marker)
+		public global::Android.Views.View GetInfoWindow(Marker marker)
 		{
 			return null;
 		}
 
-		private TextView ConstructTextLine(string text, Android.Graphics.Color color, bool isBold, bool addTopPadding = false)
+		private TextView ConstructTextLine(string text, global::Android.Graphics.Color color, bool isBold, bool addTopPadding = false)
 		{
 			var textView = new TextView(MainView.Instance);
 

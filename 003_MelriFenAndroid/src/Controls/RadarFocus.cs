@@ -13,7 +13,7 @@ namespace MelriFen.Android.Controls
 	/// </summary>
 	public class RadarFocus : View
 	{
-		private Android.Graphics.Path _path;
+		private global::Android.Graphics.Path _path;
 		private int _radius;
 		private Paint _transparentPaint;
 		private Paint _semiBlackPaint;
@@ -35,7 +35,7 @@ namespace MelriFen.Android.Controls
 
 		private void Initialization()
 		{
-			_path = new Android.Graphics.Path();
+			_path = new global::Android.Graphics.Path();
 
 			_transparentPaint = new Paint
 			{
@@ -61,10 +61,10 @@ namespace MelriFen.Android.Controls
 			var height = canvas.Height - DensityHelper.DpToPx(270, Context);
 
 			_path.Reset();
-			_path.AddCircle(canvas.Width / 2f, height / 2f, _radius, Android.Graphics.Path.Direction.Cw);
+			_path.AddCircle(canvas.Width / 2f, height / 2f, _radius, global::Android.Graphics.Path.Direction.Cw);
 			// Inverse even-odd fill makes the path cover everything outside the circle, so the
 			// clip keeps the circle undimmed.
-			_path.SetFillType(Android.Graphics.Path.FillType.InverseEvenOdd);
+			_path.SetFillType(global::Android.Graphics.Path.FillType.InverseEvenOdd);
 			canvas.DrawCircle(canvas.Width / 2f, height / 2f, _radius, _transparentPaint);
 			canvas.DrawPath(_path, _semiBlackPaint);
 			canvas.ClipPath(_path);

@@ -1,5 +1,4 @@
 using Android.App;
-using MelriFen.Android.Controls.MainActivity;
 using MelriFen.Core.Services.Internal.Biometrics;
 using MelriFen.Core.Services.Internal.Passcode;
 using Microsoft.Maui.Storage;

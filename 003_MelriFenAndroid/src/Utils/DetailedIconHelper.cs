@@ -72,16 +72,18 @@ namespace MelriFen.Android.Utils
             _markerIconsMedium = new Dictionary<AssetDiscountType, Dictionary<string, MapMarkerIconConfig>>()
             {
                 { AssetDiscountType.None, new Dictionary<string, MapMarkerIconConfig>() },
-                { AssetDiscountType.Percentage, new Dictionary<string, MapMarkerIconConfig>() },
-                { AssetDiscountType.TimeFree, new Dictionary<string, MapMarkerIconConfig>() },
-                { AssetDiscountType.PriceFree, new Dictionary<string, MapMarkerIconConfig>() }
+                { AssetDiscountType.Parking, new Dictionary<string, MapMarkerIconConfig>() },
+                { AssetDiscountType.Refueling, new Dictionary<string, MapMarkerIconConfig>() },
+                { AssetDiscountType.IdleCar, new Dictionary<string, MapMarkerIconConfig>() },
+                { AssetDiscountType.Relocation, new Dictionary<string, MapMarkerIconConfig>() }
             };
             _markerIconsLarge = new Dictionary<AssetDiscountType, Dictionary<string, MapMarkerIconConfig>>()
             {
                 { AssetDiscountType.None, new Dictionary<string, MapMarkerIconConfig>() },
-                { AssetDiscountType.Percentage, new Dictionary<string, MapMarkerIconConfig>() },
-                { AssetDiscountType.TimeFree, new Dictionary<string, MapMarkerIconConfig>() },
-                { AssetDiscountType.PriceFree, new Dictionary<string, MapMarkerIconConfig>() }
+                { AssetDiscountType.Parking, new Dictionary<string, MapMarkerIconConfig>() },
+                { AssetDiscountType.Refueling, new Dictionary<string, MapMarkerIconConfig>() },
+                { AssetDiscountType.IdleCar, new Dictionary<string, MapMarkerIconConfig>() },
+                { AssetDiscountType.Relocation, new Dictionary<string, MapMarkerIconConfig>() }
             };
             _cityIcons = new Dictionary<bool, Dictionary<int, MapMarkerIconConfig>>()
             {
@@ -490,18 +492,23 @@ namespace MelriFen.Android.Utils
                     // the badge is made visible.
                     _mapMarkerAssetMediumView.SetDiscountIconVisibility(true);
 
-                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Percentage);
-                    _markerIconsMedium[AssetDiscountType.Percentage].Add(
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Parking);
+                    _markerIconsMedium[AssetDiscountType.Parking].Add(
                         DefaultCarMediumIconId,
                         new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
 
-                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.TimeFree);
-                    _markerIconsMedium[AssetDiscountType.TimeFree].Add(
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Refueling);
+                    _markerIconsMedium[AssetDiscountType.Refueling].Add(
                         DefaultCarMediumIconId,
                         new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
 
-                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.PriceFree);
-                    _markerIconsMedium[AssetDiscountType.PriceFree].Add(
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.IdleCar);
+                    _markerIconsMedium[AssetDiscountType.IdleCar].Add(
+                        DefaultCarMediumIconId,
+                        new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
+
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Relocation);
+                    _markerIconsMedium[AssetDiscountType.Relocation].Add(
                         DefaultCarMediumIconId,
                         new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
                 }
@@ -521,18 +528,23 @@ namespace MelriFen.Android.Utils
                     
                     _mapMarkerAssetMediumView.SetDiscountIconVisibility(true);
 
-                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Percentage);
-                    _markerIconsMedium[AssetDiscountType.Percentage].Add(
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Parking);
+                    _markerIconsMedium[AssetDiscountType.Parking].Add(
                         DefaultCarElectricMediumIconId,
                         new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
 
-                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.TimeFree);
-                    _markerIconsMedium[AssetDiscountType.TimeFree].Add(
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Refueling);
+                    _markerIconsMedium[AssetDiscountType.Refueling].Add(
                         DefaultCarElectricMediumIconId,
                         new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
 
-                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.PriceFree);
-                    _markerIconsMedium[AssetDiscountType.PriceFree].Add(
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.IdleCar);
+                    _markerIconsMedium[AssetDiscountType.IdleCar].Add(
+                        DefaultCarElectricMediumIconId,
+                        new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
+
+                    _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Relocation);
+                    _markerIconsMedium[AssetDiscountType.Relocation].Add(
                         DefaultCarElectricMediumIconId,
                         new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
                 }
@@ -563,21 +575,27 @@ namespace MelriFen.Android.Utils
 
                         _mapMarkerAssetLargeView.SetDiscountIconVisibility(true);
 
-                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.Percentage);
+                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.Parking);
                         bitmap = _mapMarkerAssetLargeView.GetBitmap();
-                        _markerIconsLarge[AssetDiscountType.Percentage].Add(
+                        _markerIconsLarge[AssetDiscountType.Parking].Add(
                             iconId,
                             new(bitmap, new(fixAnchorXPath, 1f)));
 
-                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.TimeFree);
+                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.Refueling);
                         bitmap = _mapMarkerAssetLargeView.GetBitmap();
-                        _markerIconsLarge[AssetDiscountType.TimeFree].Add(
+                        _markerIconsLarge[AssetDiscountType.Refueling].Add(
                             iconId,
                             new(bitmap, new(fixAnchorXPath, 1f)));
 
-                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.PriceFree);
+                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.IdleCar);
                         bitmap = _mapMarkerAssetLargeView.GetBitmap();
-                        _markerIconsLarge[AssetDiscountType.PriceFree].Add(
+                        _markerIconsLarge[AssetDiscountType.IdleCar].Add(
+                            iconId,
+                            new(bitmap, new(fixAnchorXPath, 1f)));
+
+                        _mapMarkerAssetLargeView.SetDiscountIcon(AssetDiscountType.Relocation);
+                        bitmap = _mapMarkerAssetLargeView.GetBitmap();
+                        _markerIconsLarge[AssetDiscountType.Relocation].Add(
                             iconId,
                             new(bitmap, new(fixAnchorXPath, 1f)));
                     }
@@ -597,18 +615,23 @@ namespace MelriFen.Android.Utils
 
                         _mapMarkerAssetMediumView.SetDiscountIconVisibility(true);
 
-                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Percentage);
-                        _markerIconsMedium[AssetDiscountType.Percentage].Add(
+                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Parking);
+                        _markerIconsMedium[AssetDiscountType.Parking].Add(
                             iconId,
                             new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
 
-                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.TimeFree);
-                        _markerIconsMedium[AssetDiscountType.TimeFree].Add(
+                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Refueling);
+                        _markerIconsMedium[AssetDiscountType.Refueling].Add(
                             iconId,
                             new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
 
-                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.PriceFree);
-                        _markerIconsMedium[AssetDiscountType.PriceFree].Add(
+                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.IdleCar);
+                        _markerIconsMedium[AssetDiscountType.IdleCar].Add(
+                            iconId,
+                            new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
+
+                        _mapMarkerAssetMediumView.SetDiscountIcon(AssetDiscountType.Relocation);
+                        _markerIconsMedium[AssetDiscountType.Relocation].Add(
                             iconId,
                             new(_mapMarkerAssetMediumView.GetBitmap(), new(0.5f, 1f)));
                     }
@@ -737,15 +760,13 @@ namespace MelriFen.Android.Utils
         }
 
         /// <summary>
-        /// Both and Status are drawn with the Percentage badge. The caches only have keys for None,
-        /// Percentage, TimeFree and PriceFree, so any other value reaching an indexer throws
-        /// KeyNotFoundException.
+        /// IdleOrParking is drawn with the Parking badge. The caches only have keys for None,
+        /// Parking, Refueling, IdleCar and Relocation.
         /// </summary>
         private static AssetDiscountType GetDiscountType(AssetDiscountType assetDiscountType)
             => assetDiscountType switch
             {
-                AssetDiscountType.Both or
-                    AssetDiscountType.Status => AssetDiscountType.Percentage,
+                AssetDiscountType.IdleOrParking => AssetDiscountType.Parking,
                 _ => assetDiscountType
             };
 

@@ -9,8 +9,6 @@ using MelriFen.Core.Utils;
 using Com.Facebook.Appevents;
 using Firebase.Analytics;
 using MvvmCross;
-using static Android.Icu.Text.CaseMap;
-using static Android.Media.CamcorderProfile;
 
 namespace MelriFen.Android.Utils
 {

@@ -37,12 +37,14 @@ namespace MelriFen.Android.Utils
             switch (discountType)
             {
                 // The discount icons come from Mipmap, while the fallback comes from Drawable.
-                case AssetDiscountType.Business:
-                    return Resource.Mipmap.experts;
-                case AssetDiscountType.Promotional:
-                    return Resource.Mipmap.promotion;
-                case AssetDiscountType.Student:
-                    return Resource.Mipmap.students;
+                case AssetDiscountType.Parking:
+                    return Resource.Mipmap.ico_discount_parking;
+                case AssetDiscountType.Refueling:
+                    return Resource.Mipmap.ico_discount_refuel;
+                case AssetDiscountType.IdleCar:
+                    return Resource.Mipmap.ico_discount_idlecar;
+                case AssetDiscountType.Relocation:
+                    return Resource.Mipmap.ico_discount_general;
                 // Any type not listed, including values added to the enum later, shows the app
                 // icon.
                 default:

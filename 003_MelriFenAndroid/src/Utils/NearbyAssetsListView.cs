@@ -207,12 +207,8 @@ namespace MelriFen.Android.Utils
                     return;
                 }
 
-                // Both and Main share the Joint icon, and every other discount type keeps its own
-                // icon.
-                _discountIcon.SetImageResourceByAssetDiscount(viewModel.DiscountType == AssetDiscountType.Both ||
-                                                              viewModel.DiscountType == AssetDiscountType.Main
-                    ? AssetDiscountType.Joint
-                    : viewModel.DiscountType);
+                // Each discount type shows its own icon.
+                _discountIcon.SetImageResourceByAssetDiscount(viewModel.DiscountType);
             }
         }
     }

@@ -8,7 +8,6 @@ using MvvmCross.Binding.BindingContext;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Resources.Extensions;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Enum;
 using MvvmCross.Platforms.Android.Binding;

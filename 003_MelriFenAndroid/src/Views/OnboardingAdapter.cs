@@ -6,7 +6,6 @@ using AndroidX.ConstraintLayout.Widget;
 using AndroidX.ViewPager.Widget;
 using MelriFen.Android.Views;
 using MelriFen.Core.ViewModels;
-using MelriFen.Core.ViewModels.Account;
 using MelriFen.Core.ViewModels.Carpool.Onboarding;
 
 namespace MelriFen.Android.Views

@@ -10,7 +10,6 @@ using AndroidX.CardView.Widget;
 using AndroidX.ViewPager.Widget;
 using MelriFen.Android.Utils;
 using MelriFen.Core.ViewModels.Carpool.Onboarding;
-using static Android.App.ActivityManager;
 using Google.Android.Material.Button;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
@@ -115,8 +114,8 @@ namespace MelriFen.Android.Views
                 layoutParams.SetMargins(0, 0, DensityHelper.DpToPx(9, this), 0);
                 paginationDot.LayoutParameters = layoutParams;
                 int[][] states = {
-                    new int[] { Android.Resource.Attribute.StateSelected },
-                    new int[] {-Android.Resource.Attribute.StateSelected },
+                    new int[] { global::Android.Resource.Attribute.StateSelected },
+                    new int[] {-global::Android.Resource.Attribute.StateSelected },
                 };
 
                 // The same color is used for the selected and unselected state, so the dot color

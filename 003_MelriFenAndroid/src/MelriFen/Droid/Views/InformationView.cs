@@ -16,7 +16,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
-namespace MelriFen.Droid.Views
+namespace MelriFen.Android.Views
 {
     /// <summary>
     /// Pushed onto the back stack: fades in and out going forward, and grows or shrinks from the
