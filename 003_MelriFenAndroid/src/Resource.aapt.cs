@@ -294,54 +294,171 @@ namespace MelriFen.Android
 			public const int white_rounded_corners = 2132410449;
 		}
 
+		public partial class Id
+		{
+			public const int account_status_message = 2132475919;
+			public const int actionButton = 2132475982;
+			public const int actionButtonImage = 2132475983;
+			public const int additional_services_container = 2132475920;
+			public const int arrowForward = 2132475963;
+			public const int assetsLoading = 2132475917;
+			public const int btnClose = 2132475950;
+			public const int btnMain = 2132475955;
+			public const int btnSecondary = 2132475956;
+			public const int clContainer = 2132475947;
+			public const int clear_button = 2132475913;
+			public const int closeButton = 2132475933;
+			public const int constraintLayout1 = 2132475957;
+			public const int customSeparator = 2132475942;
+			public const int digitsWrapper = 2132475965;
+			public const int divider = 2132475906;
+			public const int edit_text_container = 2132475910;
+			public const int error_message = 2132475918;
+			public const int finishCheck = 2132475964;
+			public const int forgotPasscode = 2132475984;
+			public const int hint_text_view = 2132475911;
+			public const int imageButtonProfile = 2132475999;
+			public const int imageViewChevron = 2132475998;
+			public const int imageViewProfile = 2132475995;
+			public const int image_banner = 2132476003;
+			public const int item_binary_text = 2132475922;
+			public const int item_cancel_btn = 2132475924;
+			public const int item_confirm_text = 2132475925;
+			public const int item_error_text = 2132475931;
+			public const int item_info_text = 2132475928;
+			public const int item_linear_layout = 2132475930;
+			public const int item_loading_data = 2132475927;
+			public const int item_ok_btn = 2132475926;
+			public const int item_scroll_view = 2132475929;
+			public const int item_yes_btn = 2132475923;
+			public const int ivIcon = 2132475953;
+			public const int ivImage = 2132475958;
+			public const int label = 2132475909;
+			public const int listView = 2132476001;
+			public const int liveTrafficInfoContainer = 2132475937;
+			public const int map = 2132475915;
+			public const int map_radar_focus = 2132475916;
+			public const int navigation = 2132475938;
+			public const int notificationsUnreadBall = 2132476000;
+			public const int onboarding_pagination_indicator_dots = 2132475962;
+			public const int passcode_bullet_0 = 2132475966;
+			public const int passcode_bullet_1 = 2132475967;
+			public const int passcode_bullet_2 = 2132475968;
+			public const int passcode_bullet_3 = 2132475969;
+			public const int passcode_button_0 = 2132475972;
+			public const int passcode_button_1 = 2132475973;
+			public const int passcode_button_2 = 2132475974;
+			public const int passcode_button_3 = 2132475975;
+			public const int passcode_button_4 = 2132475976;
+			public const int passcode_button_5 = 2132475977;
+			public const int passcode_button_6 = 2132475978;
+			public const int passcode_button_7 = 2132475979;
+			public const int passcode_button_8 = 2132475980;
+			public const int passcode_button_9 = 2132475981;
+			public const int passcode_is_running = 2132475971;
+			public const int pricePerMinute = 2132475946;
+			public const int profileNameTextView = 2132475996;
+			public const int profileTypeTextView = 2132475997;
+			public const int searchAddressButton = 2132475935;
+			public const int searchAddressTooltip = 2132475936;
+			public const int separator = 2132475951;
+			public const int serviceIcon = 2132475943;
+			public const int serviceName = 2132475945;
+			public const int service_is_new = 2132475944;
+			public const int snackbarContainer = 2132475940;
+			public const int supporting_text_view = 2132475914;
+			public const int sv_fragment_main_visit_visit_info = 2132475952;
+			public const int textViewVersionNumber = 2132476002;
+			public const int too_many_attempts = 2132475970;
+			public const int tvDescription = 2132475954;
+			public const int tvName = 2132475959;
+			public const int tvStatus = 2132475960;
+			public const int tvToolbarTitle = 2132475949;
+			public const int tv_onboarding_details = 2132476005;
+			public const int tv_onboarding_large_text = 2132476004;
+			public const int unreadBadge = 2132475939;
+			public const int userSwitchCell = 2132475994;
+			public const int value_edit_text = 2132475912;
+			public const int viewPager = 2132475961;
+			public const int view_action_button_card_view = 2132475991;
+			public const int view_action_button_subtitle_text_view = 2132475993;
+			public const int view_action_button_title_text_view = 2132475992;
+			public const int view_card_holder_type_icon_image_view = 2132475986;
+			public const int view_card_number_label = 2132475988;
+			public const int view_card_type_icon_image_view = 2132475987;
+			public const int view_card_wrapper_card_view = 2132475985;
+			public const int view_chevron_down_icon_image_view = 2132475989;
+			public const int view_separator = 2132475990;
+		}
+
+		public partial class Layout
+		{
+			public const int fragment_map = 2132541446;
+			public const int i_binary_popup = 2132541447;
+			public const int i_confirmation_popup = 2132541448;
+			public const int i_dynamic_info_popup = 2132541449;
+			public const int i_error_popup = 2132541450;
+			public const int i_info_popup = 2132541451;
+			public const int profile_action_list_item = 2132541454;
+			public const int service_filter_category_item_recyclerview_item = 2132541455;
+			public const int view_information = 2132541456;
+			public const int view_item_profile_action = 2132541457;
+			public const int view_onboarding = 2132541458;
+			public const int view_passcode = 2132541459;
+			public const int view_pricing_footer = 2132541460;
+			public const int view_profile_list = 2132541461;
+			public const int view_template_onboarding_item = 2132541462;
+			public const int widgetInfoMessage = 2132541463;
+		}
+
 		public partial class Mipmap
 		{
-			public const int experts = 2132475905;
-			public const int ic_delete_white_24dp = 2132475906;
-			public const int ic_destination_flag = 2132475907;
-			public const int promotion = 2132475908;
-			public const int students = 2132475909;
+			public const int experts = 2132606977;
+			public const int ic_delete_white_24dp = 2132606978;
+			public const int ic_destination_flag = 2132606979;
+			public const int promotion = 2132606980;
+			public const int students = 2132606981;
 		}
 
 		public partial class Raw
 		{
-			public const int balance_graph = 2132541441;
-			public const int error_animation = 2132541442;
-			public const int small_loader_animation = 2132541443;
-			public const int tick_animation = 2132541444;
+			public const int balance_graph = 2132672513;
+			public const int error_animation = 2132672514;
+			public const int small_loader_animation = 2132672515;
+			public const int tick_animation = 2132672516;
 		}
 
 		public partial class String
 		{
-			public const int google_maps_key = 2132606977;
-			public const int greenVariant3 = 2132606978;
-			public const int gsBase = 2132606980;
-			public const int gsDarkest = 2132606981;
-			public const int gsLight = 2132606982;
-			public const int pagination_dot_color = 2132606983;
-			public const int pagination_dot_color_alpha = 2132606984;
-			public const int redVariant5 = 2132606979;
+			public const int google_maps_key = 2132738049;
+			public const int greenVariant3 = 2132738050;
+			public const int gsBase = 2132738052;
+			public const int gsDarkest = 2132738053;
+			public const int gsLight = 2132738054;
+			public const int pagination_dot_color = 2132738055;
+			public const int pagination_dot_color_alpha = 2132738056;
+			public const int redVariant5 = 2132738051;
 		}
 
 		public partial class Style
 		{
-			public const int BottomSheetDialogThemeFixed = 2132672513;
-			public const int CollapsedToolbar = 2132672514;
-			public const int Dialog = 2132672515;
-			public const int ExpandedToolbar = 2132672516;
-			public const int FullscreenDialogTheme = 2132672517;
-			public const int MainButton = 2132672518;
-			public const int MyProgressDialogTheme = 2132672519;
-			public const int PasscodeOverlayViewAnimation = 2132672520;
-			public const int Popover = 2132672521;
-			public const int SecondaryButton = 2132672522;
-			public const int Toolbar_Title_Collapsed_Font = 2132672523;
-			public const int Toolbar_Title_Large_Bold_Font = 2132672524;
-			public const int Toolbar_Title_Large_Font = 2132672525;
-			public const int Toolbar_Title_Medium_Bold_Font = 2132672526;
-			public const int Toolbar_Title_Small_Font = 2132672527;
-			public const int WideBottomSheetDialogStyle = 2132672528;
-			public const int WideDialogAnimationStyle = 2132672529;
+			public const int BottomSheetDialogThemeFixed = 2132803585;
+			public const int CollapsedToolbar = 2132803586;
+			public const int Dialog = 2132803587;
+			public const int ExpandedToolbar = 2132803588;
+			public const int FullscreenDialogTheme = 2132803589;
+			public const int MainButton = 2132803590;
+			public const int MyProgressDialogTheme = 2132803591;
+			public const int PasscodeOverlayViewAnimation = 2132803592;
+			public const int Popover = 2132803593;
+			public const int SecondaryButton = 2132803594;
+			public const int Toolbar_Title_Collapsed_Font = 2132803595;
+			public const int Toolbar_Title_Large_Bold_Font = 2132803596;
+			public const int Toolbar_Title_Large_Font = 2132803597;
+			public const int Toolbar_Title_Medium_Bold_Font = 2132803598;
+			public const int Toolbar_Title_Small_Font = 2132803599;
+			public const int WideBottomSheetDialogStyle = 2132803600;
+			public const int WideDialogAnimationStyle = 2132803601;
 		}
 
 		public partial class Styleable

@@ -1,5 +1,4 @@
 using Android.Content;
-using AndroidX.Core.Util;
 using FFImageLoading;
 using FFImageLoading.Cross;
 using FFImageLoading.Work;

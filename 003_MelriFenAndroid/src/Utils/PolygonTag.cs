@@ -5,7 +5,7 @@ namespace MelriFen.Android.Utils
     /// <summary>
     /// Wraps a managed value in a Java object so it can be attached to a map polygon as its tag.
     /// </summary>
-    public class PolygonTag<T> : Object
+    public class PolygonTag<T> : Java.Lang.Object
     {
         public PolygonTag(T tag)
         {

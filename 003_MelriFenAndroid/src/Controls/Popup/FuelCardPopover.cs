@@ -1,8 +1,8 @@
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using MelriFen.Api.DTO;
-using MelriFen.Api.DTO.Enum;
+using MelriFen.Api.Dto;
+using MelriFen.Api.Dto.Enum;
 using MelriFen.Core.Extensions;
 
 namespace MelriFen.Android.Controls.Popup
