@@ -31,13 +31,13 @@ namespace MelriFen.Android
             {
                 if (viewModel is IBaseViewModel baseVm)
                 {
-                    if (baseVm.CloseBehaviour == CloseBehaviourEnum.Back)
+                    if (baseVm.CloseBehaviour == CloseBehaviourEnum.StackWithRoot)
                     {
                         StackWithRoot();
                         return true;
                     }
 
-                    if (baseVm.CloseBehaviour == CloseBehaviourEnum.Root)
+                    if (baseVm.CloseBehaviour == CloseBehaviourEnum.StackUntilRoot)
                     {
                         StackUntilRoot();
                         return true;

@@ -1,6 +1,6 @@
 using Android.Content.PM;
 using Android.Views;
-using AndroidX.ViewPager.Widget;
+using Google.Android.Material.Tabs;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
 using MelriFen.Core.ViewModels;
@@ -21,7 +21,7 @@ namespace MelriFen.Android
     [MvxActivityPresentation]
     public class MainView : MvxActivity<MainViewModel>
     {
-        private ViewPager _viewPager;
+        private TabLayout _tabLayout;
         private FrameLayout _liveTrafficInfoContainer;
 
         public static MainView Instance { get; private set; }
@@ -58,10 +58,11 @@ namespace MelriFen.Android
         {
             var set = this.CreateBindingSet<MainView, MainViewModel>();
 
-            // The tabs are added in MainViewTab order, so a page's position is its tab.
-            _viewPager = FindViewById<ViewPager>(Resource.Id.viewpager);
-            _viewPager.PageSelected += (_, e) => ViewModel.InvokeTabChangedEvent((MainViewTab)e.Position);
-            ViewModel.ShowTabInteraction.Requested += (_, e) => _viewPager.CurrentItem = (int)e.Value;
+            // The tabs present themselves as the pages of the view pager, shown as the tabs of this
+            // tab layout, in MainViewTab order: a tab's position is its MainViewTab.
+            _tabLayout = FindViewById<TabLayout>(Resource.Id.navigation);
+            _tabLayout.TabSelected += (_, e) => ViewModel.InvokeTabChangedEvent((MainViewTab)e.Tab.Position);
+            ViewModel.ShowTabInteraction.Requested += (_, e) => _tabLayout.GetTabAt((int)e.Value)?.Select();
 
             var unreadBadge = FindViewById(Resource.Id.unreadBadge);
             set.Bind(unreadBadge).For(t => t.Visibility).To(vm => vm.IsUnreadBadgeVisible).WithConversion<BooleanToVisibiltyValueConverter>();

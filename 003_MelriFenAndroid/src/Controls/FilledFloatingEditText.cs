@@ -10,7 +10,6 @@ using static AndroidX.AppCompat.Widget.SearchView;
 using static Android.Views.View;
 using Context = Android.Content.Context;
 using Google.Android.Material.TextField;
-using AndroidX.Annotations;
 
 namespace MelriFen.Android.Controls;
 

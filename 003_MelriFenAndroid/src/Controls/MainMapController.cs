@@ -520,7 +520,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
         // At city-level zoom, polygons are hidden but kept, so zooming back in reuses them without
         // adding them to the map again.
-        if (_currentZoomLevelInterval <= ZoomLevelInterval.CitiesVisible)
+        if (_currentZoomLevelInterval <= ZoomLevelInterval.CityZoomLevel)
         {
             HideAllPolygons();
             return;
@@ -616,7 +616,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
     {
         // Unlike polygons, pins are removed entirely at city-level zoom, so they are created again
         // when the user zooms back in.
-        if (Zones == null || _currentZoomLevelInterval <= ZoomLevelInterval.CitiesVisible)
+        if (Zones == null || _currentZoomLevelInterval <= ZoomLevelInterval.CityZoomLevel)
         {
             ClearParkingPins();
             return;
@@ -668,7 +668,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
                 switch (zone.ZoneType)
                 {
-                    case ParkingZoneType.Public:
+                    case ParkingZoneType.ParkingZone:
                         // A public zone counts as paid when either price is set and non-zero. Null
                         // and 0 both mean free.
                         if (zone.TripStartingPrice is not (null or 0) || zone.ParkingPrice is not (null or 0))
@@ -685,7 +685,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
                         break;
 
-                    case ParkingZoneType.NoParking:
+                    case ParkingZoneType.NoParkingZone:
                         markerOptions.SetIcon(_parkingPrivateIcon);
                         markerOptions.SetTitle("ParkingPins.NoParking".GetTranslated());
                         break;
@@ -848,7 +848,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
             return;
         }
 
-        var iconConfig = _detailedIconHelper.GetMarkerIcon(MarkerType.Standard, asset);
+        var iconConfig = _detailedIconHelper.GetMarkerIcon(MarkerType.Large, asset);
 
         if (iconConfig == null)
         {
@@ -870,7 +870,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
             return;
         }
 
-        var iconConfig = _detailedIconHelper.GetMarkerIcon(MarkerType.SimpleCompact, asset, _currentScale);
+        var iconConfig = _detailedIconHelper.GetMarkerIcon(MarkerType.Medium, asset, _currentScale);
 
         if (iconConfig == null)
         {
@@ -892,7 +892,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
             return;
         }
 
-        var iconConfig = _detailedIconHelper.GetMarkerIcon(MarkerType.Simple, asset);
+        var iconConfig = _detailedIconHelper.GetMarkerIcon(MarkerType.Small, asset);
 
         if (iconConfig == null)
         {
@@ -1385,7 +1385,7 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
         if ((e.Marker.Tag as MarkerTag<RadarModel>)?.Tag != null)
         {
-            _commonService.Messenger.Publish(new RadarDrawerStateChangedMessage(this, DrawerState.Expanded));
+            _commonService.Messenger.Publish(new RadarDrawerStateChangedMessage(this, DrawerState.Opened));
             return;
         }
 
@@ -1580,7 +1580,13 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
         }
 
         var mapCenterPoint = _googleMap.Projection.VisibleRegion.LatLngBounds.Center;
-        return LocationHelper.GetLocationCountryName(mapCenterPoint.Latitude, mapCenterPoint.Longitude);
+        return LocationHelper.GetLocationCountry(mapCenterPoint.Latitude, mapCenterPoint.Longitude) switch
+        {
+            CountryCode.LT => CountryName.Lithuania,
+            CountryCode.LV => CountryName.Latvia,
+            CountryCode.EE => CountryName.Estonia,
+            _ => null
+        };
     }
 
     private void ShowRouteToDestination(NavigateOnFootRouteDto navigateRouteByCarDto)

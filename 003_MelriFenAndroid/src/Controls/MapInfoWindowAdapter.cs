@@ -29,7 +29,7 @@ namespace MelriFen.Android.Controls
 			{
 				switch (taggedZone.ZoneType)
 				{
-					case Api.Dto.Enum.ParkingZoneType.ChargingZone:
+					case Api.Dto.Enum.ParkingZoneType.ParkingZone:
 						var currencySymbol = Mvx.IoCProvider.Resolve<ICountryManager>().CurrentCountryConfig.CurrencySymbol;
 
 						// Null and zero prices are both skipped, so a zone with neither fee shows
@@ -54,7 +54,7 @@ namespace MelriFen.Android.Controls
 							layout.AddView(ConstructTextLine(string.Format(feeTextKey.GetTranslated(), Math.Abs(taggedZone.ParkingPrice.Value), currencySymbol), Color.Gray));
 						}
 						break;
-					case Api.Dto.Enum.ParkingZoneType.NoParking:
+					case Api.Dto.Enum.ParkingZoneType.NoParkingZone:
 						layout.AddView(ConstructTextLine("ParkingPins.NoParking".GetTranslated(), Color.Black, true));
 						break;
 				}
@@ -72,7 +72,7 @@ namespace MelriFen.Android.Controls
 			return null;
 		}
 
-		private TextView ConstructTextLine(string text, global::Android.Graphics.Color color, bool isBold, bool addTopPadding = false)
+		private TextView ConstructTextLine(string text, global::Android.Graphics.Color color, bool isBold = false, bool addTopPadding = false)
 		{
 			var textView = new TextView(MainView.Instance);
 

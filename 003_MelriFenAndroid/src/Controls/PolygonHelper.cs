@@ -6,6 +6,7 @@ using Android.Graphics;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Utils;
 using GeoLibrary.Model;
+using Polygon = GeoLibrary.Model.Polygon;
 
 namespace MelriFen.Android.Controls
 {

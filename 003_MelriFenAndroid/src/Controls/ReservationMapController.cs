@@ -10,6 +10,7 @@ using Android.Graphics;
 using MelriFen.Android.Models;
 using MelriFen.Android.Utils;
 using MelriFen.Api.Dto;
+using MelriFen.Api.Dto.Enum;
 using MelriFen.Core;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Services.Business;
@@ -120,10 +121,10 @@ public class ReservationMapController : IReservationMapController
                 _reservationDto = value;
                 if (needsToRegenerateDirections)
                 {
-                    // For every status except AssetStarted, the old route is cleared at once.
-                    // HandleReservation then redraws a route only for New, PreReserved and
-                    // AssetStarted.
-                    if (_reservationDto.ReservationStatus != ReservationStatus.AssetStarted)
+                    // For every status except InUse, the old route is cleared at once.
+                    // HandleReservation then redraws a route only for Reserved, ReservedExtended
+                    // and InUse.
+                    if (_reservationDto.ReservationStatus != ReservationStatus.InUse)
                     {
                         RemoveRoutePolyline();
                     }
@@ -423,9 +424,9 @@ public class ReservationMapController : IReservationMapController
             MoveToReservedAssetLocation();
         });
 
-        if (CurrentReservation.ReservationStatus == ReservationStatus.New ||
-            CurrentReservation.ReservationStatus == ReservationStatus.PreReserved ||
-            CurrentReservation.ReservationStatus == ReservationStatus.AssetStarted)
+        if (CurrentReservation.ReservationStatus == ReservationStatus.Reserved ||
+            CurrentReservation.ReservationStatus == ReservationStatus.ReservedExtended ||
+            CurrentReservation.ReservationStatus == ReservationStatus.InUse)
         {
             Task.Run(async () => { await HandleRoute(CurrentReservation); });
         }
@@ -445,8 +446,8 @@ public class ReservationMapController : IReservationMapController
         }
 
         NavigateOnFootRouteDto? navigationOnFootRoute = null;
-        var isGuest = _commonService.AuthorizeService.Status != AuthStatus.Authenticated &&
-                      _commonService.AuthorizeService.Status != AuthStatus.TemporaryRegistration;
+        var isGuest = _commonService.AuthorizeService.Status != AuthStatus.LoggedIn &&
+                      _commonService.AuthorizeService.Status != AuthStatus.LoggedInWithPasscode;
 
         var locationAvailable = await _geoLocationServiceAvailability.IsLocationAvailable()
                                 && _locationProvider?.Location != null;
@@ -500,7 +501,7 @@ public class ReservationMapController : IReservationMapController
     {
         // Completed reservations keep their current icon.
         if (mapMarkerIconConfig == null || _reservationDto == null || _reservedAssetMarker == null ||
-            _reservationDto.ReservationStatus == ReservationStatus.Completed) return;
+            _reservationDto.ReservationStatus == ReservationStatus.Finished) return;
 
         _reservedAssetMarker.SetIcon(
             BitmapDescriptorFactory.FromBitmap(mapMarkerIconConfig.Icon));
@@ -524,7 +525,7 @@ public class ReservationMapController : IReservationMapController
             return;
         }
 
-        if (_reservationDto.ReservationStatus == ReservationStatus.Completed) return;
+        if (_reservationDto.ReservationStatus == ReservationStatus.Finished) return;
 
         var polylineOptions = new PolylineOptions();
 
@@ -797,7 +798,7 @@ public class ReservationMapController : IReservationMapController
                 zoneMarker.SetPosition(new LatLng(point.Latitude, point.Longitude));
                 switch (parkingZone.ZoneType)
                 {
-                    case ParkingZoneType.WithParking:
+                    case ParkingZoneType.ParkingZone:
                         // A start fee or a parking fee gives the fee icon and a description.
                         // Without either, the plain parking icon is used with no text, and a tap
                         // then only pans to the pin.
@@ -811,7 +812,7 @@ public class ReservationMapController : IReservationMapController
 
                         zoneMarker.SetIcon(_parkingIcon);
                         break;
-                    case ParkingZoneType.NoParking:
+                    case ParkingZoneType.NoParkingZone:
                         zoneMarker.SetIcon(_parkingPrivateIcon);
                         zoneMarker.SetTitle("ParkingPins.NoParking".GetTranslated());
                         break;

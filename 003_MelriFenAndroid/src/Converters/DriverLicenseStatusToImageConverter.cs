@@ -19,7 +19,7 @@ namespace MelriFen.Android.Converters
                 return string.Empty;
             }
 
-            if (value.Status == DriverLicenseStatus.InReview)
+            if (value.Status == DriverLicenseStatus.OnReview)
             {
                 return Resource.Drawable.ic_review.ToString();
             }

@@ -34,17 +34,17 @@ public class AndroidDevice : IDevice
     {
         string facebookUrl;
         string fbId;
-        if (_countryManager.CurrentCountry == CountryCode.Lithuania)
+        if (_countryManager.CurrentCountry == CountryCode.LT)
         {
             facebookUrl = "https://www.facebook.com/MelriFenCarSharing";
             fbId = "YOUR_FACEBOOK_PAGE_ID_LT";
         }
-        else if (_countryManager.CurrentCountry == CountryCode.Latvia)
+        else if (_countryManager.CurrentCountry == CountryCode.LV)
         {
             facebookUrl = "https://www.facebook.com/MelriFenLatvia/";
             fbId = "YOUR_FACEBOOK_PAGE_ID_LV";
         }
-        else if (_countryManager.CurrentCountry == CountryCode.Estonia)
+        else if (_countryManager.CurrentCountry == CountryCode.EE)
         {
             facebookUrl = "https://www.facebook.com/MelriFenEstonia/";
             fbId = "YOUR_FACEBOOK_PAGE_ID_EE";

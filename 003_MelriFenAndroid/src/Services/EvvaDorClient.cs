@@ -21,9 +21,9 @@ namespace MelriFen.Android.Services
             // instance is not built yet.
             _instances = new Dictionary<CountryCode, EvvaDorAPI>
             {
-                { CountryCode.Lt, null },
-                { CountryCode.Pl, null },
-                { CountryCode.Lv, null }
+                { CountryCode.LT, null },
+                { CountryCode.EE, null },
+                { CountryCode.LV, null }
             };
         }
 
@@ -71,13 +71,13 @@ namespace MelriFen.Android.Services
         {
             switch (code)
             {
-                case CountryCode.Lt:
+                case CountryCode.LT:
                     return EvvaDorAPI.InstanceWithConfig(Application.Context, EvvaDorInstanceConfig.CreateInstance(Application.Context, "YOUR_EVVADOR_ACCOUNT_ID_LT", "YOUR_EVVADOR_TOKEN_LT"));
 
-                case CountryCode.Pl:
-                    return EvvaDorAPI.InstanceWithConfig(Application.Context, EvvaDorInstanceConfig.CreateInstance(Application.Context, "YOUR_EVVADOR_ACCOUNT_ID_PL", "YOUR_EVVADOR_TOKEN_PL"));
+                case CountryCode.EE:
+                    return EvvaDorAPI.InstanceWithConfig(Application.Context, EvvaDorInstanceConfig.CreateInstance(Application.Context, "YOUR_EVVADOR_ACCOUNT_ID_EE", "YOUR_EVVADOR_TOKEN_EE"));
 
-                case CountryCode.Lv:
+                case CountryCode.LV:
                     return EvvaDorAPI.InstanceWithConfig(Application.Context, EvvaDorInstanceConfig.CreateInstance(Application.Context, "YOUR_EVVADOR_ACCOUNT_ID_LV", "YOUR_EVVADOR_TOKEN_LV"));
             }
             

@@ -82,7 +82,7 @@ public class GeoLocationServiceAvailability : IGeoLocationServiceAvailability
         });
         
         var okButtonConfig = new PopoverButtonConfig(
-            "NotificationsOk".GetTranslated());
+            "NotificationsOk".GetTranslated(), PopoverButtonActionType.Secondary);
 
         // The label is chosen when the dialog is built, not when pressed.
         var actionButtonConfig = new PopoverButtonConfig(IsServiceEnabled() 

@@ -42,7 +42,7 @@ namespace MelriFen.Android.Utils
                
             // Firebase always receives non-statistical events. Statistical events go to Firebase
             // only while Google Analytics consent is on.
-            if(classification != EventClassificationEnum.Statistical || _cookiesService.IsGoogleAnalyticsEnabled)
+            if(classification != EventClassificationEnum.Statistics || _cookiesService.IsGoogleAnalyticsEnabled)
                 _analytics.LogEvent(name, GetBundleForFirebase(parameters));
 
             // The Facebook logger needs MainView.Instance. If that was null at construction,

@@ -36,7 +36,7 @@ public interface IDetailedIconHelper
     MapMarkerIconConfig GetMarkerIcon(MarkerType markerType, AssetItemViewModel asset, float scale);
     Task<MapMarkerIconConfig> GetSelectedMediumMarkerIcon(ServiceDto service);
     Task<MapMarkerIconConfig> GetSelectedLargeMarkerIcon(AssetItemViewModel asset,
-        NavigateOnFootRouteDto navigateOnFootRouteDto, bool isReserved);
+        NavigateOnFootRouteDto navigateOnFootRouteDto = null, bool isReserved = false);
     Task<MapMarkerIconConfig> GetSelectedLargeMarkerIcon(ServiceDto service,
         NavigateOnFootRouteDto navigateOnFootRouteDto, bool isReserved);
     MapMarkerIconConfig GetCityIcon(int id, bool isActive);

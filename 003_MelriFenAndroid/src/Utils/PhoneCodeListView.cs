@@ -6,11 +6,9 @@ using Android.Widget;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;
-using MvvmCross.Platforms.Android.Binding.Extensions;
 using MelriFen.Android.Converters;
 using FFImageLoading.Cross;
 using AndroidX.RecyclerView.Widget;
-using AndroidX.RecyclerView.Widget.Helper;
 using Android.Graphics;
 using MelriFen.Android.Controls;
 

@@ -30,8 +30,8 @@ public class ServiceFilterCategoryRecyclerViewHolder : MvxRecyclerViewHolder
 
         // Colour resources are read as strings because BoolToColorConverter takes a pair of colour
         // strings as its parameter.
-        var colorOrange = itemView.Resources.GetString(Core.Resource.Color.melrifenOrange);
-        var colorBlack = itemView.Resources.GetString(Core.Resource.Color.melrifenInk);
+        var colorOrange = itemView.Resources.GetString(Resource.Color.melrifenOrange);
+        var colorBlack = itemView.Resources.GetString(Resource.Color.melrifenInk);
         // The name turns orange while any service in the category is selected and ink-coloured
         // otherwise, following the order of the pair.
         bindingSet.Bind(textViewCategoryName)

@@ -9,7 +9,7 @@ using Android.Runtime;
 namespace Google.Android.Material.BottomSheet
 {
 	[Register ("com/google/android/material/bottomsheet/BottomSheetDialog", DoNotGenerateAcw = true)]
-	public partial class BottomSheetDialog : Dialog
+	public partial class BottomSheetDialog : global::Android.App.Dialog
 	{
 		BottomSheetBehavior behavior;
 

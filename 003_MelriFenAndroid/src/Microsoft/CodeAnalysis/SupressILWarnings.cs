@@ -22,6 +22,8 @@ namespace System.Runtime.CompilerServices
         Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
+
         /// <summary>
         /// A single flag is wrapped in a one-element array, so both constructors fill NullableFlags
         /// the same way.
@@ -45,6 +47,8 @@ namespace System.Runtime.CompilerServices
     )]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        public readonly byte Flag;
+
         /// <summary>
         /// One flag applies as the default nullability for the members inside the marked type or
         /// method.
