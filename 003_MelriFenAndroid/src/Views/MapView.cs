@@ -132,8 +132,8 @@ namespace MelriFen.Android.Views
             _nearbyToasts.UpdateData(toastService.NearbyToasts.ToList());
 
             _nearbyBottomSheet = new NearbyBottomSheetView();
-            // Offsets are in dp; expanded sits 164 dp from the top, the anchor point 225 dp.
-            _nearbyBottomSheet.Initialize(view, expandedOffsetDp: 164f, anchorOffsetDp: 225f);
+            // Heights are in dp: the sheet peeks 164 dp and stops half-expanded at 225 dp.
+            _nearbyBottomSheet.Initialize(view, peekHeight: 164f, halfExpandedHeight: 225f);
             _nearbyBottomSheet.Slide += (s, a) => UpdateAttachedDrawerViewsPositions();
             _nearbyBottomSheet.StateChange += (s, state) =>
             {

@@ -10,7 +10,6 @@ using AndroidX.CardView.Widget;
 using AndroidX.ViewPager.Widget;
 using MelriFen.Android.Utils;
 using MelriFen.Core.ViewModels.Carpool.Onboarding;
-using Google.Android.Material.Button;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

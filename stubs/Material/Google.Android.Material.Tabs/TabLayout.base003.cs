@@ -1,6 +1,7 @@
 // Stand-in for the Material Components binding (com.google.android.material.tabs.TabLayout): a row of tabs, each
 // shown as a clickable view. Set up with a view pager, its tabs are the pager's pages and follow its adapter's
-// changes; selecting a tab (a tap on its view, or Tab.Select) turns the pager to that page and raises TabSelected.
+// changes and its page turns; selecting a tab (a tap on its view, or Tab.Select) turns the pager to that page and
+// raises TabSelected.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -44,7 +45,11 @@ namespace Google.Android.Material.Tabs
 		public void SetupWithViewPager (ViewPager viewPager)
 		{
 			adapter?.UnregisterDataSetObserver (observer);
+			if (this.viewPager != null)
+				this.viewPager.PageSelected -= PagerPageSelected;
 			this.viewPager = viewPager;
+			if (viewPager != null)
+				viewPager.PageSelected += PagerPageSelected;
 			adapter = viewPager?.Adapter;
 			adapter?.RegisterDataSetObserver (observer);
 			PopulateFromPager ();
@@ -65,9 +70,11 @@ namespace Google.Android.Material.Tabs
 				Select (GetTabAt (Math.Min (viewPager.CurrentItem, count - 1)), false);
 		}
 
+		void PagerPageSelected (object sender, ViewPager.PageSelectedEventArgs e) => Select (GetTabAt (e.Position), false);
+
 		void Select (Tab tab, bool turnPager)
 		{
-			if (tab == null)
+			if (tab == null || tab == selectedTab)
 				return;
 			if (selectedTab != null)
 				selectedTab.View.Selected = false;

@@ -15,7 +15,7 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 namespace MelriFen.Android.Views.MainTabs
 {
     [MvxTabLayoutPresentation(
-        TabLayoutResourceId = Resource.Id.tabLayout,
+        TabLayoutResourceId = Resource.Id.navigation,
         ViewPagerResourceId = Resource.Id.viewpager,
         Title = "Tab",
         ActivityHostViewModelType = typeof(MainViewModel))]
