@@ -45,6 +45,7 @@ using Plugin.Firebase.Crashlytics;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using Task = System.Threading.Tasks.Task;
+using Logger = MelriFen.Core.Utils.Logger;
 
 namespace MelriFen.Android
 {
@@ -93,7 +94,7 @@ namespace MelriFen.Android
         {
             // Runs off the UI thread. Unlike the foreground path, this does not check CanResolve
             // first, so it assumes the container is already built when the app is backgrounded.
-            Task.Run(() => Mvx.IoCProvider.Resolve<IAppStateMachine>().TriggerState(AppTrigger.Background));
+            Task.Run(() => Mvx.IoCProvider.Resolve<IAppStateMachine>().TriggerState(AppTrigger.Sleep));
         }
 
         [Lifecycle.Event.OnStart]
@@ -109,7 +110,7 @@ namespace MelriFen.Android
                 {
                     if (Mvx.IoCProvider.Resolve<IAppStateMachine>().CurrentState != AppState.Foreground)
                     {
-                        Mvx.IoCProvider.Resolve<IAppStateMachine>().TriggerState(AppTrigger.Foreground);
+                        Mvx.IoCProvider.Resolve<IAppStateMachine>().TriggerState(AppTrigger.Resume);
                     }
                 }
             });

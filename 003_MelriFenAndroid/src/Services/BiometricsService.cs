@@ -38,7 +38,7 @@ public class BiometricsService : IBiometricsService
 
         if (isBioMetricsAvailable)
         {
-            return BiometricsType.TouchOrFaceId;
+            return BiometricsType.TouchId;
         }
 
         return BiometricsType.NotAvailable;

@@ -118,13 +118,13 @@ namespace MelriFen.Android.Utils
             }
 
             // Any marker type whose lookup misses, including small and large, falls back to the
-            // medium default bitmap. Electric and Ev use the electric default, and every other
+            // medium default bitmap. The electric car types use the electric default, and every other
             // service type uses the car default. This is still null until SyncDynamicMarkerIcons
             // has built the defaults.
             if (icon?.Icon == null)
             {
-                var isElectric = asset.ServiceType == ServiceType.Electric
-                                || asset.ServiceType == ServiceType.Ev;
+                var isElectric = asset.ServiceType == ServiceType.ElectricCar
+                                || asset.ServiceType == ServiceType.ElectricCarSharingNoCharging;
                 
                 icon = GetMediumDefaultIcon(asset.DiscountType, isElectric);
             }
@@ -432,8 +432,8 @@ namespace MelriFen.Android.Utils
             {
                 if (assets == null) return;
 
-                // Small icons are loaded once. Car and Car2Go share one bitmap, and Electric and
-                // Ev share another. Other service types miss here and fall back to the medium
+                // Small icons are loaded once. The car and fuel car-sharing types share one bitmap,
+                // and the electric car types another. Other service types miss here and fall back to the medium
                 // default.
                 if (_markerIconsSmall.Count == 0)
                 {
@@ -450,15 +450,15 @@ namespace MelriFen.Android.Utils
                         var carSmallIcon = new MapMarkerIconConfig(carSmallBitmap, smallIconAnchorPoint);
 
                         _markerIconsSmall.Add(ServiceType.Car, carSmallIcon);
-                        _markerIconsSmall.Add(ServiceType.Car2Go, carSmallIcon);
+                        _markerIconsSmall.Add(ServiceType.CarSharingFuel, carSmallIcon);
                     }
 
                     if (scooterSmallBitmap != null)
                     {
                         var scooterSmallIcon = new MapMarkerIconConfig(scooterSmallBitmap, smallIconAnchorPoint);
 
-                        _markerIconsSmall.Add(ServiceType.Electric, scooterSmallIcon);
-                        _markerIconsSmall.Add(ServiceType.Ev, scooterSmallIcon);
+                        _markerIconsSmall.Add(ServiceType.ElectricCar, scooterSmallIcon);
+                        _markerIconsSmall.Add(ServiceType.ElectricCarSharingNoCharging, scooterSmallIcon);
                     }
                 }
 
@@ -519,7 +519,7 @@ namespace MelriFen.Android.Utils
                     await Task.Delay(10);
 
                     await _mapMarkerAssetMediumView.SetServiceBrandIcon(string.Empty);
-                    _mapMarkerAssetMediumView.SetServiceColorBackground(ServiceType.Electric);
+                    _mapMarkerAssetMediumView.SetServiceColorBackground(ServiceType.ElectricCar);
                     _mapMarkerAssetMediumView.SetDiscountIconVisibility(false);
 
                     _markerIconsMedium[AssetDiscountType.None].Add(
