@@ -28,6 +28,7 @@ using Google.Android.Material.BottomSheet;
 using Google.Android.Material.Dialog;
 using MvvmCross;
 using MvvmCross.Binding;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.ViewModels;

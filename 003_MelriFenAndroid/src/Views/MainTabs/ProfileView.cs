@@ -11,6 +11,8 @@ using MelriFen.Core.ViewModels;
 using MelriFen.Core.ViewModels.MainTabs;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 namespace MelriFen.Android.Views.MainTabs
 {
@@ -70,10 +72,10 @@ namespace MelriFen.Android.Views.MainTabs
             set.Bind(userTypeTextView).For(t => t.Visibility).To(vm => vm.IsCompany).WithConversion<BooleanToVisibiltyValueConverter>();
 
             var userSwitchCell = View.FindViewById<LinearLayout>(Resource.Id.userSwitchCell);
-            set.Bind(userSwitchCell).BindClick(vm => vm.UserSwitchCommand);
+            set.Bind(userSwitchCell).For(t => t.BindClick()).To(vm => vm.UserSwitchCommand);
 
             var profileImageButton = View.FindViewById<ImageButton>(Resource.Id.imageButtonProfile);
-            set.Bind(profileImageButton).BindClick(vm => vm.GoToNewsListCommand);
+            set.Bind(profileImageButton).For(t => t.BindClick()).To(vm => vm.GoToNewsListCommand);
 
             var notificationsUnreadBall = View.FindViewById<CachedImage>(Resource.Id.notificationsUnreadBall);
             set.Bind(notificationsUnreadBall).For(t => t.Visibility).To(vm => vm.IsUnreadBellVisible).WithConversion<BooleanToVisibiltyValueConverter>();
