@@ -1,11 +1,10 @@
 // Stand-in for the Material Components binding (com.google.android.material.tabs.TabLayout): a row of tabs, each
-// shown as a clickable view. Set up with a view pager, its tabs are the pager's pages and follow its adapter's
-// changes and its page turns; selecting a tab (a tap on its view, or Tab.Select) turns the pager to that page and
-// raises TabSelected.
+// shown as a clickable view. Set up with a view pager (again after each page added, as MvvmCross's presenter does),
+// its tabs are the pager's pages and follow its page turns; selecting a tab (a tap on its view, or Tab.Select)
+// turns the pager to that page and raises TabSelected.
 using System;
 using System.Collections.Generic;
 using Android.Content;
-using Android.Database;
 using Android.Runtime;
 using Android.Util;
 using Android.Widget;
@@ -17,20 +16,11 @@ namespace Google.Android.Material.Tabs
 	public partial class TabLayout : LinearLayout
 	{
 		readonly List<Tab> tabs = new List<Tab> ();
-		readonly AdapterObserver observer;
 		ViewPager viewPager;
-		PagerAdapter adapter;
 		Tab selectedTab;
 
-		public TabLayout (Context context) : base (context)
-		{
-			observer = new AdapterObserver (this);
-		}
-
-		public TabLayout (Context context, IAttributeSet attrs) : base (context, attrs)
-		{
-			observer = new AdapterObserver (this);
-		}
+		public TabLayout (Context context) : base (context) { }
+		public TabLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
 		protected TabLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
@@ -44,14 +34,11 @@ namespace Google.Android.Material.Tabs
 
 		public void SetupWithViewPager (ViewPager viewPager)
 		{
-			adapter?.UnregisterDataSetObserver (observer);
 			if (this.viewPager != null)
 				this.viewPager.PageSelected -= PagerPageSelected;
 			this.viewPager = viewPager;
 			if (viewPager != null)
 				viewPager.PageSelected += PagerPageSelected;
-			adapter = viewPager?.Adapter;
-			adapter?.RegisterDataSetObserver (observer);
 			PopulateFromPager ();
 		}
 
@@ -60,7 +47,7 @@ namespace Google.Android.Material.Tabs
 			tabs.Clear ();
 			RemoveAllViews ();
 			selectedTab = null;
-			int count = adapter?.Count ?? 0;
+			int count = viewPager?.Adapter?.Count ?? 0;
 			for (int position = 0; position < count; position++) {
 				var tab = new Tab (this, position);
 				tabs.Add (tab);
@@ -114,18 +101,6 @@ namespace Google.Android.Material.Tabs
 			}
 
 			public Tab Tab { get; }
-		}
-
-		sealed class AdapterObserver : DataSetObserver
-		{
-			readonly TabLayout owner;
-
-			public AdapterObserver (TabLayout owner)
-			{
-				this.owner = owner;
-			}
-
-			public override void OnChanged () => owner.PopulateFromPager ();
 		}
 	}
 }
