@@ -67,13 +67,13 @@ namespace MelriFen.Device
                 var name = _app.GetTypes().Where(t => t.Name == nested && t.DeclaringType?.Name == "Resource")
                     .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static))
                     .FirstOrDefault(f => f.IsLiteral && f.FieldType == typeof(int) && (int)f.GetRawConstantValue() == id)?.Name;
-                return _names[(nested, id)] = name ?? DeviceHost.ResourceName(id);
+                return _names[(nested, id)] = name;
             }
         }
 
         // ---- values ----
 
-        private string Value(string type, int id) => Resolve(type, NameOf(char.ToUpperInvariant(type[0]) + type.Substring(1), id));
+        private string Value(string type, int id) => Resolve(type, NameOf(type == "dimen" ? "Dimension" : char.ToUpperInvariant(type[0]) + type.Substring(1), id));
 
         private string Resolve(string type, string name)
         {
@@ -82,7 +82,8 @@ namespace MelriFen.Device
             return value.StartsWith("@" + type + "/", StringComparison.Ordinal) ? Resolve(type, value.Substring(type.Length + 2)) : value;
         }
 
-        public string GetString(int id) => Value("string", id);
+        // A string resource's text, or a colour's or dimension's as it is written.
+        public string GetString(int id) => Value("string", id) ?? Value("color", id) ?? Value("dimen", id);
 
         public int GetColor(int id)
         {

@@ -4,6 +4,7 @@
 // and takes a user's input: screen, tap ID, type ID TEXT, item ID N, back, wait MS, quit.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -62,6 +63,10 @@ namespace MelriFen.Device
         {
             var app = Assembly.Load(new AssemblyName("MelriFen.Android"));
             _resources = new AppResources(app);
+            // The app's own folder on the phone, where it writes its files by relative path.
+            var data = Environment.GetEnvironmentVariable("MELRIFEN_DEVICE_DATA") ?? Path.Combine(Path.GetTempPath(), "melrifen-device");
+            Directory.CreateDirectory(data);
+            Directory.SetCurrentDirectory(data);
             Loop = new MainLoop(e => Print("the app threw on the main thread: " + e));
             SetHooks();
             Type launcher = null;
@@ -221,9 +226,16 @@ namespace MelriFen.Device
             if (!record.Started)
             {
                 record.Started = true;
-                DeviceHost.Start(record.Activity);
-                if (_startedCount++ == 0)
-                    ProcessLifecycleOwner.PerformStart();
+                try
+                {
+                    DeviceHost.Start(record.Activity);
+                }
+                finally
+                {
+                    // The app comes to the foreground as its first activity starts.
+                    if (_startedCount++ == 0)
+                        ProcessLifecycleOwner.PerformStart();
+                }
             }
             if (!record.Resumed)
             {
@@ -310,7 +322,7 @@ namespace MelriFen.Device
             var view = Screen.Find(Windows().Select(w => w.Root), name, IdName);
             if (view == null)
                 return $"no view {name} on screen";
-            if (!view.IsShown || !view.Enabled)
+            if (!Screen.OnScreen(view) || !view.Enabled)
                 return Screen.Line(view, IdName) + ": can't be reached";
             var done = act(view);
             return done + ": " + Screen.Line(view, IdName);
@@ -404,7 +416,7 @@ namespace MelriFen.Device
             ? "nothing on screen (no activity)"
             : Screen.Describe(Windows(), IdName);
 
-        private string IdName(int id) => _resources.NameOf("Id", id);
+        private string IdName(int id) => _resources.NameOf("Id", id) ?? DeviceHost.ResourceName(id);
 
         // Acr.UserDialogs' action sheet as the phone shows it: its title and a button for each choice; back dismisses it.
         private sealed class ActionSheet : Dialog

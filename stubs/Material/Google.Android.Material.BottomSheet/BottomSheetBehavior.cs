@@ -1,6 +1,7 @@
 // Stand-in for the Material Components binding (com.google.android.material.bottomsheet.BottomSheetBehavior and
 // its BottomSheetCallback): keeps the sheet's settings and state; a new state is told to the callbacks at once
-// (there is no drag or animation here, so no settling or sliding in between). The sheet is not moved: a
+// (there is no drag or animation here, so no settling or sliding in between), once the sheet is laid out: before,
+// the state is only kept, as the real one does. The sheet is not moved: a
 // hidden sheet keeps its visibility, as the real one stays VISIBLE below the screen.
 using System;
 using System.Collections.Generic;
@@ -56,6 +57,8 @@ namespace Google.Android.Material.BottomSheet
 				if (state == value)
 					return;
 				state = value;
+				if (Sheet == null)
+					return;
 				BottomSheetCallback [] current;
 				lock (callbacks)
 					current = callbacks.ToArray ();
