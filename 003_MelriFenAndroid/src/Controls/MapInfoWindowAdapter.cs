@@ -17,7 +17,7 @@ namespace MelriFen.Android.Controls
 	/// </summary>
 	public class MapInfoWindowAdapter : Java.Lang.Object, GoogleMap.IInfoWindowAdapter
 	{
-		public Android.Views.View GetInfoContents(Marker marker)
+		public global::Android.Views.View GetInfoContents(Marker marker)
 		{
 			var layout = new LinearLayout(MainView.Instance)
 			{
@@ -29,7 +29,7 @@ namespace MelriFen.Android.Controls
 			{
 				switch (taggedZone.ZoneType)
 				{
-					case Api.Dto.Enum.ParkingZoneType.ChargingZone:
+					case Api.Dto.Enum.ParkingZoneType.ParkingZone:
 						var currencySymbol = Mvx.IoCProvider.Resolve<ICountryManager>().CurrentCountryConfig.CurrencySymbol;
 
 						// Null and zero prices are both skipped, so a zone with neither fee shows
@@ -54,7 +54,7 @@ namespace MelriFen.Android.Controls
 							layout.AddView(ConstructTextLine(string.Format(feeTextKey.GetTranslated(), Math.Abs(taggedZone.ParkingPrice.Value), currencySymbol), Color.Gray));
 						}
 						break;
-					case Api.Dto.Enum.ParkingZoneType.NoParking:
+					case Api.Dto.Enum.ParkingZoneType.NoParkingZone:
 						layout.AddView(ConstructTextLine("ParkingPins.NoParking".GetTranslated(), Color.Black, true));
 						break;
 				}
@@ -67,12 +67,12 @@ namespace MelriFen.Android.Controls
 		/// Returning null keeps the default window frame and lets GetInfoContents fill only its
 		/// inside.
 		/// </summary>
-		public Android.Views.View GetInfoWindow(Marker marker)
+		public global::Android.Views.View GetInfoWindow(Marker marker)
 		{
 			return null;
 		}
 
-		private TextView ConstructTextLine(string text, Android.Graphics.Color color, bool isBold, bool addTopPadding = false)
+		private TextView ConstructTextLine(string text, global::Android.Graphics.Color color, bool isBold = false, bool addTopPadding = false)
 		{
 			var textView = new TextView(MainView.Instance);
 

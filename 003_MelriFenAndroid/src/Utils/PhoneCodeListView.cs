@@ -4,13 +4,12 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Core.ViewModels.ItemViewModels;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;
-using MvvmCross.Platforms.Android.Binding.Extensions;
 using MelriFen.Android.Converters;
 using FFImageLoading.Cross;
 using AndroidX.RecyclerView.Widget;
-using AndroidX.RecyclerView.Widget.Helper;
 using Android.Graphics;
 using MelriFen.Android.Controls;
 
