@@ -5,8 +5,6 @@ using Android.Widget;
 using MelriFen.Android.Controls;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc;
-using PellaRel.Shared.Utils;
-using PellaRel.Shared.ViewModels;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;

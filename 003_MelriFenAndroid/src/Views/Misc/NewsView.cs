@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.Core.Widget;
-using AndroidX.Transition;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
 using MelriFen.Core.Extensions;

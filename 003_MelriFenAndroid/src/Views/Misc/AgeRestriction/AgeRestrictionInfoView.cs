@@ -4,7 +4,6 @@ using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using AndroidX.CoordinatorLayout.Widget;
-using MelriFen.Android.Halpers.RichText;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Misc.AgeRestriction;

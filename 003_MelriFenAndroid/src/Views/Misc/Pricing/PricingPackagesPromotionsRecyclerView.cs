@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Util;
 using AndroidX.RecyclerView.Widget;
-using MelriFen.Android.R;
 using MelriFen.Android.Utils;
 using MelriFen.Core.ViewModels.Misc.PricingPackages.PromotionalItems;
 using MvvmCross.DroidX.RecyclerView;

@@ -5,7 +5,6 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.ViewPager.Widget;
 using MelriFen.Android.Views;
-using MelriFen.CoreMvxRecyclerViewHelpers;
 using MelriFen.Core.ViewModels.Misc.SwitchCountry;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
