@@ -1,0 +1,16 @@
+namespace MelriFen.Android
+{
+	public partial class Resource
+	{
+		/// <summary>
+		/// The colours PricingPackagesCustomView reads by number (Resources.GetString(2131099657…59)); their
+		/// names stand here with those numbers and their values in Resources/values/views-misc.xml.
+		/// </summary>
+		public partial class Color
+		{
+			public const int custom_package_price_calculated = 2131099657;
+			public const int custom_package_price_empty = 2131099658;
+			public const int custom_package_input_focused = 2131099659;
+		}
+	}
+}
