@@ -1,5 +1,4 @@
 using Android.App;
-using MelriFen.Android.Controls.MainActivity;
 using MelriFen.Core.Services.Internal.Biometrics;
 using MelriFen.Core.Services.Internal.Passcode;
 using Microsoft.Maui.Storage;
@@ -39,7 +38,7 @@ public class BiometricsService : IBiometricsService
 
         if (isBioMetricsAvailable)
         {
-            return BiometricsType.TouchOrFaceId;
+            return BiometricsType.TouchId;
         }
 
         return BiometricsType.NotAvailable;
