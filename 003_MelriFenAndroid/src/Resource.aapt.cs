@@ -432,7 +432,7 @@ namespace MelriFen.Android
 			public const int includedMinutesValue = 2132476269;
 			public const int includedValue = 2132476284;
 			public const int itemContainer = 2132476305;
-			public const int item_select_cell_separator = 2132476105;
+			public const int item_select_cell_separator = 2132476104;
 			public const int item_select_progress_indicator = 2132476032;
 			public const int item_select_recyclerView = 2132476031;
 			public const int item_select_search_bar_background = 2132476026;
@@ -443,9 +443,9 @@ namespace MelriFen.Android
 			public const int item_select_search_edit_text = 2132476027;
 			public const int item_select_toolbar = 2132476024;
 			public const int items = 2132475963;
-			public const int items_select_cell_checkmark = 2132476104;
+			public const int items_select_cell_checkmark = 2132476103;
 			public const int items_select_cell_image = 2132476101;
-			public const int items_select_cell_subtitle = 2132476103;
+			public const int items_select_cell_subtitle = 2132476105;
 			public const int items_select_cell_title = 2132476102;
 			public const int ivDiscountIcon = 2132475909;
 			public const int ivDistanceIcon = 2132475910;

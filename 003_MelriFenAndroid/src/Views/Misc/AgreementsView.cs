@@ -13,7 +13,6 @@ using MelriFen.Android.Utils;
 using MelriFen.Core.Converters;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc;
-using Google.Android.Material.Color;
 using Google.Android.Material.TextField;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;

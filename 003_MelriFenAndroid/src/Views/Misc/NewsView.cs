@@ -9,6 +9,7 @@ using MelriFen.Android.Converters;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Misc;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;

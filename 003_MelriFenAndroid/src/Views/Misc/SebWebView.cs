@@ -7,6 +7,7 @@ using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc.Seb;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Navigation.EventArguments;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;

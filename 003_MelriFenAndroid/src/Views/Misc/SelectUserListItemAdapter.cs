@@ -9,6 +9,7 @@ using MelriFen.Android.Converters;
 using MelriFen.Core.ViewModels.Misc;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using static AndroidX.RecyclerView.Widget.RecyclerView;
 

@@ -11,7 +11,6 @@ using MelriFen.Core.ViewModels.Misc;
 using Android.Widget;
 using Android.Flexbox;
 using MelriFen.Api.Models;
-using Java.Time;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding;

@@ -30,6 +30,7 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Plugin.Color.Platforms.Android;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.Plugin.Visibility;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;

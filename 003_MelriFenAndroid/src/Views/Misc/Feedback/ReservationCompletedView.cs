@@ -6,6 +6,7 @@ using Android.Widget;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Misc.Feedback;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;

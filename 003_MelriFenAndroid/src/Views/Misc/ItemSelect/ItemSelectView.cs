@@ -16,6 +16,7 @@ using MelriFen.Core.ViewModels.Misc.ItemSelect;
 using Com.Airbnb.Lottie;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using RecyclerView = AndroidX.RecyclerView.Widget.RecyclerView;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;

@@ -50,8 +50,8 @@ public sealed class ItemsAdapter : RecyclerView.Adapter
     {
         return itemType switch
         {
-            ItemSelectItemType.Small => Resource.Layout.item_select_cell,
-            ItemSelectItemType.Medium => Resource.Layout.item_select_cell_medium,
+            ItemSelectItemType.Country => Resource.Layout.item_select_cell,
+            ItemSelectItemType.PhoneCode => Resource.Layout.item_select_cell_medium,
             _ => throw new ArgumentOutOfRangeException(nameof(itemType), itemType, null)
         };
     }

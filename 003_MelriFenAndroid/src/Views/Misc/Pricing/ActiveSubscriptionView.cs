@@ -33,11 +33,10 @@ namespace MelriFen.Android.Views.Misc.Pricing
 
             SetupNavigationBar(
                 view,
-                appBarId: 2131361827,
-                toolbarId: 2131361826,
+                toolbarResource: 2131361827,
+                collapsingToolbarLayoutResource: 2131361826,
                 title: "ActiveSubscriptionViewModel.Title".GetTranslated(),
-                backgroundId: 2131361825,
-                hideBackButton: true,
+                appBarLayoutResource: 2131361825,
                 navigationBarTitleAppearance: NavigationBarTitleAppearance.LargeBold);
 
             return view;

@@ -40,11 +40,10 @@ namespace MelriFen.Android.Views.Misc.Pricing
 
             SetupNavigationBar(
                 view,
-                appBarId: Resource.Id.FinesAndDamagesAppBarContainer,
-                toolbarId: 2131362250,
+                toolbarResource: Resource.Id.FinesAndDamagesAppBarContainer,
+                collapsingToolbarLayoutResource: 2131362250,
                 title: "FinesAndDamagesViewModel.Title".GetTranslated(),
-                backgroundId: 2131362249,
-                hideBackButton: false,
+                appBarLayoutResource: 2131362249,
                 navigationBarTitleAppearance: NavigationBarTitleAppearance.Large);
 
             // Set up scrolling

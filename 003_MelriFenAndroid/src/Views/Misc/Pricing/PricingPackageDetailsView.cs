@@ -6,6 +6,7 @@ using MelriFen.Core.ViewModels.Misc.PricingPackages;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.Core.Widget;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System.ComponentModel;
 using Android.Widget;

@@ -110,7 +110,7 @@ public class PricingPackageInformationView : MvxConstraintLayout
 
         // The buttons are hidden inside the fine bottom sheet. The handler below repeats this
         // rule, and both places must agree.
-        _view.FindViewById<Group>(Resource.Id.buttonGroup).Visibility = _viewModel.BreakdownLocation is PricingBreakdownLocation.FineBottomSheet ? ViewStates.Gone : ViewStates.Visible;
+        _view.FindViewById<Group>(Resource.Id.buttonGroup).Visibility = _viewModel.BreakdownLocation is PricingBreakdownLocation.FinesAndDamages ? ViewStates.Gone : ViewStates.Visible;
         // The handler reads the view model's current values, so it reacts to changes made after
         // construction. It captures firstWrapper from this method.
         _viewModel.PropertyChanged += (s, e) =>
@@ -128,7 +128,7 @@ public class PricingPackageInformationView : MvxConstraintLayout
 
             if(e.PropertyName is nameof(PricingPackageInformationViewModel.BreakdownLocation)) 
             {
-                _view.FindViewById<Group>(Resource.Id.buttonGroup).Visibility = _viewModel.BreakdownLocation is PricingBreakdownLocation.FineBottomSheet ? ViewStates.Gone : ViewStates.Visible;
+                _view.FindViewById<Group>(Resource.Id.buttonGroup).Visibility = _viewModel.BreakdownLocation is PricingBreakdownLocation.FinesAndDamages ? ViewStates.Gone : ViewStates.Visible;
             }
         };
     }
@@ -137,7 +137,7 @@ public class PricingPackageInformationView : MvxConstraintLayout
     {
         // The orange top background and the top margin are applied only when the included values
         // show and the panel is not in the fine bottom sheet. This method has no other branch.
-        if (_viewModel.IsIncludedVisible && _viewModel.BreakdownLocation is not PricingBreakdownLocation.FineBottomSheet)
+        if (_viewModel.IsIncludedVisible && _viewModel.BreakdownLocation is not PricingBreakdownLocation.FinesAndDamages)
         {
             var background = firstWrapper.Context.GetDrawable(Resource.Drawable.button_round_top_orange_radius_4_no_bottom);
             firstWrapper.Background = background;

@@ -19,6 +19,7 @@ using MelriFen.Core.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Misc.PricingPackages;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using static Android.Views.ViewTreeObserver;
@@ -348,7 +349,7 @@ public class PricingPackagesCustomView : BaseFragment<PricingPackagesCustomViewM
         {
             /* Nothing to focus here */
         }
-        else if (ViewModel.PrefilledValues.FocusField == CustomPackageFocusField.Hours)
+        else if (ViewModel.PrefilledValues.FocusField == CustomPackageFocusField.Duration)
         {
             ShowKeyboard(_hoursEditText!);
         }

@@ -29,7 +29,7 @@ namespace MelriFen.Android.Views.Misc.Pricing
             Adapter = new PricingPackagesPromotionsRecyclerAdapter(new MvxAndroidBindingContext(context,
                 (IMvxLayoutInflaterHolder)context));
 
-            var dividerItemDecoration = new MelrifenDividerItemDecorator(context);
+            var dividerItemDecoration = new MelrifenDividerItemDecorator(context, DividerItemDecoration.Horizontal);
             var divider = context.GetDrawable(Resource.Drawable.line_divider);
             dividerItemDecoration.Drawable = divider;
 

@@ -55,7 +55,7 @@ namespace MelriFen.Android.Views.Misc.SearchAddress
             // and one 8dp gap is split in half. On a 1080px-wide display at density 3, that is
             // (1080 - 40*3) / 2 = 480px per tile. This must be set before base.OnViewCreated,
             // which runs the bindings that build the tiles.
-            _itemSize = (int)(DeviceDisplay.MainDisplayInfo.Width - (SideMargins * 2 + Spacing).DpToPx(Context)) / 2;
+            _itemSize = (int)(DeviceDisplay.MainDisplayInfo.Width - DensityHelper.DpToPx(SideMargins * 2 + Spacing, Context)) / 2;
             base.OnViewCreated(view, savedInstanceState);
         }
 
@@ -219,7 +219,7 @@ namespace MelriFen.Android.Views.Misc.SearchAddress
                                                           =>
                                                       {
                                                           headerDivider.Alpha = e.ScrollY >
-                                                                                ScrollDistance.DpToPx(
+                                                                                DensityHelper.DpToPx(ScrollDistance,
                                                                                     searchStaticContentScrollView
                                                                                        .Context)
                                                                                     ? 1f
@@ -266,14 +266,14 @@ namespace MelriFen.Android.Views.Misc.SearchAddress
 
             FlexboxLayout.LayoutParams layoutParams = new FlexboxLayout.LayoutParams(
                 _itemSize,
-                DefaultItemHeight.DpToPx(Context));
+                DensityHelper.DpToPx(DefaultItemHeight, Context));
             // The right margin is one dp less than Spacing, so two tiles plus their margins fit
             // inside the width _itemSize was computed from. A full 8dp on each tile would push the
             // second one onto a new row.
             layoutParams.SetMargins(
                 0,
-                Spacing.DpToPx(Context),
-                (Spacing - 1).DpToPx(Context),
+                DensityHelper.DpToPx(Spacing, Context),
+                DensityHelper.DpToPx(Spacing - 1, Context),
                 0);
 
             cellView.LayoutParameters = layoutParams;

@@ -6,7 +6,9 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.ViewPager.Widget;
 using MelriFen.Android.Views;
 using MelriFen.Core.ViewModels.Misc.SwitchCountry;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace MelriFen.Android.Views.Misc.SwitchCountries
