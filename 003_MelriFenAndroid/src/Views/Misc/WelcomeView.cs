@@ -16,6 +16,7 @@ using MelriFen.Core.Extensions;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc;
 using MvvmCross.Binding.Binders;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Plugin.CurrentActivity;
 using Plugin.Permissions;
