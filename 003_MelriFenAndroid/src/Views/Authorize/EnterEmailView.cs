@@ -7,7 +7,6 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Binding.BindingContext;
 using MelriFen.Core.Converters;
 using FFImageLoading.Cross;
-using MelriFenMedia.Droid;
 
 namespace MelriFen.Android.Views.Authorize
 {

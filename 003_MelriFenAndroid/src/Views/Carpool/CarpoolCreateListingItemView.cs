@@ -7,7 +7,6 @@ using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Extensions;
 using MelriFen.Core.Converters;
 using MelriFen.Core.ViewModels.Carpool;
 using Java.Text;

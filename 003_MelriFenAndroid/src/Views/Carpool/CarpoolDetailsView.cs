@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.View;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Views.Base;
 using MelriFen.Core.ViewModels.Carpool;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;

@@ -6,7 +6,6 @@ using AndroidX.CardView.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using MelriFen.Api.Dto;
 using MelriFen.Core.Extensions;
-using MelriFen.Core.Helpers;
 using MvvmCross.Commands;
 
 namespace MelriFen.Android.Views.Carpool;

@@ -10,8 +10,6 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views.Base;
 using MvvmCross.ViewModels;
-using MelriFen.Android.Fonts;
-using MelriFen.Core.Enums;
 using MvvmCross.Commands;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Utils;

@@ -20,7 +20,6 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using GestureDetector = Android.Views.GestureDetector;
 using AndroidX.ConstraintLayout.Widget;
-using MelriFen.Core.Helpers;
 using Microsoft.Maui.ApplicationModel;
 using Glide = Bumptech.Glide.Glide;
 using MvvmCross.Binding.Bindings;
@@ -28,8 +27,6 @@ using Bumptech.Glide.Load.Model;
 using Bumptech.Glide.Request;
 using Bumptech.Glide.Load.Engine;
 using Android.Text.Style;
-using MelriFen.Android.Fragments;
-using DurationListDropdownView;
 
 namespace MelriFen.Android.Views.Stories
 {

@@ -178,7 +178,7 @@ public class VerifyDriverLicenseVerificationCodeView : BaseFragment<VerifyDriver
                 
                 // Each state pauses the other two animations and restarts its own from frame 0, so
                 // returning to a state replays its animation from the start.
-                if (ViewModel.State == VerifyDriverLicenseVerificationCodeViewModel.VerificationCodeState.Started)
+                if (ViewModel.State == VerifyDriverLicenseVerificationCodeViewModel.VerificationCodeState.Progress)
                 {
                     errorAnimationView.PauseAnimation();
                     successAnimationView.PauseAnimation();
