@@ -94,11 +94,11 @@ public class SnackbarContainer : FrameLayout
 
         // If a network snackbar is already visible, a connection change updates it in place
         // instead of queueing a second snackbar.
-        if (snackbarViewModel.Type is SnackbarType.ConnectionSuccess or SnackbarType.ConnectionLost)
+        if (snackbarViewModel.Type is SnackbarType.Internet or SnackbarType.NoInternetConnection)
         {
             if (_activeSnackbarView is NetworkSnackbarView networkSnackbarView)
             {
-                var isConnected = snackbarViewModel.Type == SnackbarType.ConnectionSuccess;
+                var isConnected = snackbarViewModel.Type == SnackbarType.Internet;
                 networkSnackbarView.AnimateStateChange(isConnected);
                 _snackbarService?.SnackbarViewModels.Remove(id);
                 // The lost-connection state stays on screen; only the connected state gets an
@@ -165,13 +165,13 @@ public class SnackbarContainer : FrameLayout
         switch (buffer.Value.Type)
         {
             case SnackbarType.Info:
-            case SnackbarType.Error:
+            case SnackbarType.ActiveAccount:
                 _activeSnackbarView = new InfoSnackbarView(Context, buffer.Value);
                 break;
-            case SnackbarType.ConnectionSuccess:
+            case SnackbarType.Internet:
                 _activeSnackbarView = new NetworkSnackbarView(Context, this, true);
                 break;
-            case SnackbarType.ConnectionLost:
+            case SnackbarType.NoInternetConnection:
                 _activeSnackbarView = new NetworkSnackbarView(Context, this, false);
                 // Lost connection gets no timer; it stays until a success state replaces it.
                 autoCloseWhenHidden = false;

@@ -70,7 +70,6 @@ namespace MelriFen.Android.Views.Authorize
                 Resource.Id.action_left,
                 " ",
                 Resource.Id.action_right_button,
-                hideActionLeadingIcon: false,
                 navigationBarTitleAppearance: NavigationBarTitleAppearance.Large);
 
             // Starts a new SMS retrieval each time the view is created. Manual entry works

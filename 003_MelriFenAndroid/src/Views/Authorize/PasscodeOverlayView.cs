@@ -84,7 +84,7 @@ namespace MelriFen.Android.Views.Authorize
         /// </summary>
         public override void OnBackPressed()
         {
-            if (ViewModel.State == PasscodeOverlayState.CodeConfirmation)
+            if (ViewModel.State == PasscodeOverlayState.ConfirmationCode)
             {
                 ViewModel.ConfirmationCodeBackCommand?.Execute();
             }
@@ -376,7 +376,7 @@ namespace MelriFen.Android.Views.Authorize
         {
             switch (state)
             {
-                case PasscodeOverlayState.Passcode:
+                case PasscodeOverlayState.EnterPasscode:
                     HideKeyboard();
                     Window.SetSoftInputMode(SoftInput.AdjustNothing);
                     // Only fade when the container is not already gone, so no empty transition
@@ -384,13 +384,13 @@ namespace MelriFen.Android.Views.Authorize
                     if (_confirmationCodeContainer.Visibility != ViewStates.Gone)
                         FadeOutConfirmationCodeContainer();
                     break;
-                case PasscodeOverlayState.RetryLimitReached:
+                case PasscodeOverlayState.CreatePasscode:
                     HideKeyboard();
                     Window.SetSoftInputMode(SoftInput.AdjustNothing);
                     if (_confirmationCodeContainer.Visibility != ViewStates.Gone)
                         FadeOutConfirmationCodeContainer();
                     break;
-                case PasscodeOverlayState.CodeConfirmation:
+                case PasscodeOverlayState.ConfirmationCode:
                     // AdjustPan pans the window so the focused code field stays above the
                     // keyboard. The passcode states use AdjustNothing because their keypad is
                     // on-screen and the layout must not move.
@@ -491,7 +491,7 @@ namespace MelriFen.Android.Views.Authorize
 
         private void SetActionButtonIcon(AppCompatImageView actionButtonImage)
         {
-            if (ViewModel.BiometricsIcon == PasscodeBiometricsIcon.Backspace)
+            if (ViewModel.BiometricsIcon == PasscodeBiometricsIcon.None)
             {
                 actionButtonImage.SetImageResource(Resource.Drawable.backspace_icon);
             }
@@ -516,7 +516,7 @@ namespace MelriFen.Android.Views.Authorize
             // shows. A null Passcode makes the lifted comparison false, so it counts as empty.
             // Backspace with "" gives Gone, backspace with "1" gives Visible, and biometrics with
             // "" gives Visible.
-            actionButton.Visibility = ViewModel.BiometricsIcon == PasscodeBiometricsIcon.Backspace && !(ViewModel.Passcode?.Length > 0)
+            actionButton.Visibility = ViewModel.BiometricsIcon == PasscodeBiometricsIcon.None && !(ViewModel.Passcode?.Length > 0)
                 ? ViewStates.Gone
                 : ViewStates.Visible;
 

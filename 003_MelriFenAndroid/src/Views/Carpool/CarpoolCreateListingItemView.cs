@@ -9,7 +9,6 @@ using Android.Widget;
 using MelriFen.Android.Converters;
 using MelriFen.Core.Converters;
 using MelriFen.Core.ViewModels.Carpool;
-using Java.Text;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
@@ -52,7 +51,7 @@ namespace MelriFen.Android.Views.Carpool
             var title = View.FindViewById<TextView>(Resource.Id.create_listing_item_fragment_title);
             set.Bind(title).For(t => t.Text).To(vm => vm.TitleTranslation);
             var description = View.FindViewById<TextView>(Resource.Id.create_listing_item_fragment_description);
-            set.Bind(description).For(t => t.Text).To("Description").ToFlyLocalizationId();
+            set.Bind(description).For(t => t.Text).ToFlyLocalizationId("Description");
 
             var back = View.FindViewById<ImageButton>(Resource.Id.create_listing_item_fragment_button_back);
             set.Bind(back).For(t => t.BindClick()).To(vm => vm.BackCommand);
@@ -73,7 +72,7 @@ namespace MelriFen.Android.Views.Carpool
             set.Bind(etFrom).For(t => t.BindClick()).To(vm => vm.SearchCityFromCommand);
 
             var tilFrom = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilFrom);
-            set.Bind(tilFrom).For(t => t.Hint).To("From").ToFlyLocalizationId();
+            set.Bind(tilFrom).For(t => t.Hint).ToFlyLocalizationId("From");
             // Clearing the KeyListener stops typing into the field but leaves it focusable. The
             // first tap on an unfocused field gives it focus instead of a click, so the focus
             // handler opens the search in that case.
@@ -85,7 +84,7 @@ namespace MelriFen.Android.Views.Carpool
             set.Bind(etTo).For(t => t.BindClick()).To(vm => vm.SearchCityToCommand);
 
             var tilTo = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilTo);
-            set.Bind(tilTo).For(t => t.Hint).To("To").ToFlyLocalizationId();
+            set.Bind(tilTo).For(t => t.Hint).ToFlyLocalizationId("To");
             etTo.KeyListener = null;
             etTo.FocusChange += To_FocusChange;
 
@@ -93,7 +92,7 @@ namespace MelriFen.Android.Views.Carpool
             set.Bind(etDepartureDate).For(t => t.Text).To(vm => vm.DepartureTime).WithConversion<DateTimeToFormattedStringConverter>(_dateTimeFormat);
 
             var tilDepartureDate = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilDepartureDate);
-            set.Bind(tilDepartureDate).For(t => t.Hint).To("DepartureTime").ToFlyLocalizationId();
+            set.Bind(tilDepartureDate).For(t => t.Hint).ToFlyLocalizationId("DepartureTime");
 
             etDepartureDate.KeyListener = null;
             etDepartureDate.FocusChange += DepartureTime_FocusChanged;
@@ -111,7 +110,7 @@ namespace MelriFen.Android.Views.Carpool
             set.Bind(etSeatCount).For(t => t.BindClick()).To(vm => vm.SelectSeatCountCommand);
 
             var tilSeatCount = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilSeatCount);
-            set.Bind(tilSeatCount).For(t => t.Hint).To("SeatCount").ToFlyLocalizationId();
+            set.Bind(tilSeatCount).For(t => t.Hint).ToFlyLocalizationId("SeatCount");
             etSeatCount.KeyListener = null;
             etSeatCount.FocusChange += SeatCount_FocusChange;
 
@@ -120,21 +119,21 @@ namespace MelriFen.Android.Views.Carpool
             set.Bind(etCar).For(t => t.BindClick()).To(vm => vm.SelectCarCommand);
 
             var tilCar = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilCar);
-            set.Bind(tilCar).For(t => t.Hint).To("Car").ToFlyLocalizationId();
+            set.Bind(tilCar).For(t => t.Hint).ToFlyLocalizationId("Car");
             etCar.KeyListener = null;
             etCar.FocusChange += Car_FocusChange;
 
             var etCarDescription = View.FindViewById<Google.Android.Material.TextField.TextInputEditText>(Resource.Id.etCarDescription);
             set.Bind(etCarDescription).For(t => t.Text).To(vm => vm.CarDescription);
             var tilCarDescription = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilCarDescription);
-            set.Bind(tilCarDescription).For(t => t.Hint).To("CarMakeModelYear").ToFlyLocalizationId();
+            set.Bind(tilCarDescription).For(t => t.Hint).ToFlyLocalizationId("CarMakeModelYear");
             // The car description field is shown only when CarDescriptionVisible is true.
             set.Bind(tilCarDescription).For(t => t.Visibility).To(vm => vm.CarDescriptionVisible).WithConversion<BooleanToVisibiltyValueConverter>(false);
 
             var etComment = View.FindViewById<Google.Android.Material.TextField.TextInputEditText>(Resource.Id.etComment);
             set.Bind(etComment).For(t => t.Text).To(vm => vm.Comment);
             var tilComment = View.FindViewById<Google.Android.Material.TextField.TextInputLayout>(Resource.Id.tilComment);
-            set.Bind(tilComment).For(t => t.Hint).To("Comment").ToFlyLocalizationId();
+            set.Bind(tilComment).For(t => t.Hint).ToFlyLocalizationId("Comment");
 
             var btnCreate = View.FindViewById<Controls.MainButton>(Resource.Id.create_listing_item_fragment_button_create);
             set.Bind(btnCreate).For(t => t.Text).To(vm => vm.CreateButtonTranslation);
@@ -151,7 +150,7 @@ namespace MelriFen.Android.Views.Carpool
             set.Bind(cancelTripLayout).For(t => t.Visibility).To(vm => vm.IsEdit).WithConversion<BooleanToVisibiltyValueConverter>();
 
             var cancelTrip = View.FindViewById<TextView>(Resource.Id.cancelTrip);
-            set.Bind(cancelTrip).For(t => t.Text).To("CancelListing").ToFlyLocalizationId();
+            set.Bind(cancelTrip).For(t => t.Text).ToFlyLocalizationId("CancelListing");
             // The whole wrapper is clickable, not just the text inside it.
             cancelTripLayout.Click += CancelTripWrapper_Click;
             // None of these bindings take effect until Apply is called.

@@ -4,6 +4,7 @@ using Android.Widget;
 using AndroidX.Core.View;
 using MelriFen.Android.Converters;
 using MelriFen.Core.ViewModels.Carpool;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

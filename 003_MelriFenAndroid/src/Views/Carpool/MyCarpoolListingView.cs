@@ -8,6 +8,8 @@ using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Carpool;
+using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
@@ -54,14 +56,14 @@ namespace MelriFen.Android.Views.Carpool
 
             {
                 var scheduledLabel = View.FindViewById<TextView>(Resource.Id.labelScheduled);
-                set.BindFlyLocalized(scheduledLabel, nameof(scheduledLabel.Text), "Scheduled");
+                set.Bind(scheduledLabel).For(nameof(scheduledLabel.Text)).ToFlyLocalizationId("Scheduled");
                 var recentLabel = View.FindViewById<TextView>(Resource.Id.labelRecent);
-                set.BindFlyLocalized(recentLabel, nameof(recentLabel.Text), "Recent");
+                set.Bind(recentLabel).For(nameof(recentLabel.Text)).ToFlyLocalizationId("Recent");
                 var noScheduled = View.FindViewById<TextView>(Resource.Id.noScheduled);
-                set.BindFlyLocalized(noScheduled, nameof(noScheduled.Text), "NoScheduled");
+                set.Bind(noScheduled).For(nameof(noScheduled.Text)).ToFlyLocalizationId("NoScheduled");
                 set.Bind(noScheduled).For(t => t.Visibility).To(vm => vm.HasNoScheduled).WithConversion<BooleanToVisibiltyValueConverter>();
                 var noRecent = View.FindViewById<TextView>(Resource.Id.noRecent);
-                set.BindFlyLocalized(noRecent, nameof(noRecent.Text), "NoRecent");
+                set.Bind(noRecent).For(nameof(noRecent.Text)).ToFlyLocalizationId("NoRecent");
                 set.Bind(noRecent).For(t => t.Visibility).To(vm => vm.HasNoRecent).WithConversion<BooleanToVisibiltyValueConverter>();
             }
 
@@ -75,22 +77,22 @@ namespace MelriFen.Android.Views.Carpool
 
             {
                 var openChats = View.FindViewById<LinearLayout>(Resource.Id.openChats);
-                set.Bind(openChats).BindClick().To(vm => vm.OpenChatsCommand);
+                set.Bind(openChats).For(t => t.BindClick()).To(vm => vm.OpenChatsCommand);
 
                 var labelFind = View.FindViewById<TextView>(Resource.Id.labelFind);
-                set.BindFlyLocalized(labelFind, nameof(labelFind.Text), "Find");
+                set.Bind(labelFind).For(nameof(labelFind.Text)).ToFlyLocalizationId("Find");
 
                 var labelCreate = View.FindViewById<TextView>(Resource.Id.labelCreate);
-                set.BindFlyLocalized(labelCreate, nameof(labelCreate.Text), "Create");
+                set.Bind(labelCreate).For(nameof(labelCreate.Text)).ToFlyLocalizationId("Create");
 
                 var createBtn = View.FindViewById<ImageButton>(Resource.Id.btn_Create);
                 set.Bind(createBtn)
-                    .BindClick()
+                    .For(t => t.BindClick())
                     .To(vm => vm.CreateListingCommand);
 
                 var findBtn = View.FindViewById<ImageButton>(Resource.Id.btn_Find);
                 set.Bind(findBtn)
-                    .BindClick()
+                    .For(t => t.BindClick())
                     .To(vm => vm.FindCarpoolCommand);
             }
 

@@ -13,7 +13,9 @@ using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.UserAccount;
 using Com.Airbnb.Lottie;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System.Collections.Generic;
 
@@ -121,18 +123,18 @@ namespace MelriFen.Android.Views.UserAccount
             // anything in this method.
             var stepStateTextStyles = new Dictionary<CompleteAccountStepState, (Typeface, Color)>
             {
-                {CompleteAccountStepState.InProgress, (Typeface.DefaultBold, purple)},
-                {CompleteAccountStepState.Initial, (Typeface.DefaultBold,purple)},
-                {CompleteAccountStepState.Failed, (Typeface.DefaultBold,darkGray)},
+                {CompleteAccountStepState.Checking, (Typeface.DefaultBold, purple)},
+                {CompleteAccountStepState.Default, (Typeface.DefaultBold,purple)},
+                {CompleteAccountStepState.HasError, (Typeface.DefaultBold,darkGray)},
                 {CompleteAccountStepState.Completed, (Typeface.DefaultBold,brown)},
             };
 
             // Background colour per step state, passed to each row next to the text styles.
             var stepStateBackgroundColors = new Dictionary<CompleteAccountStepState, Color>
             {
-                { CompleteAccountStepState.InProgress, carnation },
-                { CompleteAccountStepState.Initial, carnationPink },
-                { CompleteAccountStepState.Failed, deepLlilac },
+                { CompleteAccountStepState.Checking, carnation },
+                { CompleteAccountStepState.Default, carnationPink },
+                { CompleteAccountStepState.HasError, deepLlilac },
                 { CompleteAccountStepState.Completed, red },
             };
 

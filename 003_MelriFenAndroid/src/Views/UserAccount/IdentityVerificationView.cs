@@ -9,7 +9,9 @@ using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
 using MelriFen.Core.ViewModels.UserAccount;
 using Com.Airbnb.Lottie;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
@@ -122,7 +124,7 @@ namespace MelriFen.Android.Views.UserAccount
 
             // Elevation is zero only at the very top; any other offset gives 3dp, converted to
             // pixels.
-            _toolbar.Elevation = e.ScrollY == 0 ? 0 : ToolbarElevationScrolled.DpToPx(Context);
+            _toolbar.Elevation = e.ScrollY == 0 ? 0 : DensityHelper.DpToPx(ToolbarElevationScrolled, Context);
             _bottomSeparator.Visibility = descriptionYCoord > separatorYCoord ? ViewStates.Visible : ViewStates.Gone;
         }
     }

@@ -49,8 +49,7 @@ public class VerifyDriverLicenseSmartIdView : BaseFragment<VerifyDriverLicenseSm
             Resource.Id.toolbar_to_transform_title,
             "VerifyDriverLicenseSmartIdViewModel.Title".GetTranslated(),
             Resource.Id.appBarLayout,
-            logoAtStart: true,
-            NavigationBarTitleAppearance.MediumBold);
+            navigationBarTitleAppearance: NavigationBarTitleAppearance.MediumBold);
         
         view.FindViewById<TextView>(Resource.Id.textView_subtitle).Text = "VerifyDriverLicenseNumberViewModel.Title".GetTranslated();
 

@@ -159,12 +159,11 @@ namespace MelriFen.Android.Views.Carpool.Chat
                 // A missing status is shown with the same text as a rejected request.
                 case null:
                     return "CarpoolChatViewModel.RejectedRequest".GetTranslated();
-                case CarpoolRequestStatus.CanceledByPassenger:
+                case CarpoolRequestStatus.Canceled:
                     return "CarpoolChatViewModel.CanceledRequest".GetTranslated();
                 case CarpoolRequestStatus.Accepted:
                     return "CarpoolChatViewModel.AcceptedSeat".GetTranslated();
-                case CarpoolRequestStatus.DriverCanceledListing:
-                case CarpoolRequestStatus.DriverCanceledListingAfterPassengerRequestAccepted:
+                case CarpoolRequestStatus.DriverCancelCarpool:
                     return "CarpoolChatViewModel.DriverCancelledCarpool".GetTranslated();
             }
 

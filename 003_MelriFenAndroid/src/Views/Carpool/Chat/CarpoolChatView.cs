@@ -159,7 +159,7 @@ namespace MelriFen.Android.Views.Carpool.Chat
 
             foreach (var item in messages) 
             {
-                if (item.EventType == CarpoolChatEventType.None)
+                if (item.EventType == CarpoolChatEventType.Message)
                 {
                     AddChatMessage(parent, item);
                 }
