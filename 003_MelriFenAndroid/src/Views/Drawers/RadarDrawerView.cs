@@ -13,8 +13,6 @@ using AndroidX.CoordinatorLayout.Widget;
 using AndroidX.Transitions;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Views.Controls;
-using MelriFen.Api.Extensions;
 using MelriFen.Core.Converters;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Services.Internal;
@@ -25,7 +23,6 @@ using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Views.Fragments;
-using MelriFen.Resources;
 using Java.Util;
 
 namespace MelriFen.Android.Views.Drawers

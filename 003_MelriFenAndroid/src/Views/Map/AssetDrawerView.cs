@@ -10,7 +10,6 @@ using AndroidX.CoordinatorLayout.Widget;
 using AndroidX.Fragment.App;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Helpers.Layout;
 using MelriFen.Android.Utils;
 using MelriFen.Android.Views.Map.AssetDrawer;
 using MelriFen.Core.ViewModels.Map;

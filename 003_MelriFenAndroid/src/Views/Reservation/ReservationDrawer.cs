@@ -479,10 +479,10 @@ namespace MelriFen.Android.Views.Reservation
                 .To(vm => vm.CurrentPricingPackageExtraDistanceRateLabel);
 
             set.Bind(view.FindViewById<TextView>(Resource.Id.reservationDrawerPricingPackageActiveViewExtrasDayPrice)).For(t => t.Text)
-                .To(vm => vm.CurrentPricingPackageExtraHourPriceLabel);
+                .To(vm => vm.CurrentPricingPackageExtraDayPriceLabel);
 
             set.Bind(view.FindViewById<TextView>(Resource.Id.reservationDrawerPricingPackageActiveViewExtrasHourPrice)).For(t => t.Text)
-                .To(vm => vm.CurrentPricingPackageExtraDayPriceLabel);
+                .To(vm => vm.CurrentPricingPackageExtraHourPriceLabel);
 
             set.Bind(view.FindViewById<MainButton>(Resource.Id.reservationPackageExtendButton)).For(t => t.BindClick())
                 .To(vm => vm.OpenPackageSelectCommand);

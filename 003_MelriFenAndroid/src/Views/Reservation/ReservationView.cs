@@ -20,7 +20,6 @@ using System.Linq;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business.Toast;
 using MelriFen.Core.ViewModels.Misc.Toasts.Interface;
-using MelriFen.Core.ViewModels.Reservation.Toast;
 using MvvmCross.Plugin.Messenger;
 using MelriFen.Core.Services.Internal;
 using Android.Content;

@@ -4,8 +4,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.CardView.Widget;
 using AndroidX.ConstraintLayout.Widget;
-using MelriFen.Android.ImageConstants.AssetAnnotation;
-using MelriFen.Android.ImageConstants.MapMarker;
 using MelriFen.Android.Utils;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Core.Enum;

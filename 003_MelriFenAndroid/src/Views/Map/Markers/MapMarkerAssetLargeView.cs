@@ -3,8 +3,6 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using AndroidX.CardView.Widget;
-using MelriFen.Android.ImageConstants.AssetAnnotation;
-using MelriFen.Android.ImageConstants.MapMarker;
 using MelriFen.Android.Utils;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Core.Enum;

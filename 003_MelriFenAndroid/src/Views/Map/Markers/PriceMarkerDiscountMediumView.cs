@@ -3,7 +3,6 @@ using Android.Graphics;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using static Android.Icu.Text.CaseMap;
 
 namespace MelriFen.Android.Views.Map.Markers
 {

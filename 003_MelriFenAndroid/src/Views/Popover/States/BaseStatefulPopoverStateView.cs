@@ -68,7 +68,7 @@ public class BaseStatefulPopoverStateView : LinearLayout
     /// </summary>
     protected Controls.MainButton GetActionButton(PopoverButtonActionType actionType, bool isFirst, bool isLast)
     {
-        int styleResId = actionType == PopoverButtonActionType.PrimaryAction
+        int styleResId = actionType == PopoverButtonActionType.Primary
             ? Resource.Style.MainButton
             : Resource.Style.SecondaryButton;
 
