@@ -237,13 +237,13 @@ namespace MelriFen.Android.Views.Drawers
 
             TextView? startFrom = view.FindViewById<TextView>(Resource.Id.start_from);
             _startFrom = startFrom;
-            _set.Bind(startFrom).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.StartFrom)).OneWay();
+            _set.Bind(startFrom).For(t => t.Text!).ToFlyLocalizationId("StartFrom").OneWay();
 
             TextView? radarDistanceText = view.FindViewById<TextView>(Resource.Id.radar_distance_text);
-            _set.Bind(radarDistanceText).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.Distance)).OneWay();
+            _set.Bind(radarDistanceText).For(t => t.Text!).ToFlyLocalizationId("Distance").OneWay();
 
             TextView? reserveAutomaticallyLabel = view.FindViewById<TextView>(Resource.Id.reserve_cars_label);
-            _set.Bind(reserveAutomaticallyLabel).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.ReserveAutomatically)).OneWay();
+            _set.Bind(reserveAutomaticallyLabel).For(t => t.Text!).ToFlyLocalizationId("ReserveAutomatically").OneWay();
             
             SwitchCompat? reserveAutomaticallySwitch = view.FindViewById<SwitchCompat>(Resource.Id.reserve_cars_switch);
             _set.Bind(reserveAutomaticallySwitch).For(t => t.Checked).To(vm => vm.AutoReserveCar);
@@ -275,10 +275,10 @@ namespace MelriFen.Android.Views.Drawers
             };
 
             TextView? settingsText = view.FindViewById<TextView>(Resource.Id.settings_text);
-            _set.Bind(settingsText).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.Title));
+            _set.Bind(settingsText).For(t => t.Text!).ToFlyLocalizationId("Title");
             
             TextView? description = view.FindViewById<TextView>(Resource.Id.description_text);
-            _set.Bind(description).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.Settings));
+            _set.Bind(description).For(t => t.Text!).ToFlyLocalizationId("Settings");
 
             TextView? labelTime = view.FindViewById<TextView>(Resource.Id.label_time);
             _set.Bind(labelTime).For(t => t.Text!).To(vm => vm.RadarActiveDurationDetailsLabel);
@@ -292,7 +292,7 @@ namespace MelriFen.Android.Views.Drawers
             _set.Bind(filtersAction).For(t => t.Visibility).To(vm => vm.IsRadarActive).WithConversion<BooleanToVisibiltyValueConverter>(true);
             
             TextView? reserveAutoDescription = view.FindViewById<TextView>(Resource.Id.reserve_auto_description);
-            _set.Bind(reserveAutoDescription).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.ReserveAutoDescription));
+            _set.Bind(reserveAutoDescription).For(t => t.Text!).To(vm => vm.AutoReserveDescription);
             
             _mainScrollView = view.FindViewById<NestedScrollView>(Resource.Id.main_scroll_view)!;
             
@@ -327,7 +327,7 @@ namespace MelriFen.Android.Views.Drawers
             _set.Bind(radarStart).For(t => t.BindClick()).To(vm => vm.StartCommand);
             _set.Bind(radarStart).For(t => t.Visibility).To(vm => vm.IsRadarActive).WithConversion<BooleanToVisibiltyValueConverter>(true);
             _set.Bind(radarStart).For(t => t.IsRunning).To(vm => vm.StartCommand.IsCommandRunning);
-            _set.Bind(radarStart).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.EnableRadar)).OneWay();
+            _set.Bind(radarStart).For(t => t.Text!).ToFlyLocalizationId("EnableRadar").OneWay();
             _set.Bind(radarStart).For(t => t.IsRunning).To(vm => vm.StartCommand.IsCommandRunning);
             _set.Bind(radarStart).For(t => t.Enabled).To(vm => vm.IsEnableButtonActive);
 
@@ -335,7 +335,7 @@ namespace MelriFen.Android.Views.Drawers
             _set.Bind(radarStop).For(t => t.BindClick()).To(vm => vm.StopCommand);
             _set.Bind(radarStop).For(t => t.IsRunning).To(vm => vm.StartCommand.IsCommandRunning);
             _set.Bind(radarStop).For(t => t.Visibility).To(vm => vm.IsRadarActive).WithConversion(new BooleanToVisibiltyValueConverter());
-            _set.Bind(radarStop).For(t => t.Text!).ToFlyLocalizationId<RadarDrawerViewModel>(nameof(RadarDrawerViewModel.DisableRadar)).OneWay();
+            _set.Bind(radarStop).For(t => t.Text!).ToFlyLocalizationId("DisableRadar").OneWay();
             _set.Bind(radarStop).For(t => t.IsRunning).To(vm => vm.StopCommand.IsCommandRunning);
             _set.Bind(radarStop).For(t => t.Enabled).To(vm => vm.IsDisableButtonActive);
         }
