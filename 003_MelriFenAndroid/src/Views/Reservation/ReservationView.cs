@@ -31,8 +31,8 @@ namespace MelriFen.Android.Views.Reservation
     /// Provides all the UI and interactions for the map.
     /// </summary>
     [MvxTabLayoutPresentation(
-        TabLayoutResourceId = Resource.Id.bottomNavigationView,
-        ViewPagerResourceId = Resource.Id.viewPagerHost,
+        TabLayoutResourceId = Resource.Id.navigation,
+        ViewPagerResourceId = Resource.Id.viewpager,
         Title = "Tab",
         ActivityHostViewModelType = typeof(MelriFen.Core.ViewModels.MainViewModel))]
     [Activity(Theme = "@style/MyTheme")]
