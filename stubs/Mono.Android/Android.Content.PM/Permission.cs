@@ -1,5 +1,4 @@
-// Stand-in for the Android host's Mono.Android surface (android.content.pm.PackageManager's
-// PERMISSION_GRANTED and PERMISSION_DENIED, as the Permission enum).
+// Stand-in for the Android host's Mono.Android surface (android.content.pm.PackageManager's permission results).
 namespace Android.Content.PM
 {
 	public enum Permission
