@@ -666,7 +666,7 @@ public partial class AssetDrawerView : BaseFragment<AssetDrawerViewModel>
 
         _payAsYouGoItemBackground = view.FindViewById<FrameLayout>(Resource.Id.asset_drawer_pay_as_you_go_item);
         _payAsYouGoItemBackground.Click += async (_, _) =>
-            await ViewModel.SelectPricingCommand.ExecuteAsync(PricingType.PayAsYouGo);
+            await ViewModel.SelectPricingCommand.ExecuteAsync(PricingType.Default);
 
         _payAsYouGoItemTitle = view.FindViewById<TextView>(Resource.Id.asset_drawer_pay_as_you_go_item_title);
         _set.Bind(_payAsYouGoItemTitle)
@@ -902,7 +902,7 @@ public partial class AssetDrawerView : BaseFragment<AssetDrawerViewModel>
 
         // All three rows share one drawable pair; only the selected type gets the selected
         // background.
-        _payAsYouGoItemBackground?.SetBackgroundResource(ViewModel.SelectedPricingType == PricingType.PayAsYouGo
+        _payAsYouGoItemBackground?.SetBackgroundResource(ViewModel.SelectedPricingType == PricingType.Default
             ? Resource.Drawable.map_drawer_pay_as_you_go_item_selected_background
             : Resource.Drawable.map_drawer_pay_as_you_go_item_background);
         _packageItemBackground?.SetBackgroundResource(ViewModel.SelectedPricingType == PricingType.Package

@@ -71,17 +71,17 @@ public class FuelCardPopover : BasePopover
 
     private int GetImageResource()
     {
-        // Compressed variants share the image of their base fuel; any other or missing type gets
+        // Hybrids share the image of the fuel they take; any other or missing type gets
         // the generic card.
         if (_fuelCardsDto?.FuelType != null)
         {
             switch (_fuelCardsDto.FuelType)
             {               
                 case VehicleFuelType.Petrol:
-                case VehicleFuelType.PetrolCompress:
+                case VehicleFuelType.Hybrid:
                     return Resource.Drawable.img_fuel_card_benzinas;
                 case VehicleFuelType.Diesel:
-                case VehicleFuelType.DieselCompress:
+                case VehicleFuelType.HybridDiesel:
                     return Resource.Drawable.img_fuel_card_dyzelinas;                
             }
         }
@@ -97,10 +97,10 @@ public class FuelCardPopover : BasePopover
             switch (_fuelCardsDto.FuelType)
             {
                 case VehicleFuelType.Petrol:
-                case VehicleFuelType.PetrolCompress:
+                case VehicleFuelType.Hybrid:
                     return "FuelCardPopover.DescriptionPetrol".GetTranslated();
                 case VehicleFuelType.Diesel:
-                case VehicleFuelType.DieselCompress:
+                case VehicleFuelType.HybridDiesel:
                     return "FuelCardPopover.DescriptionDiesel".GetTranslated();
             }
         }

@@ -355,7 +355,7 @@ namespace MelriFen.Android.Views.Reservation
             MainViewModel.Instance.TabChanged += (s, args) =>
             {
                 // Going back to the map tab scrolls the sheet content to the top.
-                if (args.SelectedTab == MainViewTab.MapTab)
+                if (args.SelectedTab == MainViewTab.Map)
                 {
                     _contentScrollView ??= _view.FindViewById<NestedScrollView>(Resource.Id.reservationDrawerScrollView);
 
@@ -733,7 +733,7 @@ namespace MelriFen.Android.Views.Reservation
                 // Header titles are written directly only in the reserved states. In use, the
                 // bound price, duration and distance are shown instead.
                 if (_viewModel.ReservationStatus == ReservationStatus.Reserved ||
-                    _viewModel.ReservationStatus == ReservationStatus.ReservedAndExtended)
+                    _viewModel.ReservationStatus == ReservationStatus.ReservedExtended)
                 {
                     UpdateHeaderTitle();
                 }
@@ -756,8 +756,8 @@ namespace MelriFen.Android.Views.Reservation
                 // In the plain reserved state, the initial pricing view stays, so a package change
                 // is not shown.
                 if (_viewModel.ReservationStatus == ReservationStatus.InUse ||
-                    _viewModel.ReservationStatus == ReservationStatus.ReservedAndExtended ||
-                    _viewModel.ReservationStatus == ReservationStatus.ExtendedInUse)
+                    _viewModel.ReservationStatus == ReservationStatus.ReservedExtended ||
+                    _viewModel.ReservationStatus == ReservationStatus.InUseExtended)
                 {
                     ChangePricingContent();
                 }
@@ -796,15 +796,15 @@ namespace MelriFen.Android.Views.Reservation
                 
                 switch (_viewModel.ParkingInfoType)
                 {
-                    case ParkingToastType.Unknown:
+                    case ParkingToastType.Fee:
                         _parkingInfoBackgroundImageView.SetImageResource(Resource.Drawable.reservation_drawer_neutral_parking_info_background);
                         _parkingInfoTextView.SetTextColor(_parentContainerView.Context.Resources.GetColor(Resource.Color.colorPrimary));
                         break;
-                    case ParkingToastType.Positive:
+                    case ParkingToastType.Discount:
                         _parkingInfoBackgroundImageView.SetImageResource(Resource.Drawable.reservation_drawer_positive_parking_info_background);
                         _parkingInfoTextView.SetTextColor(Color.White);
                         break;
-                    case ParkingToastType.Negative:
+                    case ParkingToastType.NoParking:
                         _parkingInfoBackgroundImageView.SetImageResource(Resource.Drawable.reservation_drawer_negative_parking_info_background);
                         _parkingInfoTextView.SetTextColor(Color.White);
                         break;
@@ -831,7 +831,7 @@ namespace MelriFen.Android.Views.Reservation
         }
 
         /// <summary>
-        /// Only a plain reservation can be extended from the header. Extended, pending and in-use
+        /// Only a plain reservation can be extended from the header. Extended, starting and in-use
         /// states ignore the tap.
         /// </summary>
         private void HatActionClick(object sender, EventArgs e)
@@ -847,7 +847,7 @@ namespace MelriFen.Android.Views.Reservation
         private void FinishTripButtonClick(object sender, EventArgs e)
         {
             if (_viewModel.ReservationStatus == ReservationStatus.InUse ||
-                _viewModel.ReservationStatus == ReservationStatus.ExtendedInUse)
+                _viewModel.ReservationStatus == ReservationStatus.InUseExtended)
             {
                 _viewModel.CompleteReservationCommand.Execute();
             }
@@ -912,7 +912,7 @@ namespace MelriFen.Android.Views.Reservation
 
             switch (_viewModel.ReservationStatus)
             {
-                case ReservationStatus.ReservedAndExtended:
+                case ReservationStatus.ReservedExtended:
                     _hatReservedAndExtendedTitle.Text = _viewModel.HeaderReservedExtendedLabel;
                     _hatReservedAndExtendedSubtitle.Text = _viewModel.Timer;
                     _hatReservedAndExtendedSubtitle.Visibility =
@@ -922,10 +922,10 @@ namespace MelriFen.Android.Views.Reservation
                     _hatReservedTitle.Text = _viewModel.HeaderReservedLabel;
                     _hatReservedSubtitle.Text = _viewModel.Timer;
                     break;
-                // Pending reuses the extended title view with a 20dp top margin and an empty
+                // Starting reuses the extended title view with a 20dp top margin and an empty
                 // subtitle, because the extended title is the one faded in by
                 // AnimateHeaderToExtended.
-                case ReservationStatus.Pending:
+                case ReservationStatus.Starting:
                     reservationHatReservedAndExtendedTitle.TopMargin =
                         DpToPx(20f, _hatReservedAndExtendedTitle.Context);
                     _hatReservedAndExtendedTitle.LayoutParameters = reservationHatReservedAndExtendedTitle;
@@ -965,20 +965,20 @@ namespace MelriFen.Android.Views.Reservation
         /// </summary>
         private void HandleReservationStatusChange()
         {
-            if (_viewModel.ReservationStatus == ReservationStatus.Pending)
+            if (_viewModel.ReservationStatus == ReservationStatus.Starting)
             {
                 UpdateHeaderTitle();
                 AnimateHeaderToExtended();
                 _hatActionButton.Clickable = false;
             }
-            else if (_viewModel.ReservationStatus == ReservationStatus.ReservedAndExtended)
+            else if (_viewModel.ReservationStatus == ReservationStatus.ReservedExtended)
             {
                 AnimateHeaderToExtended();
                 ChangePricingContent();
                 _hatActionButton.Clickable = false;
             }
             else if (_viewModel.ReservationStatus == ReservationStatus.InUse ||
-                     _viewModel.ReservationStatus == ReservationStatus.ExtendedInUse)
+                     _viewModel.ReservationStatus == ReservationStatus.InUseExtended)
             {
                 // Invisible rather than gone, so the fuel and gearbox row keeps its space and the
                 // rows below do not shift.

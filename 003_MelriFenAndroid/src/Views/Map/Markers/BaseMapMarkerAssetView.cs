@@ -125,7 +125,7 @@ namespace MelriFen.Android.Views.Map.Markers
         }
 
         /// <summary>
-        /// Electricity and Ghost use the green resource colour. Every other service type uses the
+        /// Electric car sharing, with or without charging, uses the green colour. Every other service type uses the
         /// red one.
         /// </summary>
         protected void SetServiceColorBackground(CardView serviceColorBackground, ServiceType serviceType)
@@ -133,7 +133,7 @@ namespace MelriFen.Android.Views.Map.Markers
             if (serviceColorBackground == null)
                 return;
 
-            if (serviceType == ServiceType.Electricity || serviceType == ServiceType.Ghost)
+            if (serviceType == ServiceType.ElectricCarSharing || serviceType == ServiceType.ElectricCarSharingNoCharging)
             {
                 // If Resources is null, the fixed hex default is parsed instead, so ParseColor
                 // always receives a colour string.
