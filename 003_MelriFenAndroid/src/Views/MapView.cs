@@ -15,6 +15,7 @@ using AndroidX.Core.Content;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
+using MelriFen.Android.Views.Drawers;
 using MelriFen.Android.Views.Map;
 using MelriFen.Android.Views.Misc.Toast;
 using MelriFen.Core.Messages;
@@ -28,6 +29,7 @@ using Google.Android.Material.BottomSheet;
 using Google.Android.Material.Dialog;
 using MvvmCross;
 using MvvmCross.Binding;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.ViewModels;
@@ -55,6 +57,8 @@ namespace MelriFen.Android.Views
         private ToastCarouselView _nearbyToasts;
         private ActiveDiscountLabel _discountLabel;
         private ActiveAccountInfoView _activeAccountInfoView;
+        private AssetDrawerView _assetDrawer;
+        private RadarDrawerView _radarDrawer;
         public static MapView Instance { get; private set; }
         public bool IsRadarOpen { get; private set; }
 
@@ -156,6 +160,12 @@ namespace MelriFen.Android.Views
                 ToggleAccountStatusMessageWidget(view);
             };
 
+            // The vehicle drawer opens on a selected vehicle, the radar drawer on the radar messages.
+            _assetDrawer = new AssetDrawerView();
+            _assetDrawer.Initialize(view, MapDrawersDimensions.AssetCollapsedHeight);
+            _radarDrawer = new RadarDrawerView();
+            _radarDrawer.Initialize(view as CoordinatorLayout);
+
             _discountLabel = new ActiveDiscountLabel(Context);
             _discountLabel.Click += async (_, __) => 
             {
@@ -200,10 +210,11 @@ namespace MelriFen.Android.Views
 
         private void OnRadarButtonClicked(RadarDrawerStateChangedMessage obj)
         {
-            // Any drawer state other than Collapsed counts as open.
-            IsRadarOpen = obj.Parameter != DrawerState.Collapsed;
+            // Any drawer state other than Closed counts as open.
+            IsRadarOpen = obj.Parameter != DrawerState.Closed;
             if (IsRadarOpen)
             {
+                _radarDrawer.RestoreView();
                 // Fixed 344 px padding until the radar drawer reports its real height through
                 // RadarDrawerHeightChanged.
                 _mainMapController.SetBottomPadding(344);
@@ -211,6 +222,7 @@ namespace MelriFen.Android.Views
             }
             else
             {
+                _radarDrawer.HideView();
                 HideRadarMask();
             }
         }

@@ -16,7 +16,7 @@ using MvvmCross.ViewModels;
 namespace MelriFen.Android.Views.Popover
 {
     /// <summary>
-    /// Account switcher; the task is true when the Home item is chosen, and the view swaps between
+    /// Account switcher; the task is true when the personal account item is chosen, and the view swaps between
     /// item list and progress by state.
     /// </summary>
     public class SwitchUserPopover : BasePopover
@@ -39,7 +39,7 @@ namespace MelriFen.Android.Views.Popover
         private void ActionCommandBehavior(SwitchUserItemType type)
         {
             // SetResult throws on a second call, so a repeated selection would fail here.
-            _dismissTcs.SetResult(type == SwitchUserItemType.Home);
+            _dismissTcs.SetResult(type == SwitchUserItemType.Personal);
             Dismiss();
         }
 
@@ -107,8 +107,8 @@ namespace MelriFen.Android.Views.Popover
 
         private Group GetGroupForState(PopoverState state)
         {
-            // Only InProgress maps to the progress group; every other state shows the main items.
-            if (state == PopoverState.InProgress)
+            // Only Progress maps to the progress group; every other state shows the main items.
+            if (state == PopoverState.Progress)
             {
                 return _progressGroup;
             }

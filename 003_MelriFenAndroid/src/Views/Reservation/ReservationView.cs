@@ -14,6 +14,7 @@ using MelriFen.Core.ViewModels.Reservation;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;
 using System.Linq;
@@ -155,7 +156,7 @@ namespace MelriFen.Android.Views.Reservation
             // FirstOrDefault yields null on an empty list, so the null-conditional skips the
             // repositioning and the subview step receives null.
             if (obj.Parameter.FirstOrDefault()?.ReservationStatus == Api.Enum.ReservationStatus.Reserved ||
-               obj.Parameter.FirstOrDefault()?.ReservationStatus == Api.Enum.ReservationStatus.Closed)
+               obj.Parameter.FirstOrDefault()?.ReservationStatus == Api.Enum.ReservationStatus.Finished)
             {
                 UpdateAttachedDrawerViewsPositions();
             }
@@ -177,7 +178,7 @@ namespace MelriFen.Android.Views.Reservation
                     GoogleMapOptions mapOptions = new GoogleMapOptions();
                     // A MapView needs its lifecycle forwarded by hand, which is why OnCreate and
                     // OnResume are called on it below.
-                    MapView mapFragment = new MapView(Context, mapOptions);
+                    global::Android.Gms.Maps.MapView mapFragment = new global::Android.Gms.Maps.MapView(Context, mapOptions);
 
                     mapFragment.LayoutParameters = new ViewGroup.LayoutParams(
                         ViewGroup.LayoutParams.MatchParent,
