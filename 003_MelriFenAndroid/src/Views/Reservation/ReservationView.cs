@@ -14,13 +14,13 @@ using MelriFen.Core.ViewModels.Reservation;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;
 using System.Linq;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business.Toast;
 using MelriFen.Core.ViewModels.Misc.Toasts.Interface;
-using MelriFen.Core.ViewModels.Reservation.Toast;
 using MvvmCross.Plugin.Messenger;
 using MelriFen.Core.Services.Internal;
 using Android.Content;
@@ -32,8 +32,8 @@ namespace MelriFen.Android.Views.Reservation
     /// Provides all the UI and interactions for the map.
     /// </summary>
     [MvxTabLayoutPresentation(
-        TabLayoutResourceId = Resource.Id.bottomNavigationView,
-        ViewPagerResourceId = Resource.Id.viewPagerHost,
+        TabLayoutResourceId = Resource.Id.navigation,
+        ViewPagerResourceId = Resource.Id.viewpager,
         Title = "Tab",
         ActivityHostViewModelType = typeof(MelriFen.Core.ViewModels.MainViewModel))]
     [Activity(Theme = "@style/MyTheme")]
@@ -156,7 +156,7 @@ namespace MelriFen.Android.Views.Reservation
             // FirstOrDefault yields null on an empty list, so the null-conditional skips the
             // repositioning and the subview step receives null.
             if (obj.Parameter.FirstOrDefault()?.ReservationStatus == Api.Enum.ReservationStatus.Reserved ||
-               obj.Parameter.FirstOrDefault()?.ReservationStatus == Api.Enum.ReservationStatus.Closed)
+               obj.Parameter.FirstOrDefault()?.ReservationStatus == Api.Enum.ReservationStatus.Finished)
             {
                 UpdateAttachedDrawerViewsPositions();
             }
@@ -178,7 +178,7 @@ namespace MelriFen.Android.Views.Reservation
                     GoogleMapOptions mapOptions = new GoogleMapOptions();
                     // A MapView needs its lifecycle forwarded by hand, which is why OnCreate and
                     // OnResume are called on it below.
-                    MapView mapFragment = new MapView(Context, mapOptions);
+                    global::Android.Gms.Maps.MapView mapFragment = new global::Android.Gms.Maps.MapView(Context, mapOptions);
 
                     mapFragment.LayoutParameters = new ViewGroup.LayoutParams(
                         ViewGroup.LayoutParams.MatchParent,
