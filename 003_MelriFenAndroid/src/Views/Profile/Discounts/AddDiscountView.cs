@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Controls;
-using MelriFen.Android.Extensions;
 using MelriFen.Android.Utils;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;

@@ -6,7 +6,6 @@ using AndroidX.ConstraintLayout.Widget;
 using AndroidX.Transitions;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Extensions;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.Mvvm;

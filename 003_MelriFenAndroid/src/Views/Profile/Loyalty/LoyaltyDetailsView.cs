@@ -1,7 +1,5 @@
 using Android.Content.Res;
-using Android.Content.Res.Loader;
 using Android.Graphics;
-using Android.Media;
 using Android.OS;
 using Android.Views;
 using Android.Widget;

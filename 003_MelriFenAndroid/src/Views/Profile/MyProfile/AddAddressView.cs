@@ -196,7 +196,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
             postalCodeEditText.SetMaxLength(20);
 
 
-            _appBarLayout = View.FindViewById<AppBarLayout>(Resource.Id.appBarLayout);
+            _appBarLayout = View.FindViewById<AppBarLayout>(Resource.Id.navigation_bar_gradient);
             _gradient = View.FindViewById<CachedImage>(Resource.Id.gradient);
 
             // The country field has no such handler, so focusing it never triggers the keyboard

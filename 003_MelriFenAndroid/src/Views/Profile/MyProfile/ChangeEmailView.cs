@@ -3,7 +3,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Controls;
-using MelriFen.Android.Extensions;
 using MelriFen.Core.Converters;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
 using MvvmCross.Binding.BindingContext;

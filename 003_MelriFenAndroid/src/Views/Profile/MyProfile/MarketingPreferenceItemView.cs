@@ -16,7 +16,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
     public class MarketingPreferenceItemView : MvxConstraintLayout
     {
         public MarketingPreferenceItemView(global::Android.Content.Context context, MarketingPreferenceItemViewModel vm)
-            : base(context)
+            : base(context, null)
         {
             // DataContext must be set before Initialize, because the binding set reads from it
             // when applied.

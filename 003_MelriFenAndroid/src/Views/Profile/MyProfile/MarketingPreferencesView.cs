@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Extensions;
 using MelriFen.Android.Utils;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Profile.MyProfile;

@@ -59,7 +59,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
 
 
             var noSkupdataText = View.FindViewById<TextView>(Resource.Id.no_profile_data);
-            set.Bind(noSkupdataText).For(t => t.Text).ToFlyLocalizationId(this, "CouldNotGetProfileData").OneWay();
+            set.Bind(noSkupdataText).For(t => t.Text).ToFlyLocalizationId("CouldNotGetProfileData").OneWay();
             // Starts hidden; the profile-data handler below decides whether it shows.
             noSkupdataText.Visibility = ViewStates.Gone;
 

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
-using MelriFen.Android.ViewModels;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
 using MvvmCross;
@@ -56,12 +55,12 @@ namespace MelriFen.Android.Views.Profile.MyProfile
 
             //Go to email
             var goToEmailButton = View.FindViewById<MainButton>(Resource.Id.verification_sent_inbox);
-            set.Bind(goToEmailButton).For(t => t.Text).ToFlyLocalizationId(this, "GoToInbox");
+            set.Bind(goToEmailButton).For(t => t.Text).ToFlyLocalizationId("GoToInbox");
             set.Bind(goToEmailButton).For(t => t.BindClick()).To(vm => vm.OpenMailAppCommand);
 
             //Resend
             var resendBtn = View.FindViewById<Button>(Resource.Id.verification_sent_resend);
-            set.Bind(resendBtn).For(t => t.Text).ToFlyLocalizationId(this, "Resend");
+            set.Bind(resendBtn).For(t => t.Text).ToFlyLocalizationId("Resend");
             set.Bind(resendBtn).For(t => t.BindClick()).To(vm => vm.ResendCommand);
 
             set.Apply();

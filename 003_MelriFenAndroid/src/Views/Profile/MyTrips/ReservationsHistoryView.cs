@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Helpers;
 using Google.Android.Material.AppBar;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
@@ -39,7 +38,7 @@ namespace MelriFen.Android.Views.Profile.MyTrips
                 view,
                 Resource.Id.toolbar_history,
                 Resource.Id.collapsingToolbar_history,
-                "ReservationsHistoryViewModel.MyTrips".GetTranslated(), needsBack: true);
+                "ReservationsHistoryViewModel.MyTrips".GetTranslated());
             // Stays off until UpdateNoTrips finds trips; an empty history keeps the collapsing
             // title hidden.
             _collapsingToolbar.TitleEnabled = false;

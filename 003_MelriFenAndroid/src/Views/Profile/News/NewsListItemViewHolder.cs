@@ -4,7 +4,6 @@ using Android.Widget;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
 using MelriFen.Core.ViewModels.Profile.News;
-using MelriFenMedia.Shared.Styles;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;

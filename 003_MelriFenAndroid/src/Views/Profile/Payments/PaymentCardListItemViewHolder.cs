@@ -4,7 +4,6 @@ using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
 using AndroidX.RecyclerView.Widget;
 using MelriFen.Android.Utils.SwipeableRecyclerView;
-using Google.Android.Material.Card;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;

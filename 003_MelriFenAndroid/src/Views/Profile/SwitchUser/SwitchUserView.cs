@@ -3,7 +3,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using MelriFen.Android.Converters;
-using MelriFen.Android.Helpers;
 using MelriFen.Core.Extensions;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
@@ -13,7 +12,6 @@ using MvvmCross.Platforms.Android.Views;
 using MelriFen.Android.Views.Profile.MyTrips;
 using MelriFen.Core.ViewModels;
 using AndroidX.Core.App;
-using MelriFen.Android.Views.Profile.InviteFriends;
 using MelriFen.Core;
 using MelriFen.Core.ViewModels.Profile.SwitchUser;
 

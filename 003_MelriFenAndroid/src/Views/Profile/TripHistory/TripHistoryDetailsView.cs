@@ -26,7 +26,7 @@ using MvvmCross.Platforms.Android.Views.Fragments;
 namespace MelriFen.Android.Views.Profile.TripHistory
 {
     [MvxFragmentPresentation(
-        FragmentContentId = Resource.Id.content_frame,
+        FragmentContentId = global::Android.Resource.Id.Content,
         AddToBackStack = true,
         EnterAnimation = Resource.Animation.slide_left_in,
         ExitAnimation = Resource.Animation.slide_left_out,
@@ -69,7 +69,7 @@ namespace MelriFen.Android.Views.Profile.TripHistory
             // Whichever happens last between the map becoming ready and the record binding
             // delivers the record to the controller.
             _mapCompletedReadyCallback = new TripHistoryMapCallback(_reservationCompletedMapController, MainView.Instance);
-            var mapView = view.FindViewById<MapView>(Resource.Id.trip_history_details_view_map);
+            var mapView = view.FindViewById<global::Android.Gms.Maps.MapView>(Resource.Id.trip_history_details_view_map);
             // A null bundle means the map keeps no saved state across recreation. OnResume is
             // called at once so the map draws without waiting for fragment lifecycle forwarding.
             mapView.OnCreate(null);

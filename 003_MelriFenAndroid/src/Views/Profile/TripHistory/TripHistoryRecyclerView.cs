@@ -7,7 +7,6 @@ using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 using MelriFen.Android.Controls;
-using MelriFen.Android.TemplateSelectors;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Localization;
 using MelriFen.Core.ViewModels.Profile.TripHistory.Items;

@@ -32,7 +32,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile.Cookies
                 Resource.Id.cookieDetailsBackBtnIcon,
                 ViewModel.Title,
                 Resource.Id.cookieDetailsToolbarIcon,
-                withRightIcon: true,
+                isExpanded: true,
                 NavigationBarTitleAppearance.LargeBold);
 
             return view;

@@ -37,7 +37,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile.PhoneNumber
             
             var view = this.BindingInflate(Resource.Layout.change_phone_number_view, null);
             
-            SetupNavigationBar(view, Resource.Id.toolbar, Resource.Id.toolbar_title, " ", Resource.Id.toolbar_left, false);
+            SetupNavigationBar(view, Resource.Id.toolbar, Resource.Id.ChangePhoneNumberCollapsingToolbarLayout, " ", Resource.Id.toolbar_left, false);
 
             // Only starts the SMS Retriever; the attached listeners have empty bodies, so success
             // or failure has no effect on this screen.
@@ -215,14 +215,14 @@ namespace MelriFen.Android.Views.Profile.MyProfile.PhoneNumber
         }
     }
     
-    internal class SuccessListener : Object, IOnSuccessListener
+    internal class SuccessListener : Java.Lang.Object, IOnSuccessListener
     {
-        public void OnSuccess(Object result)
+        public void OnSuccess(Java.Lang.Object result)
         {
         }
     }
     
-    internal class FailureListener : Object, IOnFailureListener
+    internal class FailureListener : Java.Lang.Object, IOnFailureListener
     {
         public void OnFailure(Java.Lang.Exception e)
         {

@@ -19,7 +19,6 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using AndroidX.ConstraintLayout.Widget;
-using MelriFen.Android.Utils.Interaction;
 
 namespace MelriFen.Android.Views.Profile.MyProfile.PhoneNumber
 {
@@ -77,7 +76,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile.PhoneNumber
                 Resource.Id.altBackIcon,
                 " ",
                 Resource.Id.textViewTitle,
-                withRightIcon: false,
+                isExpanded: false,
                 NavigationBarTitleAppearance.Large);
 
             // Starts listening for the incoming verification text message. The listeners only
@@ -229,7 +228,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile.PhoneNumber
                 (DensityHelper.PxToDp(View.Width, Context) - 2 * DigitsMarginHorizontal - 2 * DigitsMarginHorizontal) / DigitsCount,
                 DigitDefaultHWidth);
 
-            var scaleFactor = digitWidthFit / DigitDefaultHWidth;
+            var scaleFactor = (float)digitWidthFit / DigitDefaultHWidth;
 
             // At the default size the layout values are kept, and no layout pass is triggered.
             if (scaleFactor == 1)

@@ -6,7 +6,6 @@ using AndroidX.RecyclerView.Widget;
 using MelriFen.Android.Controls;
 using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
-using MelriFen.Android.Views.Profile.Discounts;
 using MelriFen.Core.Converters;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.Discounts;
@@ -17,7 +16,7 @@ using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
-namespace MelriFen.Android.Views.Profil.Discounts
+namespace MelriFen.Android.Views.Profile.Discounts
 {
     [MvxFragmentPresentation(
         FragmentContentId = global::Android.Resource.Id.Content,
@@ -91,7 +90,7 @@ namespace MelriFen.Android.Views.Profil.Discounts
                .WithConversion<NotValueConverter>();
 
             var AddDiscountTextView = View.FindViewById<TextView>(Resource.Id.addDiscountTextView);
-            set.Bind(AddDiscountTextView).ToFlyLocalizationId(nameof(DiscountsViewModel.AddDiscount));
+            set.Bind(AddDiscountTextView).ToFlyLocalizationId("AddDiscount");
 
             _discountsRecyclerView = View.FindViewById<DiscountsRecyclerView>(Resource.Id.discountsRecyclerView);
             set.Bind(_discountsRecyclerView).For(t => t.ItemsSource).To(vm => vm.Discounts);
@@ -104,7 +103,7 @@ namespace MelriFen.Android.Views.Profil.Discounts
 
 
             var NoDiscountsTextView = View.FindViewById<TextView>(Resource.Id.noDiscountsTextView);
-            set.Bind(NoDiscountsTextView).ToFlyLocalizationId(nameof(DiscountsViewModel.NoDiscounts));
+            set.Bind(NoDiscountsTextView).ToFlyLocalizationId("NoDiscounts");
 
             var NoDiscountsTopStackHorizontalLayout = View.FindViewById<Group>(Resource.Id.noDiscountTopStackedHorzontalLayout);
             set.Bind(NoDiscountsTopStackHorizontalLayout)
