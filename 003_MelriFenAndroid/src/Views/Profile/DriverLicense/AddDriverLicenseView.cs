@@ -6,6 +6,8 @@ using MelriFen.Android.Controls;
 using MelriFen.Core.ViewModels.Profile.DriverLicense;
 using FFImageLoading.Cross;
 using MvvmCross.Binding.Binders;
+using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

@@ -13,6 +13,7 @@ using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
 using Google.Android.Material.AppBar;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AndroidX.Core.Widget;

@@ -46,7 +46,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
 
             //Title
             var titleText = View.FindViewById<TextView>(Resource.Id.verification_sent_title);
-            set.Bind(titleText).To(vm => vm.TitleLocalized);
+            set.Bind(titleText).ToFlyLocalizationId("Title");
 
             var subtitleText = View.FindViewById<TextView>(Resource.Id.verification_sent_subtitle);
             // Set once, not bound, so the subtitle does not follow later changes to the e-mail or

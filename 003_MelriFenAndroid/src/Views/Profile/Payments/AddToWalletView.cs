@@ -29,7 +29,7 @@ namespace MelriFen.Android.Views.Profile.Payments
 
         protected override void SetBindings()
         {
-            var set = this.CreateBindingSet();
+            var set = this.CreateBindingSet<AddToWalletView, AddToWalletViewModel>();
             var backButton = this.View.FindViewById(Resource.Id.backButton);
             set.Bind(backButton).For("Click").To(vm => vm.BackCommand);
             backButton.Click += HideKeyboardOnClick;

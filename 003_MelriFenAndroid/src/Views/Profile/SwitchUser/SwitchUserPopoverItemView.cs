@@ -106,7 +106,7 @@ namespace MelriFen.Android.Views.Profile.SwitchUser
             switch (switchUserItemType)
             {
                 case SwitchUserItemType.Personal:
-                case SwitchUserItemType.Business:
+                case SwitchUserItemType.Company:
                     return isSelected ? Resource.Drawable.block_white_02_12_border_ds : Resource.Drawable.block_white_02_12_16_ds;
                 case SwitchUserItemType.Create:
                     return Resource.Drawable.block_white_02_12_border_ds_03;

@@ -42,6 +42,8 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
         public bool IsLast { get; init; }
 
         public bool IsLogout { get; init; }
+
+        public string LogoutText { get; init; }
         
         public string CustomIcon { get; init; }
         

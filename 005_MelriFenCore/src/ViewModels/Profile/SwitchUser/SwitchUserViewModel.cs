@@ -97,6 +97,7 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
                     MyData.Add(new SwitchUserItemViewModel
                     {
                         IsLogout = true,
+                        LogoutText = LogoutLabel.GetTranslated(),
                         ItemCommand = new AsyncCommand(LogoutCommandBehaviour),
                         IsLast = true
                     });

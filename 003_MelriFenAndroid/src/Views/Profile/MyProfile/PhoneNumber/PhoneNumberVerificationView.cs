@@ -10,7 +10,6 @@ using MelriFen.Android.Utils;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.MyProfile.PhoneNumber;
 using Java.Lang;
-using JavaSystem = Java.Lang.System;
 using AndroidText = Android.Text;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
