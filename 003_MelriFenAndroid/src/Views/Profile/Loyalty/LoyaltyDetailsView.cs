@@ -1,7 +1,5 @@
 using Android.Content.Res;
-using Android.Content.Res.Loader;
 using Android.Graphics;
-using Android.Media;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -12,8 +10,10 @@ using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Converters;
 using MelriFen.Core.ViewModels.Profile.Loyalty;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System.Collections.Generic;
 using System.Linq;

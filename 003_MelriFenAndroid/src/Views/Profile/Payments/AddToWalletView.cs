@@ -2,9 +2,7 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using MelriFen.Android.Binders.InputFilters.Fragments;
 using MelriFen.Android.Controls;
-using MelriFen.Android.HelperClasses.Utils;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.Payments;
 using MvvmCross.Binding.BindingContext;
@@ -31,7 +29,7 @@ namespace MelriFen.Android.Views.Profile.Payments
 
         protected override void SetBindings()
         {
-            var set = this.CreateBindingSet();
+            var set = this.CreateBindingSet<AddToWalletView, AddToWalletViewModel>();
             var backButton = this.View.FindViewById(Resource.Id.backButton);
             set.Bind(backButton).For("Click").To(vm => vm.BackCommand);
             backButton.Click += HideKeyboardOnClick;
