@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Util;
 using AndroidX.RecyclerView.Widget;
-using MelriFen.Android.R;
 using MelriFen.Android.Utils;
 using MelriFen.Core.ViewModels.Misc.PricingPackages.PromotionalItems;
 using MvvmCross.DroidX.RecyclerView;
@@ -30,7 +29,7 @@ namespace MelriFen.Android.Views.Misc.Pricing
             Adapter = new PricingPackagesPromotionsRecyclerAdapter(new MvxAndroidBindingContext(context,
                 (IMvxLayoutInflaterHolder)context));
 
-            var dividerItemDecoration = new MelrifenDividerItemDecorator(context);
+            var dividerItemDecoration = new MelrifenDividerItemDecorator(context, DividerItemDecoration.Horizontal);
             var divider = context.GetDrawable(Resource.Drawable.line_divider);
             dividerItemDecoration.Drawable = divider;
 

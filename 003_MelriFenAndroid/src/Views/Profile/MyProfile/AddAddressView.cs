@@ -13,6 +13,7 @@ using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
 using Google.Android.Material.AppBar;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AndroidX.Core.Widget;
@@ -196,7 +197,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
             postalCodeEditText.SetMaxLength(20);
 
 
-            _appBarLayout = View.FindViewById<AppBarLayout>(Resource.Id.appBarLayout);
+            _appBarLayout = View.FindViewById<AppBarLayout>(Resource.Id.navigation_bar_gradient);
             _gradient = View.FindViewById<CachedImage>(Resource.Id.gradient);
 
             // The country field has no such handler, so focusing it never triggers the keyboard
