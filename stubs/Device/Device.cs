@@ -205,7 +205,7 @@ namespace MelriFen.Device
                 Print("activity: " + Top.Activity.GetType().Name);
             }
             Stop(record);
-            DeviceHost.Destroy(activity);
+            Destroy(activity);
             if (_task.Count == 0)
             {
                 Print("no activity left: the app is in the background");
@@ -218,7 +218,23 @@ namespace MelriFen.Device
             Pause(record);
             _task.Remove(record);
             Stop(record);
-            DeviceHost.Destroy(record.Activity);
+            Destroy(record.Activity);
+        }
+
+        // An activity's dialogs go with its window.
+        private static void Destroy(Activity activity)
+        {
+            DeviceHost.Destroy(activity);
+            foreach (var dialog in DeviceHost.Dialogs.Where(d => OwnerOf(d) == activity))
+                dialog.Dismiss();
+        }
+
+        private static Activity OwnerOf(Dialog dialog)
+        {
+            var context = dialog.Context;
+            while (!(context is Activity) && context is ContextWrapper wrapper)
+                context = wrapper.BaseContext;
+            return context as Activity;
         }
 
         private void Resume(Record record)
@@ -350,7 +366,7 @@ namespace MelriFen.Device
 
         private string Back()
         {
-            var dialog = DeviceHost.Dialogs.LastOrDefault(d => d.IsShowing);
+            var dialog = DeviceHost.Dialogs.LastOrDefault(d => d.IsShowing && (OwnerOf(d) == null || OwnerOf(d) == Top?.Activity));
             if (dialog != null)
             {
                 dialog.OnBackPressed();
@@ -406,13 +422,13 @@ namespace MelriFen.Device
         // The windows on screen, top first: the dialogs shown (newest first), then the top activity's.
         private IEnumerable<(string Title, View Root)> Windows()
         {
-            foreach (var dialog in DeviceHost.Dialogs.Where(d => d.IsShowing).Reverse())
+            foreach (var dialog in DeviceHost.Dialogs.Where(d => d.IsShowing && (OwnerOf(d) == null || OwnerOf(d) == Top?.Activity)).Reverse())
                 yield return ("dialog " + dialog.GetType().Name, dialog.Window.DecorView);
             if (Top != null)
                 yield return ("activity " + Top.Activity.GetType().Name, Top.Activity.Window.DecorView);
         }
 
-        private string Describe() => Top == null && DeviceHost.Dialogs.Count == 0
+        private string Describe() => !Windows().Any()
             ? "nothing on screen (no activity)"
             : Screen.Describe(Windows(), IdName);
 
