@@ -16,7 +16,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Lifecycle;
-using AndroidX.RecyclerView.Widget;
 using AndroidX.ViewPager.Widget;
 using MauiMainThread = Microsoft.Maui.ApplicationModel.MainThread;
 using MauiPlatform = Microsoft.Maui.ApplicationModel.Platform;
@@ -213,8 +212,11 @@ namespace MelriFen.Device
             }
         }
 
+        // An activity cleared from the task (or closed at quit) is finished as it goes.
         private void Destroy(Record record)
         {
+            if (!record.Activity.IsFinishing)
+                record.Activity.Finish();
             Pause(record);
             _task.Remove(record);
             Stop(record);
@@ -276,8 +278,13 @@ namespace MelriFen.Device
                 return;
             record.Started = false;
             DeviceHost.Stop(record.Activity);
+            // The app goes to the background when no activity is started once the activities' moves are done.
             if (--_startedCount == 0)
-                ProcessLifecycleOwner.PerformStop();
+                Loop.Enqueue(() =>
+                {
+                    if (_startedCount == 0)
+                        ProcessLifecycleOwner.PerformStop();
+                });
         }
 
         private static void SetCurrent(Activity activity)
@@ -381,11 +388,14 @@ namespace MelriFen.Device
         private void Quit()
         {
             if (!Ended && Loop != null)
+            {
                 Loop.Invoke(() =>
                 {
                     foreach (var record in _task.AsEnumerable().Reverse().ToList())
                         Destroy(record);
                 });
+                Loop.Settle();
+            }
             Ended = true;
             Loop?.Stop();
         }

@@ -72,7 +72,7 @@ namespace MelriFen.Device
         }
 
         /// <summary>Waits until nothing has run or been posted for quietMs (at most maxMs).</summary>
-        public void Settle(int quietMs = 250, int maxMs = 10000)
+        public void Settle(int quietMs = 400, int maxMs = 10000)
         {
             var end = _clock.ElapsedMilliseconds + maxMs;
             while (_clock.ElapsedMilliseconds < end)
