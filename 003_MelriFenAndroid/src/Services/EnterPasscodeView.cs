@@ -266,7 +266,7 @@ namespace MelriFen.Android.Services
 
         private void SetActionButtonIcon(AppCompatImageView actionButtonImage)
         {
-            if (ViewModel.BiometricsIcon == PasscodeBiometricsIcon.ArrowRight)
+            if (ViewModel.BiometricsIcon == PasscodeBiometricsIcon.None)
             {
                 actionButtonImage.SetImageResource(Resource.Drawable.ic_arrow_right);
             }
@@ -289,7 +289,7 @@ namespace MelriFen.Android.Services
         {
             // With the arrow icon and an empty passcode there is nothing to submit, so the button
             // is hidden; the fingerprint icon stays visible.
-            actionButton.Visibility = ViewModel.BiometricsIcon == PasscodeBiometricsIcon.ArrowRight && string.IsNullOrEmpty(ViewModel.Passcode) ? ViewStates.Gone : ViewStates.Visible;
+            actionButton.Visibility = ViewModel.BiometricsIcon == PasscodeBiometricsIcon.None && string.IsNullOrEmpty(ViewModel.Passcode) ? ViewStates.Gone : ViewStates.Visible;
             actionButton.Clickable = !ViewModel.IsLocked;
         }
 
