@@ -59,6 +59,7 @@ namespace MelriFen.Android.Views
         private ActiveAccountInfoView _activeAccountInfoView;
         private AssetDrawerView _assetDrawer;
         private RadarDrawerView _radarDrawer;
+        private CoordinatorLayout _mapLayout;
         public static MapView Instance { get; private set; }
         public bool IsRadarOpen { get; private set; }
 
@@ -163,8 +164,7 @@ namespace MelriFen.Android.Views
             // The vehicle drawer opens on a selected vehicle, the radar drawer on the radar messages.
             _assetDrawer = new AssetDrawerView();
             _assetDrawer.Initialize(view, MapDrawersDimensions.AssetCollapsedHeight);
-            _radarDrawer = new RadarDrawerView();
-            _radarDrawer.Initialize(view as CoordinatorLayout);
+            _mapLayout = view as CoordinatorLayout;
 
             _discountLabel = new ActiveDiscountLabel(Context);
             _discountLabel.Click += async (_, __) => 
@@ -214,6 +214,13 @@ namespace MelriFen.Android.Views
             IsRadarOpen = obj.Parameter != DrawerState.Closed;
             if (IsRadarOpen)
             {
+                // The radar drawer is made when the radar first opens: its view model starts as an
+                // opened radar drawer, on the map that is there by then.
+                if (_radarDrawer == null)
+                {
+                    _radarDrawer = new RadarDrawerView();
+                    _radarDrawer.Initialize(_mapLayout);
+                }
                 _radarDrawer.RestoreView();
                 // Fixed 344 px padding until the radar drawer reports its real height through
                 // RadarDrawerHeightChanged.
@@ -222,7 +229,7 @@ namespace MelriFen.Android.Views
             }
             else
             {
-                _radarDrawer.HideView();
+                _radarDrawer?.HideView();
                 HideRadarMask();
             }
         }
