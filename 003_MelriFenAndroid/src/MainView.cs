@@ -1,3 +1,4 @@
+using AndroidX.ViewPager.Widget;
 using Android.Content.PM;
 using Android.Views;
 using Google.Android.Material.Tabs;
@@ -61,6 +62,8 @@ namespace MelriFen.Android
             // The tabs present themselves as the pages of the view pager, shown as the tabs of this
             // tab layout, in MainViewTab order: a tab's position is its MainViewTab.
             _tabLayout = FindViewById<TabLayout>(Resource.Id.navigation);
+            // All three tabs stay attached: the view model waits for each of them to start.
+            FindViewById<ViewPager>(Resource.Id.viewpager).OffscreenPageLimit = 2;
             _tabLayout.TabSelected += (_, e) => ViewModel.InvokeTabChangedEvent((MainViewTab)e.Tab.Position);
             ViewModel.ShowTabInteraction.Requested += (_, e) => _tabLayout.GetTabAt((int)e.Value)?.Select();
 

@@ -23,7 +23,7 @@ namespace AndroidX.ViewPager.Widget
 		public ViewPager (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected ViewPager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		const int OffscreenPageLimit = 1;
+		public virtual int OffscreenPageLimit { get; set; } = 1;
 
 		public virtual PagerAdapter Adapter {
 			get => adapter;

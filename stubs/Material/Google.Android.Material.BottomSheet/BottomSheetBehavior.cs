@@ -56,6 +56,9 @@ namespace Google.Android.Material.BottomSheet
 				if (state == value)
 					return;
 				state = value;
+				// As on Android, a sheet not laid out yet takes the state without telling the callbacks.
+				if (Sheet == null)
+					return;
 				BottomSheetCallback [] current;
 				lock (callbacks)
 					current = callbacks.ToArray ();

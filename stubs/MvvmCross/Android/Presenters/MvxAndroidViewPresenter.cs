@@ -311,8 +311,8 @@ namespace MvvmCross.Platforms.Android.Presenters
 
         /// <summary>
         /// The fragment becomes the last page of the host's view pager (ViewPagerResourceId),
-        /// whose adapter is made here the first time. The tab layout (TabLayoutResourceId) is
-        /// left to the host: its tabs are the pager's pages.
+        /// whose adapter is made here the first time; a tab layout (TabLayoutResourceId) is set
+        /// up again from the pager, so that its tabs are the pager's pages.
         /// </summary>
         protected virtual void ShowViewPagerFragment(FragmentActivity host, MvxViewPagerFragmentPresentationAttribute attribute, IMvxViewModel viewModel)
         {
@@ -326,6 +326,9 @@ namespace MvvmCross.Platforms.Android.Presenters
             adapter.FragmentsInfo.Add(new MvxViewPagerFragmentInfo(attribute.Title, attribute.Tag ?? attribute.ViewType.FullName,
                 attribute.ViewType, viewModel));
             adapter.NotifyDataSetChanged();
+            if (attribute is MvxTabLayoutPresentationAttribute tabs
+                && host.FindViewById(tabs.TabLayoutResourceId) is Google.Android.Material.Tabs.TabLayout tabLayout)
+                tabLayout.SetupWithViewPager(pager);
         }
 
         /// <summary>
