@@ -26,7 +26,6 @@ using MelriFen.Core.ViewModels;
 using MelriFen.Core.ViewModels.Map;
 using MelriFen.Core.ViewModels.Misc.Toasts.Interface;
 using Google.Android.Material.BottomSheet;
-using Google.Android.Material.Dialog;
 using MvvmCross;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;

@@ -36,7 +36,6 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using Google.Android.Material.Snackbar;
 using MvvmCross.Commands;
 
 namespace MelriFen.Android.Views.Misc.Feedback
