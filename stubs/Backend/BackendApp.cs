@@ -398,7 +398,11 @@ public static class BackendApp
                 },
             });
         });
-        auth.MapGet("api/UserProfile/GetUserAgreements", (HttpContext c) => Json(store.Agreements(U(c), store.Seed.Agreements, U(c).AgreementsAccepted)));
+        // Also asked without a token, by the country switch of a user signed in at another country's backend: none is confirmed yet.
+        open.MapGet("api/UserProfile/GetUserAgreements", (HttpContext c) =>
+            store.UserByAccessToken(c.Request.Headers.Authorization) is { } u
+                ? Json(store.Agreements(u, store.Seed.Agreements, u.AgreementsAccepted))
+                : Json(store.Agreements(null, store.Seed.Agreements, false)));
         open.MapGet("api/UserProfile/GetPublicUserAgreements", () => Json(store.Agreements(null, store.Seed.Agreements, false)));
         auth.MapPost("api/UserProfile/AcceptAgreement", (HttpContext c) =>
         {

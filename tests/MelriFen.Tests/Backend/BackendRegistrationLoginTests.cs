@@ -80,7 +80,7 @@ public class BackendRegistrationLoginTests
         Assert.True(login.Success, login.Message);
     }
 
-    private static async Task<(WebApplication Backend, string Url)> StartBackend()
+    internal static async Task<(WebApplication Backend, string Url)> StartBackend()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();

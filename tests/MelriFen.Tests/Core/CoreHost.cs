@@ -30,17 +30,24 @@ public sealed class CoreHost : IDisposable
         });
         Environment.SetEnvironmentVariable("MELRIFEN_BACKEND_URL", Server.Url);
         Environment.SetEnvironmentVariable("MELRIFEN_HUB_URL", Server.Url + "hub");
+        Setup(Presenter, new NetworkUp());
+    }
 
+    /// <summary>
+    /// Registers the host's services as the Android Setup does (stand-ins that do nothing, unless one
+    /// is given for its interface), then runs the MvvmCross setup, which creates App and runs Initialize.
+    /// </summary>
+    public static void Setup(IMvxViewPresenter presenter, params object[] hostServices)
+    {
         var ioc = Mvx.IoCProvider;
         var register = typeof(IMvxIoCProvider).GetMethods().Single(m => m.Name == nameof(IMvxIoCProvider.RegisterSingleton)
             && m.GetParameters().Single().ParameterType.IsGenericParameter);
         foreach (var type in HostInterfaces)
         {
-            register.MakeGenericMethod(type).Invoke(ioc, new[] { HostStandIn.Create(type) });
+            register.MakeGenericMethod(type).Invoke(ioc, new[] { hostServices.FirstOrDefault(type.IsInstanceOfType) ?? HostStandIn.Create(type) });
         }
-        ioc.RegisterSingleton<IPlatformNetworkService>(new NetworkUp());
 
-        new TestSetup(Presenter).Initialize();
+        new TestSetup(presenter).Initialize();
     }
 
     public LocalServer Server { get; }
@@ -59,7 +66,9 @@ public sealed class CoreHost : IDisposable
     {
         "IDevice", "IMainMapController", "IReservationMapController", "IUserCountryProvider", "IEventTracker",
         "IBiometricsService", "IPopoverService", "ICustomerSupportProvider", "IGeoLocationServiceAvailability",
-        "IPasscodeOverlayService", "ILegacySecureStorage",
+        "IPasscodeOverlayService", "ILegacySecureStorage", "IPlatformNetworkService", "IFacebookConsents",
+        "IFirebaseAnalyticsConsents", "IValdalorProviderService", "IEvvaDorClient", "IMailAppOpener", "IAppVersionProvider",
+        "ITripHistoryDetailsMapController", "IIntercomService",
     }.Select(name => typeof(App).Assembly.GetTypes().Single(t => t.IsInterface && t.Name == name));
 
     public void Dispose() => Server.Dispose();
@@ -71,7 +80,7 @@ public sealed class CoreHost : IDisposable
         protected override IMvxViewPresenter CreateViewPresenter() => presenter;
     }
 
-    private sealed class NetworkUp : IPlatformNetworkService
+    public sealed class NetworkUp : IPlatformNetworkService
     {
         public bool IsNetworkAvailable => true;
 
@@ -102,16 +111,30 @@ public sealed class RecordingPresenter : IMvxViewPresenter
 }
 
 /// <summary>
-/// A host service that does nothing: every call returns the type's default or a finished task.
+/// A host service that does nothing: it keeps the properties set on it, and every other call returns
+/// the type's default or a finished task.
 /// </summary>
 public class HostStandIn : DispatchProxy
 {
+    private readonly ConcurrentDictionary<string, object> _properties = new();
+
     public static object Create(Type type) =>
         typeof(DispatchProxy).GetMethod(nameof(DispatchProxy.Create), 2, Type.EmptyTypes)!
             .MakeGenericMethod(type, typeof(HostStandIn)).Invoke(null, null)!;
 
     protected override object Invoke(MethodInfo targetMethod, object[] args)
     {
+        if (targetMethod.IsSpecialName && targetMethod.Name.StartsWith("set_"))
+        {
+            _properties[targetMethod.Name[4..]] = args[0];
+            return null;
+        }
+
+        if (targetMethod.IsSpecialName && targetMethod.Name.StartsWith("get_") && _properties.TryGetValue(targetMethod.Name[4..], out var kept))
+        {
+            return kept;
+        }
+
         var type = targetMethod.ReturnType;
         if (type == typeof(Task))
         {

@@ -1,0 +1,139 @@
+using MelriFen.Api.Dto;
+using MelriFen.Api.Dto.Enum;
+using MelriFen.Api.Enum;
+using MelriFen.Api.Models;
+using MelriFen.Core;
+using MelriFen.Core.Enum;
+using MelriFen.Core.Extensions;
+using MelriFen.Core.Services.Business;
+using MelriFen.Core.Services.Business.CountrySwitch;
+using MelriFen.Core.Services.Business.Dokobit;
+using MelriFen.Core.Services.Business.DriverLicense;
+using MelriFen.Core.Services.Internal.Country;
+using MelriFen.Core.Services.Internal.Passcode;
+using MelriFen.Core.Services.Internal.TranslationsService;
+using Microsoft.Maui.Storage;
+using MvvmCross;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static MelriFen.Tests.Jobs.JobsHost;
+
+namespace MelriFen.Tests.Jobs;
+
+/// <summary>
+/// The account's jobs: passcode, profile, driver's licence, country, the app's texts.
+/// </summary>
+[Collection("Jobs")]
+public class AccountJobTests(JobsHost host)
+{
+    private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
+
+    [Fact]
+    public async Task Passcode_set_at_sign_in_is_checked_at_the_next_sign_in()
+    {
+        var user = await host.SignIn();
+        var auth = Get<IAuthorizeService>();
+        var passcode = Get<IPasscodeService>();
+        Assert.Equal("1234", host.InStore(_ => user.Passcode));
+
+        Ok(await auth.LoginAsync(user.FullPhone));
+        Assert.True(auth.CurrentUser.PassCodeNeeded);
+        Assert.Equal("PassCodeIncorrect", (await passcode.LoginWithPasscode("4321")).MessageKey);
+        Assert.Equal(AuthStatus.LoggedIn, auth.Status);
+
+        Ok(await passcode.LoginWithPasscode("1234"));
+        Assert.Equal(AuthStatus.LoggedInWithPasscode, auth.Status);
+        Assert.True(await passcode.IsPasscodeSavedOnThisDevice());
+        // The passcode's token opens the routes that ask for it.
+        Ok(await Get<IReservationService>().PayAll());
+    }
+
+    [Fact]
+    public async Task Profile_edit_changes_the_e_mail_and_address_the_profile_shows()
+    {
+        await host.SignIn("Rasa");
+        var profile = Get<IUserProfileService>();
+
+        Ok(await profile.ChangeEmail("rasa.new@example.com"));
+        Ok(await profile.UpdateAddress(new AddressProfileDataDto { StreetAddress = "Gedimino pr. 9", City = "Vilnius", ZipCode = "01103" }));
+        Ok(await profile.UpdateProfileData(new UserProfileDto { AcceptsAdvertisingEmail = true }));
+
+        var data = (await profile.GetBase()).Result;
+        Assert.Equal(("Rasa", "rasa.new@example.com", "Gedimino pr. 9"), (data.UserName, data.UserEmail, data.StreetAddress));
+        Assert.Equal("Vilnius", (await profile.GetAddress()).Result.City);
+        Assert.True((await profile.RequestUserProfileDataUpdate()).AcceptsAdvertisingEmail);
+    }
+
+    [Fact]
+    public async Task Driver_licence_checked_by_Smart_ID_is_approved()
+    {
+        await host.SignIn();
+        var profile = Get<IUserProfileService>();
+        var dokobit = Get<IDokobitService>();
+        Assert.True((await profile.GetAvailableDlMethodsByCountryCode("LT1234567", "LT")).Result.SmartId);
+
+        var started = await dokobit.StartSmartIdVerification(new SmartIdVerificationParamsModel
+        {
+            PersonalCode = "39001010000", DriverLicenseNumber = "LT1234567", DriverLicenseCountryCode = "LT", SmartIdCountryCode = "LT",
+        });
+        Assert.Matches("^[0-9]{4}$", started.Result.Code);
+
+        Assert.Equal(DriverLicenseStatus.Approved, (await dokobit.GetVerificationStatus()).Result.ValidationStatus);
+        Assert.Equal(MyProfileDriverLicenseStatus.Finished, (await profile.GetBase()).Result.DriversLicenseStatus);
+    }
+
+    [Fact]
+    public async Task Driver_licence_checked_by_Valdalor_is_approved()
+    {
+        await host.SignIn();
+        var licence = Get<IDriverLicenseService>();
+
+        var token = await licence.GetValdalorToken();
+        Ok(token);
+        Assert.NotEmpty(token.Result);
+        // The identity SDK runs on the phone with that token, then the app asks for the check.
+        Ok(await licence.ValdalorCompleted());
+
+        Assert.Equal(MyProfileDriverLicenseStatus.Finished, (await Get<IUserProfileService>().GetBase()).Result.DriversLicenseStatus);
+    }
+
+    [Fact]
+    public async Task Switching_country_lists_its_agreements_and_signs_in_there()
+    {
+        var user = await host.SignIn();
+        var countries = Get<ICountryManager>();
+        var agreements = await Get<ISwitchCountryService>().GetAgreements(CountryCode.LV);
+        Assert.NotEmpty(agreements);
+        Assert.DoesNotContain(agreements, a => a.Confirmed);
+
+        try
+        {
+            await countries.SetCountry(CountryCode.LV);
+
+            Assert.Equal(CountryCode.LV, countries.CurrentCountry);
+            Assert.Contains("LV", Get<IAuthorizeService>().CurrentUser.Countries);
+            Assert.Contains("LV", host.InStore(_ => user.Countries.ToList()));
+            Assert.Equal((int)CountryCode.LV, Preferences.Get("SelectedCountry", 0));
+        }
+        finally
+        {
+            await countries.SetCountry(CountryCode.LT);
+        }
+    }
+
+    [Fact]
+    public async Task Texts_changed_at_the_backend_are_downloaded_and_shown()
+    {
+        var english = new System.Globalization.CultureInfo("en-US");
+        Assert.Equal("JobsTestTerm", "JobsTestTerm".GetTranslated(english));
+        host.InStore(s =>
+        {
+            s.Seed.Translations["en"].Add(new JObject { ["term"] = "JobsTestTerm", ["definition"] = "Downloaded text" });
+            return s.TranslationsUpdated = DateTime.UtcNow.AddSeconds(1);
+        });
+
+        await Get<ITranslationsService>().InitializeService();
+
+        Assert.Equal("Downloaded text", "JobsTestTerm".GetTranslated(english));
+    }
+}

@@ -1,0 +1,81 @@
+using MelriFen.Api.Enum;
+using MelriFen.Api.Models;
+using MelriFen.Core.Services.Business;
+using MelriFen.Core.Services.Business.Radar;
+using MelriFen.Core.Services.Business.ReservationHistory;
+using MelriFen.Core.Services.Internal;
+using MelriFen.Core.Utils;
+using MelriFen.Core.ViewModels.Map;
+using MvvmCross;
+using Xunit;
+using static MelriFen.Tests.Jobs.JobsHost;
+
+namespace MelriFen.Tests.Jobs;
+
+/// <summary>
+/// Finding and driving a car: cars near the phone, a trip from reservation to history, the radar.
+/// </summary>
+[Collection("Jobs")]
+public class DrivingJobTests(JobsHost host)
+{
+    private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
+
+    [Fact]
+    public async Task Cars_near_the_phone_are_listed_nearest_first_and_the_map_has_their_zones()
+    {
+        Get<ILocationProvider>().UpdateLocation(54.6755, 25.2870);
+        await host.SignIn();
+
+        // The map screen's nearby sheet.
+        var nearby = ViewModelLoader.Load<NearbyDrawerViewModel>();
+
+        Assert.True(await Eventually(() => nearby.NearbyAssets.FirstOrDefault() is { IsPlaceholder: false, Id: 102 }));
+        Assert.InRange(nearby.NearbyAssets[0].MetersTo ?? -1, 0, 100);
+        Assert.Equal(host.InStore(s => s.FreeCars().Select(c => c.Id).OrderBy(id => id).ToList()),
+            nearby.NearbyAssets.Select(a => a.Id).OrderBy(id => id).ToList());
+        // The zones the map draws while no car is selected: those where cars may park.
+        Assert.Equal(new[] { "Vilnius", "Vilnius Airport" }, Get<IMainMapController>().Zones.Select(z => z.Name).Order());
+    }
+
+    [Fact]
+    public async Task A_car_reserved_unlocked_and_stopped_is_in_the_trip_history()
+    {
+        await host.SignInDriver();
+        var reservations = Get<IReservationService>();
+        var car = host.InStore(s => s.FreeCars().First(c => c.ServiceId == 1));
+        // The phone stands by the car.
+        Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
+
+        var reserved = await reservations.ReserveAsync(car.Id, null, null, null);
+        Ok(reserved);
+        Assert.Equal(ReservationStatus.Reserved, reserved.Result.ReservationStatus);
+        Assert.True(await Eventually(() => reservations.CurrentAssetParkingZones.Any(z => z.Name == "Vilnius")));
+
+        var trip = await reservations.StartTripAsync(car.Id);
+        Ok(trip);
+        Assert.Equal((ReservationStatus.InUse, false), (trip.Result.ReservationStatus, trip.Result.IsLocked));
+
+        Ok(await reservations.StopReservationAsync(trip.Result.Id));
+        Assert.Empty(reservations.CurrentReservations);
+        Assert.Equal(trip.Result.Id, reservations.LastCompletedReservation.Id);
+
+        var history = await Get<IReservationHistoryService>().GetHistoricalData(0, 10);
+        var item = Assert.Single(history.Result.Reservations);
+        Assert.Equal((trip.Result.Id, $"{car.Make} {car.Model}"), (item.Id, item.FullName));
+    }
+
+    [Fact]
+    public async Task Radar_set_is_kept_until_it_is_deleted()
+    {
+        var user = await host.SignIn();
+        var radar = Get<IRadarService>();
+
+        Ok(await radar.SetRadarAsync(new RadarModel { Latitude = 54.70, Longitude = 25.30, Radius = 500 }));
+        Assert.True(radar.IsRadarActive);
+        Assert.Equal(radar.RadarModel.Id, host.InStore(_ => user.Radar?.Id));
+
+        Ok(await radar.DeleteRadarAsync());
+        Assert.False(radar.IsRadarActive);
+        Assert.Null(host.InStore(_ => user.Radar));
+    }
+}
