@@ -18,10 +18,6 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using Xunit;
 
-// The core's container (Mvx.IoCProvider) and the settings it reads are process-wide: the collections
-// that start the app take turns.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace MelriFen.Tests.Jobs;
 
 /// <summary>
