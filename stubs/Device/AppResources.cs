@@ -128,6 +128,9 @@ namespace MelriFen.Device
                 root.AddView(view);
                 return root;
             }
+            // Not attached to the root given: the view still gets layout parameters from it, as Android's inflater does.
+            if (root != null)
+                view.LayoutParameters ??= new ViewGroup.MarginLayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
             return view;
         }
 

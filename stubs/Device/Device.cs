@@ -310,7 +310,7 @@ namespace MelriFen.Device
                     case "screen":
                         return OnLoop(Describe);
                     case "tap" when words.Length >= 2:
-                        return Input(words[1], view => view.PerformClick() ? "tapped" : "tapped (nothing answers a tap there)");
+                        return Input(words[1], view => Tap(view) ? "tapped" : "tapped (nothing answers a tap there)");
                     case "type" when words.Length >= 2:
                         return Input(words[1], view =>
                         {
@@ -350,6 +350,18 @@ namespace MelriFen.Device
             var done = act(view);
             return done + ": " + Screen.Line(view, IdName);
         }));
+
+        // A toolbar is tapped on its navigation (up or close) button; another view, as a touch goes, takes the tap itself
+        // or hands it to the nearest view around it that takes clicks. True when a click listener answered.
+        private static bool Tap(View view)
+        {
+            if (view is AndroidX.AppCompat.Widget.Toolbar toolbar)
+                return toolbar.PerformNavigationClick();
+            for (var v = view; v != null; v = v.Parent as View)
+                if (v.HasOnClickListeners || v.Clickable)
+                    return v.PerformClick();
+            return false;
+        }
 
         private static string Item(View view, int n)
         {

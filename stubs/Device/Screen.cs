@@ -92,14 +92,15 @@ namespace MelriFen.Device
         }
 
         /// <summary>The view named by its id name (in any case) in the windows (top first), those on screen first; else a
-        /// button whose text it is.</summary>
+        /// button whose text it is; else a text on screen.</summary>
         public static View Find(IEnumerable<View> roots, string name, Func<int, string> idName)
         {
             var all = roots.Where(r => r != null).SelectMany(All).ToList();
             return all.Where(v => v.Id != View.NoId && string.Equals(idName(v.Id), name, StringComparison.OrdinalIgnoreCase))
                        .OrderBy(v => OnScreen(v) ? 0 : 1).ThenBy(v => idName(v.Id) == name ? 0 : 1).FirstOrDefault()
                    ?? all.FirstOrDefault(v => OnScreen(v) && v is TextView t && string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase)
-                                              && (v.HasOnClickListeners || v.Clickable));
+                                              && (v.HasOnClickListeners || v.Clickable))
+                   ?? all.FirstOrDefault(v => OnScreen(v) && v is TextView t && string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase));
         }
 
         public static IEnumerable<View> All(View view)

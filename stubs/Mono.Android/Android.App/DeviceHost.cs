@@ -137,10 +137,13 @@ namespace Android.App
 				&& (t.FullName == component.ClassName || t.GetCustomAttribute<ActivityAttribute> (false)?.Name == component.ClassName));
 		}
 
-		// Every type of the loaded assemblies, the application's first.
+		// Every type of the loaded assemblies, the application's first; the assemblies the application references are
+		// loaded first, as its package holds all its classes (a view named only in a layout is found).
 		internal static IEnumerable<Type> LoadedTypes ()
 		{
 			var app = Application?.GetType ().Assembly;
+			foreach (var reference in app?.GetReferencedAssemblies () ?? Array.Empty<AssemblyName> ())
+				Assembly.Load (reference);
 			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ().OrderBy (a => a == app ? 0 : 1)) {
 				Type [] types;
 				try {

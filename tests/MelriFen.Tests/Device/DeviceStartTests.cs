@@ -1,7 +1,3 @@
-using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
-using MelriFen.Backend;
 using Xunit;
 
 namespace MelriFen.Tests.Device;
@@ -15,34 +11,14 @@ public class DeviceStartTests
     [Fact]
     public async Task App_starts_on_the_main_screen_with_its_views_bound_and_a_tap_runs_the_bound_command()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var url = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
-        listener.Stop();
-        await using var backend = BackendApp.Build(new[] { "--urls", url });
-        await backend.StartAsync();
-
-        var start = new ProcessStartInfo("dotnet")
-        {
-            ArgumentList = { typeof(MelriFen.Device.Device).Assembly.Location },
-            RedirectStandardInput = true,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            Environment =
-            {
-                ["MELRIFEN_BACKEND_URL"] = url,
-                ["MELRIFEN_HUB_URL"] = url + "api/MainHub",
-                ["MELRIFEN_DEVICE_DATA"] = Directory.CreateTempSubdirectory("melrifen-device-test").FullName,
-            },
-        };
-        using var device = Process.Start(start)!;
-        var errors = device.StandardError.ReadToEndAsync();
+        await using var session = await DeviceSession.StartAsync();
+        var device = session.Device;
         await device.StandardInput.WriteLineAsync("screen\ntap bottom_sheet_radar_button\nscreen\nquit");
         var output = await device.StandardOutput.ReadToEndAsync().WaitAsync(TimeSpan.FromMinutes(3));
         await device.WaitForExitAsync();
         var screens = output.Split("\nactivity ").Skip(1).ToArray();
 
-        Assert.True(screens.Length == 2, output + await errors);
+        Assert.True(screens.Length == 2, output + await session.Errors);
         // MainViewModel's screen, its views bound: no unread news, so the badge bound to IsUnreadBadgeVisible is gone
         // (the layout has it visible); the nearby sheet's texts come from its view model.
         Assert.StartsWith("MainView", screens[0]);

@@ -335,6 +335,13 @@ public class AuthorizeService : IAuthorizeService
             if (DateTime.Now.Subtract(CurrentUser.IssueDate).TotalSeconds + ExpirationThreshold < CurrentUser.ExpiresIn)
             {
                 Logger.Trace("Token is valid");
+                // A token kept from the last run is still valid at start: the stored user is
+                // signed in without a refresh.
+                if (_status == AuthStatus.Unknown)
+                {
+                    await MainThread.InvokeOnMainThreadAsync(() => { SetStatus(AuthStatus.LoggedIn); });
+                }
+
                 return;
             }
 

@@ -83,9 +83,8 @@ public class PasscodeService : IPasscodeService
 
     public bool HasUserPasscode()
     {
-        // True also when the user needs no passcode at all, so callers treat "not required" the
-        // same as "already entered".
-        if (!_authorizeService.CurrentUser.PassCodeNeeded || !string.IsNullOrEmpty(_passcode))
+        // True when the user has a passcode (the backend then asks for it) or one was entered here.
+        if (_authorizeService.CurrentUser.PassCodeNeeded || !string.IsNullOrEmpty(_passcode))
         {
             return true;
         }

@@ -47,7 +47,14 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile
 
         public override async Task Initialize()
         {
-            _profileDataUpdatedToken = CommonService.Messenger.Subscribe<ProfileDataUpdatedMessage>(_ => LoadProfile());
+            // Signing out clears the profile (null): there is nothing to load then.
+            _profileDataUpdatedToken = CommonService.Messenger.Subscribe<ProfileDataUpdatedMessage>(m =>
+            {
+                if (m.Parameter != null)
+                {
+                    LoadProfile();
+                }
+            });
             _profilePhotoUpdatedToken = CommonService.Messenger.Subscribe<ProfilePhotoUpdatedMessage>(_ => RaisePropertyChanged(nameof(ProfilePhotoPath)));
             await base.Initialize();
             await LoadProfileAsync();

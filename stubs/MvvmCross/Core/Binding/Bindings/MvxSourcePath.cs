@@ -85,7 +85,8 @@ namespace MvvmCross.Binding.Bindings
                 parent = _nodes[_steps.Length - 1];
                 property = MvxPropertyFinder.Find(parent?.GetType(), _steps[_steps.Length - 1]);
             }
-            if (property == null || !property.CanWrite || property.SetMethod == null || !property.SetMethod.IsPublic)
+            // A view model's setter may be private: reflection writes through it all the same.
+            if (property == null || !property.CanWrite)
                 return false;
 
             property.SetValue(parent, MvxValueConversion.MakeSafe(value, property.PropertyType));

@@ -1,0 +1,82 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using MelriFen.Backend;
+using Microsoft.AspNetCore.Builder;
+
+namespace MelriFen.Tests.Device;
+
+/// <summary>
+/// The app as a user starts it: the device stand-in in its own process (typed commands on its input) against the
+/// backend stand-in in this one, on a free loopback port, with a new folder for the phone's data.
+/// </summary>
+internal sealed class DeviceSession : IAsyncDisposable
+{
+    private DeviceSession(WebApplication backend, Process device)
+    {
+        Backend = backend;
+        Device = device;
+        Errors = device.StandardError.ReadToEndAsync();
+    }
+
+    public WebApplication Backend { get; }
+
+    public Process Device { get; }
+
+    public Task<string> Errors { get; }
+
+    public static async Task<DeviceSession> StartAsync()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
+        listener.Stop();
+        var backend = BackendApp.Build(new[] { "--urls", url });
+        await backend.StartAsync();
+
+        var start = new ProcessStartInfo("dotnet")
+        {
+            ArgumentList = { typeof(MelriFen.Device.Device).Assembly.Location },
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+            Environment =
+            {
+                ["MELRIFEN_BACKEND_URL"] = url,
+                ["MELRIFEN_HUB_URL"] = url + "api/MainHub",
+                ["MELRIFEN_DEVICE_DATA"] = Directory.CreateTempSubdirectory("melrifen-device-test").FullName,
+            },
+        };
+        return new DeviceSession(backend, Process.Start(start)!);
+    }
+
+    /// <summary>Types one command and reads the device's answer to it, with what it told meanwhile.</summary>
+    public async Task<string> Run(string command)
+    {
+        await Device.StandardInput.WriteLineAsync(command + "\nwait 1");
+        var answer = new StringBuilder();
+        for (var line = await ReadLine(); line != "waited 1 ms"; line = await ReadLine())
+        {
+            if (line == null)
+                throw new InvalidOperationException(answer + await Errors);
+            answer.AppendLine(line);
+        }
+        return answer.ToString();
+    }
+
+    private Task<string> ReadLine() => Device.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromMinutes(2));
+
+    public async ValueTask DisposeAsync()
+    {
+        if (!Device.HasExited)
+        {
+            var rest = Device.StandardOutput.ReadToEndAsync();
+            await Device.StandardInput.WriteLineAsync("quit");
+            await rest.WaitAsync(TimeSpan.FromMinutes(1));
+            await Device.WaitForExitAsync();
+        }
+        Device.Dispose();
+        await Backend.DisposeAsync();
+    }
+}
