@@ -6,11 +6,11 @@ namespace MelriFen.Core.Utils
     public enum ZoomLevelInterval
     {
         None,
+        ZoomMax5,
         CountryZoomLevel,
         CityZoomLevel,
         SmallZoomLevel,
         DefaultZoomLevel,
         DetailedZoomLevel,
-        ZoomMax5 = 6,
     }
 }

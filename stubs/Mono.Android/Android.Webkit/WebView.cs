@@ -1,6 +1,6 @@
 // Stand-in for the Android host's Mono.Android surface (android.webkit.WebView and WebSettings). The device shows
 // no page: loading a URL asks the page over HTTP on a background thread and follows its redirects, telling the
-// client of each request (ShouldInterceptRequest) as Android does, then of the page finished; Url is the page
+// client of each request (ShouldInterceptRequest) as Android does (with the headers the app adds), then of the page finished; Url is the page
 // reached. Only this machine's servers are asked (the device reaches no other host); any other address (the
 // app's own return address) is told of and not loaded.
 using System;
@@ -51,13 +51,15 @@ namespace Android.Webkit
 
 		public void SetWebChromeClient (WebChromeClient client) => chromeClient = client;
 
-		public void LoadUrl (string url)
+		public void LoadUrl (string url) => LoadUrl (url, null);
+
+		public void LoadUrl (string url, IDictionary<string, string> additionalHttpHeaders)
 		{
 			Url = url;
-			Task.Run (() => Load (url));
+			Task.Run (() => Load (url, additionalHttpHeaders));
 		}
 
-		async Task Load (string url)
+		async Task Load (string url, IDictionary<string, string> headers)
 		{
 			for (int hop = 0; hop <= MaxRedirects && url != null; hop++) {
 				var uri = Android.Net.Uri.Parse (url);
@@ -66,7 +68,10 @@ namespace Android.Webkit
 					break;
 				string next = null;
 				try {
-					using var reply = await http.GetAsync (url);
+					using var ask = new HttpRequestMessage (HttpMethod.Get, url);
+					foreach (var header in headers ?? new Dictionary<string, string> ())
+						ask.Headers.TryAddWithoutValidation (header.Key, header.Value);
+					using var reply = await http.SendAsync (ask);
 					if ((int) reply.StatusCode >= 300 && (int) reply.StatusCode < 400 && reply.Headers.Location != null)
 						next = new System.Uri (new System.Uri (url), reply.Headers.Location).ToString ();
 				} catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException) {
