@@ -83,9 +83,10 @@ public static class BackendApp
             User u;
             if (!string.IsNullOrEmpty(refresh))
             {
-                if (!store.RefreshTokens.Remove(refresh, out var id))
+                if (!store.RefreshTokens.Remove(refresh, out var t))
                     return Error("invalid_grant", "The refresh token is invalid or expired.");
-                u = store.Users.First(x => x.Id == id);
+                u = store.Users.First(x => x.Id == t.UserId);
+                u.Company = u.Companies.FirstOrDefault(a => a.Id == t.CompanyId);
             }
             else
             {
@@ -99,6 +100,7 @@ public static class BackendApp
                     Store.Print($"verification code for {u.FullPhone}: {u.DeviceCode}");
                     return Error("DeviceVerificationNeeded", "Enter the code we sent to your phone to sign in on this device.");
                 }
+                u.Company = Store.CompanyFor(u, (string)rq["userName"]);
             }
             // Countries and UserIds are what the client decodes from the token itself, not fields the backend sends.
             var body = JObject.FromObject(store.IssueTokens(u, c.Request.Headers["Country"]));
@@ -146,8 +148,8 @@ public static class BackendApp
         });
         open.MapGet("api/User/GetPassCodeStatus", (string token) =>
         {
-            if (token == null || !store.RefreshTokens.TryGetValue(token, out var id)) return Error("invalid_grant", "Unknown token.");
-            var u = store.Users.First(x => x.Id == id);
+            if (token == null || !store.RefreshTokens.TryGetValue(token, out var t)) return Error("invalid_grant", "Unknown token.");
+            var u = store.Users.First(x => x.Id == t.UserId);
             return Json(new PasscodeResponseDto { PasscodeRetryDateTime = u.PasscodeRetry > DateTime.UtcNow ? u.PasscodeRetry : null });
         });
         auth.MapPost("api/User/RequestPassCodeReset", (HttpContext c) =>
@@ -339,12 +341,15 @@ public static class BackendApp
             u.NewPhone = u.NewPhoneCode = null;
             return Results.Ok();
         });
-        // A company user's personal account; every user here already has one.
+        // A personal account for a user who has only company accounts, opened by a code sent for its e-mail.
         auth.MapPost("api/User/StartCreatePersonalAccount", async (HttpContext c) =>
         {
             var u = U(c);
-            if (u.Accounts.Any(a => !a.IsCompany)) return Error("PersonalAccountExists", "You already have a personal account.");
-            u.PersonalAccountEmail = (await Body<CreatePersonalUserDto>(c))?.Email;
+            if (u.HasPersonalAccount) return Error("PersonalAccountExists", "You already have a personal account.");
+            var email = (await Body<CreatePersonalUserDto>(c))?.Email;
+            if (string.IsNullOrWhiteSpace(email) || !email.Contains('@')) return Error("EmailInvalid", "The e-mail is not valid.");
+            if (store.FindUser(email) != null) return Error("EmailAlreadyUsed", "This e-mail is already used.");
+            u.PersonalAccountEmail = email;
             u.PersonalAccountCode = Store.NewCode();
             Store.Print($"personal account code for {u.PersonalAccountEmail}: {u.PersonalAccountCode}");
             return Results.Ok();
@@ -355,8 +360,9 @@ public static class BackendApp
             var u = U(c);
             if (u.PersonalAccountCode == null || rq?.Code != u.PersonalAccountCode || rq.Email != u.PersonalAccountEmail)
                 return Error("WrongConfirmationCode", "The confirmation code is incorrect.");
-            u.Email = rq.Email;
+            (u.Email, u.HasPersonalAccount, u.EmailConfirmed) = (rq.Email, true, true);
             u.PersonalAccountCode = u.PersonalAccountEmail = null;
+            Store.Print($"user {u.Id} opened a personal account: {u.Email}");
             return Results.Ok();
         });
         auth.MapPost("api/UserPositionData/RegisterUserPositionData", async (HttpContext c) =>
@@ -566,7 +572,20 @@ public static class BackendApp
             AvailableServices = store.Seed.Services.Where(s => s.IsVisible).ToList(), ProfileData = store.Profile(U(c)),
             CreditCards = U(c).Cards, News = News(U(c), 0, 20),
         }));
-        open.MapGet("api/AppSettings/GetAll", () => Json(store.Seed.AppSettings));
+        // The pages this server serves itself are named by their path in the seed and answered with its address.
+        open.MapGet("api/AppSettings/GetAll", (HttpContext c) =>
+        {
+            var settings = JObject.FromObject(store.Seed.AppSettings);
+            foreach (var p in settings.Properties().Where(p => p.Value.Type == JTokenType.String && ((string)p.Value).StartsWith('/')))
+                p.Value = $"{c.Request.Scheme}://{c.Request.Host}{p.Value}";
+            return Json(settings);
+        });
+        // The monthly subscription plans, the page MONTHLY_SUBSCRIPTION_PURCHASE_PAGE names.
+        open.MapGet("subscriptions", () => Results.Content(
+            "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Monthly subscriptions</title></head><body><h1>Monthly subscriptions</h1><ul>"
+            + string.Concat(store.Seed.SubscriptionPlans.Select(p => System.Net.WebUtility.HtmlEncode(FormattableString.Invariant(
+                $"{p.Title}: {p.Trips} trips a month of up to {p.IncludedMinutes} min and {p.IncludedKm} km each, {p.Categories}, {p.Price:0.00} EUR a month"))).Select(t => $"<li>{t}</li>"))
+            + "</ul></body></html>", "text/html; charset=utf-8"));
         open.MapGet("api/AppTranslations/GetLastUpdateTime", () => Json(store.TranslationsUpdated));
         open.MapGet("api/AppTranslations/GetTranslations", (HttpContext c) => Json(store.Seed.Translations.Keys
             .Select(l => new TranslationUrlDto { Language = l, Url = $"{c.Request.Scheme}://{c.Request.Host}/translations/{l}.json" })));
@@ -821,10 +840,34 @@ public static class BackendApp
             var u = U(c);
             if (rq?.Uid == null || !u.SebCards.TryGetValue(rq.Uid, out var done) || !done)
                 return Error("CreditCardNotRegistered", "The card was not registered at the bank.");
+            var cards = u.Cards;
+            // A company's card goes to the user's account of that company, opened with it the first time and
+            // signed in to by the company's e-mail.
+            if (rq.CompanyCode != null)
+            {
+                var account = u.Companies.FirstOrDefault(a => a.Company.CompanyCode == rq.CompanyCode);
+                if (account == null)
+                {
+                    if (string.IsNullOrWhiteSpace(rq.CompanyEmail) || !rq.CompanyEmail.Contains('@')) return Error("EmailInvalid", "The company's e-mail is not valid.");
+                    if (store.FindUser(rq.CompanyEmail) != null) return Error("EmailAlreadyUsed", "This e-mail is already used.");
+                    var address = rq.CompanyFullAddressDto;
+                    u.Companies.Add(account = new CompanyAccount
+                    {
+                        Id = store.NextId(), Email = rq.CompanyEmail, Company = new CompanySearchDto
+                        {
+                            Id = rq.CompanyId, CompanyCode = rq.CompanyCode, CompanyName = rq.CompanyName, CompanyVATCode = rq.CompanyVatCode,
+                            CompanyEmail = rq.CompanyEmail, CompanyAddress = address?.StreetAddress, CompanyAddress2 = address?.AddressLine2,
+                            CompanyCity = address?.City, CompanyZipCode = address?.ZipCode, CompanyCountry = address?.Country,
+                        },
+                    });
+                    Store.Print($"user {u.Id} opened the company account {account.Email} of {rq.CompanyName}");
+                }
+                cards = account.Cards;
+            }
             u.SebCards.Remove(rq.Uid);
-            u.Cards.ForEach(x => x.Default = false);
+            cards.ForEach(x => x.Default = false);
             var id = store.NextId();
-            u.Cards.Add(new CreditCardDto
+            cards.Add(new CreditCardDto
             {
                 Id = id, Name = $"Visa **** {1000 + id % 9000}", ValidTo = DateTime.UtcNow.Date.AddYears(3), Default = true, Type = CreditCardType.Visa,
                 Owner = rq.CompanyCode == null ? CreditCardOwnerType.Personal : CreditCardOwnerType.Business, CompanyName = rq.CompanyName,
@@ -1106,7 +1149,7 @@ public static class BackendApp
             var free = TimeSpan.FromMinutes(15) - (DateTime.UtcNow - t.ReservedAt);
             d.TripStartCountDown = t.StartedAt == null && d.ReservationStatusRaw == ReservationStatus.Reserved && free > TimeSpan.Zero ? free : TimeSpan.Zero;
             d.FreeMileageLeft = Math.Max(0, d.FreeMileageLeftPurchased - km);
-            d.FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, (t.Package?.IncludedMinutes ?? 0) - minutes));
+            d.FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, t.IncludedMinutes - minutes));
             return d;
         }
 

@@ -12,7 +12,8 @@ public static class CarpoolRoutes
     {
         Listing Find(int id) => store.Listings.FirstOrDefault(l => l.Id == id);
         bool Upcoming(Listing l) => l.Status == CarpoolStatus.Active && l.Item.DepartureAtDateTime > DateTime.UtcNow;
-        string UserName(int id) => store.Users.FirstOrDefault(u => u.Id == id)?.FirstName;
+        // Empty for a user who has given no name (one made by sign-up), so a chat event always names its sender.
+        string UserName(int id) => store.Users.FirstOrDefault(u => u.Id == id)?.FirstName ?? string.Empty;
         int Remaining(Listing l) => l.Item.TotalSeats - l.Requests.Count(r => r.Status == CarpoolRequestStatus.Accepted);
 
         CarpoolListingItemDto Item(User u, Listing l) => new()

@@ -17,8 +17,13 @@ public class MainHub : Hub
     public override async Task OnConnectedAsync()
     {
         User user;
+        string radar, subscription;
         await _store.Gate.WaitAsync();
-        try { user = _store.UserByAccessToken(Context.GetHttpContext()?.Request.Headers.Authorization); }
+        try
+        {
+            user = _store.UserByAccessToken(Context.GetHttpContext()?.Request.Headers.Authorization);
+            (radar, subscription) = user == null ? default : (Store.RadarJson(user.Radar), Store.SubscriptionJson(user));
+        }
         finally { _store.Gate.Release(); }
         if (user == null)
         {
@@ -26,8 +31,8 @@ public class MainHub : Hub
             return;
         }
         await Groups.AddToGroupAsync(Context.ConnectionId, Group(user.Id));
-        // A joining client learns the radar it has running (or none) and its subscription (none is sold here).
-        await Clients.Caller.SendAsync(Method, "RadarInit", Store.RadarJson(user.Radar));
-        await Clients.Caller.SendAsync(Method, "SubscriptionInit", string.Empty);
+        // A joining client learns the radar it has running (or none) and its monthly subscription (or none).
+        await Clients.Caller.SendAsync(Method, "RadarInit", radar);
+        await Clients.Caller.SendAsync(Method, "SubscriptionInit", subscription);
     }
 }

@@ -33,10 +33,16 @@ public class User
     public DateTime? LicenseValidUntil;
     public bool LicenseCheckStarted, IdentityCheckStarted, FaceCheckStarted, ActivationStoryOpened;
     public IdentityCheckStatus? IdentityCheck;
+    public bool RequiresIdentityCheck;
     public DateTime IdentityReviewedAt; // a check set to pending is reviewed by then
     public IdentityCheckStatus? Identity =>
         IdentityCheck == IdentityCheckStatus.OnVerification && DateTime.UtcNow >= IdentityReviewedAt ? IdentityCheckStatus.Verified : IdentityCheck;
-    public readonly List<CreditCardDto> Cards = new();
+    public bool HasPersonalAccount = true;
+    public readonly List<CreditCardDto> PersonalCards = new();
+    public readonly List<CompanyAccount> Companies = new();
+    /// <summary>The account the request's token signs in to: one of the companies, or null for the personal account.</summary>
+    public CompanyAccount Company;
+    public List<CreditCardDto> Cards => Company?.Cards ?? PersonalCards;
     public readonly Dictionary<string, bool> SebCards = new(); // uid -> the bank page was completed
     public double Wallet;
     public decimal Debt;
@@ -49,10 +55,24 @@ public class User
     public Trip Trip;
     public readonly List<ReservationHistoryDto> History = new();
     public RadarModel Radar;
+    public SubscriptionModel Subscription;
     public double? Latitude, Longitude;
-    public List<AccountInfoDto> Accounts => new() { new AccountInfoDto { Email = Email, IsCompany = false } };
+    public List<AccountInfoDto> Accounts =>
+        (HasPersonalAccount ? new List<AccountInfoDto> { new() { Email = Email, IsCompany = false } } : new List<AccountInfoDto>())
+        .Concat(Companies.Select(a => new AccountInfoDto { Email = a.Email, IsCompany = true, CompanyName = a.Company.CompanyName })).ToList();
+    public int AccountId => Company?.Id ?? Id;
+    public string Username => Company?.Email ?? Email ?? FullPhone;
     public string FullPhone => "+" + Phone;
     public string Name => FirstName;
+}
+
+/// <summary>A company's account of a user: signed in to by its own e-mail, with the company's cards.</summary>
+public class CompanyAccount
+{
+    public int Id;
+    public string Email;
+    public CompanySearchDto Company;
+    public readonly List<CreditCardDto> Cards = new();
 }
 
 /// <summary>A reservation of a car from Initialize to Stop.</summary>
@@ -62,10 +82,13 @@ public class Trip
     public AssetStaticDataDto Car;
     public ServiceDto Service;
     public PricingPackageDto Package;
+    public SubscriptionModel Subscription; // the subscription whose trip this is, if any
     public bool Franchise;
     public DateTime ReservedAt = DateTime.UtcNow;
     public DateTime? StartedAt;
     public double StartLatitude, StartLongitude;
+    public int IncludedMinutes => Subscription?.IncludedMinutes ?? Package?.IncludedMinutes ?? 0;
+    public int IncludedKm => Subscription?.IncludedKm ?? Package?.IncludedKm ?? 0;
 }
 
 public class Seed
@@ -92,8 +115,30 @@ public class Seed
     [JsonProperty("places")] public List<Place> Places;
     [JsonProperty("countries")] public List<Country> Countries;
     [JsonProperty("relocations")] public List<Relocation> Relocations;
-    [JsonProperty("translations")] public Dictionary<string, JArray> Translations;
+    [JsonProperty("users")] public List<SeedUser> Users;
+    [JsonProperty("subscription_plans")] public List<SubscriptionPlan> SubscriptionPlans;
     [JsonProperty("carpool_listings")] public List<CarpoolSeed> CarpoolListings;
+    /// <summary>The translation files, by language: translations/LANGUAGE.json.</summary>
+    [JsonIgnore] public Dictionary<string, JArray> Translations;
+}
+
+/// <summary>A user in a state that no action in the app leads into; signed in by phone like any other.</summary>
+public class SeedUser
+{
+    public string Phone, Email, FirstName, LastName, Card, CompanyCode, CompanyEmail;
+    public AddressProfileDataDto Address;
+    public decimal Debt;
+    public int? DaysUntilMinimumAge;
+    public bool RequiresIdentityCheck;
+    public SubscriptionModel Subscription;
+    public int SubscriptionDaysLeft;
+}
+
+public class SubscriptionPlan
+{
+    public string Title, Categories;
+    public int Trips, IncludedMinutes, IncludedKm;
+    public decimal Price;
 }
 
 public class NewsSeed : NewsItemDto
@@ -166,12 +211,13 @@ public class Chat
 
 public class Store
 {
-    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800, FreeReservationMinutes = 15, ReviewSeconds = 10;
+    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800, FreeReservationMinutes = 15, ReviewSeconds = 10, MinimumAgeYears = 21;
     public readonly Seed Seed;
     public readonly List<User> Users = new();
     public readonly Dictionary<string, (string Code, bool Confirmed, DateTime Started)> Registrations = new();
-    public readonly Dictionary<string, (int UserId, DateTime Expires)> AccessTokens = new(), PasscodeTokens = new();
-    public readonly Dictionary<string, int> RefreshTokens = new();
+    public readonly Dictionary<string, (int UserId, int? CompanyId, DateTime Expires)> AccessTokens = new();
+    public readonly Dictionary<string, (int UserId, DateTime Expires)> PasscodeTokens = new();
+    public readonly Dictionary<string, (int UserId, int? CompanyId)> RefreshTokens = new();
     public readonly Dictionary<string, string> EmailConfirmations = new(); // token -> email
     public readonly HashSet<string> ValdalorTokens = new();
     public readonly List<Listing> Listings = new();
@@ -188,6 +234,34 @@ public class Store
     public Store(string seedPath)
     {
         Seed = JsonConvert.DeserializeObject<Seed>(File.ReadAllText(seedPath));
+        Seed.Translations = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(seedPath), "translations"), "*.json")
+            .ToDictionary(Path.GetFileNameWithoutExtension, f => JArray.Parse(File.ReadAllText(f)));
+        // A service answers the prices of its default tariff, the package its PackageId names.
+        foreach (var s in Seed.Services)
+            if (Seed.PricingPackages.GetValueOrDefault(s.Id)?.FirstOrDefault(p => p.PackageId == s.PackageId) is { } tariff)
+                (s.PackageTimePrice, s.PackageKmPrice, s.MinimalTripPrice, s.DefaultPackageBasePrice) =
+                    ((decimal)tariff.ExtraMinutePrice, (decimal)tariff.ExtraKmPrice, (decimal)tariff.MinimalTripPrice, (decimal?)tariff.BasePrice);
+        foreach (var s in Seed.Users)
+        {
+            var u = new User
+            {
+                Id = NextId(), Phone = s.Phone, Email = s.Email, FirstName = s.FirstName, LastName = s.LastName, Address = s.Address,
+                HasPersonalAccount = s.Email != null, EmailConfirmed = true, AgreementsAccepted = true, License = DriverLicenseStatus.Approved,
+                LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5), Debt = s.Debt, RequiresIdentityCheck = s.RequiresIdentityCheck, Subscription = s.Subscription,
+            };
+            if (s.DaysUntilMinimumAge is { } days) u.Preferences.DateOfBirth = DateTime.UtcNow.Date.AddYears(-MinimumAgeYears).AddDays(days);
+            if (u.Subscription != null) u.Subscription.ValidUntil = DateTimeOffset.UtcNow.AddDays(s.SubscriptionDaysLeft);
+            if (s.CompanyCode != null)
+                u.Companies.Add(new CompanyAccount { Id = NextId(), Email = s.CompanyEmail, Company = Seed.Companies.First(c => c.CompanyCode == s.CompanyCode) });
+            // A user without a personal account has the card on the company's account.
+            var company = u.HasPersonalAccount ? null : u.Companies.FirstOrDefault();
+            (company?.Cards ?? u.PersonalCards).Add(new CreditCardDto
+            {
+                Id = NextId(), Name = s.Card, ValidTo = DateTime.UtcNow.Date.AddYears(3), Default = true, Type = CreditCardType.Visa,
+                Owner = company == null ? CreditCardOwnerType.Personal : CreditCardOwnerType.Business, CompanyName = company?.Company.CompanyName,
+            });
+            Users.Add(u);
+        }
         foreach (var s in Seed.CarpoolListings)
         {
             Listings.Add(new Listing { Id = NextId(), DriverName = s.DriverName, Item = s });
@@ -206,29 +280,37 @@ public class Store
         if (string.IsNullOrEmpty(phoneOrEmail)) return null;
         var digits = new string(phoneOrEmail.Where(char.IsDigit).ToArray());
         return Users.FirstOrDefault(u => string.Equals(u.Email, phoneOrEmail, StringComparison.OrdinalIgnoreCase)
+                                         || u.Companies.Any(a => string.Equals(a.Email, phoneOrEmail, StringComparison.OrdinalIgnoreCase))
                                          || (!phoneOrEmail.Contains('@') && digits.Length > 0 && u.Phone == digits));
     }
 
+    /// <summary>The account a sign-in by this name opens: the company whose e-mail it is, else the personal
+    /// account, or the first company for a user who has no personal one.</summary>
+    public static CompanyAccount CompanyFor(User u, string phoneOrEmail) =>
+        u.Companies.FirstOrDefault(a => string.Equals(a.Email, phoneOrEmail, StringComparison.OrdinalIgnoreCase))
+        ?? (u.HasPersonalAccount ? null : u.Companies.FirstOrDefault());
+
     // ---- tokens -------------------------------------------------------------------------------
 
-    /// <summary>The access token is a JWT: the client reads a claim per country holding {"userId":…}.</summary>
+    /// <summary>The access token is a JWT: the client reads a claim per country holding {"userId":…}. It signs in
+    /// to the user's account set in Company.</summary>
     public UserDto IssueTokens(User u, string country)
     {
         if (country is "LT" or "LV" or "EE") u.Countries.Add(country);
         if (u.Countries.Count == 0) u.Countries.Add("LT");
-        var claims = new List<Claim> { new("sub", u.Id.ToString()) };
-        claims.AddRange(u.Countries.Select(c => new Claim(c, JsonConvert.SerializeObject(new { userId = u.Id.ToString() }))));
+        var claims = new List<Claim> { new("sub", u.AccountId.ToString()) };
+        claims.AddRange(u.Countries.Select(c => new Claim(c, JsonConvert.SerializeObject(new { userId = u.AccountId.ToString() }))));
         var expires = DateTime.UtcNow.AddSeconds(AccessTokenSeconds);
         var jwt = new JwtSecurityToken("melrifen-backend", "melrifen-app", claims, DateTime.UtcNow, expires,
             new SigningCredentials(_key, SecurityAlgorithms.HmacSha256));
         var access = new JwtSecurityTokenHandler().WriteToken(jwt);
         var refresh = Convert.ToHexString(RandomNumberGenerator.GetBytes(24));
-        AccessTokens[access] = (u.Id, expires);
-        RefreshTokens[refresh] = u.Id;
+        AccessTokens[access] = (u.Id, u.Company?.Id, expires);
+        RefreshTokens[refresh] = (u.Id, u.Company?.Id);
         return new UserDto
         {
-            Token = access, RefreshToken = refresh, UserId = u.Id.ToString(), Username = u.Email ?? u.FullPhone,
-            ExpiresIn = AccessTokenSeconds, Name = u.FirstName, IsCompany = false, Accounts = u.Accounts.ToArray(),
+            Token = access, RefreshToken = refresh, UserId = u.AccountId.ToString(), Username = u.Username, ExpiresIn = AccessTokenSeconds,
+            Name = u.FirstName, IsCompany = u.Company != null, CompanyName = u.Company?.Company.CompanyName, Accounts = u.Accounts.ToArray(),
             PassCodeNeeded = u.Passcode != null,
         };
     }
@@ -239,7 +321,9 @@ public class Store
         var token = authorization[7..].Trim();
         if (!AccessTokens.TryGetValue(token, out var t)) return null;
         if (t.Expires < DateTime.UtcNow) { AccessTokens.Remove(token); return null; }
-        return Users.FirstOrDefault(u => u.Id == t.UserId);
+        var u = Users.FirstOrDefault(x => x.Id == t.UserId);
+        if (u != null) u.Company = u.Companies.FirstOrDefault(a => a.Id == t.CompanyId);
+        return u;
     }
 
     public bool PasscodeTokenValid(User u, string token) =>
@@ -249,7 +333,7 @@ public class Store
     {
         foreach (var k in AccessTokens.Where(t => t.Value.UserId == u.Id).Select(t => t.Key).ToList()) AccessTokens.Remove(k);
         foreach (var k in PasscodeTokens.Where(t => t.Value.UserId == u.Id).Select(t => t.Key).ToList()) PasscodeTokens.Remove(k);
-        foreach (var k in RefreshTokens.Where(t => t.Value == u.Id).Select(t => t.Key).ToList()) RefreshTokens.Remove(k);
+        foreach (var k in RefreshTokens.Where(t => t.Value.UserId == u.Id).Select(t => t.Key).ToList()) RefreshTokens.Remove(k);
     }
 
     // ---- hub ----------------------------------------------------------------------------------
@@ -279,7 +363,8 @@ public class Store
         var discounts = ValidDiscounts(u).ToList();
         var p = new ProfileDataDto
         {
-            IsCompany = false, Name = u.FirstName, UserLastName = u.LastName, UserEmail = u.Email, PhoneNumber = u.FullPhone,
+            IsCompany = u.Company != null, CompanyName = u.Company?.Company.CompanyName, Name = u.FirstName, UserLastName = u.LastName,
+            UserEmail = u.Company?.Email ?? u.Email, PhoneNumber = u.FullPhone,
             StreetAddress = u.Address.StreetAddress, EmailConfirmed = u.EmailConfirmed,
             DriversLicenseStatus = u.License, DriverLicenseValidUntil = u.LicenseValidUntil,
             AllowToAddDriversLicense = u.License is not (DriverLicenseStatus.Approved or DriverLicenseStatus.Pending),
@@ -295,7 +380,8 @@ public class Store
             MyBeeData = new MyBeeDataDto { HasRent = u.Trip != null }, HasRequestedDelete = u.RequestedDelete,
             LoyaltyProgramInfo = Loyalty(u),
             DiscountTotalMoney = discounts.Sum(d => d.Value ?? 0), DiscountTotalKm = discounts.Sum(d => d.FreeKm ?? 0),
-            DiscountTotalMinutes = discounts.Sum(d => d.FreeMinutes ?? 0), IdentityCheckStatus = u.Identity,
+            DiscountTotalMinutes = discounts.Sum(d => d.FreeMinutes ?? 0), IdentityCheckStatus = u.Identity, RequiresIdentityCheck = u.RequiresIdentityCheck,
+            DaysUntilMinimumAge = u.Preferences.DateOfBirth is { } born ? Math.Max(0, (born.Date.AddYears(MinimumAgeYears) - DateTime.UtcNow.Date).Days) : null,
             RecentlyUsedVehicles = BelongingsTrips(u).Select(h => h.VehicleId).Distinct().Reverse().ToList(), // the latest last
             LatestReservationIdForBelongings = BelongingsTrips(u).FirstOrDefault()?.Id,
         };
@@ -323,6 +409,17 @@ public class Store
         ExtraMinutePrice = (double)s.PricePerMinute, ExtraKmPrice = s.PriceAdditionalKilometer,
         Titles = new LanguageItemDto { EnglishValue = $"{minutes} min / {km} km" },
     };
+
+    /// <summary>The user's subscription when it covers a trip of the service: the personal account, trips left,
+    /// still valid, the service's category among its own, and a default card that is not a business card.</summary>
+    public static SubscriptionModel SubscriptionFor(User u, ServiceDto service) =>
+        u.Company == null && u.Subscription is { RemainingTrips: > 0 } s && s.ValidUntil > DateTimeOffset.UtcNow && service != null
+        && s.AvailableCategories?.Contains(service.ServiceCategory) == true
+        && (u.Cards.FirstOrDefault(c => c.Default) ?? u.Cards.FirstOrDefault())?.Owner != CreditCardOwnerType.Business ? s : null;
+
+    /// <summary>SubscriptionInit's payload: the personal account's subscription while it is valid, else empty.</summary>
+    public static string SubscriptionJson(User u) =>
+        u.Company == null && u.Subscription?.ValidUntil > DateTimeOffset.UtcNow ? JsonConvert.SerializeObject(u.Subscription) : string.Empty;
 
     public bool CarTaken(AssetStaticDataDto car) => Users.Any(u => u.Trip?.Car == car);
 
@@ -373,6 +470,8 @@ public class Store
             Car = car, Service = Service(car.ServiceId), Package = package, Franchise = franchise,
             StartLatitude = car.Latitude, StartLongitude = car.Longitude,
         };
+        // A trip on the service's default tariff is one of the user's subscription trips when the subscription covers it.
+        if (package == null || package.IsDefaultTariff) trip.Subscription = SubscriptionFor(u, trip.Service);
         trip.Dto = new ReservationDto
         {
             Id = NextId(), AssetId = car.Id, ServiceId = car.ServiceId, PricingPackageId = package?.PackageId,
@@ -382,8 +481,8 @@ public class Store
             IsElectric = trip.Service?.ServiceType is ServiceType.ElectricCar or ServiceType.ElectricCargo,
             StartAddress = car.Address, IsLocked = true, FuelLevel = car.FuelLevel, FuelCapacity = car.FuelCapacity,
             FuelConsumption = car.AverageFuelConsumption, UsesPackagePricing = package != null, IsFranchisePurchased = franchise,
-            IsAutomatic = car.Automatic, IsFirstTrip = u.History.Count == 0,
-            FreeMileageLeftPurchased = package?.IncludedKm ?? 0, FreeTimePurchased = TimeSpan.FromMinutes(package?.IncludedMinutes ?? 0),
+            IsAutomatic = car.Automatic, IsFirstTrip = u.History.Count == 0, SubscriptionUsed = trip.Subscription != null,
+            FreeMileageLeftPurchased = trip.IncludedKm, FreeTimePurchased = TimeSpan.FromMinutes(trip.IncludedMinutes),
         };
         u.Trip = trip;
         SetStatus(u, status);
@@ -405,7 +504,8 @@ public class Store
         else if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended) SetStatus(u, ReservationStatus.InUseExtended);
     }
 
-    /// <summary>Price of the trip so far: the package (or minutes) plus kilometres over what it covers, plus the franchise.</summary>
+    /// <summary>Price of the trip so far: the package (none on a subscription trip), then minutes and kilometres over
+    /// what the package or subscription covers at its prices (else the service's), plus the franchise.</summary>
     public (decimal Price, int Minutes, int Km) Price(Trip t, double lat, double lon)
     {
         var minutes = t.StartedAt == null ? 0 : (int)Math.Ceiling((DateTime.UtcNow - t.StartedAt.Value).TotalMinutes);
@@ -414,12 +514,10 @@ public class Store
         decimal price;
         if (t.StartedAt == null)
             price = 0; // a reservation given up before the trip costs only its extension
-        else if (t.Package != null)
-            price = t.Package.PurchasePrice
-                    + Math.Max(0, minutes - t.Package.IncludedMinutes) * (decimal)t.Package.ExtraMinutePrice
-                    + Math.Max(0, km - t.Package.IncludedKm) * (decimal)t.Package.ExtraKmPrice;
         else
-            price = minutes * (t.Service?.PricePerMinute ?? 0) + km * kmPrice;
+            price = (t.Subscription == null ? t.Package?.PurchasePrice ?? 0 : 0)
+                    + Math.Max(0, minutes - t.IncludedMinutes) * (t.Package != null ? (decimal)t.Package.ExtraMinutePrice : t.Service?.PricePerMinute ?? 0)
+                    + Math.Max(0, km - t.IncludedKm) * (t.Package != null ? (decimal)t.Package.ExtraKmPrice : kmPrice);
         if (t.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended)
             price += Seed.AppSettings.ParkingFeeMin;
         if (t.Franchise && t.StartedAt != null) price += t.Service?.FranchisePrice ?? 0;
@@ -440,8 +538,8 @@ public class Store
         return new CurrentPricingDto
         {
             TotalPrice = price, TripDuration = TimeSpan.FromMinutes(minutes), TripMileage = km,
-            FreeMileageLeft = Math.Max(0, (t.Package?.IncludedKm ?? 0) - km),
-            FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, (t.Package?.IncludedMinutes ?? 0) - minutes)),
+            FreeMileageLeft = Math.Max(0, t.IncludedKm - km),
+            FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, t.IncludedMinutes - minutes)),
             CurrentPackage = t.Package == null ? null : P(t.Package), AllPackages = packages.Select(P).ToList(),
             IsFranchisePurchased = t.Franchise,
         };
@@ -497,7 +595,7 @@ public class Store
             StartDateTime = t.StartedAt ?? t.ReservedAt, EndDateTime = end, CarImageUri = t.Car.Image2dUri,
             Duration = TimeSpan.FromMinutes(minutes), Distance = km, LatitudeFrom = t.StartLatitude, LongitudeFrom = t.StartLongitude,
             LatitudeTo = lat, LongitudeTo = lon, TotalPriceWithVAT = price, IsFirstTrip = u.History.Count == 0,
-            Discounts = discounts, UsedPackagePricing = t.Package != null, CashBackAmount = cashback,
+            Discounts = discounts, UsedPackagePricing = t.Package != null, CashBackAmount = cashback, SubscriptionUsed = t.Subscription != null && t.StartedAt != null,
             UnpaidAmount = rest > 0 && card == null ? (double)rest : 0, TotalBeforeDiscount = before,
             TotalDiscount = before - (double)price, Payments = payments, InvoiceAvailable = true, VehicleId = t.Car.Id,
             ReservationStatus = t.StartedAt == null ? ReservationStatus.Canceled : ReservationStatus.Finished,
@@ -505,6 +603,12 @@ public class Store
         };
         // A reservation given up before the trip has had the car's free time: the car is reserved again with paid time for a while.
         if (t.StartedAt == null) u.FreeTimeEnded[t.Car.Id] = DateTime.UtcNow.AddMinutes(FreeReservationMinutes);
+        // A subscription trip driven uses one of its trips.
+        if (t.StartedAt != null && t.Subscription != null)
+        {
+            t.Subscription.RemainingTrips--;
+            Send(u, "SubscriptionUsed", JsonConvert.SerializeObject(new RemainingTripsModel { RemainingTrips = t.Subscription.RemainingTrips }));
+        }
         u.History.Insert(0, h);
         SetStatus(u, t.StartedAt == null ? ReservationStatus.Canceled : ReservationStatus.Finished);
         t.Car.Latitude = lat;

@@ -12,6 +12,10 @@ using MelriFen.Core.Services.Business.DriverLicense;
 using MelriFen.Core.Services.Internal.Country;
 using MelriFen.Core.Services.Internal.Passcode;
 using MelriFen.Core.Services.Internal.TranslationsService;
+using MelriFen.Core.Utils;
+using MelriFen.Core.ViewModels.Misc.Seb;
+using MelriFen.Core.ViewModels.Profile.SwitchUser;
+using MelriFen.Core.ViewModels.Profile.WorkProfile;
 using Microsoft.Maui.Storage;
 using MvvmCross;
 using Newtonsoft.Json.Linq;
@@ -95,6 +99,36 @@ public class AccountJobTests(JobsHost host)
         Ok(await licence.ValdalorCompleted());
 
         Assert.Equal(MyProfileDriverLicenseStatus.Finished, (await Get<IUserProfileService>().GetBase()).Result.DriversLicenseStatus);
+    }
+
+    [Fact]
+    public async Task A_company_added_with_its_card_is_an_account_to_switch_to()
+    {
+        var person = await host.SignIn();
+        var company = ViewModelLoader.Load<WorkProfileAddCompanyViewModel>();
+        company.SuggestionSearchText = "302000002";
+        Assert.True(await Eventually(() => company.Suggestions?.FirstOrDefault()?.CompanyName != null));
+        company.SelectCompanyCodeCommand.Execute(company.Suggestions[0]);
+        await company.ContinueCommand.ExecuteAsync();
+
+        // The bank's page takes the card, then the app's web view completes.
+        var bank = host.Presenter.Shown.OfType<SebWebViewModel>().Last();
+        using (var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))
+        {
+            await browser.GetAsync(bank.PaymentLink);
+        }
+
+        bank.CompleteCommand.Execute();
+        Assert.True(await Eventually(() => host.InStore(_ => person.Companies.Count) == 1));
+
+        var switcher = ViewModelLoader.Load<SwitchUserPopoverViewModel>();
+        await switcher.ShowSwitchUserPopover();
+        await switcher.MyData.Single(a => a.ItemType == SwitchUserItemType.Company).ItemCommand.ExecuteAsync();
+
+        var user = Get<IAuthorizeService>().CurrentUser;
+        Assert.Equal(("hello@studio.example", true), (user.Username, user.IsCompany));
+        Ok(await Get<IPasscodeService>().LoginWithPasscode("1234"));
+        Assert.True((await Get<IUserProfileService>().RequestUserProfileDataUpdate()).IsCompany);
     }
 
     [Fact]

@@ -1,10 +1,13 @@
 using MelriFen.Api.Enum;
+using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Business.Radar;
 using MelriFen.Core.Services.Business.ReservationHistory;
 using MelriFen.Core.Services.Internal;
 using MelriFen.Core.Utils;
+using MelriFen.Core.ViewModels;
+using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Map;
 using MvvmCross;
 using Xunit;
@@ -33,8 +36,8 @@ public class DrivingJobTests(JobsHost host)
         Assert.InRange(nearby.NearbyAssets[0].MetersTo ?? -1, 0, 100);
         Assert.Equal(host.InStore(s => s.FreeCars().Select(c => c.Id).OrderBy(id => id).ToList()),
             nearby.NearbyAssets.Select(a => a.Id).OrderBy(id => id).ToList());
-        // The zones the map draws while no car is selected: those where cars may park.
-        Assert.Equal(new[] { "Vilnius", "Vilnius Airport" }, Get<IMainMapController>().Zones.Select(z => z.Name).Order());
+        // The zones the map draws while no car is selected: those that apply to cars, the no-parking area among them.
+        Assert.Equal(new[] { "Old Town pedestrian area", "Vilnius", "Vilnius Airport" }, Get<IMainMapController>().Zones.Select(z => z.Name).Order());
     }
 
     [Fact]
@@ -65,6 +68,58 @@ public class DrivingJobTests(JobsHost host)
     }
 
     [Fact]
+    public async Task A_car_reserved_pay_as_you_go_is_on_its_service_s_tariff()
+    {
+        await host.SignInDriver();
+        var drawer = ViewModelLoader.Load<AssetDrawerViewModel>();
+        var reservations = Get<IReservationService>();
+        var car = await SelectCar(103);
+        try
+        {
+            Assert.True(await Eventually(() => drawer.FirstBlockDescription == string.Format("{0} €/min + {1} €/km", 0.19m, 0.25m)));
+
+            // As the drawer's reserve button sends it: the car with its service's package.
+            var reserved = await reservations.ReserveAsync(car.Id, car.PackageId, false, null);
+            Ok(reserved);
+            Assert.Equal("Pay as you go", (await reservations.GetCurrentPackageInfo()).Result.Title);
+            Ok(await reservations.StopReservationAsync(reserved.Result.Id));
+        }
+        finally
+        {
+            MapViewModel.Instance.SelectedAssetItem = null;
+        }
+    }
+
+    [Fact]
+    public async Task A_trip_on_the_active_subscription_uses_one_of_its_trips()
+    {
+        await host.SignInSeeded("+37069990004");
+        var drawer = ViewModelLoader.Load<AssetDrawerViewModel>();
+        var reservations = Get<IReservationService>();
+        // The hub tells the app its subscription once it joins.
+        await Get<IWebSocketClient>().Connect();
+        var car = await SelectCar(101);
+        try
+        {
+            Assert.True(await Eventually(() => drawer.FirstBlockDescription == "8 of 10 trips left"));
+            Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
+
+            var reserved = await reservations.ReserveAsync(car.Id, car.PackageId, false, null);
+            Ok(reserved);
+            Assert.True(reserved.Result.SubscriptionUsed);
+            Ok(await reservations.StartTripAsync(car.Id));
+            Ok(await reservations.StopReservationAsync(reserved.Result.Id));
+
+            Assert.True(await Eventually(() => drawer.FirstBlockDescription == "7 of 10 trips left"));
+        }
+        finally
+        {
+            MapViewModel.Instance.SelectedAssetItem = null;
+            await Get<IWebSocketClient>().Disconnect();
+        }
+    }
+
+    [Fact]
     public async Task Radar_set_is_kept_until_it_is_deleted()
     {
         var user = await host.SignIn();
@@ -77,5 +132,14 @@ public class DrivingJobTests(JobsHost host)
         Ok(await radar.DeleteRadarAsync());
         Assert.False(radar.IsRadarActive);
         Assert.Null(host.InStore(_ => user.Radar));
+    }
+
+    /// <summary>Selects the car on the map, as a tap on its marker does.</summary>
+    private static async Task<AssetItemViewModel> SelectCar(int id)
+    {
+        var assets = Get<IAssetService>();
+        Assert.True(await Eventually(() => assets.Assets?.ContainsKey(id) == true));
+        MapViewModel.Instance.SelectedAssetItem = assets.Assets[id];
+        return assets.Assets[id];
     }
 }

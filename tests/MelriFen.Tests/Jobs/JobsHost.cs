@@ -81,6 +81,20 @@ public sealed class JobsHost : IAsyncLifetime
     }
 
     /// <summary>
+    /// Signs in a user of the backend's seed by phone, as on a new phone: the code the backend sent for
+    /// this device, then the passcode.
+    /// </summary>
+    public async Task<User> SignInSeeded(string phone)
+    {
+        var auth = Mvx.IoCProvider.Resolve<IAuthorizeService>();
+        Assert.Equal("DeviceVerificationNeeded", (await auth.LoginAsync(phone)).MessageKey);
+        Ok(await Mvx.IoCProvider.Resolve<IRegistrationService>().ConfirmRegistration(phone, InStore(s => s.FindUser(phone).DeviceCode)));
+        Ok(await auth.LoginAsync(phone));
+        Assert.True(await Mvx.IoCProvider.Resolve<IPasscodeService>().CreatePasscode("1234"));
+        return InStore(s => s.FindUser(phone));
+    }
+
+    /// <summary>
     /// Signs in a user who can drive: the licence checked and a card added (their own jobs have tests).
     /// </summary>
     public async Task<User> SignInDriver()

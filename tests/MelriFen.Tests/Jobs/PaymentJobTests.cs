@@ -1,10 +1,13 @@
 using System.Net;
+using MelriFen.Core.Enum;
+using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Business.CreditCards;
 using MelriFen.Core.Services.Business.Wallet;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Misc;
+using MelriFen.Core.ViewModels.Popover;
 using MelriFen.Core.ViewModels.Profile.Discounts;
 using MelriFen.Core.ViewModels.Profile.Loyalty;
 using MelriFen.Core.ViewModels.Profile.Payments;
@@ -39,6 +42,23 @@ public class PaymentJobTests(JobsHost host)
 
         var card = Assert.Single(cards.CreditCards);
         Assert.Same(card, cards.DefaultCreditCard);
+    }
+
+    [Fact]
+    public async Task The_debt_paid_from_its_popover_leaves_the_user_free_of_debt()
+    {
+        await host.SignInSeeded("+37069990001");
+        var profile = Get<IUserProfileService>();
+        Assert.True((await profile.RequestUserProfileDataUpdate()).IsInDebt);
+
+        // The pop-over that the blocking notice's "pay now" opens.
+        var pay = ViewModelLoader.Load<PayAllDebtPopoverViewModel>();
+        pay.SetDebtValue(profile.ProfileData.DebtAmount);
+        Assert.Equal("Pay 24.60 € of unpaid trips?", pay.AlertTitle);
+        await pay.AlertActionButtons[0].Command.ExecuteAsync();
+
+        Assert.Equal(PopoverState.Success, pay.State);
+        Assert.False((await profile.RequestUserProfileDataUpdate()).IsInDebt);
     }
 
     [Fact]
