@@ -246,7 +246,7 @@ public class Store
             var u = new User
             {
                 Id = NextId(), Phone = s.Phone, Email = s.Email, FirstName = s.FirstName, LastName = s.LastName, Address = s.Address,
-                HasPersonalAccount = s.Email != null, EmailConfirmed = true, AgreementsAccepted = true, License = DriverLicenseStatus.Approved,
+                HasPersonalAccount = s.Email != null, EmailConfirmed = true, AgreementsAccepted = true, ActivationStoryOpened = true, License = DriverLicenseStatus.Approved,
                 LicenseValidUntil = DateTime.UtcNow.Date.AddYears(5), Debt = s.Debt, RequiresIdentityCheck = s.RequiresIdentityCheck, Subscription = s.Subscription,
             };
             if (s.DaysUntilMinimumAge is { } days) u.Preferences.DateOfBirth = DateTime.UtcNow.Date.AddYears(-MinimumAgeYears).AddDays(days);
