@@ -54,7 +54,7 @@ public class PaymentJobTests(JobsHost host)
         // The pop-over that the blocking notice's "pay now" opens.
         var pay = ViewModelLoader.Load<PayAllDebtPopoverViewModel>();
         pay.SetDebtValue(profile.ProfileData.DebtAmount);
-        Assert.Equal("Pay 24.60 € of unpaid trips?", pay.AlertTitle);
+        Assert.Equal($"Pay {24.6m:F2} € of unpaid trips?", pay.AlertTitle);
         await pay.AlertActionButtons[0].Command.ExecuteAsync();
 
         Assert.Equal(PopoverState.Success, pay.State);
