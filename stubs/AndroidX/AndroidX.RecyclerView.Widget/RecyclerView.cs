@@ -1,9 +1,11 @@
 // Stand-in for the AndroidX RecyclerView binding (androidx.recyclerview.widget.RecyclerView with its Adapter,
-// ViewHolder, AdapterDataObserver, LayoutManager, ItemDecoration and State). The view does not lay out or
-// scroll: its children are the item views of every position of its adapter, in order, each made by the
-// adapter's OnCreateViewHolder and filled by OnBindViewHolder; the adapter's change notices insert, remove,
-// move or rebind those children (a whole change rebuilds them, reusing the holders of each view type), so
-// the device can list the items and tap one (GetChildAt(n).PerformClick()).
+// ViewHolder, AdapterDataObserver, LayoutManager, ItemDecoration and State). The view does not scroll: its
+// children are the item views of every position of its adapter, in order, each made by the adapter's
+// OnCreateViewHolder and filled by OnBindViewHolder; the adapter's change notices insert, remove, move or
+// rebind those children (a whole change rebuilds them, reusing the holders of each view type), so the device
+// can list the items and tap one (GetChildAt(n).PerformClick()). As it is laid out (attached to a window, and
+// at each layout of its tree) its rows are made again from the adapter's item count where they no longer
+// match it; a notice the rows already show adds or removes none.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -94,6 +96,43 @@ namespace AndroidX.RecyclerView.Widget
 
 		public virtual void SmoothScrollToPosition (int position) => layout?.ScrollToPosition (position);
 
+		// ---- layout: the rows follow the adapter's item count ----
+
+		LayoutListener layoutListener;
+
+		protected override void OnAttachedToWindow ()
+		{
+			base.OnAttachedToWindow ();
+			layoutListener ??= new LayoutListener (this);
+			ViewTreeObserver.AddOnGlobalLayoutListener (layoutListener);
+			LayOutRows ();
+		}
+
+		protected override void OnDetachedFromWindow ()
+		{
+			if (layoutListener != null)
+				ViewTreeObserver.RemoveOnGlobalLayoutListener (layoutListener);
+			base.OnDetachedFromWindow ();
+		}
+
+		void LayOutRows ()
+		{
+			if (holders.Count != (adapter?.ItemCount ?? 0))
+				Rebuild ();
+		}
+
+		sealed class LayoutListener : Java.Lang.Object, ViewTreeObserver.IOnGlobalLayoutListener
+		{
+			readonly RecyclerView owner;
+
+			public LayoutListener (RecyclerView owner)
+			{
+				this.owner = owner;
+			}
+
+			public void OnGlobalLayout () => owner.LayOutRows ();
+		}
+
 		// ---- children and holders ----
 
 		public virtual ViewHolder GetChildViewHolder (View child) => holders.FirstOrDefault (h => ReferenceEquals (h.ItemView, child));
@@ -177,13 +216,13 @@ namespace AndroidX.RecyclerView.Widget
 				Rebuild ();
 				return;
 			}
-			for (int i = 0; i < count && start + i <= (adapter?.ItemCount ?? 0) - 1; i++)
+			for (int i = 0; i < count && holders.Count < (adapter?.ItemCount ?? 0); i++)
 				Insert (start + i, null);
 		}
 
 		void OnItemsRemoved (int start, int count)
 		{
-			for (int i = 0; i < count && start < holders.Count; i++) {
+			for (int i = 0; i < count && start < holders.Count && holders.Count > (adapter?.ItemCount ?? 0); i++) {
 				var holder = holders [start];
 				Detach (holder);
 				holders.RemoveAt (start);

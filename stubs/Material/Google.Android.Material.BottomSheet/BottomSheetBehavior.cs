@@ -1,7 +1,8 @@
 // Stand-in for the Material Components binding (com.google.android.material.bottomsheet.BottomSheetBehavior and
-// its BottomSheetCallback): keeps the sheet's settings and state; a new state is told to the callbacks at once
-// (there is no drag or animation here, so no settling or sliding in between). The sheet is not moved: a
-// hidden sheet keeps its visibility, as the real one stays VISIBLE below the screen.
+// its BottomSheetCallback): keeps the sheet's settings and state; a new state is told to the callbacks at once,
+// after OnSlide with the offset the sheet has come to (there is no drag or animation here, so no settling in
+// between). The sheet is not moved: a hidden sheet keeps its visibility, as the real one stays VISIBLE below the
+// screen.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -62,8 +63,33 @@ namespace Google.Android.Material.BottomSheet
 				BottomSheetCallback [] current;
 				lock (callbacks)
 					current = callbacks.ToArray ();
+				float offset = SlideOffset (value);
+				foreach (var callback in current)
+					callback.OnSlide (Sheet, offset);
 				foreach (var callback in current)
 					callback.OnStateChanged (Sheet, value);
+			}
+		}
+
+		// Where the sheet is: 1 expanded, 0 collapsed, -1 hidden; half expanded lies between collapsed and expanded by
+		// its top, HalfExpandedRatio of the parent's height (the screen's while the parent has no size) from the bottom.
+		float SlideOffset (int sheetState)
+		{
+			switch (sheetState) {
+			case StateExpanded:
+				return 1f;
+			case StateHidden:
+				return -1f;
+			case StateHalfExpanded:
+				int parent = (Sheet?.Parent as View)?.Height ?? 0;
+				if (parent <= 0)
+					parent = global::Android.App.DeviceHost.DisplayMetrics.HeightPixels;
+				float collapsedTop = parent - Math.Max (PeekHeight, 0);
+				float halfExpandedTop = parent * (1 - HalfExpandedRatio);
+				float expandedTop = FitToContents ? 0 : ExpandedOffset;
+				return collapsedTop <= expandedTop ? 0f : (collapsedTop - halfExpandedTop) / (collapsedTop - expandedTop);
+			default:
+				return 0f;
 			}
 		}
 

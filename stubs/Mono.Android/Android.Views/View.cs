@@ -55,9 +55,13 @@ namespace Android.Views
 		public View (Context context)
 		{
 			this.context = context;
+			Clickable = ClickableByDefault;
 		}
 
-		// From a layout: android:visibility and android:enabled are read from the attributes.
+		// A widget whose default style makes it clickable (a switch, a check box) says so here.
+		internal virtual bool ClickableByDefault => false;
+
+		// From a layout: android:visibility, android:enabled and android:clickable are read from the attributes.
 		public View (Context context, IAttributeSet attrs)
 			: this (context)
 		{
@@ -71,6 +75,8 @@ namespace Android.Views
 			}
 			if (AndroidAttribute (attrs, "enabled") == "false")
 				enabled = false;
+			if (AndroidAttribute (attrs, "clickable") is string clickable)
+				Clickable = clickable == "true";
 		}
 
 		internal const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
@@ -455,7 +461,7 @@ namespace Android.Views
 		{
 		}
 
-		// ---- size: the device does not lay out, so sizes stay as set ----
+		// ---- size: a view measures as its layout parameters and content say; the device places none itself ----
 
 		public int Left { get; private set; }
 		public int Top { get; private set; }
@@ -472,10 +478,26 @@ namespace Android.Views
 			MeasuredHeight = measuredHeight;
 		}
 
+		// A plain view takes the size it is given, or its minimum size (its own or its background's) when left free.
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
 		{
-			SetMeasuredDimension (MeasureSpec.GetSize (widthMeasureSpec), MeasureSpec.GetSize (heightMeasureSpec));
+			SetMeasuredDimension (GetDefaultSize (SuggestedMinimumWidth, widthMeasureSpec),
+				GetDefaultSize (SuggestedMinimumHeight, heightMeasureSpec));
 		}
+
+		protected int SuggestedMinimumWidth => Math.Max (MinimumWidth, background?.IntrinsicWidth ?? 0);
+
+		protected int SuggestedMinimumHeight => Math.Max (MinimumHeight, background?.IntrinsicHeight ?? 0);
+
+		public static int GetDefaultSize (int size, int measureSpec) =>
+			MeasureSpec.GetMode (measureSpec) == MeasureSpecMode.Unspecified ? size : MeasureSpec.GetSize (measureSpec);
+
+		// The size a view wants, as far as the spec allows it.
+		public static int ResolveSize (int size, int measureSpec) => MeasureSpec.GetMode (measureSpec) switch {
+			MeasureSpecMode.Exactly => MeasureSpec.GetSize (measureSpec),
+			MeasureSpecMode.AtMost => Math.Min (size, MeasureSpec.GetSize (measureSpec)),
+			_ => size,
+		};
 
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec) => OnMeasure (widthMeasureSpec, heightMeasureSpec);
 

@@ -132,6 +132,47 @@ namespace Android.Views
 		{
 		}
 
+		// ---- measuring: a group wraps its children, each measured as its layout parameters ask (sizes in pixels,
+		// match_parent, wrap_content) within the group's own spec ----
+
+		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			int width = 0, height = 0;
+			foreach (var child in children.ToArray ()) {
+				if (child.Visibility == ViewStates.Gone)
+					continue;
+				MeasureChildWithMargins (child, widthMeasureSpec, 0, heightMeasureSpec, 0);
+				var margins = child.LayoutParameters as MarginLayoutParams;
+				width = Math.Max (width, child.MeasuredWidth + (margins?.LeftMargin ?? 0) + (margins?.RightMargin ?? 0));
+				height = Math.Max (height, child.MeasuredHeight + (margins?.TopMargin ?? 0) + (margins?.BottomMargin ?? 0));
+			}
+			SetMeasuredDimension (ResolveSize (Math.Max (width + PaddingLeft + PaddingRight, SuggestedMinimumWidth), widthMeasureSpec),
+				ResolveSize (Math.Max (height + PaddingTop + PaddingBottom, SuggestedMinimumHeight), heightMeasureSpec));
+		}
+
+		protected virtual void MeasureChildWithMargins (View child, int parentWidthMeasureSpec, int widthUsed, int parentHeightMeasureSpec, int heightUsed)
+		{
+			var p = child.LayoutParameters ?? GenerateDefaultLayoutParams ();
+			var margins = p as MarginLayoutParams;
+			child.Measure (
+				GetChildMeasureSpec (parentWidthMeasureSpec, PaddingLeft + PaddingRight + (margins?.LeftMargin ?? 0) + (margins?.RightMargin ?? 0) + widthUsed, p.Width),
+				GetChildMeasureSpec (parentHeightMeasureSpec, PaddingTop + PaddingBottom + (margins?.TopMargin ?? 0) + (margins?.BottomMargin ?? 0) + heightUsed, p.Height));
+		}
+
+		// A size in pixels is taken exactly; match_parent fills what the parent has; wrap_content may take up to it.
+		public static int GetChildMeasureSpec (int spec, int padding, int childDimension)
+		{
+			var mode = MeasureSpec.GetMode (spec);
+			int size = Math.Max (0, MeasureSpec.GetSize (spec) - padding);
+			if (childDimension >= 0)
+				return MeasureSpec.MakeMeasureSpec (childDimension, MeasureSpecMode.Exactly);
+			if (mode == MeasureSpecMode.Unspecified)
+				return MeasureSpec.MakeMeasureSpec (size, MeasureSpecMode.Unspecified);
+			if (childDimension == LayoutParams.MatchParent)
+				return MeasureSpec.MakeMeasureSpec (size, mode);
+			return MeasureSpec.MakeMeasureSpec (size, MeasureSpecMode.AtMost);
+		}
+
 		protected virtual LayoutParams GenerateDefaultLayoutParams () =>
 			new LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
 

@@ -1,6 +1,6 @@
 // Stand-in for the Android host's Mono.Android surface (android.widget.CompoundButton, CheckBox, Switch,
-// RadioButton): a two-state button keeps Checked; changing it tells the listener and the CheckedChange
-// handlers; a click toggles it first, as Android does.
+// RadioButton): a two-state button, clickable by default, keeps Checked; changing it tells the listener and
+// the CheckedChange handlers; a click toggles it first, as Android does.
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -47,6 +47,8 @@ namespace Android.Widget
 				}
 			}
 		}
+
+		internal override bool ClickableByDefault => true;
 
 		public virtual void Toggle () => Checked = !Checked;
 

@@ -27,6 +27,15 @@ namespace Android.Widget
 
 		public virtual void SetImageBitmap (Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable (Resources.System, bm);
 
+		// Wraps its image: the drawable's own size, none without one.
+		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			int width = Math.Max (Drawable?.IntrinsicWidth ?? 0, 0) + PaddingLeft + PaddingRight;
+			int height = Math.Max (Drawable?.IntrinsicHeight ?? 0, 0) + PaddingTop + PaddingBottom;
+			SetMeasuredDimension (ResolveSize (Math.Max (width, SuggestedMinimumWidth), widthMeasureSpec),
+				ResolveSize (Math.Max (height, SuggestedMinimumHeight), heightMeasureSpec));
+		}
+
 		ScaleType scaleType = ScaleType.FitCenter;
 		Color? colorFilter;
 

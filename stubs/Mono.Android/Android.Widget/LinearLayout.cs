@@ -31,6 +31,28 @@ namespace Android.Widget
 
 		public virtual void SetGravity (GravityFlags gravity) => Gravity = gravity;
 
+		// Its children one after another along the orientation: as long as they are together, as wide as the widest.
+		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			bool vertical = Orientation == Orientation.Vertical;
+			int along = 0, across = 0;
+			for (int i = 0; i < ChildCount; i++) {
+				var child = GetChildAt (i);
+				if (child.Visibility == ViewStates.Gone)
+					continue;
+				MeasureChildWithMargins (child, widthMeasureSpec, vertical ? 0 : along, heightMeasureSpec, vertical ? along : 0);
+				var m = child.LayoutParameters as MarginLayoutParams;
+				int w = child.MeasuredWidth + (m?.LeftMargin ?? 0) + (m?.RightMargin ?? 0);
+				int h = child.MeasuredHeight + (m?.TopMargin ?? 0) + (m?.BottomMargin ?? 0);
+				along += vertical ? h : w;
+				across = Math.Max (across, vertical ? w : h);
+			}
+			int width = (vertical ? across : along) + PaddingLeft + PaddingRight;
+			int height = (vertical ? along : across) + PaddingTop + PaddingBottom;
+			SetMeasuredDimension (ResolveSize (Math.Max (width, SuggestedMinimumWidth), widthMeasureSpec),
+				ResolveSize (Math.Max (height, SuggestedMinimumHeight), heightMeasureSpec));
+		}
+
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () =>
 			Orientation == Orientation.Horizontal
 				? new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent)

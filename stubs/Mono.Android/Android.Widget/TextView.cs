@@ -226,6 +226,24 @@ namespace Android.Widget
 
 		public virtual void SetTextSize (ComplexUnitType unit, float size) => TextSize = size;
 
+		// Wraps its text (or hint, when wider) as written: the device has no fonts, so a character is taken as 0.55 of
+		// the text size wide and a line as 1.17 of it high, a sans-serif font's average advance and line spacing.
+		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			int Longest (string s)
+			{
+				int longest = 0;
+				foreach (var line in (s ?? string.Empty).Split ('\n'))
+					longest = System.Math.Max (longest, line.Length);
+				return longest;
+			}
+			int lines = System.Math.Max (1, System.Math.Min (MaxLines, (Text ?? string.Empty).Split ('\n').Length));
+			int width = (int) System.Math.Ceiling (System.Math.Max (Longest (Text), Longest (Hint)) * TextSize * 0.55f) + PaddingLeft + PaddingRight;
+			int height = (int) System.Math.Ceiling (lines * TextSize * 1.17f) + PaddingTop + PaddingBottom;
+			SetMeasuredDimension (ResolveSize (System.Math.Max (width, SuggestedMinimumWidth), widthMeasureSpec),
+				ResolveSize (System.Math.Max (height, SuggestedMinimumHeight), heightMeasureSpec));
+		}
+
 		public virtual Typeface Typeface { get; set; }
 
 		public virtual void SetTypeface (Typeface tf, TypefaceStyle style) => Typeface = tf;

@@ -26,7 +26,8 @@ internal sealed class DeviceSession : IAsyncDisposable
 
     public Task<string> Errors { get; }
 
-    public static async Task<DeviceSession> StartAsync()
+    /// <param name="location">The phone's position, "lat,lon"; none: no position fix.</param>
+    public static async Task<DeviceSession> StartAsync(string location = null)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -48,6 +49,8 @@ internal sealed class DeviceSession : IAsyncDisposable
                 ["MELRIFEN_DEVICE_DATA"] = Directory.CreateTempSubdirectory("melrifen-device-test").FullName,
             },
         };
+        if (location != null)
+            start.Environment["MELRIFEN_DEVICE_LOCATION"] = location;
         return new DeviceSession(backend, Process.Start(start)!);
     }
 

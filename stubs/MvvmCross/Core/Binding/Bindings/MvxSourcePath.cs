@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
+using MvvmCross.Logging;
 
 namespace MvvmCross.Binding.Bindings
 {
@@ -35,7 +36,8 @@ namespace MvvmCross.Binding.Bindings
         }
 
         /// <summary>
-        /// False when the path cannot be read: a null before the last step or a missing property.
+        /// False when the path cannot be read: a null before the last step, a missing property or a
+        /// getter that throws.
         /// </summary>
         public bool TryGetValue(out object value)
         {
@@ -45,12 +47,8 @@ namespace MvvmCross.Binding.Bindings
                 var node = _nodes[0];
                 foreach (var step in _steps)
                 {
-                    if (node == null)
+                    if (node == null || !TryRead(node, step, out node))
                         return false;
-                    var property = MvxPropertyFinder.Find(node.GetType(), step);
-                    if (property == null || !property.CanRead)
-                        return false;
-                    node = property.GetValue(node);
                 }
                 value = node;
                 return true;
@@ -119,12 +117,30 @@ namespace MvvmCross.Binding.Bindings
 
                 object next = null;
                 if (node != null)
-                {
-                    var property = MvxPropertyFinder.Find(node.GetType(), _steps[i]);
-                    if (property != null && property.CanRead)
-                        next = property.GetValue(node);
-                }
+                    TryRead(node, _steps[i], out next);
                 _nodes[i + 1] = next;
+            }
+        }
+
+        /// <summary>
+        /// False when node has no readable property of that name, or its getter throws (logged: the
+        /// binding goes on without the value).
+        /// </summary>
+        private static bool TryRead(object node, string step, out object value)
+        {
+            value = null;
+            var property = MvxPropertyFinder.Find(node.GetType(), step);
+            if (property == null || !property.CanRead)
+                return false;
+            try
+            {
+                value = property.GetValue(node);
+                return true;
+            }
+            catch (TargetInvocationException exception)
+            {
+                MvxLog.Warn($"{node.GetType().Name}.{step} threw while binding: {exception.InnerException?.Message}");
+                return false;
             }
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for MvvmCross (package MvvmCross): target bindings on a property of the target.
 using System;
+using System.ComponentModel;
 using System.Reflection;
 using MvvmCross.Logging;
 
@@ -76,6 +77,46 @@ namespace MvvmCross.Binding.Bindings.Target
             {
                 _changedEvent.RemoveEventHandler(Target, _handler);
                 _handler = null;
+            }
+            base.Dispose(isDisposing);
+        }
+    }
+
+    /// <summary>
+    /// A writable property of a target that implements INotifyPropertyChanged: two-way by default,
+    /// PropertyChanged for the property's name (or for all) reporting its new value.
+    /// </summary>
+    public class MvxNotifyPropertyChangedTargetBinding : MvxPropertyInfoTargetBinding
+    {
+        private bool _subscribed;
+
+        public MvxNotifyPropertyChangedTargetBinding(object target, PropertyInfo targetPropertyInfo)
+            : base(target, targetPropertyInfo)
+        {
+        }
+
+        public override MvxBindingMode DefaultMode => MvxBindingMode.TwoWay;
+
+        public override void SubscribeToEvents()
+        {
+            if (_subscribed || !(Target is INotifyPropertyChanged notifying))
+                return;
+            notifying.PropertyChanged += OnPropertyChanged;
+            _subscribed = true;
+        }
+
+        private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == TargetPropertyInfo.Name)
+                FireValueChanged(TargetPropertyInfo.GetValue(Target));
+        }
+
+        protected override void Dispose(bool isDisposing)
+        {
+            if (isDisposing && _subscribed)
+            {
+                ((INotifyPropertyChanged)Target).PropertyChanged -= OnPropertyChanged;
+                _subscribed = false;
             }
             base.Dispose(isDisposing);
         }

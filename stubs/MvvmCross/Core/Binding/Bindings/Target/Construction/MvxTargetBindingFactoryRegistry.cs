@@ -1,13 +1,15 @@
 // Stand-in for MvvmCross (package MvvmCross): target bindings by type and name, with reflection as the fallback.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace MvvmCross.Binding.Bindings.Target.Construction
 {
     /// <summary>
     /// A registration for the target's own type wins over one for a base class, and those over
-    /// one for an interface. With none: a property of that name (two-way when the target has a
-    /// "{Name}Changed" event), else an event of that name bound to a command.
+    /// one for an interface. With none: a property of that name (two-way when it is writable and the
+    /// target has a "{Name}Changed" EventHandler or else implements INotifyPropertyChanged), else an
+    /// event of that name bound to a command.
     /// </summary>
     public class MvxTargetBindingFactoryRegistry : IMvxTargetBindingFactoryRegistry
     {
@@ -35,9 +37,11 @@ namespace MvvmCross.Binding.Bindings.Target.Construction
             if (property != null)
             {
                 var changed = MvxPropertyFinder.FindEvent(target.GetType(), targetName + "Changed");
-                return changed != null
-                    ? new MvxWithEventPropertyInfoTargetBinding(target, property, changed)
-                    : new MvxPropertyInfoTargetBinding(target, property);
+                if (property.CanWrite && changed?.EventHandlerType == typeof(EventHandler))
+                    return new MvxWithEventPropertyInfoTargetBinding(target, property, changed);
+                if (property.CanWrite && target is INotifyPropertyChanged)
+                    return new MvxNotifyPropertyChangedTargetBinding(target, property);
+                return new MvxPropertyInfoTargetBinding(target, property);
             }
 
             return MvxPropertyFinder.FindEvent(target.GetType(), targetName) != null

@@ -1,0 +1,104 @@
+using MelriFen.Api.Dto.Enum;
+using MelriFen.Api.Enum;
+using MelriFen.Backend;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace MelriFen.Tests.Device;
+
+/// <summary>
+/// Jobs a signed-in user does on the phone: a car reserved with a package chosen from its package list, and a seat
+/// asked for on a carpool listing given back on the listing's details.
+/// </summary>
+public class DevicePackageAndCarpoolTests
+{
+    [Fact]
+    public async Task A_driver_reserves_a_car_with_the_package_chosen_from_its_package_list()
+    {
+        // The phone stands by the seeded cars in Vilnius.
+        await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
+        var user = await SignIn(session, "61234561");
+        InStore(session, _ =>
+        {
+            user.License = DriverLicenseStatus.Approved;
+            user.Cards.Add(new() { Id = 9001, Name = "Visa **** 4242", Default = true, Type = CreditCardType.Visa });
+        });
+
+        var transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("wait 1500")
+                         + await session.Run("item radarAssets_listView1 0") + await session.Run("wait 1500")
+                         + await session.Run("tap asset_drawer_package_item") + await session.Run("wait 1500");
+        var packages = await session.Run("screen");
+        transcript += await session.Run("tap PricingPackageViewModel.Reserve")
+                      + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
+
+        Assert.DoesNotContain("threw", transcript + packages);
+        Assert.Contains("priceText TextView \"14.90 €\" shown", packages);
+        // The list preselects the 3-hour package of the car's service; the car is reserved with it.
+        Assert.Equal(12, InStore(session, _ => user.Trip?.Package?.PackageId));
+    }
+
+    [Fact]
+    public async Task A_passenger_cancels_the_seat_asked_for_on_a_listings_details_and_goes_back_to_the_listings()
+    {
+        await using var session = await DeviceSession.StartAsync();
+        var user = await SignIn(session, "61234562");
+        // The user asked earlier for a seat in Rūta's car.
+        var request = InStore(session, store =>
+        {
+            var listing = store.Listings.First(l => l.DriverName == "Rūta");
+            var chat = new Chat { Id = store.NextId(), ListingId = listing.Id, PassengerId = user.Id };
+            store.Chats.Add(chat);
+            listing.Requests.Add(new Request { Id = store.NextId(), ChatId = chat.Id, PassengerId = user.Id });
+            return listing.Requests.Last();
+        });
+
+        var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.Carpooling");
+        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
+            transcript += await session.Run("tap " + step);
+        transcript += await session.Run("tap ProfileViewModel.Carpooling") + await session.Run("tap btn_Find")
+                      + await session.Run("wait 1500") + await session.Run("tap Rūta") + await session.Run("wait 1500");
+        var asked = await session.Run("screen");
+        transcript += await session.Run("tap btnCancelRequestSeat") + await session.Run("wait 1500");
+        var cancelled = await session.Run("screen");
+        transcript += await session.Run("tap navigationBarView") + await session.Run("wait 1500");
+        var listings = await session.Run("screen");
+
+        Assert.DoesNotContain("threw", transcript + asked + cancelled + listings);
+        Assert.Contains("btnCancelRequestSeat Button \"CarpoolDetailsViewModel.CancelRequest\" shown", asked);
+        Assert.Equal(CarpoolRequestStatus.Canceled, InStore(session, _ => request.Status));
+        Assert.Contains("btnBookRide Button \"CarpoolDetailsViewModel.RequestSeat\" shown", cancelled);
+        Assert.Contains("carpool_listing_driver_name TextView \"Rūta\" shown", listings);
+        Assert.DoesNotContain("btnBookRide", listings);
+    }
+
+    // A new user registers by phone with the code the backend sent, sets a passcode and saves the marketing and
+    // cookie choices that follow.
+    private static async Task<User> SignIn(DeviceSession session, string phone)
+    {
+        await session.Run("tap continueButton");
+        await session.Run("type PhoneNumberEditText " + phone);
+        await session.Run("tap PhoneNumberNextButton");
+        await session.Run("type et_hidden_code " + InStore(session, store => store.Registrations["370" + phone].Code));
+        await session.Run("tap actionButton");
+        foreach (var digit in "12341234")
+            await session.Run("tap numberButton" + digit);
+        await session.Run("wait 2000");
+        await session.Run("tap actionButton");
+        await session.Run("tap btnAcceptAll");
+        return InStore(session, store => store.FindUser("+370" + phone));
+    }
+
+    private static T InStore<T>(DeviceSession session, Func<Store, T> action)
+    {
+        var store = session.Backend.Services.GetRequiredService<Store>();
+        store.Gate.Wait();
+        try { return action(store); }
+        finally { store.Gate.Release(); }
+    }
+
+    private static void InStore(DeviceSession session, Action<Store> action) => InStore(session, store =>
+    {
+        action(store);
+        return 0;
+    });
+}
