@@ -1,9 +1,10 @@
 // Stands in for the phone: the Android host's part for the app, and no more. It creates the [Application] class
 // and calls OnCreate, starts the launcher activity, keeps the task's activities and runs their life cycles as the
 // app starts and finishes them (fragments follow their activity), keeps the main thread's loop, inflates layouts,
-// and takes a user's input: screen, tap ID, type ID TEXT, item ID N, back, wait MS, quit.
+// and takes a user's input: screen, tap, type, item, camera, location, back, wait, quit (see Commands).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,8 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
@@ -22,9 +25,10 @@ using MauiPlatform = Microsoft.Maui.ApplicationModel.Platform;
 
 namespace MelriFen.Device
 {
-    public sealed class Device
+    public sealed partial class Device
     {
-        public const string Commands = "screen | tap ID | type ID TEXT | item ID N | back | wait MS | quit";
+        public const string Commands =
+            "screen | tap NAME | type NAME TEXT | item NAME N | camera LAT LON ZOOM | location LAT LON | back | wait MS | quit";
 
         // An activity of the task, with who asked for its result and how far its life cycle has gone.
         private sealed class Record
@@ -295,36 +299,45 @@ namespace MelriFen.Device
 
         // ---- input ----
 
-        /// <summary>Runs one typed command and gives what it printed, once the app is idle again.</summary>
+        /// <summary>Runs one typed command and gives what it printed, once the app is idle again. A NAME is what `screen`
+        /// lists for a view: its handle (@N), its id (name or #hex) or its text (spaces kept).</summary>
         public string Execute(string line)
         {
-            var words = (line ?? "quit").Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length == 0)
+            line = (line ?? "quit").Trim();
+            if (line.Length == 0)
                 return string.Empty;
             if (Ended)
                 return "the app has ended";
+            var command = line.Split(' ')[0];
+            var rest = line.Substring(command.Length).Trim();
+            var last = rest.LastIndexOf(' ');
             try
             {
-                switch (words[0])
+                switch (command)
                 {
                     case "screen":
                         return OnLoop(Describe);
-                    case "tap" when words.Length >= 2:
-                        return Input(words[1], view => Tap(view) ? "tapped" : "tapped (nothing answers a tap there)");
-                    case "type" when words.Length >= 2:
-                        return Input(words[1], view =>
+                    case "tap" when rest.Length > 0:
+                        return OnLoop(() => Find(rest) == null && Map.FindMarker(Roots(), rest).Marker != null)
+                            ? TapMarker(rest)
+                            : Input(rest, view => Touch.Tap(view) ? "tapped" : "tapped (nothing answers a tap there)");
+                    case "type" when rest.Length > 0:
+                        var name = rest.Split(' ')[0];
+                        var text = rest.Substring(name.Length).TrimStart();
+                        return Input(name, view => TypeInto(view, text), view => Keyboard.FieldOf(view) ?? view);
+                    case "item" when last > 0 && int.TryParse(rest.AsSpan(last + 1), out var n):
+                        return Input(rest.Substring(0, last).TrimEnd(), view => Item(view, n));
+                    case "camera" when Numbers(rest) is { Length: 3 } camera:
+                        return After(OnLoop(() => MoveCamera(new LatLng(camera[0], camera[1]), (float)camera[2])));
+                    case "location" when Numbers(rest) is { Length: 2 } location:
+                        return After(OnLoop(() =>
                         {
-                            if (!(view is TextView text))
-                                return "not a text field";
-                            view.RequestFocus();
-                            text.Text = words.Length > 2 ? words[2] : string.Empty;
-                            return "typed";
-                        });
-                    case "item" when words.Length >= 3 && int.TryParse(words[2], out var n):
-                        return Input(words[1], view => Item(view, n));
+                            GoogleMap.SetDeviceLocation(location[0], location[1]);
+                            return FormattableString.Invariant($"the phone is at {location[0]},{location[1]}");
+                        }));
                     case "back":
                         return After(OnLoop(Back));
-                    case "wait" when words.Length >= 2 && int.TryParse(words[1], out var ms):
+                    case "wait" when int.TryParse(rest, out var ms):
                         Thread.Sleep(ms);
                         return After($"waited {ms} ms");
                     case "quit":
@@ -340,27 +353,68 @@ namespace MelriFen.Device
             }
         }
 
-        private string Input(string name, Func<View, string> act) => After(OnLoop(() =>
+        private static double[] Numbers(string text)
         {
-            var view = Screen.Find(Windows().Select(w => w.Root), name, IdName);
-            if (view == null)
-                return $"no view {name} on screen";
-            if (!Screen.OnScreen(view) || !view.Enabled)
-                return Screen.Line(view, IdName) + ": can't be reached";
-            var done = act(view);
-            return done + ": " + Screen.Line(view, IdName);
+            var words = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            var numbers = new double[words.Length];
+            for (var i = 0; i < words.Length; i++)
+                if (!double.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out numbers[i]))
+                    return null;
+            return numbers;
+        }
+
+        private View Find(string name) => Screen.Find(Roots(), name, IdName);
+
+        // The view named acts on the user's input and is told as it was; with shownAfter, the view that shows the input
+        // is told once the app is idle again (typing goes on after the act).
+        private string Input(string name, Func<View, string> act, Func<View, View> shownAfter = null)
+        {
+            View view = null;
+            var done = OnLoop(() =>
+            {
+                var found = Find(name);
+                if (found == null)
+                    return $"no view {name} on screen";
+                if (!Screen.OnScreen(found) || !found.Enabled)
+                    return Screen.Line(found, IdName) + ": can't be reached";
+                view = found;
+                var result = act(found) + ": ";
+                return shownAfter == null ? result + Screen.Line(found, IdName) : result;
+            });
+            Settle();
+            return view == null || shownAfter == null ? done : done + OnLoop(() => Screen.Line(shownAfter(view), IdName));
+        }
+
+        // A text field takes the text from the keyboard; a seek bar is dragged to the progress.
+        private string TypeInto(View view, string text)
+        {
+            if (view is SeekBar bar)
+                return !int.TryParse(text, out var progress) ? "a seek bar is dragged to a number"
+                    : bar.PerformDrag(progress) ? $"dragged to {bar.Progress}" : "not dragged (its touch listener took the touch)";
+            var field = Keyboard.FieldOf(view);
+            if (field == null)
+                return "not a text field";
+            Keyboard.Type(field, text, Loop.Enqueue);
+            return "typed";
+        }
+
+        private string TapMarker(string name) => After(OnLoop(() =>
+        {
+            var (map, marker) = Map.FindMarker(Roots(), name);
+            if (marker == null)
+                return $"no marker {name} on screen";
+            var handled = map.PerformMarkerClick(marker);
+            return (handled ? "tapped: " : "tapped (the map centred on it): ") + Map.Line(marker);
         }));
 
-        // A toolbar is tapped on its navigation (up or close) button; another view, as a touch goes, takes the tap itself
-        // or hands it to the nearest view around it that takes clicks. True when a click listener answered.
-        private static bool Tap(View view)
+        // A drag and pinch on the map on screen (the top one).
+        private string MoveCamera(LatLng target, float zoom)
         {
-            if (view is AndroidX.AppCompat.Widget.Toolbar toolbar)
-                return toolbar.PerformNavigationClick();
-            for (var v = view; v != null; v = v.Parent as View)
-                if (v.HasOnClickListeners || v.Clickable)
-                    return v.PerformClick();
-            return false;
+            var map = Map.Shown(Roots()).FirstOrDefault();
+            if (map == null)
+                return "no map on screen";
+            map.PerformCameraGesture(target, zoom);
+            return "moved: " + Map.CameraLine(map);
         }
 
         private static string Item(View view, int n)
@@ -449,6 +503,8 @@ namespace MelriFen.Device
             if (Top != null)
                 yield return ("activity " + Top.Activity.GetType().Name, Top.Activity.Window.DecorView);
         }
+
+        private IEnumerable<View> Roots() => Windows().Select(w => w.Root);
 
         private string Describe() => !Windows().Any()
             ? "nothing on screen (no activity)"

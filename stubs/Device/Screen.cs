@@ -1,11 +1,15 @@
-// Stands in for the phone: its screen and touch. Lists the views of the windows on screen (the top activity's,
-// with the dialogs and sheets shown over it), one line each: id name (Resource.Id), type, text, shown or not;
-// finds a view by its id name (or, for a button without one, its text) the way a user would find it on top. A
-// pager's pages other than the current one and bottom sheets put away are off screen.
+// Stands in for the phone: its screen. Lists the views of the windows on screen (the top activity's, with the
+// dialogs and sheets shown over it), one line each: id name (Resource.Id, else the id as #hex), type, text (a seek
+// bar's progress), shown or not, and a handle (@N) for a view that shares its id with another or has neither id
+// nor text; under a map, what the map holds. Finds a view by its handle, its id (name or #hex) or its text, the way
+// a user would find it on top. A pager's pages other than the current one and bottom sheets put away are off screen.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
+using Android.Gms.Maps;
 using Android.Views;
 using Android.Widget;
 using AndroidX.CoordinatorLayout.Widget;
@@ -21,6 +25,8 @@ namespace MelriFen.Device
         public static string Describe(IEnumerable<(string Title, View Root)> windows, Func<int, string> idName)
         {
             var text = new StringBuilder();
+            var shared = windows.Where(w => w.Root != null).SelectMany(w => All(w.Root)).Where(v => v.Id != View.NoId)
+                                .GroupBy(v => v.Id).Where(g => g.Count() > 1).Select(g => g.Key).ToHashSet();
             foreach (var (title, root) in windows)
             {
                 text.AppendLine(title);
@@ -31,28 +37,39 @@ namespace MelriFen.Device
                     var child = decor.GetChildAt(i);
                     if (child.Id == global::Android.Resource.Id.Content && child is ViewGroup content)
                         for (var j = 0; j < content.ChildCount; j++)
-                            Append(text, content.GetChildAt(j), 1, idName);
+                            Append(text, content.GetChildAt(j), 1, idName, shared);
                     else
-                        Append(text, child, 1, idName);
+                        Append(text, child, 1, idName, shared);
                 }
             }
             return text.ToString().TrimEnd();
         }
 
-        private static void Append(StringBuilder text, View view, int depth, Func<int, string> idName)
+        private static void Append(StringBuilder text, View view, int depth, Func<int, string> idName, ISet<int> shared)
         {
             text.Append(' ', depth * 2).Append(Line(view, idName));
+            if (shared.Contains(view.Id) || (view.Id == View.NoId && !(view is TextView t && !string.IsNullOrWhiteSpace(t.Text))))
+                text.Append(" @").Append(HandleOf(view));
             if ((view.Visibility != ViewStates.Visible || SheetHidden(view)) && view is ViewGroup hidden && hidden.ChildCount > 0)
             {
                 text.AppendLine($" ({hidden.ChildCount} inside)");
                 return;
             }
             text.AppendLine();
+            if (view is MapView map)
+                foreach (var line in Map.Describe(map))
+                    text.Append(' ', depth * 2 + 2).AppendLine(line);
             if (view is ViewGroup group)
                 for (var i = 0; i < group.ChildCount; i++)
                     if (!OffPage(group, group.GetChildAt(i)))
-                        Append(text, group.GetChildAt(i), depth + 1, idName);
+                        Append(text, group.GetChildAt(i), depth + 1, idName, shared);
         }
+
+        // Each view keeps the handle it was first listed with.
+        private static readonly ConditionalWeakTable<View, StrongBox<int>> Handles = new ConditionalWeakTable<View, StrongBox<int>>();
+        private static int _lastHandle;
+
+        private static int HandleOf(View view) => Handles.GetValue(view, _ => new StrongBox<int>(++_lastHandle)).Value;
 
         // A page of a pager other than the current one is off screen.
         private static bool OffPage(ViewGroup parent, View child) => parent is ViewPager pager && !pager.IsCurrentPageView(child);
@@ -83,6 +100,8 @@ namespace MelriFen.Device
                 if (textView.Text.Length == 0 && !string.IsNullOrEmpty(textView.Hint))
                     line.Append(" hint=\"").Append(textView.Hint).Append('"');
             }
+            if (view is SeekBar seekBar)
+                line.Append(' ').Append(seekBar.Progress).Append('/').Append(seekBar.Max);
             if (view is ICheckable checkable)
                 line.Append(checkable.Checked ? " checked" : " unchecked");
             line.Append(SheetHidden(view) ? " sheet hidden" : view.IsShown ? " shown" : view.Visibility == ViewStates.Visible ? " not shown" : " " + view.Visibility.ToString().ToLowerInvariant());
@@ -91,17 +110,25 @@ namespace MelriFen.Device
             return line.ToString();
         }
 
-        /// <summary>The view named by its id name (in any case) in the windows (top first), those on screen first; else a
-        /// button whose text it is; else a text on screen.</summary>
+        /// <summary>The view named by its handle (@N); else by its id, as #hex or by its name (in any case), in the windows
+        /// (top first), those on screen first; else a clickable view whose text it is; else a text on screen.</summary>
         public static View Find(IEnumerable<View> roots, string name, Func<int, string> idName)
         {
             var all = roots.Where(r => r != null).SelectMany(All).ToList();
+            if (name.StartsWith('@') && int.TryParse(name.AsSpan(1), out var handle))
+                return all.FirstOrDefault(v => Handles.TryGetValue(v, out var h) && h.Value == handle);
+            if (name.StartsWith('#') && int.TryParse(name.AsSpan(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var id))
+                return all.Where(v => v.Id == id).OrderBy(v => OnScreen(v) ? 0 : 1).FirstOrDefault();
             return all.Where(v => v.Id != View.NoId && string.Equals(idName(v.Id), name, StringComparison.OrdinalIgnoreCase))
                        .OrderBy(v => OnScreen(v) ? 0 : 1).ThenBy(v => idName(v.Id) == name ? 0 : 1).FirstOrDefault()
-                   ?? all.FirstOrDefault(v => OnScreen(v) && v is TextView t && string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase)
-                                              && (v.HasOnClickListeners || v.Clickable))
-                   ?? all.FirstOrDefault(v => OnScreen(v) && v is TextView t && string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase));
+                   ?? all.FirstOrDefault(v => OnScreen(v) && HasText(v, name) && (v.HasOnClickListeners || v.Clickable))
+                   ?? all.FirstOrDefault(v => OnScreen(v) && HasText(v, name));
         }
+
+        // The text as shown or as listed (line breaks as \n).
+        private static bool HasText(View view, string name) => view is TextView t
+            && (string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(t.Text.Replace("\n", "\\n"), name, StringComparison.OrdinalIgnoreCase));
 
         public static IEnumerable<View> All(View view)
         {

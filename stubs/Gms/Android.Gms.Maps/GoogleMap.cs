@@ -3,7 +3,8 @@
 // camera, padding, zoom limits and settings, so the device can list them. A camera change takes effect at once;
 // the move-started and idle events (and an animation's OnFinish) follow on the main thread's loop. With
 // MyLocationEnabled, the user's position is the setting MELRIFEN_DEVICE_LOCATION ("lat,lon"), reported through
-// MyLocationChange; unset, there is no fix. The device taps with PerformMarkerClick / PerformMapClick.
+// MyLocationChange; unset, there is no fix. The device taps with PerformMarkerClick / PerformMapClick, moves
+// the camera as the user's fingers do with PerformCameraGesture and moves the phone with SetDeviceLocation.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,8 +25,12 @@ namespace Android.Gms.Maps
 		internal const float MinZoom = 2f;
 		internal const float MaxZoom = 21f;
 
-		// OnCameraMoveStartedListener.REASON_DEVELOPER_ANIMATION: the move came from the app's code.
+		// OnCameraMoveStartedListener.REASON_GESTURE: the user moved the map; REASON_DEVELOPER_ANIMATION: the app's code did.
+		const int ReasonGesture = 1;
 		const int ReasonDeveloperAnimation = 3;
+
+		// The maps made, each told when the phone moves.
+		static readonly List<WeakReference<GoogleMap>> maps = new List<WeakReference<GoogleMap>> ();
 
 		readonly object gate = new object ();
 		readonly List<Java.Lang.Object> shapes = new List<Java.Lang.Object> ();
@@ -38,6 +43,10 @@ namespace Android.Gms.Maps
 		internal GoogleMap (MapView view)
 		{
 			View = view;
+			lock (maps) {
+				maps.RemoveAll (m => !m.TryGetTarget (out _));
+				maps.Add (new WeakReference<GoogleMap> (this));
+			}
 		}
 
 		/// <summary>The view showing the map (its size is the camera's viewport).</summary>
@@ -184,6 +193,16 @@ namespace Android.Gms.Maps
 			});
 		}
 
+		/// <summary>The user's fingers drag and pinch the map until the camera looks at target at zoom (held within the
+		/// zoom limits): CameraMoveStarted (a gesture), then CameraIdle.</summary>
+		public void PerformCameraGesture (LatLng target, float zoom)
+		{
+			zoom = Math.Max (MinZoomLevel, Math.Min (MaxZoomLevel, zoom));
+			cameraPosition = new CameraPosition (target, zoom, cameraPosition.Tilt, cameraPosition.Bearing);
+			CameraMoveStarted?.Invoke (this, new CameraMoveStartedEventArgs (ReasonGesture));
+			CameraIdle?.Invoke (this, EventArgs.Empty);
+		}
+
 		// ---- the user's location ----
 
 		public bool MyLocationEnabled {
@@ -228,6 +247,18 @@ namespace Android.Gms.Maps
 				return;
 			MyLocation = location;
 			myLocationChange?.Invoke (this, new MyLocationChangeEventArgs (location));
+		}
+
+		/// <summary>The phone moves: its position (the setting) becomes latitude,longitude and each map with my-location on
+		/// reports it to MyLocationChange.</summary>
+		public static void SetDeviceLocation (double latitude, double longitude)
+		{
+			Environment.SetEnvironmentVariable (DeviceLocationVariable, FormattableString.Invariant ($"{latitude},{longitude}"));
+			GoogleMap [] alive;
+			lock (maps)
+				alive = maps.Select (m => m.TryGetTarget (out var map) ? map : null).Where (m => m != null).ToArray ();
+			foreach (var map in alive)
+				map.ReportMyLocation ();
 		}
 
 		static Locations.Location DeviceLocation ()

@@ -1,7 +1,8 @@
 // Stand-in for the Android host's Mono.Android surface (android.view.View, its listeners and event arguments,
 // ViewStates, IViewParent). A view keeps what is set on it (id, visibility, enabled, alpha, tag, background,
-// padding, layout parameters, focus) and its listeners; the device performs clicks through PerformClick /
-// PerformLongClick and focus through RequestFocus. Posted work goes to the main thread's loop (DeviceHost).
+// padding, layout parameters, focus) and its listeners; the device taps through DispatchTouchEvent (the touch
+// listener first; a clickable view clicks as the finger lifts) and focuses through RequestFocus. Posted work
+// goes to the main thread's loop (DeviceHost).
 // Made from a layout, a view reads the android: attributes it knows (visibility, enabled; text and hint, checked
 // in the widgets) from its attribute set; the device sets its Id.
 using System;
@@ -171,7 +172,17 @@ namespace Android.Views
 
 		// ---- clicks ----
 
-		public event EventHandler Click;
+		EventHandler click;
+
+		// A handler makes the view clickable, as setOnClickListener does.
+		public event EventHandler Click {
+			add {
+				Clickable = true;
+				click += value;
+			}
+			remove => click -= value;
+		}
+
 		public event EventHandler<LongClickEventArgs> LongClick;
 
 		public virtual bool Clickable { get; set; }
@@ -189,7 +200,7 @@ namespace Android.Views
 			onLongClickListener = l;
 		}
 
-		public bool HasOnClickListeners => onClickListener != null || Click != null;
+		public bool HasOnClickListeners => onClickListener != null || click != null;
 
 		// Calls the click listener and the Click handlers; true when there was one.
 		public virtual bool PerformClick ()
@@ -199,8 +210,8 @@ namespace Android.Views
 				onClickListener.OnClick (this);
 				handled = true;
 			}
-			if (Click != null) {
-				Click (this, EventArgs.Empty);
+			if (click != null) {
+				click (this, EventArgs.Empty);
 				handled = true;
 			}
 			return handled;

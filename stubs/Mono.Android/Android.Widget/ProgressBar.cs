@@ -40,13 +40,16 @@ namespace Android.Widget
 
 		public virtual ColorStateList IndeterminateTintList { get; set; }
 
-		public virtual void SetProgress (int progress, bool animate)
+		public virtual void SetProgress (int progress, bool animate) => SetProgress (progress, animate, false);
+
+		// fromUser: the progress moved under the user's finger (a seek bar's drag).
+		private protected void SetProgress (int progress, bool animate, bool fromUser)
 		{
 			int held = Math.Min (Math.Max (progress, 0), max);
 			if (held == this.progress)
 				return;
 			this.progress = held;
-			OnProgressRefresh (held, false);
+			OnProgressRefresh (held, fromUser);
 		}
 
 		// What a seek bar tells its listener of.
