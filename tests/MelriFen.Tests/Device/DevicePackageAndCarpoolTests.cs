@@ -26,7 +26,9 @@ public class DevicePackageAndCarpoolTests
 
         var transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("wait 1500")
                          + await session.Run("item radarAssets_listView1 0") + await session.Run("wait 1500")
-                         + await session.Run("tap asset_drawer_package_item") + await session.Run("wait 1500");
+                         + await session.Run("tap asset_drawer_package_item") + await session.Run("wait 1500")
+                         // The costs-and-fees story comes first, once.
+                         + await session.Run("tap closeButton") + await session.Run("wait 1500");
         var packages = await session.Run("screen");
         transcript += await session.Run("tap PricingPackageViewModel.Reserve")
                       + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
