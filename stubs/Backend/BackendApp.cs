@@ -465,7 +465,7 @@ public static class BackendApp
             if (u.License == DriverLicenseStatus.Approved) return Error("DriverLicenseAlreadyApproved", "The driver's license is already approved.");
             u.License = DriverLicenseStatus.Pending;
             u.LicenseCheckStarted = true;
-            return Json(Guid.NewGuid().ToString("N"));
+            return Json(store.StartIdentification(u.Id, "driver's license"));
         });
         auth.MapPost("api/UserProfile/StartNewValdalorCheck", (HttpContext c) =>
         {
@@ -479,7 +479,7 @@ public static class BackendApp
         auth.MapPost("api/UserProfile/StartNewValdalorFaceCheck", (HttpContext c) =>
         {
             U(c).FaceCheckStarted = true;
-            return Json(Guid.NewGuid().ToString("N"));
+            return Json(store.StartIdentification(U(c).Id, "face"));
         });
         auth.MapPost("api/UserProfile/CompleteValdalorFaceCheck", (HttpContext c) =>
         {
@@ -495,7 +495,7 @@ public static class BackendApp
             var u = U(c);
             if (u.Identity == IdentityCheckStatus.Verified) return Error("IdentityAlreadyVerified", "Your identity is already verified.");
             u.IdentityCheckStarted = true;
-            return Json(Guid.NewGuid().ToString("N"));
+            return Json(store.StartIdentification(u.Id, "identity"));
         });
         auth.MapPost("api/UserProfile/SetValdalorIdentityCheckToPending", (HttpContext c) =>
         {
@@ -516,7 +516,7 @@ public static class BackendApp
             var u = U(c);
             u.License = DriverLicenseStatus.Pending;
             u.LicenseCheckStarted = true;
-            return Json(Guid.NewGuid().ToString("N"));
+            return Json(store.StartIdentification(u.Id, "identity card"));
         });
 
         // The driver's license methods of a country, and the Smart-ID / Mobile-ID check through Dokobit.
@@ -1011,7 +1011,19 @@ public static class BackendApp
             if (!bearer.StartsWith("Bearer ") || !store.ValdalorTokens.Contains(bearer[7..])) return Results.Unauthorized();
             var email = (string)(await Body<JObject>(c))?["email"];
             if (string.IsNullOrEmpty(email)) return Results.BadRequest();
-            return Results.Json(new { identificationId = Guid.NewGuid().ToString() });
+            return Results.Json(new { identificationId = store.StartIdentification(null, "e-mail " + email) });
+        });
+        // The SDK on the phone hands in an identification it has run: the sandbox records it; it refuses one it did
+        // not open or has already.
+        open.MapPost("v3/identifications/{id}/complete", (string id) =>
+        {
+            if (!store.Identifications.TryGetValue(id, out var identification))
+                return Results.NotFound(new { error = "IdentificationNotFound", message = "No such identification was started." });
+            if (identification.Completed)
+                return Results.Conflict(new { error = "IdentificationAlreadyCompleted", message = "The identification was already completed." });
+            store.Identifications[id] = identification with { Completed = true };
+            Store.Print($"valdalor: identification {id} ({identification.Check}) completed");
+            return Results.Json(new { identificationId = id, status = "COMPLETED" });
         });
 
         return app;

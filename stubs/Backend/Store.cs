@@ -174,6 +174,8 @@ public class Store
     public readonly Dictionary<string, int> RefreshTokens = new();
     public readonly Dictionary<string, string> EmailConfirmations = new(); // token -> email
     public readonly HashSet<string> ValdalorTokens = new();
+    // Valdalor's sandbox: the identifications opened (id -> whose, what it checks, whether the phone's SDK handed it in).
+    public readonly Dictionary<string, (int? UserId, string Check, bool Completed)> Identifications = new();
     public readonly List<Listing> Listings = new();
     public readonly List<Chat> Chats = new();
     public readonly List<SubmitFeedbackDto> Feedback = new();
@@ -196,6 +198,14 @@ public class Store
     }
 
     public int NextId() => _nextId++;
+
+    /// <summary>Opens an identification in Valdalor's sandbox; its id is the token the phone's SDK runs with.</summary>
+    public string StartIdentification(int? userId, string check)
+    {
+        var id = Guid.NewGuid().ToString("N");
+        Identifications[id] = (userId, check, false);
+        return id;
+    }
 
     public static string NewCode() => RandomNumberGenerator.GetInt32(100000, 1000000).ToString();
 

@@ -22,9 +22,9 @@ using MauiPlatform = Microsoft.Maui.ApplicationModel.Platform;
 
 namespace MelriFen.Device
 {
-    public sealed class Device
+    public sealed partial class Device
     {
-        public const string Commands = "screen | tap ID | type ID TEXT | item ID N | back | wait MS | quit";
+        public const string Commands = "screen | tap ID | type ID TEXT | item ID N | back | wait MS | quit | " + HostCommands;
 
         // An activity of the task, with who asked for its result and how far its life cycle has gone.
         private sealed class Record
@@ -327,6 +327,11 @@ namespace MelriFen.Device
                     case "wait" when words.Length >= 2 && int.TryParse(words[1], out var ms):
                         Thread.Sleep(ms);
                         return After($"waited {ms} ms");
+                    case "home": return After(OnLoop(Home));
+                    case "open": return After(OnLoop(Open));
+                    case "link" when words.Length == 2: return After(OnLoop(() => Link(words[1])));
+                    case "push": return After(OnLoop(() => Push(line.Trim().Substring(4))));
+                    case "notification": return After(OnLoop(TapNotification));
                     case "quit":
                         Quit();
                         return "bye";
@@ -385,14 +390,14 @@ namespace MelriFen.Device
 
         private string Back()
         {
+            if (Top is not { Started: true })
+                return "no activity";
             var dialog = DeviceHost.Dialogs.LastOrDefault(d => d.IsShowing && (OwnerOf(d) == null || OwnerOf(d) == Top?.Activity));
             if (dialog != null)
             {
                 dialog.OnBackPressed();
                 return "back: " + dialog.GetType().Name;
             }
-            if (Top == null)
-                return "no activity";
             DeviceHost.BackPressed(Top.Activity);
             return "back: " + Top.Activity.GetType().Name;
         }
@@ -444,6 +449,8 @@ namespace MelriFen.Device
         // The windows on screen, top first: the dialogs shown (newest first), then the top activity's.
         private IEnumerable<(string Title, View Root)> Windows()
         {
+            if (Top is not { Started: true })
+                yield break;
             foreach (var dialog in DeviceHost.Dialogs.Where(d => d.IsShowing && (OwnerOf(d) == null || OwnerOf(d) == Top?.Activity)).Reverse())
                 yield return ("dialog " + dialog.GetType().Name, dialog.Window.DecorView);
             if (Top != null)

@@ -1,8 +1,12 @@
-// Stand-in for Valdalor.Android.ValdalorAndroidService, the Android side of Valdalor's identity check:
-// the SDK scans the document and the face with the phone's camera, which the phone stand-in does not
-// have, so a started check cannot run: StartProcess throws, which its callers catch and answer with
-// their error notice. Completed and Failed are never raised.
+// Stand-in for Valdalor.Android.ValdalorAndroidService, the Android side of Valdalor's identity check: the SDK takes
+// the document and the face with the phone's camera and hands the identification (the token the backend opened) to
+// Valdalor's server. Here the pictures are taken as given and the identification is handed to the server at the
+// setting MELRIFEN_VALDALOR_URL (unset: MELRIFEN_BACKEND_URL, whose stand-in serves Valdalor's sandbox under /v3/);
+// Completed is raised with the identification once the server has taken it, Failed with the identification and
+// the reason where the server refuses it or cannot be reached. Both come on a worker thread, as the SDK's do.
 using System;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Android.Content;
 using Valdalor.Core;
 
@@ -29,9 +33,31 @@ namespace Valdalor.Android
 
         public void StartProcess(string token)
         {
-            var environment = _liveEnv ? "live" : "sandbox";
-            Console.WriteLine($"[device] identity check ({environment}) for identification {token}: no camera, not started");
-            throw new InvalidOperationException("The identity check needs the phone's camera, which this device does not have");
+            Console.WriteLine($"[device] identity check ({(_liveEnv ? "live" : "sandbox")}) of identification {token}: document and face taken, handing it to Valdalor");
+            Task.Run(async () =>
+            {
+                string refusal;
+                try
+                {
+                    var server = Environment.GetEnvironmentVariable("MELRIFEN_VALDALOR_URL") ?? Environment.GetEnvironmentVariable("MELRIFEN_BACKEND_URL")
+                                 ?? throw new InvalidOperationException("no Valdalor server is set");
+                    using var client = new HttpClient { BaseAddress = new Uri(server) };
+                    using var response = await client.PostAsync($"v3/identifications/{Uri.EscapeDataString(token)}/complete", null);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        Console.WriteLine($"[device] identity check of identification {token}: completed");
+                        Completed?.Invoke(this, token);
+                        return;
+                    }
+                    refusal = $"{(int)response.StatusCode} {await response.Content.ReadAsStringAsync()}";
+                }
+                catch (Exception e)
+                {
+                    refusal = e.Message;
+                }
+                Console.WriteLine($"[device] identity check of identification {token}: failed, {refusal}");
+                Failed?.Invoke(this, Tuple.Create(token, refusal));
+            });
         }
     }
 }

@@ -125,16 +125,33 @@ namespace Android.App
 			LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && t.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true);
 
 		/// <summary>The activity class an intent names: the type it was made with, else the loaded Activity class whose
-		/// full name, or [Activity (Name)], is its component's class name; null when there is none.</summary>
+		/// full name, or [Activity (Name)], is its component's class name; an intent that names none goes to the app's
+		/// activity with an [IntentFilter] that takes it; null when there is none.</summary>
 		public static Type ActivityType (Intent intent)
 		{
 			var component = intent?.Component;
 			if (component == null)
-				return null;
+				return intent == null ? null : LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t)
+					&& t.GetCustomAttributes<IntentFilterAttribute> (false).Any (f => Takes (f, intent)));
 			if (component.Type != null)
 				return component.Type;
 			return LoadedTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t)
 				&& (t.FullName == component.ClassName || t.GetCustomAttribute<ActivityAttribute> (false)?.Name == component.ClassName));
+		}
+
+		// As the package manager matches an implicit intent to a filter: the filter names the intent's action and has the
+		// DEFAULT category (startActivity asks for it); a filter with a data scheme takes only data of that scheme (and of
+		// its host and path prefix, when named), one without takes only an intent without data.
+		static bool Takes (IntentFilterAttribute filter, Intent intent)
+		{
+			if (filter.Actions?.Contains (intent.Action) != true || filter.Categories?.Contains ("android.intent.category.DEFAULT") != true)
+				return false;
+			var data = intent.Data;
+			if (filter.DataScheme == null || data == null)
+				return filter.DataScheme == null && data == null;
+			return filter.DataScheme == data.Scheme
+				&& (filter.DataHost == null || string.Equals (filter.DataHost, data.Host, StringComparison.OrdinalIgnoreCase))
+				&& (filter.DataPathPrefix == null || data.Path?.StartsWith (filter.DataPathPrefix, StringComparison.Ordinal) == true);
 		}
 
 		// Every type of the loaded assemblies, the application's first; the assemblies the application references are

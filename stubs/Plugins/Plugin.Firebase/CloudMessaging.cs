@@ -1,5 +1,7 @@
 // Stand-in for Plugin.Firebase.CloudMessaging (with .EventArgs): the phone stand-in has no Firebase,
-// so the token is a fixed stand-in value and no push arrives.
+// so the token is a fixed stand-in value. A message the phone delivers while the app is in the foreground
+// comes in through OnNotificationReceived (as the plugin's messaging service hands it on) and is raised as
+// NotificationReceived; a tapped notification comes in through OnNewIntent and is raised as NotificationTapped.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -37,6 +39,8 @@ namespace Plugin.Firebase.CloudMessaging
 
         public static int SmallIconRef { get; set; }
 
+        public event EventHandler<FCMNotificationReceivedEventArgs> NotificationReceived;
+
         public event EventHandler<FCMNotificationTappedEventArgs> NotificationTapped;
 
         public event EventHandler<FCMTokenChangedEventArgs> TokenChanged;
@@ -44,6 +48,12 @@ namespace Plugin.Firebase.CloudMessaging
         public Task CheckIfValidAsync() => Task.CompletedTask;
 
         public Task<string> GetTokenAsync() => Task.FromResult("device-stand-in-fcm-token");
+
+        public void OnNotificationReceived(FCMNotification message) =>
+            NotificationReceived?.Invoke(this, new FCMNotificationReceivedEventArgs { Notification = message });
+
+        internal void OnNotificationTapped(FCMNotification message) =>
+            NotificationTapped?.Invoke(this, new FCMNotificationTappedEventArgs { Notification = message });
     }
 }
 

@@ -74,6 +74,7 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
             {
                 return;
             }
+            CrossFirebaseCloudMessaging.Current.NotificationReceived += OnNotificationReceived;
             CrossFirebaseCloudMessaging.Current.NotificationTapped += OnNotificationOpenedAsync;
             CrossFirebaseCloudMessaging.Current.TokenChanged += OnTokenRefresh;
             _messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
