@@ -28,7 +28,7 @@ namespace MelriFen.Device
     public sealed partial class Device
     {
         public const string Commands =
-            "screen | tap NAME | type NAME TEXT | item NAME N | camera LAT LON ZOOM | location LAT LON | back | wait MS | quit";
+            "screen | tap NAME | type NAME TEXT | item NAME N | camera LAT LON ZOOM | location LAT LON | back | wait MS | quit | " + HostCommands;
 
         // An activity of the task, with who asked for its result and how far its life cycle has gone.
         private sealed class Record
@@ -340,6 +340,16 @@ namespace MelriFen.Device
                     case "wait" when int.TryParse(rest, out var ms):
                         Thread.Sleep(ms);
                         return After($"waited {ms} ms");
+                    case "home":
+                        return After(OnLoop(Home));
+                    case "open":
+                        return After(OnLoop(Open));
+                    case "link" when rest.Length > 0 && !rest.Contains(' '):
+                        return After(OnLoop(() => Link(rest)));
+                    case "push":
+                        return After(OnLoop(() => Push(rest)));
+                    case "notification":
+                        return After(OnLoop(TapNotification));
                     case "quit":
                         Quit();
                         return "bye";
@@ -439,14 +449,14 @@ namespace MelriFen.Device
 
         private string Back()
         {
+            if (Top is not { Started: true })
+                return "no activity";
             var dialog = DeviceHost.Dialogs.LastOrDefault(d => d.IsShowing && (OwnerOf(d) == null || OwnerOf(d) == Top?.Activity));
             if (dialog != null)
             {
                 dialog.OnBackPressed();
                 return "back: " + dialog.GetType().Name;
             }
-            if (Top == null)
-                return "no activity";
             DeviceHost.BackPressed(Top.Activity);
             return "back: " + Top.Activity.GetType().Name;
         }
@@ -498,6 +508,8 @@ namespace MelriFen.Device
         // The windows on screen, top first: the dialogs shown (newest first), then the top activity's.
         private IEnumerable<(string Title, View Root)> Windows()
         {
+            if (Top is not { Started: true })
+                yield break;
             foreach (var dialog in DeviceHost.Dialogs.Where(d => d.IsShowing && (OwnerOf(d) == null || OwnerOf(d) == Top?.Activity)).Reverse())
                 yield return ("dialog " + dialog.GetType().Name, dialog.Window.DecorView);
             if (Top != null)
