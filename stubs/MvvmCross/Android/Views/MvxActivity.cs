@@ -28,7 +28,7 @@ namespace MvvmCross.Platforms.Android.Views
     /// through the loader; setting it sets the binding context's data context and calls
     /// OnViewModelSet. SetContentView(layout) inflates the layout with its MvxBind bindings. The
     /// activity's life cycle drives the view model's: created, appearing (start), appeared
-    /// (resume), disappearing (pause), disappeared (stop), destroyed.
+    /// (resume), disappearing (pause), disappeared (stop), destroyed; the last one destroyed resets the app's start.
     /// </summary>
     public abstract class MvxActivity : AppCompatActivity, IMvxAndroidView
     {
@@ -116,6 +116,10 @@ namespace MvvmCross.Platforms.Android.Views
         {
             base.OnDestroy();
             ViewModel?.ViewDestroy(IsFinishing);
+            // The last activity gone, the app's start runs again at the next launch.
+            if (IsFinishing && Mvx.IoCProvider.CanResolve<IMvxAndroidCurrentTopActivity>()
+                && Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>().Activity == null)
+                Mvx.IoCProvider.Resolve<IMvxAppStart>().ResetStart();
         }
 
         /// <summary>

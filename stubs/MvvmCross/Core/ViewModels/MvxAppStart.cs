@@ -13,6 +13,11 @@ namespace MvvmCross.ViewModels
         /// The host's launcher calls this; only the first call navigates.
         /// </summary>
         Task StartAsync(object hint = null);
+
+        /// <summary>
+        /// The host calls this once the app's last activity is gone: the next launch starts the app again.
+        /// </summary>
+        void ResetStart();
     }
 
     public abstract class MvxAppStart : IMvxAppStart
@@ -37,6 +42,8 @@ namespace MvvmCross.ViewModels
                 return Task.CompletedTask;
             return NavigateToFirstViewModel(hint);
         }
+
+        public void ResetStart() => Volatile.Write(ref _started, 0);
 
         protected abstract Task NavigateToFirstViewModel(object hint = null);
     }
