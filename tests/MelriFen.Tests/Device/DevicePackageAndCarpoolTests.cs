@@ -1,7 +1,6 @@
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Api.Enum;
 using MelriFen.Backend;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace MelriFen.Tests.Device;
@@ -17,11 +16,12 @@ public class DevicePackageAndCarpoolTests
     {
         // The phone stands by the seeded cars in Vilnius.
         await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
-        var user = await SignIn(session, "61234561");
-        InStore(session, _ =>
+        var user = await session.SignIn("61234561");
+        session.InStore(_ =>
         {
             user.License = DriverLicenseStatus.Approved;
             user.Cards.Add(new() { Id = 9001, Name = "Visa **** 4242", Default = true, Type = CreditCardType.Visa });
+            return user;
         });
 
         var transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("wait 1500")
@@ -36,16 +36,16 @@ public class DevicePackageAndCarpoolTests
         Assert.DoesNotContain("threw", transcript + packages);
         Assert.Contains("priceText TextView \"14.90 €\" shown", packages);
         // The list preselects the 3-hour package of the car's service; the car is reserved with it.
-        Assert.Equal(12, InStore(session, _ => user.Trip?.Package?.PackageId));
+        Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
     }
 
     [Fact]
     public async Task A_passenger_cancels_the_seat_asked_for_on_a_listings_details_and_goes_back_to_the_listings()
     {
         await using var session = await DeviceSession.StartAsync();
-        var user = await SignIn(session, "61234562");
+        var user = await session.SignIn("61234562");
         // The user asked earlier for a seat in Rūta's car.
-        var request = InStore(session, store =>
+        var request = session.InStore(store =>
         {
             var listing = store.Listings.First(l => l.DriverName == "Rūta");
             var chat = new Chat { Id = store.NextId(), ListingId = listing.Id, PassengerId = user.Id };
@@ -67,40 +67,9 @@ public class DevicePackageAndCarpoolTests
 
         Assert.DoesNotContain("threw", transcript + asked + cancelled + listings);
         Assert.Contains("btnCancelRequestSeat Button \"CarpoolDetailsViewModel.CancelRequest\" shown", asked);
-        Assert.Equal(CarpoolRequestStatus.Canceled, InStore(session, _ => request.Status));
+        Assert.Equal(CarpoolRequestStatus.Canceled, session.InStore(_ => request.Status));
         Assert.Contains("btnBookRide Button \"CarpoolDetailsViewModel.RequestSeat\" shown", cancelled);
         Assert.Contains("carpool_listing_driver_name TextView \"Rūta\" shown", listings);
         Assert.DoesNotContain("btnBookRide", listings);
     }
-
-    // A new user registers by phone with the code the backend sent, sets a passcode and saves the marketing and
-    // cookie choices that follow.
-    private static async Task<User> SignIn(DeviceSession session, string phone)
-    {
-        await session.Run("tap continueButton");
-        await session.Run("type PhoneNumberEditText " + phone);
-        await session.Run("tap PhoneNumberNextButton");
-        await session.Run("type et_hidden_code " + InStore(session, store => store.Registrations["370" + phone].Code));
-        await session.Run("tap actionButton");
-        foreach (var digit in "12341234")
-            await session.Run("tap numberButton" + digit);
-        await session.Run("wait 2000");
-        await session.Run("tap actionButton");
-        await session.Run("tap btnAcceptAll");
-        return InStore(session, store => store.FindUser("+370" + phone));
-    }
-
-    private static T InStore<T>(DeviceSession session, Func<Store, T> action)
-    {
-        var store = session.Backend.Services.GetRequiredService<Store>();
-        store.Gate.Wait();
-        try { return action(store); }
-        finally { store.Gate.Release(); }
-    }
-
-    private static void InStore(DeviceSession session, Action<Store> action) => InStore(session, store =>
-    {
-        action(store);
-        return 0;
-    });
 }

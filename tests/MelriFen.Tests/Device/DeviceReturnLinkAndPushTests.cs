@@ -1,5 +1,3 @@
-using MelriFen.Backend;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace MelriFen.Tests.Device;
@@ -14,21 +12,21 @@ public class DeviceReturnLinkAndPushTests
     public async Task Back_from_the_background_the_app_signs_in_with_the_passcode_again()
     {
         await using var session = await DeviceSession.StartAsync();
-        var (store, user) = await SignIn(session, "61230001");
-        var tokens = await InStore(store, () => store.PasscodeTokens.Count(t => t.Value.UserId == user.Id));
+        var user = await session.SignIn("61230001");
+        var tokens = session.InStore(store => store.PasscodeTokens.Count(t => t.Value.UserId == user.Id));
 
         var transcript = await session.Run("home") + await session.Run("open") + await session.Run("wait 2000");
 
         Assert.DoesNotContain("threw", transcript);
         Assert.Contains("activity: MainView", transcript);
-        Assert.Equal(tokens + 1, await InStore(store, () => store.PasscodeTokens.Count(t => t.Value.UserId == user.Id)));
+        Assert.Equal(tokens + 1, session.InStore(store => store.PasscodeTokens.Count(t => t.Value.UserId == user.Id)));
     }
 
     [Fact]
     public async Task A_link_to_add_a_card_opens_payments()
     {
         await using var session = await DeviceSession.StartAsync();
-        await SignIn(session, "61230002");
+        await session.SignIn("61230002");
 
         var transcript = await session.Run("home") + await session.Run("link https://app.carsharing.example/link/add-credit-card")
                          + await session.Run("wait 2000");
@@ -42,7 +40,7 @@ public class DeviceReturnLinkAndPushTests
     public async Task A_tapped_push_of_a_refused_licence_opens_the_licence_screen()
     {
         await using var session = await DeviceSession.StartAsync();
-        await SignIn(session, "61230003");
+        await session.SignIn("61230003");
 
         var transcript = await session.Run("home") + await session.Run("push push_type=8") + await session.Run("notification")
                          + await session.Run("wait 2000");
@@ -51,39 +49,5 @@ public class DeviceReturnLinkAndPushTests
         Assert.DoesNotContain("threw", transcript + screen);
         Assert.Contains("shown as a notification", transcript);
         Assert.Contains("viewDriverLicenseAddNewButton MainButton \"DriverLicenseViewModel.AddLicenseButton\" shown", screen);
-    }
-
-    // A new user registers with the phone and the code sent and makes passcode 1234; they have accepted the rules.
-    private static async Task<(Store, User)> SignIn(DeviceSession session, string phone)
-    {
-        var store = session.Backend.Services.GetRequiredService<Store>();
-        await session.Run("tap continueButton");
-        await session.Run("type PhoneNumberEditText " + phone);
-        await session.Run("tap PhoneNumberNextButton");
-        await session.Run("type et_hidden_code " + await InStore(store, () => store.Registrations["370" + phone].Code));
-        var user = await InStore(store, () =>
-        {
-            var u = store.FindUser("+370" + phone);
-            u.AgreementsAccepted = true;
-            return u;
-        });
-        await session.Run("tap actionButton");
-        foreach (var digit in "12341234")
-            await session.Run("tap numberButton" + digit);
-        await session.Run("wait 3000");
-        return (store, user);
-    }
-
-    private static async Task<T> InStore<T>(Store store, Func<T> read)
-    {
-        await store.Gate.WaitAsync();
-        try
-        {
-            return read();
-        }
-        finally
-        {
-            store.Gate.Release();
-        }
     }
 }

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using MelriFen.Backend;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace MelriFen.Tests.Device;
 
@@ -66,6 +67,44 @@ internal sealed class DeviceSession : IAsyncDisposable
             answer.AppendLine(line);
         }
         return answer.ToString();
+    }
+
+    /// <summary>
+    /// A new user registers on the phone with the code the backend sent, the rules taken as accepted, and makes
+    /// passcode 1234.
+    /// </summary>
+    public async Task<User> SignIn(string phone)
+    {
+        await Run("tap continueButton");
+        await Run("type PhoneNumberEditText " + phone);
+        await Run("tap PhoneNumberNextButton");
+        await Run("type et_hidden_code " + InStore(store => store.Registrations["370" + phone].Code));
+        var user = InStore(store =>
+        {
+            var u = store.FindUser("+370" + phone);
+            u.AgreementsAccepted = true;
+            return u;
+        });
+        await Run("tap actionButton");
+        foreach (var digit in "12341234")
+            await Run("tap numberButton" + digit);
+        await Run("wait 3000");
+        return user;
+    }
+
+    /// <summary>Reads or changes the backend's state between the app's requests.</summary>
+    public T InStore<T>(Func<Store, T> work)
+    {
+        var store = Backend.Services.GetRequiredService<Store>();
+        store.Gate.Wait();
+        try
+        {
+            return work(store);
+        }
+        finally
+        {
+            store.Gate.Release();
+        }
     }
 
     private Task<string> ReadLine() => Device.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromMinutes(2));
