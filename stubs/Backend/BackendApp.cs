@@ -404,11 +404,12 @@ public static class BackendApp
                 },
             });
         });
-        // Also asked without a token, by the country switch of a user signed in at another country's backend: none is confirmed yet.
+        // Also asked without a token, by the country switch of a user signed in at another country's backend: none is confirmed
+        // yet, and that client reads them with System.Text.Json's defaults, by the properties' own names.
         open.MapGet("api/UserProfile/GetUserAgreements", (HttpContext c) =>
             store.UserByAccessToken(c.Request.Headers.Authorization) is { } u
                 ? Json(store.Agreements(u, store.Seed.Agreements, u.AgreementsAccepted))
-                : Json(store.Agreements(null, store.Seed.Agreements, false)));
+                : Results.Text(System.Text.Json.JsonSerializer.Serialize(store.Agreements(null, store.Seed.Agreements, false)), "application/json"));
         open.MapGet("api/UserProfile/GetPublicUserAgreements", () => Json(store.Agreements(null, store.Seed.Agreements, false)));
         auth.MapPost("api/UserProfile/AcceptAgreement", (HttpContext c) =>
         {
