@@ -1,7 +1,8 @@
 // Stands in for the phone: the app's packaged resources as Android reads them. Layouts are inflated from
 // Resources/layout/<Name>.xml (Name: the Resource.Layout constant), each element made by its tag through the
 // inflater's factories (DeviceHost.CreateView, where MvvmCross binds MvxBind) with all its attributes, its id
-// from android:id; strings, colours and dimensions come from Resources/values/*.xml.
+// from android:id, its size from layout_width and layout_height; strings, colours and dimensions come from
+// Resources/values/*.xml.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -96,8 +97,12 @@ namespace MelriFen.Device
         public float GetDimension(int id)
         {
             var text = Value("dimen", id);
-            if (text == null)
-                return 0f;
+            return text == null ? 0f : Dimension(text);
+        }
+
+        // A dimension as it is written (12dp, 14sp, 3px) in pixels at the device's density.
+        private static float Dimension(string text)
+        {
             var unit = new string(text.SkipWhile(c => char.IsDigit(c) || c == '.' || c == '-').ToArray());
             float.TryParse(text.Substring(0, text.Length - unit.Length), NumberStyles.Float, CultureInfo.InvariantCulture, out var number);
             var metrics = DeviceHost.DisplayMetrics;
@@ -126,11 +131,13 @@ namespace MelriFen.Device
             if (root != null && attach)
             {
                 root.AddView(view);
+                SetSize(view, element);
                 return root;
             }
             // Not attached to the root given: the view still gets layout parameters from it, as Android's inflater does.
             if (root != null)
                 view.LayoutParameters ??= new ViewGroup.MarginLayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+            SetSize(view, element);
             return view;
         }
 
@@ -158,8 +165,28 @@ namespace MelriFen.Device
                 var view = Create(inflater, parent, child);
                 AddChildren(inflater, child, view as ViewGroup);
                 parent?.AddView(view);
+                SetSize(view, child);
             }
         }
+
+        // The size the element's layout_width and layout_height give, set on the layout parameters its parent gave it.
+        private static void SetSize(View view, XElement element)
+        {
+            if (view.LayoutParameters is not { } parameters)
+                return;
+            if (Size((string)element.Attribute(AndroidNs + "layout_width")) is int width)
+                parameters.Width = width;
+            if (Size((string)element.Attribute(AndroidNs + "layout_height")) is int height)
+                parameters.Height = height;
+        }
+
+        private static int? Size(string text) => text switch
+        {
+            null => null,
+            "match_parent" or "fill_parent" => ViewGroup.LayoutParams.MatchParent,
+            "wrap_content" => ViewGroup.LayoutParams.WrapContent,
+            _ => (int)(Dimension(text) + 0.5f),
+        };
 
         private static View Create(LayoutInflater inflater, View parent, XElement element)
         {

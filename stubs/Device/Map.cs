@@ -1,6 +1,6 @@
 // Stands in for the phone: the map on its screen and the user's fingers on it. Lists what a map holds (its camera,
-// the user's position, markers and shapes) under the map's view; finds a marker by its id (m0, m1 …) or title; the
-// map on screen, whose camera a drag and pinch moves.
+// the user's position, markers with their icons, and shapes) under the map's view; finds a marker by its id (m0, m1 …)
+// or title; the map on screen, whose camera a drag and pinch moves.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -38,6 +38,7 @@ namespace MelriFen.Device
 
         public static string Line(Marker marker) =>
             $"marker {marker.Id}{(string.IsNullOrEmpty(marker.Title) ? "" : $" \"{marker.Title}\"")}{Tag(marker.Tag)} at {Point(marker.Position)}"
+            + (marker.Icon == null ? "" : " icon " + marker.Icon)
             + (marker.IsInfoWindowShown ? " info window open" : "") + Hidden(marker.Visible);
 
         /// <summary>The maps shown in the windows (top first).</summary>

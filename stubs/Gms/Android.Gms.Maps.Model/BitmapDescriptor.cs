@@ -22,7 +22,7 @@ namespace Android.Gms.Maps.Model
 		public Bitmap Bitmap { get; }
 
 		public override string ToString () =>
-			Bitmap != null ? "bitmap" : Android.App.DeviceHost.ResourceName (ResourceId) ?? ResourceId.ToString ();
+			Bitmap != null ? $"bitmap {Bitmap.Width}x{Bitmap.Height}" : Android.App.DeviceHost.ResourceName (ResourceId) ?? ResourceId.ToString ();
 	}
 
 	[Register ("com/google/android/gms/maps/model/BitmapDescriptorFactory", DoNotGenerateAcw = true)]
