@@ -10,7 +10,7 @@ namespace MvvmCross.Platforms.Android.Binding
     /// <summary>
     /// What MvxAndroidSetup.FillTargetFactories registers: a view's Click (its command, which
     /// also enables the view), Visibility, Visible and Hidden; a text view's Text (two-way on an
-    /// edit text) and TextColor; a compound button's Checked (two-way). Other names fall to the
+    /// edit text) and TextColor; a compound button's Checked (two-way); a seek bar's Progress (two-way). Other names fall to the
     /// view's own property or event of that name.
     /// </summary>
     public static class MvxAndroidBindingBuilder
@@ -24,6 +24,7 @@ namespace MvvmCross.Platforms.Android.Binding
             registry.RegisterCustomBindingFactory<TextView>(MvxAndroidPropertyBindingNames.Text, view => new MvxTextViewTextTargetBinding(view));
             registry.RegisterCustomBindingFactory<TextView>(MvxColorPropertyBindingNames.TextColor, view => new MvxTextViewTextColorBinding(view));
             registry.RegisterCustomBindingFactory<CompoundButton>(MvxAndroidPropertyBindingNames.Checked, view => new MvxCompoundButtonCheckedTargetBinding(view));
+            registry.RegisterCustomBindingFactory<SeekBar>(MvxAndroidPropertyBindingNames.Progress, view => new MvxSeekBarProgressTargetBinding(view));
         }
     }
 }

@@ -19,5 +19,6 @@ namespace MvvmCross.Platforms.Android.Binding
         public const string Visible = "Visible";
         public const string Hidden = "Hidden";
         public const string Checked = "Checked";
+        public const string Progress = "Progress";
     }
 }
