@@ -377,7 +377,9 @@ public class Store
             UserEmail = u.Company?.Email ?? u.Email, PhoneNumber = u.FullPhone,
             StreetAddress = u.Address.StreetAddress, EmailConfirmed = u.EmailConfirmed,
             DriversLicenseStatus = u.License, DriverLicenseValidUntil = u.LicenseValidUntil,
-            AllowToAddDriversLicense = u.License is not (DriverLicenseStatus.Approved or DriverLicenseStatus.Pending),
+            // Documents can be handed in while the licence is neither approved nor under check, or an identity check is due.
+            AllowToAddDriversLicense = u.License is not (DriverLicenseStatus.Approved or DriverLicenseStatus.Pending)
+                                       || u.RequiresIdentityCheck && u.Identity is not (IdentityCheckStatus.OnVerification or IdentityCheckStatus.Verified),
             NeedToAddDriverLicense = u.License != DriverLicenseStatus.Approved,
             NeedToAddCC = u.Cards.Count == 0, IsInDebt = u.Debt > 0, DebtAmount = u.Debt,
             ReferralCode = "REF" + u.Id, ReferralValueSize = 5, NeedToConfirmRules = !u.AgreementsAccepted,
