@@ -1,6 +1,6 @@
 // Stand-in for the AndroidX ConstraintLayout binding (androidx.constraintlayout.widget.ConstraintLayout and its
 // LayoutParams). A constraint layout is a view group that keeps its children and the constraints set on their
-// layout parameters; it lays nothing out (the device does not measure).
+// layout parameters; it lays nothing out (the device does not measure). Its minimum height is kept as the view's.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -10,13 +10,18 @@ using Android.Views;
 namespace AndroidX.ConstraintLayout.Widget
 {
 	[Register ("androidx/constraintlayout/widget/ConstraintLayout", DoNotGenerateAcw = true)]
-	public partial class ConstraintLayout : ViewGroup
+	public class ConstraintLayout : ViewGroup
 	{
 		public ConstraintLayout (Context context) : base (context) { }
 		public ConstraintLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ConstraintLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		public ConstraintLayout (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
 		protected ConstraintLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public virtual int MinHeight {
+			get => MinimumHeight;
+			set => MinimumHeight = value;
+		}
 
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () =>
 			new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);

@@ -1,6 +1,6 @@
 // Stand-in for the AndroidX Core binding (androidx.core.widget.NestedScrollView): a frame whose scroll position is
 // kept; a change of it tells the ScrollChange handlers (with this class's own event arguments, as the binding
-// has them).
+// has them). Nothing is animated here, so a smooth scroll (over a given time too) scrolls at once.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -11,7 +11,7 @@ using Android.Widget;
 namespace AndroidX.Core.Widget
 {
 	[Register ("androidx/core/widget/NestedScrollView", DoNotGenerateAcw = true)]
-	public partial class NestedScrollView : FrameLayout
+	public class NestedScrollView : FrameLayout
 	{
 		public NestedScrollView (Context context) : base (context) { }
 		public NestedScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -27,6 +27,8 @@ namespace AndroidX.Core.Widget
 		}
 
 		public void SmoothScrollBy (int dx, int dy) => ScrollBy (dx, dy);
+
+		public void SmoothScrollBy (int dx, int dy, int scrollDurationMs) => ScrollBy (dx, dy);
 
 		public new partial class ScrollChangeEventArgs : EventArgs
 		{

@@ -5,7 +5,8 @@
 // rebind those children (a whole change rebuilds them, reusing the holders of each view type), so the device
 // can list the items and tap one (GetChildAt(n).PerformClick()). As it is laid out (attached to a window, and
 // at each layout of its tree) its rows are made again from the adapter's item count where they no longer
-// match it; a notice the rows already show adds or removes none.
+// match it; a notice the rows already show adds or removes none. Invalidating the item decorations asks for a
+// layout, at which the real view measures their offsets again (the device does not).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +20,7 @@ using Android.Views;
 namespace AndroidX.RecyclerView.Widget
 {
 	[Register ("androidx/recyclerview/widget/RecyclerView", DoNotGenerateAcw = true)]
-	public partial class RecyclerView : ViewGroup
+	public class RecyclerView : ViewGroup
 	{
 		public const int Horizontal = 0;
 		public const int Vertical = 1;
@@ -91,6 +92,8 @@ namespace AndroidX.RecyclerView.Widget
 		public virtual void RemoveItemDecoration (ItemDecoration decor) => decorations.Remove (decor);
 
 		public int ItemDecorationCount => decorations.Count;
+
+		public virtual void InvalidateItemDecorations () => RequestLayout ();
 
 		public virtual void ScrollToPosition (int position) => layout?.ScrollToPosition (position);
 

@@ -1,7 +1,9 @@
 // Stand-in for the AndroidX ViewPager binding (androidx.viewpager.widget.ViewPager): a view group that keeps its
 // adapter and current page and has the adapter make the pages around the current one (one on each side),
 // drop the others and mark the current one as primary, as the real pager does on each change; the device
-// turns pages by setting CurrentItem, which tells the PageSelected handlers of a new page.
+// turns pages by setting CurrentItem, which tells the PageSelected handlers of a new page. For the device's
+// screen it tells which of its pages is on screen (the real pager shows the current page and keeps the ones
+// beside it made but off screen).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +15,7 @@ using Android.Views;
 namespace AndroidX.ViewPager.Widget
 {
 	[Register ("androidx/viewpager/widget/ViewPager", DoNotGenerateAcw = true)]
-	public partial class ViewPager : ViewGroup
+	public class ViewPager : ViewGroup
 	{
 		PagerAdapter adapter;
 		int currentItem;
@@ -60,6 +62,13 @@ namespace AndroidX.ViewPager.Widget
 		}
 
 		public event EventHandler<PageSelectedEventArgs> PageSelected;
+
+		// Whether the child is the view of the current page.
+		public bool IsCurrentPageView (View child)
+		{
+			var current = items.FirstOrDefault (i => i.Position == currentItem);
+			return adapter != null && current.Object != null && adapter.IsViewFromObject (child, current.Object);
+		}
 
 		// The adapter's pages changed: pages it says are gone are dropped, moved ones follow, then the pages are made again.
 		void DataSetChanged ()

@@ -1,7 +1,9 @@
 // Stand-in for FFImageLoading.Cross (FFImageLoading.Cross.MvxCachedImageView): an image view bound by its
 // ImagePath. The view keeps the path and the kind of source it names: a URL (http, https) is only kept, as nothing
 // is downloaded here; an existing file is a file path; anything else names a compiled resource (its id as
-// digits, or a drawable/mipmap name, with or without "res:"), which the view shows.
+// digits, or a drawable/mipmap name, with or without "res:"), which the view shows. OnFinish tells that loading
+// the image has ended (shown, or failed); as nothing is downloaded, a load ends as soon as the path is applied,
+// and RaiseFinish is to be called then.
 using System;
 using System.IO;
 using Android.App;
@@ -14,7 +16,7 @@ using FFImageLoading.Work;
 namespace FFImageLoading.Cross
 {
 	[Register ("ffimageloading.cross.MvxCachedImageView")]
-	public partial class MvxCachedImageView : ImageViewAsync
+	public class MvxCachedImageView : ImageViewAsync
 	{
 		public MvxCachedImageView (Context context) : base (context) { }
 		public MvxCachedImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -32,6 +34,10 @@ namespace FFImageLoading.Cross
 
 		/// <summary>The kind of source ImagePath names (null: no path).</summary>
 		public ImageSource? ImageSource { get; private set; }
+
+		public event EventHandler OnFinish;
+
+		internal void RaiseFinish () => OnFinish?.Invoke (this, EventArgs.Empty);
 
 		void UpdateImage ()
 		{

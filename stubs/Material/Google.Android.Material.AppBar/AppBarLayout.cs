@@ -1,7 +1,7 @@
 // Stand-in for the Material Components binding (com.google.android.material.appbar.AppBarLayout): a vertical
 // group that keeps whether it is expanded; expanding or collapsing it moves its offset (0 expanded, minus the
 // scroll range collapsed) and tells the OffsetChanged handlers. Nothing is measured, so the scroll range is 0
-// unless the device sets one.
+// unless the device sets one; nothing is animated, so with or without animation the offset moves at once.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -11,7 +11,7 @@ using Android.Widget;
 namespace Google.Android.Material.AppBar
 {
 	[Register ("com/google/android/material/appbar/AppBarLayout", DoNotGenerateAcw = true)]
-	public partial class AppBarLayout : LinearLayout
+	public class AppBarLayout : LinearLayout
 	{
 		int verticalOffset;
 
@@ -30,6 +30,8 @@ namespace Google.Android.Material.AppBar
 			verticalOffset = offset;
 			OffsetChanged?.Invoke (this, new OffsetChangedEventArgs (this, offset));
 		}
+
+		public virtual void SetExpanded (bool expanded, bool animate) => SetExpanded (expanded);
 
 		public event EventHandler<OffsetChangedEventArgs> OffsetChanged;
 

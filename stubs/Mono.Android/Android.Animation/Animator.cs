@@ -1,7 +1,8 @@
 // Stand-in for the Android host's Mono.Android surface (android.animation.Animator, its listener, the listener
 // adapter and TimeInterpolator). The device draws no frames: a started animator shows its first value at once
 // and its last one when its delay and duration have passed on the main thread's loop (DeviceHost), then ends;
-// Cancel stops it where it is, End jumps to the last value.
+// Cancel stops it where it is, End jumps to the last value. A paused animator keeps its state and does not end;
+// resumed, it runs its whole duration again before it ends.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -17,7 +18,7 @@ namespace Android.Animation
 	}
 
 	[Register ("android/animation/Animator", DoNotGenerateAcw = true)]
-	public abstract partial class Animator : Java.Lang.Object
+	public abstract class Animator : Java.Lang.Object
 	{
 		readonly List<IAnimatorListener> listeners = new List<IAnimatorListener> ();
 		IDisposable pending;
@@ -105,6 +106,31 @@ namespace Android.Animation
 			pending?.Dispose ();
 			pending = null;
 			Finish ();
+		}
+
+		public virtual bool IsPaused { get; private set; }
+
+		public virtual void Pause ()
+		{
+			if (!IsStarted || IsPaused)
+				return;
+			IsPaused = true;
+			pending?.Dispose ();
+			pending = null;
+		}
+
+		public virtual void Resume ()
+		{
+			if (!IsPaused)
+				return;
+			IsPaused = false;
+			if (RunsForever)
+				return;
+			pending = DeviceHost.RunOnMainThreadDelayed (() => {
+				pending = null;
+				if (IsStarted)
+					Finish ();
+			}, Duration);
 		}
 
 		void Finish ()

@@ -1,7 +1,11 @@
 // Stand-in for the Android host's Mono.Android surface (android.graphics.Bitmap, Bitmap.Config and BitmapFactory):
 // the device has no pixels, so a bitmap is its size; a bitmap decoded from a resource (there is no art) keeps the
-// resource id and is 1 x 1.
+// resource id and is 1 x 1. The device has no image decoder either, so data that starts as a PNG, JPEG, GIF, WebP
+// or BMP file does becomes a 1 x 1 bitmap (as a decoded resource is), and anything else gives null, as
+// undecodable data does (decodeByteArray, for the Glide stand-in).
 using System;
+using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using Android.Runtime;
 
@@ -61,7 +65,7 @@ namespace Android.Graphics
 	}
 
 	[Register ("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
-	public partial class BitmapFactory : Java.Lang.Object
+	public class BitmapFactory : Java.Lang.Object
 	{
 		public BitmapFactory ()
 		{
@@ -84,6 +88,20 @@ namespace Android.Graphics
 		}
 
 		public static Task<Bitmap> DecodeResourceAsync (Content.Res.Resources res, int id) => Task.FromResult (DecodeResource (res, id));
+
+		public static Bitmap DecodeByteArray (byte [] data, int offset, int length)
+		{
+			if (data == null || offset < 0 || length < 12 || offset + length > data.Length)
+				return null;
+			var head = new ArraySegment<byte> (data, offset, 12).ToArray ();
+			bool Starts (params byte [] signature) => head.Take (signature.Length).SequenceEqual (signature);
+			var isImage = Starts (0x89, (byte) 'P', (byte) 'N', (byte) 'G')
+				|| Starts (0xFF, 0xD8, 0xFF)
+				|| Starts (Encoding.ASCII.GetBytes ("GIF8"))
+				|| (Starts (Encoding.ASCII.GetBytes ("RIFF")) && Encoding.ASCII.GetString (head, 8, 4) == "WEBP")
+				|| Starts ((byte) 'B', (byte) 'M');
+			return isImage ? new Bitmap (1, 1, Bitmap.Config.Argb8888) : null;
+		}
 
 		[Register ("android/graphics/BitmapFactory$Options", DoNotGenerateAcw = true)]
 		public partial class Options : Java.Lang.Object

@@ -4,7 +4,8 @@
 // listener first; a clickable view clicks as the finger lifts) and focuses through RequestFocus. Posted work
 // goes to the main thread's loop (DeviceHost).
 // Made from a layout, a view reads the android: attributes it knows (visibility, enabled; text and hint, checked
-// in the widgets) from its attribute set; the device sets its Id.
+// in the widgets) from its attribute set; the device sets its Id. The minimum-size setters keep the value in
+// MinimumWidth / MinimumHeight.
 using System;
 using Android.App;
 using Android.Content;
@@ -31,7 +32,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public partial class View : Java.Lang.Object
+	public class View : Java.Lang.Object
 	{
 		public const int NoId = -1;
 
@@ -568,6 +569,10 @@ namespace Android.Views
 
 		public virtual int MinimumHeight { get; set; }
 		public virtual int MinimumWidth { get; set; }
+
+		public virtual void SetMinimumWidth (int minWidth) => MinimumWidth = minWidth;
+
+		public virtual void SetMinimumHeight (int minHeight) => MinimumHeight = minHeight;
 
 		public virtual OverScrollMode OverScrollMode { get; set; }
 

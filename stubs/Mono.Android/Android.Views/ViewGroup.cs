@@ -1,6 +1,7 @@
 // Stand-in for the Android host's Mono.Android surface (android.view.ViewGroup, its LayoutParams and
 // MarginLayoutParams). A group keeps its children in order; adding a child sets its parent and layout
-// parameters, attaches it to the window when the group is attached, and hands on its tree observer.
+// parameters, attaches it to the window when the group is attached, and hands on its tree observer. Whether
+// children are drawn inside the padding only is kept (nothing is drawn here).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -10,7 +11,7 @@ using Android.Util;
 namespace Android.Views
 {
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public abstract partial class ViewGroup : View, IViewParent
+	public abstract class ViewGroup : View, IViewParent
 	{
 		readonly List<View> children = new List<View> ();
 
@@ -117,6 +118,8 @@ namespace Android.Views
 		public virtual bool ClipChildren { get; set; } = true;
 
 		public virtual void SetClipChildren (bool clipChildren) => ClipChildren = clipChildren;
+
+		public virtual bool ClipToPadding { get; set; } = true;
 
 		public virtual void RemoveAllViews ()
 		{

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Graphics
 {
 	[Register ("android/graphics/Point", DoNotGenerateAcw = true)]
-	public partial class Point : Java.Lang.Object
+	public class Point : Java.Lang.Object
 	{
 		public Point () { }
 

@@ -10,7 +10,7 @@ using Android.Views;
 namespace AndroidX.RecyclerView.Widget
 {
 	[Register ("androidx/recyclerview/widget/ConcatAdapter", DoNotGenerateAcw = true)]
-	public sealed partial class ConcatAdapter : RecyclerView.Adapter
+	public sealed class ConcatAdapter : RecyclerView.Adapter
 	{
 		readonly List<RecyclerView.Adapter> adapters = new List<RecyclerView.Adapter> ();
 		readonly List<(RecyclerView.Adapter Adapter, int ViewType)> viewTypes = new List<(RecyclerView.Adapter, int)> ();

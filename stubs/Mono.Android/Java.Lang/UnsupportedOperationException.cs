@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Java.Lang
 {
 	[Register ("java/lang/UnsupportedOperationException", DoNotGenerateAcw = true)]
-	public partial class UnsupportedOperationException : RuntimeException
+	public class UnsupportedOperationException : RuntimeException
 	{
 		public UnsupportedOperationException () { }
 		public UnsupportedOperationException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

@@ -13,7 +13,7 @@ using AndroidX.ViewPager.Widget;
 namespace Google.Android.Material.Tabs
 {
 	[Register ("com/google/android/material/tabs/TabLayout", DoNotGenerateAcw = true)]
-	public partial class TabLayout : LinearLayout
+	public class TabLayout : LinearLayout
 	{
 		readonly List<Tab> tabs = new List<Tab> ();
 		ViewPager viewPager;
