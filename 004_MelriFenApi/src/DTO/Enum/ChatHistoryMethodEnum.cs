@@ -10,8 +10,8 @@ namespace MelriFen.Api.Dto.Enum
         Chat,
         Listing,
         Direct = Chat,
-        GetHistoryById = 2,
-        GetOne = 3,
+        GetHistoryById = Chat,
+        GetOne = Chat,
         Group = Listing,
     }
 }

@@ -8,10 +8,10 @@ namespace MelriFen.Api.Dto.Enum
     [Flags]
     public enum FilterServiceTypes
     {
-        CarSharing = 1,
-        Ridesharing = 2,
-        ElectricCarSharing = 4,
-        ElectricCarSharingNoCharging = 8,
+        CarSharing = Car,
+        Ridesharing = Car,
+        ElectricCarSharing = Electric,
+        ElectricCarSharingNoCharging = Electric,
         Car = 16,
         Electric = 32,
         Fuel = 64,

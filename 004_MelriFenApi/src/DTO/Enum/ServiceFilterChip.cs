@@ -13,7 +13,7 @@ namespace MelriFen.Api.Dto.Enum
         Electric = 5,
         Discount = Discounted,
         Fuel = 6,
-        LowLoad = 7,
+        LowLoad = Discounted,
         New = NewArrivals,
         Scooters = 8,
     }

@@ -473,7 +473,7 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
                 _serviceId,
                 pricingPackagesPromotionItemViewModel.PricingPackage.PackageId.GetValueOrDefault(),
                 isDriveOverPromotionPackage ? PricingPackageViewCaller.AssetDrawerViewModelRelocation : _caller,
-                (_caller == PricingPackageViewCaller.ReservationDrawerViewModelInUse || _caller == PricingPackageViewCaller.AssetDrawerViewModelRelocation) ? _startReservationFunction : null),
+                (_caller == PricingPackageViewCaller.ReservationDrawerViewModelInUse || _caller == PricingPackageViewCaller.AssetDrawerViewModelRelocation || _caller == PricingPackageViewCaller.AssetDrawerViewModel) ? _startReservationFunction : null),
             cancellationToken: default);
     }
 
