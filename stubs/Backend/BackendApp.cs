@@ -15,6 +15,15 @@ namespace MelriFen.Backend;
 
 public static class BackendApp
 {
+    /// <summary>A PNG of one transparent pixel: the signature, IHDR (1×1, 8-bit RGBA), IDAT (its one row, deflated), IEND.</summary>
+    private static readonly byte[] BlankPng =
+    {
+        0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A,
+        0x00, 0x00, 0x00, 0x0D, 0x49, 0x48, 0x44, 0x52, 0x00, 0x00, 0x00, 0x01, 0x00, 0x00, 0x00, 0x01, 0x08, 0x06, 0x00, 0x00, 0x00, 0x1F, 0x15, 0xC4, 0x89,
+        0x00, 0x00, 0x00, 0x0B, 0x49, 0x44, 0x41, 0x54, 0x78, 0xDA, 0x63, 0x60, 0x00, 0x02, 0x00, 0x00, 0x05, 0x00, 0x01, 0xE9, 0xFA, 0xDC, 0xD8,
+        0x00, 0x00, 0x00, 0x00, 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82,
+    };
+
     /// <summary>Builds the stand-in with its routes and hub; the caller runs it (Program, or a test on a free port).</summary>
     public static WebApplication Build(string[] args)
     {
@@ -573,14 +582,17 @@ public static class BackendApp
             AvailableServices = store.Seed.Services.Where(s => s.IsVisible).ToList(), ProfileData = store.Profile(U(c)),
             CreditCards = U(c).Cards, News = News(U(c), 0, 20),
         }));
-        // The pages this server serves itself are named by their path in the seed and answered with its address.
+        // The pages and images this server serves itself are named by their path in the seed (the cities' icons among
+        // them) and answered with its address.
         open.MapGet("api/AppSettings/GetAll", (HttpContext c) =>
         {
             var settings = JObject.FromObject(store.Seed.AppSettings);
-            foreach (var p in settings.Properties().Where(p => p.Value.Type == JTokenType.String && ((string)p.Value).StartsWith('/')))
+            foreach (var p in settings.Descendants().OfType<JProperty>().Where(p => p.Value.Type == JTokenType.String && ((string)p.Value).StartsWith('/')).ToList())
                 p.Value = $"{c.Request.Scheme}://{c.Request.Host}{p.Value}";
             return Json(settings);
         });
+        // The blank placeholder the seed's images point to.
+        open.MapGet("images/blank.png", () => Results.Bytes(BlankPng, "image/png"));
         // The monthly subscription plans, the page MONTHLY_SUBSCRIPTION_PURCHASE_PAGE names.
         open.MapGet("subscriptions", () => Results.Content(
             "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Monthly subscriptions</title></head><body><h1>Monthly subscriptions</h1><ul>"

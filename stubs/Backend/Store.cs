@@ -57,8 +57,9 @@ public class User
     public RadarModel Radar;
     public SubscriptionModel Subscription;
     public double? Latitude, Longitude;
+    /// <summary>The accounts the switch lists, each under the name a sign-in to it is answered with (Username).</summary>
     public List<AccountInfoDto> Accounts =>
-        (HasPersonalAccount ? new List<AccountInfoDto> { new() { Email = Email, IsCompany = false } } : new List<AccountInfoDto>())
+        (HasPersonalAccount ? new List<AccountInfoDto> { new() { Email = Email ?? FullPhone, IsCompany = false } } : new List<AccountInfoDto>())
         .Concat(Companies.Select(a => new AccountInfoDto { Email = a.Email, IsCompany = true, CompanyName = a.Company.CompanyName })).ToList();
     public int AccountId => Company?.Id ?? Id;
     public string Username => Company?.Email ?? Email ?? FullPhone;
