@@ -171,6 +171,8 @@ public static class CarpoolRoutes
         {
             var u = U(c);
             var chat = store.Chats.FirstOrDefault(x => x.Id == chatId);
+            // A chat opened through a listing (its id) holds no messages until the first is sent there.
+            if (chat == null && Find(chatId) != null) return Json(Array.Empty<CarpoolChatMessageItemDto>());
             if (chat == null || !InChat(u, chat)) return Error("CarpoolChatNotFound", "The chat was not found.");
             chat.LastRead[u.Id] = DateTimeOffset.UtcNow;
             return Json(chat.Messages.Where(m => updateDateTime == null || m.Message.SentAt > updateDateTime).Select(m => new CarpoolChatMessageItemDto

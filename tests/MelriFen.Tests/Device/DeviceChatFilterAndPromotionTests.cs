@@ -5,8 +5,9 @@ using Xunit;
 namespace MelriFen.Tests.Device;
 
 /// <summary>
-/// Jobs a signed-in user does on the phone: a message written in the chat opened from a listing's details, the
-/// filter's Electric chip, and a promotion package reserved from its details opened from the car's package list.
+/// Jobs a signed-in user does on the phone: a message written in the chat opened from a listing's details (with a
+/// seat asked for, and before), the filter's Electric chip, and a promotion package reserved from its details opened
+/// from the car's package list.
 /// </summary>
 public class DeviceChatFilterAndPromotionTests
 {
@@ -36,6 +37,28 @@ public class DeviceChatFilterAndPromotionTests
 
         Assert.DoesNotContain("threw", transcript);
         Assert.Contains(session.InStore(_ => chat.Messages.Select(m => m.Message.Message).ToList()), m => m == "Is there room for a bag?");
+    }
+
+    [Fact]
+    public async Task A_user_writes_to_the_driver_before_asking_for_a_seat_and_the_chat_stays_open()
+    {
+        await using var session = await DeviceSession.StartAsync();
+        await session.SignIn("61230024");
+
+        var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.Carpooling");
+        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
+            transcript += await session.Run("tap " + step);
+        transcript += await session.Run("tap ProfileViewModel.Carpooling") + await session.Run("tap btn_Find")
+                      + await session.Run("wait 1500") + await session.Run("tap Rūta") + await session.Run("wait 1500")
+                      + await session.Run("tap cstBtnChatWrapper") + await session.Run("wait 1500")
+                      + await session.Run("type message Is the seat free?")
+                      + await session.Run("tap send_message_button") + await session.Run("wait 1500");
+        var chat = await session.Run("screen");
+
+        Assert.DoesNotContain("threw", transcript);
+        Assert.Contains("send_message_button ImageButton shown", chat);
+        Assert.Contains(session.InStore(store => store.Chats.SelectMany(c => c.Messages).Select(m => m.Message.Message).ToList()),
+            m => m == "Is the seat free?");
     }
 
     [Fact]
