@@ -37,6 +37,9 @@ namespace AndroidX.Fragment.App
 
 		internal bool Removing { get; set; }
 
+		// The exit animation the fragment's view waits for, while it runs (FragmentManager).
+		internal object Exit { get; set; }
+
 		// ---- what the fragment knows of its place ----
 
 		public FragmentActivity Activity => Manager?.HostActivity;

@@ -2,7 +2,11 @@
 // keeps the fragments of one activity (or of one parent fragment) in the order they were added, moves each
 // to its host's life-cycle state, runs transactions and keeps the back stack of those added to it. A
 // transaction committed on the main thread runs at once (one committed while another runs waits for it);
-// committed from another thread it runs on the main thread's loop.
+// committed from another thread it runs on the main thread's loop. A fragment taken away with an exit
+// animation is paused and stopped at once and keeps its view until the animation has run (not drawn here, it
+// ends when the main thread's loop next runs); put back meanwhile, it goes on with that view. Entries popped
+// together (by name) move their fragments once all are undone: one put back by an entry and taken away by the
+// next makes no view.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +29,8 @@ namespace AndroidX.Fragment.App
 		int state;
 		bool executing;
 		int nextIndex;
+		// While entries are popped together: each fragment put back or taken away, and whether with an exit animation.
+		List<(Fragment Fragment, bool Animated)> popping;
 
 		internal FragmentManager (FragmentActivity hostActivity)
 		{
@@ -155,7 +161,8 @@ namespace AndroidX.Fragment.App
 			return true;
 		}
 
-		// Pops the entries above the one named (and it too with PopBackStackInclusive); a null name is the top entry.
+		// Pops the entries above the newest one named (and, with PopBackStackInclusive, it and the entries of that name
+		// right below it); a null name is the top entry.
 		bool PopTo (string name, int flags)
 		{
 			int index = backStack.Count - 1;
@@ -165,11 +172,27 @@ namespace AndroidX.Fragment.App
 					return false;
 				if ((flags & PopBackStackInclusive) == 0)
 					index++;
+				while ((flags & PopBackStackInclusive) != 0 && index > 0 && backStack [index - 1].Name == name)
+					index--;
 			}
 			if (index < 0 || index >= backStack.Count)
 				return false;
-			while (backStack.Count > index)
-				PopTop ();
+			var moved = popping = new List<(Fragment, bool)> ();
+			try {
+				while (backStack.Count > index)
+					PopTop ();
+			} finally {
+				popping = null;
+			}
+			for (int i = 0; i < moved.Count; i++) {
+				var (f, animated) = moved [i];
+				if (moved.FindLastIndex (m => m.Fragment == f) != i)
+					continue;
+				if (Fragments.Contains (f))
+					MoveToState (f, state);
+				else
+					Leave (f, animated);
+			}
 			return true;
 		}
 
@@ -185,19 +208,41 @@ namespace AndroidX.Fragment.App
 			fragment.Manager = this;
 			fragment.Removing = false;
 			fragment.IsDetached = false;
-			MoveToState (fragment, state);
+			fragment.Exit = null;
+			if (popping != null)
+				popping.Add ((fragment, false));
+			else
+				MoveToState (fragment, state);
 		}
 
 		// A fragment kept on the back stack keeps its instance (down to Created); any other one is destroyed.
-		internal void RemoveFragment (Fragment fragment, bool keep)
+		internal void RemoveFragment (Fragment fragment, bool keep, bool animated = false)
 		{
 			lock (added) {
 				if (!added.Remove (fragment))
 					return;
 			}
 			fragment.Removing = !keep;
-			MoveToState (fragment, keep ? Fragment.Created : Fragment.Initializing);
-			if (!keep)
+			if (popping != null)
+				popping.Add ((fragment, animated));
+			else
+				Leave (fragment, animated);
+		}
+
+		// Takes a fragment no longer added down; with an exit animation, its view goes once the animation has run.
+		void Leave (Fragment fragment, bool animated)
+		{
+			if (animated && fragment.View != null && fragment.State > Fragment.ViewCreated) {
+				MoveToState (fragment, Fragment.ViewCreated);
+				var exit = fragment.Exit = new object ();
+				DeviceHost.RunOnMainThread (() => {
+					if (fragment.Exit == exit)
+						Leave (fragment, false);
+				});
+				return;
+			}
+			MoveToState (fragment, fragment.Removing ? Fragment.Initializing : Fragment.Created);
+			if (fragment.Removing)
 				fragment.Manager = null;
 		}
 
@@ -215,8 +260,8 @@ namespace AndroidX.Fragment.App
 		// Moves a fragment up or down, one state at a time, to the state wanted.
 		void MoveToState (Fragment f, int target)
 		{
-			if (f.Removing && target > Fragment.Initializing)
-				target = Fragment.Initializing;
+			if (f.Removing && target > f.State)
+				target = f.State;
 			while (f.State < target) {
 				switch (f.State) {
 				case Fragment.Initializing:

@@ -1,6 +1,8 @@
 // Stand-in for the AndroidX Fragment binding (androidx.fragment.app.FragmentTransaction): a list of steps (add,
 // replace, remove, hide, show, detach, attach) run in order on commit; one added to the back stack is undone
-// step by step, last first, when the back stack is popped. Animations and transitions are kept, not played.
+// step by step, last first, when the back stack is popped. Animations and transitions are kept, not played; a
+// fragment taken away with an exit animation (the pop exit one when popped) keeps its view while it runs
+// (FragmentManager).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -148,12 +150,12 @@ namespace AndroidX.Fragment.App
 				case Command.Replace:
 					op.Replaced = manager.FragmentsIn (op.ContainerId).Where (old => old != f).ToList ();
 					foreach (var old in op.Replaced)
-						manager.RemoveFragment (old, keep);
+						manager.RemoveFragment (old, keep, ExitAnimation != 0);
 					Place (f, op);
 					manager.AddFragment (f);
 					break;
 				case Command.Remove:
-					manager.RemoveFragment (f, keep);
+					manager.RemoveFragment (f, keep, ExitAnimation != 0);
 					break;
 				case Command.Hide:
 					f.SetHidden (true);
@@ -190,10 +192,10 @@ namespace AndroidX.Fragment.App
 				var f = op.Fragment;
 				switch (op.Command) {
 				case Command.Add:
-					manager.RemoveFragment (f, false);
+					manager.RemoveFragment (f, false, PopExitAnimation != 0);
 					break;
 				case Command.Replace:
-					manager.RemoveFragment (f, false);
+					manager.RemoveFragment (f, false, PopExitAnimation != 0);
 					foreach (var old in op.Replaced ?? new List<Fragment> ())
 						manager.AddFragment (old);
 					break;

@@ -1,0 +1,40 @@
+using Xunit;
+
+namespace MelriFen.Tests.Device;
+
+/// <summary>
+/// The stories a new user meets on the phone: the start-a-trip story of a picked car, left open while the
+/// driving licence asked for by the reservation is added, and shown again when the car is picked once more.
+/// </summary>
+public class DeviceStoryTests
+{
+    [Fact]
+    public async Task A_new_driver_back_from_adding_the_licence_closes_the_cars_story_by_its_close_button()
+    {
+        // The phone stands by the seeded cars in Vilnius.
+        var session = await DeviceSession.StartAsync("54.6872,25.2797");
+        string transcript, screen, drawer;
+        await using (session)
+        {
+            await session.SignIn("61230020");
+            transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("item radarAssets_listView1 0")
+                         + await session.Run("tap view_action_button_title_text_view") + await session.Run("tap franchiseButton")
+                         + await session.Run("tap AssetDrawerViewModel.AddDriversLicense")
+                         + await session.Run("type driverLicenceNumberTextView LT1234567") + await session.Run("tap mainButton")
+                         + await session.Run("tap DriverLicenseVerifyTypeItemPopoverViewModel.SmartId")
+                         + await session.Run("type personalCode 39001010000") + await session.Run("tap actionButton")
+                         + await session.Run("wait 7000")
+                         + await session.Run("item viewpager 0") + await session.Run("item radarAssets_listView1 0")
+                         + await session.Run("tap closeButton") + await session.Run("wait 1500");
+            screen = await session.Run("screen");
+            drawer = await session.Run("tap view_action_button_title_text_view");
+        }
+        var errors = await session.Errors;
+
+        Assert.DoesNotContain("threw", transcript + screen + drawer);
+        Assert.DoesNotContain("storyTitleTextView", screen);
+        Assert.DoesNotContain("StoriesView", errors);
+        // The car's drawer behind the story takes the reservation again.
+        Assert.Contains("shown: FranchisePopover", drawer);
+    }
+}
