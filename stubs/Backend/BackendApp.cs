@@ -603,11 +603,11 @@ public static class BackendApp
         }));
         auth.MapGet("api/AvailableServices/GetPricingPackagesMatrixForService", (int serviceId) =>
         {
-            // Rows by included hours, columns by included kilometres.
+            // Rows by included minutes, columns by included kilometres.
             var packages = store.Seed.PricingPackages.GetValueOrDefault(serviceId) ?? new();
             return Json(new PricingPackagesMatrixDto
             {
-                Packages = packages.Where(p => !p.IsPromotion && !p.IsDefaultTariff).GroupBy(p => p.IncludedMinutes / 60)
+                Packages = packages.Where(p => !p.IsPromotion && !p.IsDefaultTariff).GroupBy(p => p.IncludedMinutes)
                     .ToDictionary(g => g.Key, g => g.ToDictionary(p => p.IncludedKm, PackageDto)),
                 PromotionPackages = packages.Where(p => p.IsPromotion).Select(PackageDto).ToList(),
             });
@@ -703,6 +703,12 @@ public static class BackendApp
             if (u.Trip.StartedAt != null && (!store.Seed.Zones.Any(z => (int?)z["ZoneType"] == 0 && Store.InZone(z, lat, lon))
                                              || store.Seed.Zones.Any(z => (int?)z["ZoneType"] == 2 && Store.InZone(z, lat, lon))))
                 return Error("ParkingNotAllowedHere", "The car must be parked in a parking zone.");
+            // The reason a reservation is cancelled for is kept as feedback on it.
+            if (rq?.CancelReasonId > 0)
+                store.AddFeedback(u, new SubmitFeedbackDto
+                {
+                    FeedbackId = rq.CancelReasonId, ReservationId = id, VehicleId = u.Trip.Car.Id, Text = rq.CancelReasonComment, Images = rq.CancelReasonPictures,
+                });
             return Json(store.Stop(u, lat, lon));
         });
         pass.MapPost("api/AssetReservation/PayAll", (HttpContext c) =>
@@ -736,7 +742,11 @@ public static class BackendApp
             var package = PackageFor(u.Trip.Car, rq?.PackageId, rq?.CustomPackageParameters);
             if (package == null) return Error("PackageNotFound", "The package was not found.");
             (u.Trip.Package, u.Trip.Franchise) = (package, rq.IncludeFranchise);
-            (u.Trip.Dto.PricingPackageId, u.Trip.Dto.UsesPackagePricing, u.Trip.Dto.IsFranchisePurchased) = (package.PackageId, true, rq.IncludeFranchise);
+            // A package bought covers the trip in place of the subscription, as one reserved with does.
+            if (!package.IsDefaultTariff) u.Trip.Subscription = null;
+            (u.Trip.Dto.PricingPackageId, u.Trip.Dto.UsesPackagePricing, u.Trip.Dto.IsFranchisePurchased, u.Trip.Dto.SubscriptionUsed) =
+                (package.PackageId, true, rq.IncludeFranchise, u.Trip.Subscription != null);
+            (u.Trip.Dto.FreeMileageLeftPurchased, u.Trip.Dto.FreeTimePurchased) = (u.Trip.IncludedKm * 1000, TimeSpan.FromMinutes(u.Trip.IncludedMinutes));
             return Results.Ok();
         });
         auth.MapGet("api/AssetReservation/GetCurrentPackageInfo", (HttpContext c) =>
@@ -965,12 +975,7 @@ public static class BackendApp
             if (list == null || list.Count == 0) return Error("FeedbackEmpty", "No feedback was sent.");
             if (list.SelectMany(f => f.Images ?? new()).FirstOrDefault(i => !store.FeedbackImages.Contains(i)) is { } missing)
                 return Error("ImageNotFound", $"The image {missing} was not uploaded.");
-            foreach (var f in list)
-            {
-                f.FeedbackId = store.NextId();
-                store.Feedback.Add(f);
-                Store.Print($"feedback {f.FeedbackId} from user {U(c).Id}: rating {f.Rating}, \"{f.Text}\", {f.Images?.Count ?? 0} image(s)");
-            }
+            foreach (var f in list) store.AddFeedback(U(c), f);
             return Results.Ok();
         });
         open.MapGet("api/Feedback/GetReasons", () => Json(store.Seed.FeedbackReasons));
@@ -1153,16 +1158,16 @@ public static class BackendApp
         ReservationDto Current(User u)
         {
             var t = u.Trip;
-            var (price, minutes, km) = store.Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
+            var price = store.Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
             var d = t.Dto;
-            d.TotalPrice = price;
-            d.TripDistance = km;
+            d.TotalPrice = price.Total;
+            d.TripDistance = price.Meters; // metres, as the drawer reads them
             d.TripActiveTimer = t.StartedAt == null ? TimeSpan.Zero : DateTime.UtcNow - t.StartedAt.Value;
             // The free reservation time runs down until the trip starts or the reservation is extended.
             var free = TimeSpan.FromMinutes(15) - (DateTime.UtcNow - t.ReservedAt);
             d.TripStartCountDown = t.StartedAt == null && d.ReservationStatusRaw == ReservationStatus.Reserved && free > TimeSpan.Zero ? free : TimeSpan.Zero;
-            d.FreeMileageLeft = Math.Max(0, d.FreeMileageLeftPurchased - km);
-            d.FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, t.IncludedMinutes - minutes));
+            d.FreeMileageLeft = Math.Max(0, d.FreeMileageLeftPurchased - price.Meters);
+            d.FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, t.IncludedMinutes - price.Minutes));
             return d;
         }
 

@@ -91,6 +91,13 @@ public class Trip
     public int IncludedKm => Subscription?.IncludedKm ?? Package?.IncludedKm ?? 0;
 }
 
+/// <summary>A trip's price so far in the parts its record lists: the package, minutes and kilometres, the top-up to the
+/// minimal trip price, the extension's parking fee and the franchise.</summary>
+public record TripPrice(int Minutes, int Meters, int Km, decimal Package, decimal Duration, decimal Distance, decimal MinTripFee, decimal ParkingFee, decimal FranchiseFee)
+{
+    public decimal Total => Package + Duration + Distance + MinTripFee + ParkingFee + FranchiseFee;
+}
+
 public class Seed
 {
     [JsonProperty("app_settings")] public AppSettingsDto AppSettings;
@@ -494,7 +501,7 @@ public class Store
             StartAddress = car.Address, IsLocked = true, FuelLevel = car.FuelLevel, FuelCapacity = car.FuelCapacity,
             FuelConsumption = car.AverageFuelConsumption, UsesPackagePricing = package != null, IsFranchisePurchased = franchise,
             IsAutomatic = car.Automatic, IsFirstTrip = u.History.Count == 0, SubscriptionUsed = trip.Subscription != null,
-            FreeMileageLeftPurchased = trip.IncludedKm, FreeTimePurchased = TimeSpan.FromMinutes(trip.IncludedMinutes),
+            FreeMileageLeftPurchased = trip.IncludedKm * 1000, FreeTimePurchased = TimeSpan.FromMinutes(trip.IncludedMinutes),
         };
         u.Trip = trip;
         SetStatus(u, status);
@@ -517,29 +524,31 @@ public class Store
     }
 
     /// <summary>Price of the trip so far: the package (none on a subscription trip), then minutes and kilometres over
-    /// what the package or subscription covers at its prices (else the service's), plus the franchise.</summary>
-    public (decimal Price, int Minutes, int Km) Price(Trip t, double lat, double lon)
+    /// what the package or subscription covers at its prices (else the service's), on pay as you go topped up to the
+    /// tariff's minimal trip price, plus the extension's parking fee and the franchise. Without the subscription: what
+    /// the trip costs on pay as you go.</summary>
+    public TripPrice Price(Trip t, double lat, double lon, bool withSubscription = true)
     {
         var minutes = t.StartedAt == null ? 0 : (int)Math.Ceiling((DateTime.UtcNow - t.StartedAt.Value).TotalMinutes);
-        var km = (int)Math.Round(Meters(t.StartLatitude, t.StartLongitude, lat, lon) / 1000);
+        var meters = (int)Math.Round(Meters(t.StartLatitude, t.StartLongitude, lat, lon));
+        var km = (int)Math.Round(meters / 1000d);
         var kmPrice = (decimal)(t.Service?.PriceAdditionalKilometer ?? 0);
-        decimal price;
-        if (t.StartedAt == null)
-            price = 0; // a reservation given up before the trip costs only its extension
-        else
-            price = (t.Subscription == null ? t.Package?.PurchasePrice ?? 0 : 0)
-                    + Math.Max(0, minutes - t.IncludedMinutes) * (t.Package != null ? (decimal)t.Package.ExtraMinutePrice : t.Service?.PricePerMinute ?? 0)
-                    + Math.Max(0, km - t.IncludedKm) * (t.Package != null ? (decimal)t.Package.ExtraKmPrice : kmPrice);
-        if (t.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended)
-            price += Seed.AppSettings.ParkingFeeMin;
-        if (t.Franchise && t.StartedAt != null) price += t.Service?.FranchisePrice ?? 0;
-        return (Math.Round(price, 2), minutes, km);
+        var subscription = withSubscription ? t.Subscription : null;
+        var (includedMinutes, includedKm) = withSubscription ? (t.IncludedMinutes, t.IncludedKm) : (t.Package?.IncludedMinutes ?? 0, t.Package?.IncludedKm ?? 0);
+        var started = t.StartedAt != null; // a reservation given up before the trip costs only its extension
+        var duration = started ? Math.Max(0, minutes - includedMinutes) * (t.Package != null ? (decimal)t.Package.ExtraMinutePrice : t.Service?.PricePerMinute ?? 0) : 0;
+        var distance = started ? Math.Max(0, km - includedKm) * (t.Package != null ? (decimal)t.Package.ExtraKmPrice : kmPrice) : 0;
+        var minimal = started && subscription == null && t.Package is null or { IsDefaultTariff: true } ? t.Service?.MinimalTripPrice ?? 0 : 0;
+        return new TripPrice(minutes, meters, km, started && subscription == null ? t.Package?.PurchasePrice ?? 0 : 0, duration, distance,
+            Math.Max(0, minimal - duration - distance),
+            t.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended ? Seed.AppSettings.ParkingFeeMin : 0,
+            t.Franchise && started ? t.Service?.FranchisePrice ?? 0 : 0);
     }
 
     public CurrentPricingDto Pricing(User u)
     {
         var t = u.Trip;
-        var (price, minutes, km) = Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
+        var price = Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
         ReservationPricingPackageDto P(PricingPackageDto p) => new()
         {
             Title = p.Titles?.EnglishValue, Description = p.Descriptions?.EnglishValue, IsTariff = p.IsDefaultTariff,
@@ -549,9 +558,9 @@ public class Store
         var packages = Seed.PricingPackages.GetValueOrDefault(t.Car.ServiceId) ?? new();
         return new CurrentPricingDto
         {
-            TotalPrice = price, TripDuration = TimeSpan.FromMinutes(minutes), TripMileage = km,
-            FreeMileageLeft = Math.Max(0, t.IncludedKm - km),
-            FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, t.IncludedMinutes - minutes)),
+            TotalPrice = price.Total, TripDuration = TimeSpan.FromMinutes(price.Minutes), TripMileage = price.Km,
+            FreeMileageLeft = Math.Max(0, t.IncludedKm - price.Km),
+            FreeTimeLeft = TimeSpan.FromMinutes(Math.Max(0, t.IncludedMinutes - price.Minutes)),
             CurrentPackage = t.Package == null ? null : P(t.Package), AllPackages = packages.Select(P).ToList(),
             IsFranchisePurchased = t.Franchise,
         };
@@ -563,7 +572,8 @@ public class Store
     {
         var t = u.Trip;
         if (t.StartedAt == null) (lat, lon) = (t.Car.Latitude, t.Car.Longitude);
-        var (price, minutes, km) = Price(t, lat, lon);
+        var parts = Price(t, lat, lon);
+        var (price, minutes, km) = (parts.Total, parts.Minutes, parts.Km);
         var before = (double)price;
         var discounts = new List<UserDiscountDto>();
         foreach (var d in ValidDiscounts(u).Where(d => d.Value > 0).ToList())
@@ -600,18 +610,23 @@ public class Store
         u.LoyaltyAccumulated += (double)price;
 
         var end = DateTimeOffset.UtcNow;
+        // A subscription trip's record prices it as pay as you go, beside what it came to with the subscription.
+        var subscriptionUsed = t.Subscription != null && t.StartedAt != null;
+        if (subscriptionUsed) parts = Price(t, lat, lon, false);
         var h = new ReservationHistoryDto
         {
             Id = t.Dto.Id, AssetId = t.Car.Id, Make = t.Car.Make, Model = t.Car.Model, NumberPlate = t.Car.LicensePlate,
             StartAddress = t.Car.Address, EndAddress = Address(lat, lon),
             StartDateTime = t.StartedAt ?? t.ReservedAt, EndDateTime = end, CarImageUri = t.Car.Image2dUri,
             Duration = TimeSpan.FromMinutes(minutes), Distance = km, LatitudeFrom = t.StartLatitude, LongitudeFrom = t.StartLongitude,
-            LatitudeTo = lat, LongitudeTo = lon, TotalPriceWithVAT = price, IsFirstTrip = u.History.Count == 0,
-            Discounts = discounts, UsedPackagePricing = t.Package != null, CashBackAmount = cashback, SubscriptionUsed = t.Subscription != null && t.StartedAt != null,
+            LatitudeTo = lat, LongitudeTo = lon, TotalPriceWithVAT = subscriptionUsed ? parts.Total : price, IsFirstTrip = u.History.Count == 0,
+            TotalPriceWithWithSubsciption = subscriptionUsed ? price : null, PaygDurationPrice = parts.Duration, PaygDistancePrice = parts.Distance,
+            MinTripFee = parts.MinTripFee, ParkingFee = parts.ParkingFee, FranchiseFee = parts.FranchiseFee,
+            Discounts = discounts, UsedPackagePricing = t.Package != null, CashBackAmount = cashback, SubscriptionUsed = subscriptionUsed,
             UnpaidAmount = rest > 0 && card == null ? (double)rest : 0, TotalBeforeDiscount = before,
             TotalDiscount = before - (double)price, Payments = payments, InvoiceAvailable = true, VehicleId = t.Car.Id,
             ReservationStatus = t.StartedAt == null ? ReservationStatus.Canceled : ReservationStatus.Finished,
-            Packages = t.Package == null ? new() : new() { new() { IncludedMinutes = t.Package.IncludedMinutes, IncludedKm = t.Package.IncludedKm, Price = (double)t.Package.PurchasePrice } },
+            Packages = t.Package is not { IsDefaultTariff: false } ? new() : new() { new() { IncludedMinutes = t.Package.IncludedMinutes, IncludedKm = t.Package.IncludedKm, Price = (double)t.Package.PurchasePrice } },
         };
         // A reservation given up before the trip has had the car's free time: the car is reserved again with paid time for a while.
         if (t.StartedAt == null) u.FreeTimeEnded[t.Car.Id] = DateTime.UtcNow.AddMinutes(FreeReservationMinutes);
@@ -629,6 +644,14 @@ public class Store
         u.Trip = null;
         foreach (var other in Users.Where(o => o.Radar != null).ToList()) CheckRadar(other);
         return h;
+    }
+
+    /// <summary>Keeps a feedback record (with the reason chosen after a trip or for cancelling a reservation) and prints it.</summary>
+    public void AddFeedback(User u, SubmitFeedbackDto f)
+    {
+        Feedback.Add(f);
+        var reason = Seed.FeedbackReasons.ReservationFinishReasons.Concat(Seed.FeedbackReasons.ReservationCancelReasons).FirstOrDefault(r => r.Id == f.FeedbackId);
+        Print($"feedback from user {u.Id} on reservation {f.ReservationId}: reason {f.FeedbackId} \"{reason?.Title}\", rating {f.Rating}, \"{f.Text}\", {f.Images?.Count ?? 0} image(s)");
     }
 
     /// <summary>The nearest known street address within 300 m, else the coordinates.</summary>

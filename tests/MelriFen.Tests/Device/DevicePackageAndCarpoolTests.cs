@@ -32,11 +32,17 @@ public class DevicePackageAndCarpoolTests
         var packages = await session.Run("screen");
         transcript += await session.Run("tap PricingPackageViewModel.Reserve")
                       + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
+        var drawer = await session.Run("screen");
 
         Assert.DoesNotContain("threw", transcript + packages);
         Assert.Contains("priceText TextView \"14.90 €\" shown", packages);
-        // The list preselects the 3-hour package of the car's service; the car is reserved with it.
+        // The durations of the package list: 3 hours.
+        Assert.Contains("ValueTextView TextView \"3\" shown", packages);
+        Assert.Contains("MeasureTextView TextView \"hours\" shown", packages);
+        // The list preselects the 3-hour package of the car's service; the car is reserved with it, the drawer
+        // telling its time and distance.
         Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
+        Assert.Matches("reservationDrawerPricingPackagePurchasePackageTitle TextView \"3 hours \\S+ 60 km\" shown", drawer);
     }
 
     [Fact]

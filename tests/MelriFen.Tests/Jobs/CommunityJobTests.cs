@@ -45,10 +45,11 @@ public class CommunityJobTests(JobsHost host)
         var image = await feedback.AttachImage(photo);
         File.Delete(photo);
         Ok(image);
-        Ok(await feedback.Add(new SubmitFeedbackDto { Rating = 4, Text = "Clean car", Images = new() { image.Result } }));
+        // With the reason chosen: "The car was dirty".
+        Ok(await feedback.Add(new SubmitFeedbackDto { FeedbackId = 1, Rating = 2, Text = "Crumbs on the seat", Images = new() { image.Result } }));
 
         var sent = host.InStore(s => s.Feedback.Last());
-        Assert.Equal((4, "Clean car", image.Result), (sent.Rating, sent.Text, sent.Images.Single()));
+        Assert.Equal((1, 2, "Crumbs on the seat", image.Result), (sent.FeedbackId, sent.Rating, sent.Text, sent.Images.Single()));
     }
 
     [Fact]

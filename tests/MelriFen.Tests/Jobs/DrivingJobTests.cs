@@ -1,3 +1,4 @@
+using MelriFen.Api.Dto;
 using MelriFen.Api.Enum;
 using MelriFen.Api.Interfaces;
 using MelriFen.Api.Models;
@@ -9,6 +10,10 @@ using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels;
 using MelriFen.Core.ViewModels.ItemViewModels;
 using MelriFen.Core.ViewModels.Map;
+using MelriFen.Core.ViewModels.Misc.Feedback;
+using MelriFen.Core.ViewModels.Popover;
+using MelriFen.Core.ViewModels.Profile.MyTrips;
+using MelriFen.Core.ViewModels.Reservation;
 using MvvmCross;
 using Xunit;
 using static MelriFen.Tests.Jobs.JobsHost;
@@ -49,7 +54,8 @@ public class DrivingJobTests(JobsHost host)
         // The phone stands by the car.
         Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
 
-        var reserved = await reservations.ReserveAsync(car.Id, null, null, null);
+        // On the tariff of the car's service (package 11), as the drawer's reserve button sends it.
+        var reserved = await reservations.ReserveAsync(car.Id, 11, null, null);
         Ok(reserved);
         Assert.Equal(ReservationStatus.Reserved, reserved.Result.ReservationStatus);
         Assert.True(await Eventually(() => reservations.CurrentAssetParkingZones.Any(z => z.Name == "Vilnius")));
@@ -65,6 +71,35 @@ public class DrivingJobTests(JobsHost host)
         var history = await Get<IReservationHistoryService>().GetHistoricalData(0, 10);
         var item = Assert.Single(history.Result.Reservations);
         Assert.Equal((trip.Result.Id, $"{car.Make} {car.Model}"), (item.Id, item.FullName));
+
+        // Its details: a minute on pay as you go, topped up to the tariff's minimal trip price; no package bought.
+        var details = ViewModelLoader.Load<TripHistoryDetailsViewModel>();
+        details.Prepare(new TripHistoryDetailsViewModel.NavParameter(trip.Result.Id, null));
+        Assert.True(await Eventually(() => !details.IsLoading));
+        Assert.Equal(new[] { "0.19 €", "1.81 €" }, details.Pricings.Select(p => p.PricingValue));
+        Assert.Equal("2.00 €", details.TotalPrice);
+    }
+
+    [Fact]
+    public async Task A_package_bought_during_a_trip_covers_its_time_and_distance()
+    {
+        await host.SignInDriver();
+        var reservations = Get<IReservationService>();
+        var drawer = ViewModelLoader.Load<ReservationDrawerViewModel>();
+        var car = host.InStore(s => s.FreeCars().First(c => c.ServiceId == 1));
+        Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
+        // Reserved with the 3-hour package, then the weekend one bought as the drawer's purchase pop-over does.
+        var reserved = await reservations.ReserveAsync(car.Id, 12, false, null);
+        Ok(reserved);
+        Ok(await reservations.StartTripAsync(car.Id));
+        Assert.True(await Eventually(() => drawer.CurrentPricingPackageFreeDistancePurchased == "of 60 km"));
+        var purchase = ViewModelLoader.Load<PurchasePopoverViewModel>();
+        purchase.SetPackageData(13);
+        await purchase.AlertActionButtons[0].Command.ExecuteAsync();
+
+        Assert.True(await Eventually(() => drawer.CurrentPricingPackageFreeDistancePurchased == "of 400 km"));
+        Assert.Equal("of 2 d", drawer.CurrentPricingPackageFreeDurationPurchased);
+        Ok(await reservations.StopReservationAsync(reserved.Result.Id));
     }
 
     [Fact]
@@ -82,7 +117,10 @@ public class DrivingJobTests(JobsHost host)
             var reserved = await reservations.ReserveAsync(car.Id, car.PackageId, false, null);
             Ok(reserved);
             Assert.Equal("Pay as you go", (await reservations.GetCurrentPackageInfo()).Result.Title);
-            Ok(await reservations.StopReservationAsync(reserved.Result.Id));
+            // Given up with a reason, as the cancel form sends it: the reason and comment are kept with the reservation.
+            Ok(await reservations.StopReservationAsync(reserved.Result.Id, new StopReservationDto { CancelReasonId = 3, CancelReasonComment = "Plans changed" }));
+            var cancel = host.InStore(s => s.Feedback.Last());
+            Assert.Equal((3, reserved.Result.Id, "Plans changed"), (cancel.FeedbackId, cancel.ReservationId, cancel.Text));
         }
         finally
         {
@@ -111,6 +149,10 @@ public class DrivingJobTests(JobsHost host)
             Ok(await reservations.StopReservationAsync(reserved.Result.Id));
 
             Assert.True(await Eventually(() => drawer.FirstBlockDescription == "7 of 10 trips left"));
+            // The finished trip: its price on pay as you go (the minimal trip price), and nothing with the subscription.
+            var completed = ViewModelLoader.Load<ReservationCompletedViewModel>();
+            completed.Prepare(reservations.LastCompletedReservation);
+            Assert.Equal(("2.00 €", "0.00 €"), (completed.CompletedTotalPrice, completed.TotalPriceWithSubscription));
         }
         finally
         {
