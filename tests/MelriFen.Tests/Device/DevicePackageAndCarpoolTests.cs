@@ -42,7 +42,7 @@ public class DevicePackageAndCarpoolTests
         // The list preselects the 3-hour package of the car's service; the car is reserved with it, the drawer
         // telling its time and distance.
         Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
-        Assert.Matches("reservationDrawerPricingPackagePurchasePackageTitle TextView \"3 hours \\S+ 60 km\" shown", drawer);
+        Assert.Contains("reservationDrawerPricingPackagePurchasePackageTitle TextView \"3 hours and 60 km\" shown", drawer);
     }
 
     [Fact]
