@@ -1,5 +1,3 @@
-using MelriFen.Api.Enum;
-using MelriFen.Backend;
 using Xunit;
 
 namespace MelriFen.Tests.Device;
@@ -16,27 +14,16 @@ public class DeviceChatFilterAndPromotionTests
     {
         await using var session = await DeviceSession.StartAsync();
         var user = await session.SignIn("61230021");
-        // The user asked earlier for a seat in Rūta's car: their chat with her stands.
-        var chat = session.InStore(store =>
-        {
-            var listing = store.Listings.First(l => l.DriverName == "Rūta");
-            var c = new Chat { Id = store.NextId(), ListingId = listing.Id, PassengerId = user.Id };
-            store.Chats.Add(c);
-            listing.Requests.Add(new Request { Id = store.NextId(), ChatId = c.Id, PassengerId = user.Id });
-            return c;
-        });
+        // Their chat with Rūta stands.
+        var request = session.AskedForSeat(user, "Rūta");
 
-        var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.Carpooling");
-        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
-            transcript += await session.Run("tap " + step);
-        transcript += await session.Run("tap ProfileViewModel.Carpooling") + await session.Run("tap btn_Find")
-                      + await session.Run("wait 1500") + await session.Run("tap Rūta") + await session.Run("wait 1500")
-                      + await session.Run("tap cstBtnChatWrapper") + await session.Run("wait 1500")
+        var transcript = await session.OpenListing("Rūta") + await session.Run("tap cstBtnChatWrapper") + await session.Run("wait 1500")
                       + await session.Run("type message Is there room for a bag?")
                       + await session.Run("tap send_message_button") + await session.Run("wait 1500");
 
         Assert.DoesNotContain("threw", transcript);
-        Assert.Contains(session.InStore(_ => chat.Messages.Select(m => m.Message.Message).ToList()), m => m == "Is there room for a bag?");
+        Assert.Contains(session.InStore(store => store.Chats.First(c => c.Id == request.ChatId).Messages.Select(m => m.Message.Message).ToList()),
+            m => m == "Is there room for a bag?");
     }
 
     [Fact]
@@ -45,12 +32,7 @@ public class DeviceChatFilterAndPromotionTests
         await using var session = await DeviceSession.StartAsync();
         await session.SignIn("61230024");
 
-        var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.Carpooling");
-        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
-            transcript += await session.Run("tap " + step);
-        transcript += await session.Run("tap ProfileViewModel.Carpooling") + await session.Run("tap btn_Find")
-                      + await session.Run("wait 1500") + await session.Run("tap Rūta") + await session.Run("wait 1500")
-                      + await session.Run("tap cstBtnChatWrapper") + await session.Run("wait 1500")
+        var transcript = await session.OpenListing("Rūta") + await session.Run("tap cstBtnChatWrapper") + await session.Run("wait 1500")
                       + await session.Run("type message Is the seat free?")
                       + await session.Run("tap send_message_button") + await session.Run("wait 1500");
         var chat = await session.Run("screen");
@@ -80,19 +62,9 @@ public class DeviceChatFilterAndPromotionTests
     public async Task A_driver_reserves_the_promotion_package_from_its_details_opened_from_the_cars_package_list()
     {
         await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
-        var user = await session.SignIn("61230023");
-        session.InStore(_ =>
-        {
-            user.License = DriverLicenseStatus.Approved;
-            user.Cards.Add(new() { Id = 9001, Name = "Visa **** 4242", Default = true, Type = CreditCardType.Visa });
-            return user;
-        });
+        var user = await session.SignInDriver("61230023");
 
-        var transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("wait 1500")
-                         + await session.Run("item radarAssets_listView1 0") + await session.Run("wait 1500")
-                         + await session.Run("tap asset_drawer_package_item") + await session.Run("wait 1500")
-                         + await session.Run("tap closeButton") + await session.Run("wait 1500")
-                         + await session.Run("tap Weekend deal") + await session.Run("wait 2000")
+        var transcript = await session.OpenNearestCarsPackages() + await session.Run("tap Weekend deal") + await session.Run("wait 2000")
                          + await session.Run("tap PricingPackageViewModel.Reserve")
                          + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
 

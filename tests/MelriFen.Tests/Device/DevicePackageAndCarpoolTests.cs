@@ -1,6 +1,4 @@
 using MelriFen.Api.Dto.Enum;
-using MelriFen.Api.Enum;
-using MelriFen.Backend;
 using Xunit;
 
 namespace MelriFen.Tests.Device;
@@ -16,19 +14,9 @@ public class DevicePackageAndCarpoolTests
     {
         // The phone stands by the seeded cars in Vilnius.
         await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
-        var user = await session.SignIn("61234561");
-        session.InStore(_ =>
-        {
-            user.License = DriverLicenseStatus.Approved;
-            user.Cards.Add(new() { Id = 9001, Name = "Visa **** 4242", Default = true, Type = CreditCardType.Visa });
-            return user;
-        });
+        var user = await session.SignInDriver("61234561");
 
-        var transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("wait 1500")
-                         + await session.Run("item radarAssets_listView1 0") + await session.Run("wait 1500")
-                         + await session.Run("tap asset_drawer_package_item") + await session.Run("wait 1500")
-                         // The costs-and-fees story comes first, once.
-                         + await session.Run("tap closeButton") + await session.Run("wait 1500");
+        var transcript = await session.OpenNearestCarsPackages();
         var packages = await session.Run("screen");
         transcript += await session.Run("tap PricingPackageViewModel.Reserve")
                       + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
@@ -50,21 +38,9 @@ public class DevicePackageAndCarpoolTests
     {
         await using var session = await DeviceSession.StartAsync();
         var user = await session.SignIn("61234562");
-        // The user asked earlier for a seat in Rūta's car.
-        var request = session.InStore(store =>
-        {
-            var listing = store.Listings.First(l => l.DriverName == "Rūta");
-            var chat = new Chat { Id = store.NextId(), ListingId = listing.Id, PassengerId = user.Id };
-            store.Chats.Add(chat);
-            listing.Requests.Add(new Request { Id = store.NextId(), ChatId = chat.Id, PassengerId = user.Id });
-            return listing.Requests.Last();
-        });
+        var request = session.AskedForSeat(user, "Rūta");
 
-        var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.Carpooling");
-        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
-            transcript += await session.Run("tap " + step);
-        transcript += await session.Run("tap ProfileViewModel.Carpooling") + await session.Run("tap btn_Find")
-                      + await session.Run("wait 1500") + await session.Run("tap Rūta") + await session.Run("wait 1500");
+        var transcript = await session.OpenListing("Rūta");
         var asked = await session.Run("screen");
         transcript += await session.Run("tap btnCancelRequestSeat") + await session.Run("wait 1500");
         var cancelled = await session.Run("screen");

@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using MelriFen.Api.Enum;
 using MelriFen.Backend;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
@@ -91,6 +92,46 @@ internal sealed class DeviceSession : IAsyncDisposable
         await Run("wait 3000");
         return user;
     }
+
+    /// <summary>A new user signed in on the phone who may drive: the licence approved and a card kept.</summary>
+    public async Task<User> SignInDriver(string phone)
+    {
+        var user = await SignIn(phone);
+        return InStore(_ =>
+        {
+            user.License = DriverLicenseStatus.Approved;
+            user.Cards.Add(new() { Id = 9001, Name = "Visa **** 4242", Default = true, Type = CreditCardType.Visa });
+            return user;
+        });
+    }
+
+    /// <summary>The user asked earlier for a seat in the driver's car: the request and their chat stand.</summary>
+    public Request AskedForSeat(User user, string driver) => InStore(store =>
+    {
+        var listing = store.Listings.First(l => l.DriverName == driver);
+        var chat = new Chat { Id = store.NextId(), ListingId = listing.Id, PassengerId = user.Id };
+        store.Chats.Add(chat);
+        listing.Requests.Add(new Request { Id = store.NextId(), ChatId = chat.Id, PassengerId = user.Id });
+        return listing.Requests.Last();
+    });
+
+    /// <summary>From the profile's carpooling, its rules gone through, the listings found and the driver's opened.</summary>
+    public async Task<string> OpenListing(string driver)
+    {
+        var transcript = await Run("item viewpager 2") + await Run("tap ProfileViewModel.Carpooling");
+        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
+            transcript += await Run("tap " + step);
+        return transcript + await Run("tap ProfileViewModel.Carpooling") + await Run("tap btn_Find")
+               + await Run("wait 1500") + await Run("tap " + driver) + await Run("wait 1500");
+    }
+
+    /// <summary>The nearest car picked from the nearby list and its package list opened, the costs-and-fees story (shown
+    /// first, once) closed.</summary>
+    public async Task<string> OpenNearestCarsPackages() =>
+        await Run("tap btnNearAssetsEmptyState") + await Run("wait 1500")
+        + await Run("item radarAssets_listView1 0") + await Run("wait 1500")
+        + await Run("tap asset_drawer_package_item") + await Run("wait 1500")
+        + await Run("tap closeButton") + await Run("wait 1500");
 
     /// <summary>Reads or changes the backend's state between the app's requests.</summary>
     public T InStore<T>(Func<Store, T> work)
