@@ -78,13 +78,7 @@ namespace Android.Animation
 				l.OnAnimationStart (this);
 			AnimationStart?.Invoke (this, EventArgs.Empty);
 			OnStarted ();
-			if (RunsForever)
-				return;
-			pending = DeviceHost.RunOnMainThreadDelayed (() => {
-				pending = null;
-				if (IsStarted)
-					Finish ();
-			}, StartDelay + Duration);
+			FinishAfter (StartDelay + Duration);
 		}
 
 		public virtual void Cancel ()
@@ -124,13 +118,19 @@ namespace Android.Animation
 			if (!IsPaused)
 				return;
 			IsPaused = false;
+			FinishAfter (Duration);
+		}
+
+		// The run ends on the main thread's loop once the delay has passed; one that runs forever does not end.
+		void FinishAfter (long delay)
+		{
 			if (RunsForever)
 				return;
 			pending = DeviceHost.RunOnMainThreadDelayed (() => {
 				pending = null;
 				if (IsStarted)
 					Finish ();
-			}, Duration);
+			}, delay);
 		}
 
 		void Finish ()
