@@ -1098,13 +1098,13 @@ namespace MelriFen.Core.ViewModels
 
             if (SelectedFilterChips?.Any() ?? false)
             {
-                // Chips are ANDed. Selecting both Fuel and Discount keeps only full-tank assets
+                // Chips are ANDed. Selecting both FullTank and Discount keeps only full-tank assets
                 // that also have an idle or low-fuel discount.
                 foreach (var chip in SelectedFilterChips)
                 {
                     switch (chip.ServiceFilterChip)
                     {
-                        case ServiceFilterChip.Fuel:
+                        case ServiceFilterChip.FullTank:
                             _mainMapController.Assets =
                                 _mainMapController.Assets.Where(x => x.IsFullTank).ToList();
                             break;

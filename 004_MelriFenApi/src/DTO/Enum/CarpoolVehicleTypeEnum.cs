@@ -11,6 +11,6 @@ namespace MelriFen.Api.Dto.Enum
         MelriFen,
         Car = Personal,
         CarShared = MelriFen,
-        MelrifenCar = 2,
+        MelrifenCar = MelriFen,
     }
 }
