@@ -1172,6 +1172,8 @@ public static class BackendApp
             var t = u.Trip;
             var price = store.Price(t, u.Latitude ?? t.Car.Latitude, u.Longitude ?? t.Car.Longitude);
             var d = t.Dto;
+            // During the trip the car is where the phone is: the driver is in it.
+            if (t.StartedAt != null) (d.Latitude, d.Longitude) = (u.Latitude ?? d.Latitude, u.Longitude ?? d.Longitude);
             d.TotalPrice = price.Total;
             d.TripDistance = price.Meters; // metres, as the drawer reads them
             d.TripActiveTimer = t.StartedAt == null ? TimeSpan.Zero : DateTime.UtcNow - t.StartedAt.Value;

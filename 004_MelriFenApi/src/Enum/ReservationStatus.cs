@@ -13,7 +13,7 @@ namespace MelriFen.Api.Enum
         Finished = 4,
         CanceledByAdmin = 5,
         AutoStop = 6,
-        InProgress = 7,
+        InProgress = InUse,
         PayAll = 8,
         ForReservationExtension = 9,
         NotStarted = 10,

@@ -1013,9 +1013,10 @@ namespace MelriFen.Core.ViewModels.Reservation
                 return;
             }
 
+            // The drawer takes the text and type as the info is shown, so info already shown is hidden first.
+            IsParkingInfoVisible = false;
             if (message.HasNoInfo)
             {
-                IsParkingInfoVisible = false;
                 return;
             }
 

@@ -1,0 +1,41 @@
+using Xunit;
+
+namespace MelriFen.Tests.Device;
+
+/// <summary>
+/// A job a driver does on the phone during a trip: the car driven into the airport's zone, the drawer tells what ending
+/// the trip there costs.
+/// </summary>
+public class DeviceTripZoneInfoTests
+{
+    [Fact]
+    public async Task A_trip_driven_into_the_airport_zone_shows_its_drop_off_fee_in_the_drawer()
+    {
+        // The phone stands outside every zone, just west of the airport's, 490 m from the car parked in it.
+        await using var session = await DeviceSession.StartAsync("54.6372,25.2798");
+        await session.SignInDriver("61230031");
+
+        // That car reserved on pay as you go and unlocked, the costs-and-fees story (shown first) closed.
+        var transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("wait 1500")
+                         + await session.Run("item radarAssets_listView1 0") + await session.Run("wait 1500")
+                         + await session.Run("tap asset_drawer_pay_as_you_go_item") + await session.Run("wait 1500")
+                         + await session.Run("tap closeButton") + await session.Run("tap view_action_button_card_view")
+                         + await session.Run("tap franchiseButton") + await session.Run("wait 3000")
+                         + await session.Run("tap reservationUnlockButton") + await session.Run("wait 1500")
+                         + await session.Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleUnlock") + await session.Run("wait 3000");
+        var outside = await session.Run("screen");
+        // Driven into the airport's zone; the app, put away and taken up again there, tells the phone's position and
+        // at its next look at the trip (every 15 s) the drawer's info changes.
+        await session.Run("location 54.636 25.286");
+        await session.Run("home");
+        await session.Run("open");
+        await session.Run("wait 17000");
+        var airport = await session.Run("screen");
+
+        Assert.DoesNotContain("threw", transcript);
+        // Outside every zone the drawer tells that the car may not be left there.
+        Assert.Contains("reservationDrawerParkingInfoGroup Group shown", outside);
+        Assert.DoesNotContain("costs 3 €", outside);
+        Assert.Contains("reservationDrawerParkingInfoTextView TextView \"Ending a trip here costs 3 €.\" shown", airport);
+    }
+}
