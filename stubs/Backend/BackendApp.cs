@@ -413,12 +413,18 @@ public static class BackendApp
                 },
             });
         });
-        // Also asked without a token, by the country switch of a user signed in at another country's backend: none is confirmed
-        // yet, and that client reads them with System.Text.Json's defaults, by the properties' own names.
+        // Also asked without a token: by the country switch of a user signed in at another country's backend, which reads them
+        // with System.Text.Json's defaults, by the properties' own names, and by the app's own client before its user signs in
+        // (the reservation drawer keeps what it got then), which reads their JSON names. None is confirmed yet; each has both names.
         open.MapGet("api/UserProfile/GetUserAgreements", (HttpContext c) =>
             store.UserByAccessToken(c.Request.Headers.Authorization) is { } u
                 ? Json(store.Agreements(u, store.Seed.Agreements, u.AgreementsAccepted))
-                : Results.Text(System.Text.Json.JsonSerializer.Serialize(store.Agreements(null, store.Seed.Agreements, false)), "application/json"));
+                : Json(store.Agreements(null, store.Seed.Agreements, false).Select(a =>
+                {
+                    var both = JObject.FromObject(a);
+                    both.Merge(JObject.Parse(System.Text.Json.JsonSerializer.Serialize(a)));
+                    return both;
+                })));
         open.MapGet("api/UserProfile/GetPublicUserAgreements", () => Json(store.Agreements(null, store.Seed.Agreements, false)));
         auth.MapPost("api/UserProfile/AcceptAgreement", (HttpContext c) =>
         {

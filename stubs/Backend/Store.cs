@@ -589,9 +589,11 @@ public class Store
         if (u.UseLoyaltyGifts)
             foreach (var g in u.Gifts.Where(g => g.ValidTo > DateTime.UtcNow && g.RemainingValue > 0))
             {
+                if (price <= 0) break;
                 var used = Math.Min((double)price, g.RemainingValue);
                 price -= (decimal)used;
                 g.RemainingValue -= used;
+                discounts.Add(new UserDiscountDto { Name = "Loyalty gift", Value = (decimal)used, ValidTo = g.ValidTo, Valid = g.RemainingValue > 0, DiscountSource = DiscountSource.LoyaltyCashBack });
             }
         var payments = new List<PaymentsDto>();
         var fromWallet = Math.Min(u.Wallet, (double)price);

@@ -320,6 +320,8 @@ namespace MelriFen.Device
                     case "tap" when rest.Length > 0:
                         return OnLoop(() => Find(rest) == null && Map.FindMarker(Roots(), rest).Marker != null)
                             ? TapMarker(rest)
+                            : OnLoop(() => Find(rest) == null && Screen.FindLink(Roots(), rest).View != null)
+                            ? TapLink(rest)
                             : Input(rest, view => Touch.Tap(view) ? "tapped" : "tapped (nothing answers a tap there)");
                     case "type" when rest.Length > 0:
                         var name = rest.Split(' ')[0];
@@ -415,6 +417,14 @@ namespace MelriFen.Device
                 return $"no marker {name} on screen";
             var handled = map.PerformMarkerClick(marker);
             return (handled ? "tapped: " : "tapped (the map centred on it): ") + Map.Line(marker);
+        }));
+
+        // A tap on a link in a text: its span is clicked, as LinkMovementMethod does when the finger lifts on it.
+        private string TapLink(string name) => After(OnLoop(() =>
+        {
+            var (view, span) = Screen.FindLink(Roots(), name);
+            span.OnClick(view);
+            return $"tapped link \"{name}\" in: " + Screen.Line(view, IdName);
         }));
 
         // A drag and pinch on the map on screen (the top one).

@@ -2,7 +2,8 @@
 // dialogs and sheets shown over it), one line each: id name (Resource.Id, else the id as #hex), type, text (a seek
 // bar's progress), shown or not, and a handle (@N) for a view that shares its id with another or has neither id
 // nor text; under a map, what the map holds. Finds a view by its handle, its id (name or #hex) or its text, the way
-// a user would find it on top. A pager's pages other than the current one and bottom sheets put away are off screen.
+// a user would find it on top, and a link in a text by its words. A pager's pages other than the current one and
+// bottom sheets put away are off screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,6 +11,9 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Android.Gms.Maps;
+using Android.Text;
+using Android.Text.Method;
+using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using AndroidX.CoordinatorLayout.Widget;
@@ -124,6 +128,17 @@ namespace MelriFen.Device
                    ?? all.FirstOrDefault(v => OnScreen(v) && HasText(v, name) && (v.HasOnClickListeners || v.Clickable))
                    ?? all.FirstOrDefault(v => OnScreen(v) && HasText(v, name));
         }
+
+        /// <summary>A link on screen whose text it is: a clickable span in the text of a view that follows links
+        /// (LinkMovementMethod), as a finger on it reaches the span.</summary>
+        public static (TextView View, ClickableSpan Span) FindLink(IEnumerable<View> roots, string name) =>
+            (from t in roots.Where(r => r != null).SelectMany(All).OfType<TextView>()
+             where OnScreen(t) && t.MovementMethod is LinkMovementMethod
+             let text = t.TextFormatted as ISpanned
+             where text != null
+             from span in text.GetSpans(0, text.Length(), null).OfType<ClickableSpan>()
+             where string.Equals(t.Text[text.GetSpanStart(span)..text.GetSpanEnd(span)], name, StringComparison.OrdinalIgnoreCase)
+             select (t, span)).FirstOrDefault();
 
         // The text as shown or as listed (line breaks as \n).
         private static bool HasText(View view, string name) => view is TextView t

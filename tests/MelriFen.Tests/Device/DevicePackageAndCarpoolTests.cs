@@ -21,6 +21,10 @@ public class DevicePackageAndCarpoolTests
         transcript += await session.Run("tap PricingPackageViewModel.Reserve")
                       + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
         var drawer = await session.Run("screen");
+        // On the trip, the fuel button shows the PIN of the customer's fuel card.
+        transcript += await session.Run("tap reservationUnlockButton") + await session.Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleUnlock")
+                      + await session.Run("wait 1500");
+        var fuel = await session.Run("tap reservationDrawerRefuelActionButton") + await session.Run("wait 1500") + await session.Run("screen");
 
         Assert.DoesNotContain("threw", transcript + packages);
         Assert.Contains("priceText TextView \"14.90 €\" shown", packages);
@@ -31,6 +35,7 @@ public class DevicePackageAndCarpoolTests
         // telling its time and distance.
         Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
         Assert.Contains("reservationDrawerPricingPackagePurchasePackageTitle TextView \"3 hours and 60 km\" shown", drawer);
+        Assert.Contains("fuelPINTextView TextView \"5190\" shown", fuel);
     }
 
     [Fact]

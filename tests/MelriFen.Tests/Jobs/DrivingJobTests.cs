@@ -48,11 +48,16 @@ public class DrivingJobTests(JobsHost host)
     [Fact]
     public async Task A_car_reserved_unlocked_and_stopped_is_in_the_trip_history()
     {
-        await host.SignInDriver();
+        var user = await host.SignInDriver();
         var reservations = Get<IReservationService>();
         var car = host.InStore(s => s.FreeCars().First(c => c.ServiceId == 1));
-        // The phone stands by the car.
+        // The phone stands by the car; the user has a loyalty gift of 0.50 € from an earlier trip.
         Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
+        host.InStore(_ =>
+        {
+            user.Gifts.Add(new() { RemainingValue = 0.5, CreatedAt = DateTime.UtcNow, ValidTo = DateTime.UtcNow.AddDays(90) });
+            return user;
+        });
 
         // On the tariff of the car's service (package 11), as the drawer's reserve button sends it.
         var reserved = await reservations.ReserveAsync(car.Id, 11, null, null);
@@ -72,12 +77,14 @@ public class DrivingJobTests(JobsHost host)
         var item = Assert.Single(history.Result.Reservations);
         Assert.Equal((trip.Result.Id, $"{car.Make} {car.Model}"), (item.Id, item.FullName));
 
-        // Its details: a minute on pay as you go, topped up to the tariff's minimal trip price; no package bought.
+        // Its details: a minute on pay as you go, topped up to the tariff's minimal trip price; no package bought; the gift
+        // spent among its discounts.
         var details = ViewModelLoader.Load<TripHistoryDetailsViewModel>();
         details.Prepare(new TripHistoryDetailsViewModel.NavParameter(trip.Result.Id, null));
-        Assert.True(await Eventually(() => !details.IsLoading));
+        Assert.True(await Eventually(() => !details.IsLoading && details.Discounts.Count > 0));
         Assert.Equal(new[] { "0.19 €", "1.81 €" }, details.Pricings.Select(p => p.PricingValue));
-        Assert.Equal("2.00 €", details.TotalPrice);
+        Assert.Equal("0.50 €", Assert.Single(details.Discounts).ValueLabel);
+        Assert.Equal("1.50 €", details.TotalPrice);
     }
 
     [Fact]
