@@ -22,8 +22,7 @@ public class DevicePackageAndCarpoolTests
                       + await session.Run("tap franchiseButton") + await session.Run("wait 1500");
         var drawer = await session.Run("screen");
         // On the trip, the fuel button shows the PIN of the customer's fuel card.
-        transcript += await session.Run("tap reservationUnlockButton") + await session.Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleUnlock")
-                      + await session.Run("wait 1500");
+        transcript += await session.UnlockReservedCar();
         var fuel = await session.Run("tap reservationDrawerRefuelActionButton") + await session.Run("wait 1500") + await session.Run("screen");
 
         Assert.DoesNotContain("threw", transcript + packages);

@@ -125,13 +125,22 @@ internal sealed class DeviceSession : IAsyncDisposable
                + await Run("wait 1500") + await Run("tap " + driver) + await Run("wait 1500");
     }
 
+    /// <summary>The nearest car picked from the nearby list: its drawer open.</summary>
+    public async Task<string> PickNearestCar() =>
+        await Run("tap btnNearAssetsEmptyState") + await Run("wait 1500")
+        + await Run("item radarAssets_listView1 0") + await Run("wait 1500");
+
     /// <summary>The nearest car picked from the nearby list and its package list opened, the costs-and-fees story (shown
     /// first, once) closed.</summary>
     public async Task<string> OpenNearestCarsPackages() =>
-        await Run("tap btnNearAssetsEmptyState") + await Run("wait 1500")
-        + await Run("item radarAssets_listView1 0") + await Run("wait 1500")
+        await PickNearestCar()
         + await Run("tap asset_drawer_package_item") + await Run("wait 1500")
         + await Run("tap closeButton") + await Run("wait 1500");
+
+    /// <summary>The reserved car unlocked, the minimal trip price taken: the trip begins.</summary>
+    public async Task<string> UnlockReservedCar() =>
+        await Run("tap reservationUnlockButton") + await Run("wait 1500")
+        + await Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleUnlock") + await Run("wait 3000");
 
     /// <summary>Reads or changes the backend's state between the app's requests.</summary>
     public T InStore<T>(Func<Store, T> work)
