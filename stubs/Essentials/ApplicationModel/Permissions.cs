@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Maui.ApplicationModel.Permissions: a permission is denied until the app
-// asks for it; the phone's user then grants it (printed).
-using System.Collections.Concurrent;
+// asks for it; the phone's user then grants it (printed). The phone keeps its grants (see DeviceStore).
 using System.Threading.Tasks;
+using Microsoft.Maui.Storage;
 
 namespace Microsoft.Maui.ApplicationModel
 {
@@ -14,16 +14,17 @@ namespace Microsoft.Maui.ApplicationModel
 
     public static class Permissions
     {
-        private static readonly ConcurrentDictionary<string, bool> Granted = new();
+        private static DeviceStore Granted => DeviceStore.Named("permissions");
 
         public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new() =>
-            Task.FromResult(Granted.ContainsKey(typeof(TPermission).Name) ? PermissionStatus.Granted : PermissionStatus.Denied);
+            Task.FromResult(Granted.Get(typeof(TPermission).Name) != null ? PermissionStatus.Granted : PermissionStatus.Denied);
 
         public static Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new()
         {
             var name = typeof(TPermission).Name;
-            if (Granted.TryAdd(name, true))
+            if (Granted.Get(name) == null)
             {
+                Granted.Set(name, "granted");
                 DeviceLog.Print($"permission asked: {name}, granted");
             }
 

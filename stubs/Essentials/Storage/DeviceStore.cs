@@ -1,4 +1,4 @@
-// Stand-in for the phone's storage behind Preferences and SecureStorage: values are kept in memory
+// Stand-in for the phone's storage behind Preferences, SecureStorage and Permissions: values are kept in memory
 // and, when MELRIFEN_DEVICE_DATA names a folder, saved there as one JSON file per store.
 using System;
 using System.Collections.Concurrent;
