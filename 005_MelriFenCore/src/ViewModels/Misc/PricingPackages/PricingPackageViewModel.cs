@@ -451,8 +451,8 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
         EventTracker.CustomPricingPackageOpened();
         await Navigation.Navigate<PricingPackagesCustomViewModel, PricingPackagesCustomViewModel.NavParameter>(
             new PricingPackagesCustomViewModel.NavParameter(_assetId, _serviceId, _caller,
-                _caller == PricingPackageViewCaller.ReservationDrawerViewModelInUse ? _startReservationFunction
-                : PurchaseCustomPricingPackage, prop));
+                _caller == PricingPackageViewCaller.ReservationDrawerViewModelInUse || _caller == PricingPackageViewCaller.ReservationDrawerViewModelExtended ? PurchaseCustomPricingPackage
+                : _startReservationFunction, prop));
     }
 
     private async Task PromotionPackageItemSelectCommandBehavior(IPricingPackagesPromotionItemViewModel pricingPackagesPromotionItemViewModel)

@@ -1,0 +1,27 @@
+using Xunit;
+
+namespace MelriFen.Tests.Device;
+
+/// <summary>A car reserved from its drawer with a package of the driver's own time and distance.</summary>
+public class DeviceCustomPackageReserveTests
+{
+    [Fact]
+    public async Task A_driver_reserves_a_car_with_a_custom_package_from_its_package_list()
+    {
+        // The phone stands by the seeded cars in Vilnius.
+        await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
+        var user = await session.SignInDriver("61234563");
+
+        var transcript = await session.OpenNearestCarsPackages()
+                         + await session.Run("tap PricingPackageViewModel.CustomTitle") + await session.Run("wait 1500")
+                         + await session.Run("type HoursInput 5") + await session.Run("type DistanceInput 80")
+                         + await session.Run("tap CalculateButton") + await session.Run("wait 1500")
+                         + await session.Run("tap PricingPackagesCustomViewModel.Reserve") + await session.Run("wait 1500");
+        var drawer = await session.Run("screen");
+
+        Assert.DoesNotContain("threw", transcript);
+        // The car is reserved with the package of 5 hours and 80 km, the drawer telling it.
+        Assert.Equal<(int?, int?)>((300, 80), session.InStore(_ => (user.Trip?.Package?.IncludedMinutes, user.Trip?.Package?.IncludedKm)));
+        Assert.Contains("reservationDrawerPricingPackagePurchasePackageTitle TextView \"5 hours and 80 km\" shown", drawer);
+    }
+}
