@@ -13,8 +13,10 @@ public class DeviceCustomPackageReserveTests
         var user = await session.SignInDriver("61234563");
 
         var transcript = await session.OpenNearestCarsPackages()
-                         + await session.Run("tap PricingPackageViewModel.CustomTitle") + await session.Run("wait 1500")
-                         + await session.Run("type HoursInput 5") + await session.Run("type DistanceInput 80")
+                         + await session.Run("tap PricingPackageViewModel.CustomTitle") + await session.Run("wait 1500");
+        // The durations' custom item keeps the km of the package shown (3 hours and 60 km) for a duration of one's own.
+        Assert.Contains("DistanceInput EditText \"60\"", await session.Run("screen"));
+        transcript += await session.Run("type HoursInput 5") + await session.Run("type DistanceInput 80")
                          + await session.Run("tap CalculateButton") + await session.Run("wait 1500")
                          + await session.Run("tap PricingPackagesCustomViewModel.Reserve") + await session.Run("wait 1500");
         var drawer = await session.Run("screen");

@@ -268,9 +268,9 @@ namespace MelriFen.Core.ViewModels.Misc.PricingPackages
                 PrefilledValues = parameter.PrefilledValues;
                 if(PrefilledValues is not null)
                 {
-                    if(PrefilledValues.FocusField == CustomPackageFocusField.Duration)
+                    if(PrefilledValues.FocusField == CustomPackageFocusField.Distance)
                     {
-                        // The prefilled value is read as minutes. The TimeSpan carries the
+                        // The user sets the distance: the prefilled value is the package's minutes. The TimeSpan carries the
                         // overflow into hours and days, so 1500 becomes 1 day and 1 hour.
                         var time = new TimeSpan(0, PrefilledValues.PrefilledValue ?? 0, 0);
 
@@ -291,8 +291,8 @@ namespace MelriFen.Core.ViewModels.Misc.PricingPackages
                     }
                     else
                     {
-                        // Any focus other than Time is treated as distance. A null PrefilledValue
-                        // turns into an empty string, which parses as 0 km.
+                        // The user sets the duration: the prefilled value is the package's km. A null
+                        // PrefilledValue turns into an empty string, which parses as 0 km.
                         DistanceInput = PrefilledValues?.PrefilledValue.ToString();
                     }
                 }
