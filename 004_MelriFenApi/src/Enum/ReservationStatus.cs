@@ -15,8 +15,8 @@ namespace MelriFen.Api.Enum
         AutoStop = 6,
         InProgress = InUse,
         PayAll = 8,
-        ForReservationExtension = 9,
-        NotStarted = 10,
+        ForReservationExtension = ReservedExtended,
+        NotStarted = Reserved,
         Starting = 11,
         Unknown = 12,
     }
