@@ -20,7 +20,7 @@ namespace MelriFen.Android
     [Activity(Theme = "@style/MyTheme", LaunchMode = LaunchMode.SingleTask, ScreenOrientation = ScreenOrientation.Portrait,
         ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
     [MvxActivityPresentation]
-    public class MainView : MvxActivity<MainViewModel>
+    public class MainView : BaseActivity<MainViewModel>
     {
         private TabLayout _tabLayout;
         private FrameLayout _liveTrafficInfoContainer;
@@ -39,7 +39,6 @@ namespace MelriFen.Android
         protected override void OnViewModelSet()
         {
             base.OnViewModelSet();
-            SetBindings();
 
             // The tabs are navigated to once the pager they present into is on screen.
             ViewModel.InitTabsCommand.Execute();
@@ -55,7 +54,22 @@ namespace MelriFen.Android
             base.OnDestroy();
         }
 
-        private void SetBindings()
+        /// <summary>
+        /// With only the tabs on screen (nothing over them on the back stack), back finishes the
+        /// activity: a tab is no screen whose view model closes.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            if (SupportFragmentManager.BackStackEntryCount == 0)
+            {
+                Finish();
+                return;
+            }
+
+            base.OnBackPressed();
+        }
+
+        protected override void SetBindings()
         {
             var set = this.CreateBindingSet<MainView, MainViewModel>();
 

@@ -288,13 +288,14 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
     public void OnAppResume()
     {
-        // Refocuses only after more than 20 minutes in the background. Shorter pauses keep the
-        // camera where the user left it.
-        if (_googleMap == null || DateTime.Now.Subtract(_appSleepDateTime).TotalMinutes <=
-            ZoomToNearestAssetOnResumeAfterMinutes)
+        if (_googleMap == null)
         {
             return;
         }
+
+        // The my-location layer comes back on at every resume; the camera refocuses only after
+        // more than 20 minutes in the background. Shorter pauses keep it where the user left it.
+        var refocus = DateTime.Now.Subtract(_appSleepDateTime).TotalMinutes > ZoomToNearestAssetOnResumeAfterMinutes;
         
             _geoLocationServiceAvailability.IsLocationAvailable().ContinueWith(task =>
             {
@@ -303,6 +304,10 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
                     try
                     {
                         _googleMap.MyLocationEnabled = task.Result;
+                        if (!refocus)
+                        {
+                            return;
+                        }
 
                         var nearestCar = MelriFen.Core.ViewModels.MapViewModel.Instance.Assets?.Values.Where(t => t.MetersTo.HasValue).OrderBy(x => x.MetersTo).FirstOrDefault();
                     
