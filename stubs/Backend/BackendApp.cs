@@ -1146,7 +1146,14 @@ public static class BackendApp
         {
             u.Radar = r;
             store.Send(u, "RadarInit", Store.RadarJson(r));
-            store.CheckRadar(u);
+            // The radar is checked once it has been answered, as a server's radar job would: a moment after the request.
+            _ = Task.Run(async () =>
+            {
+                await Task.Delay(TimeSpan.FromSeconds(Store.RadarCheckSeconds));
+                await store.Gate.WaitAsync();
+                try { store.CheckRadar(u); }
+                finally { store.Gate.Release(); }
+            });
             return Json(r);
         }
 

@@ -219,7 +219,7 @@ public class Chat
 
 public class Store
 {
-    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800, FreeReservationMinutes = 15, ReviewSeconds = 10, MinimumAgeYears = 21;
+    public const int AccessTokenSeconds = 3600, PasscodeTokenSeconds = 1800, FreeReservationMinutes = 15, ReviewSeconds = 10, RadarCheckSeconds = 1, MinimumAgeYears = 21;
     public readonly Seed Seed;
     public readonly List<User> Users = new();
     public readonly Dictionary<string, (string Code, bool Confirmed, DateTime Started)> Registrations = new();
@@ -584,7 +584,8 @@ public class Store
             price -= used;
             d.Value -= used;
             if (d.Value <= 0) d.Valid = false;
-            discounts.Add(d);
+            discounts.Add(new UserDiscountDto { Id = d.Id, Name = d.Name, Value = used, ValidTo = d.ValidTo, Valid = d.Valid,
+                CouponType = d.CouponType, IsVoucher = d.IsVoucher, DiscountSource = d.DiscountSource });
         }
         if (u.UseLoyaltyGifts)
             foreach (var g in u.Gifts.Where(g => g.ValidTo > DateTime.UtcNow && g.RemainingValue > 0))

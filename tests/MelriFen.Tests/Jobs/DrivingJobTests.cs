@@ -51,10 +51,11 @@ public class DrivingJobTests(JobsHost host)
         var user = await host.SignInDriver();
         var reservations = Get<IReservationService>();
         var car = host.InStore(s => s.FreeCars().First(c => c.ServiceId == 1));
-        // The phone stands by the car; the user has a loyalty gift of 0.50 € from an earlier trip.
+        // The phone stands by the car; the user has 1.00 € left on a discount code and a loyalty gift of 0.50 € from earlier trips.
         Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
         host.InStore(_ =>
         {
+            user.Discounts.Add(new() { Name = "WELCOME10", Value = 1, Valid = true, ValidTo = DateTime.UtcNow.AddDays(30) });
             user.Gifts.Add(new() { RemainingValue = 0.5, CreatedAt = DateTime.UtcNow, ValidTo = DateTime.UtcNow.AddDays(90) });
             return user;
         });
@@ -77,14 +78,14 @@ public class DrivingJobTests(JobsHost host)
         var item = Assert.Single(history.Result.Reservations);
         Assert.Equal((trip.Result.Id, $"{car.Make} {car.Model}"), (item.Id, item.FullName));
 
-        // Its details: a minute on pay as you go, topped up to the tariff's minimal trip price; no package bought; the gift
-        // spent among its discounts.
+        // Its details: a minute on pay as you go, topped up to the tariff's minimal trip price; no package bought; what the
+        // code and the gift gave among its discounts.
         var details = ViewModelLoader.Load<TripHistoryDetailsViewModel>();
         details.Prepare(new TripHistoryDetailsViewModel.NavParameter(trip.Result.Id, null));
         Assert.True(await Eventually(() => !details.IsLoading && details.Discounts.Count > 0));
         Assert.Equal(new[] { "0.19 €", "1.81 €" }, details.Pricings.Select(p => p.PricingValue));
-        Assert.Equal("0.50 €", Assert.Single(details.Discounts).ValueLabel);
-        Assert.Equal("1.50 €", details.TotalPrice);
+        Assert.Equal(new[] { "1.00 €", "0.50 €" }, details.Discounts.Select(d => d.ValueLabel));
+        Assert.Equal("0.50 €", details.TotalPrice);
     }
 
     [Fact]
