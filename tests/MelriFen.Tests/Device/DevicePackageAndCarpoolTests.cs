@@ -31,9 +31,10 @@ public class DevicePackageAndCarpoolTests
         Assert.Contains("ValueTextView TextView \"3\" shown", packages);
         Assert.Contains("MeasureTextView TextView \"hours\" shown", packages);
         // The list preselects the 3-hour package of the car's service; the car is reserved with it, the drawer
-        // telling its time and distance.
+        // telling its time and distance and, before the trip, its price.
         Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
         Assert.Contains("reservationDrawerPricingPackagePurchasePackageTitle TextView \"3 hours and 60 km\" shown", drawer);
+        Assert.Contains("reservationDrawerPricingPackagePurchasePackagePrice TextView \"14.90 €\" shown", drawer);
         Assert.Contains("fuelPINTextView TextView \"5190\" shown", fuel);
     }
 

@@ -14,14 +14,7 @@ public class DeviceResumeLocationAndBackTests
         // The phone stands outside every zone, by the car parked in the airport's zone.
         await using var session = await DeviceSession.StartAsync("54.6372,25.2798");
         var user = await session.SignInDriver("61230041");
-        await session.PickNearestCar();
-        await session.Run("tap asset_drawer_pay_as_you_go_item");
-        await session.Run("wait 1500");
-        await session.Run("tap closeButton");
-        await session.Run("tap view_action_button_card_view");
-        await session.Run("tap franchiseButton");
-        await session.Run("wait 3000");
-        await session.UnlockReservedCar();
+        await session.StartTripInNearestCar();
 
         // The app put away and taken up again, then the car driven into Vilnius's zone and the trip ended there.
         await session.Run("home");

@@ -137,6 +137,15 @@ internal sealed class DeviceSession : IAsyncDisposable
         + await Run("tap asset_drawer_package_item") + await Run("wait 1500")
         + await Run("tap closeButton") + await Run("wait 1500");
 
+    /// <summary>The nearest car reserved on pay as you go (the costs-and-fees story, shown first, closed), with the
+    /// franchise, and unlocked: the trip begins.</summary>
+    public async Task<string> StartTripInNearestCar() =>
+        await PickNearestCar()
+        + await Run("tap asset_drawer_pay_as_you_go_item") + await Run("wait 1500")
+        + await Run("tap closeButton") + await Run("tap view_action_button_card_view")
+        + await Run("tap franchiseButton") + await Run("wait 3000")
+        + await UnlockReservedCar();
+
     /// <summary>The reserved car unlocked, the minimal trip price taken: the trip begins.</summary>
     public async Task<string> UnlockReservedCar() =>
         await Run("tap reservationUnlockButton") + await Run("wait 1500")

@@ -16,11 +16,7 @@ public class DeviceTripZoneInfoTests
         await session.SignInDriver("61230031");
 
         // That car reserved on pay as you go and unlocked, the costs-and-fees story (shown first) closed.
-        var transcript = await session.PickNearestCar()
-                         + await session.Run("tap asset_drawer_pay_as_you_go_item") + await session.Run("wait 1500")
-                         + await session.Run("tap closeButton") + await session.Run("tap view_action_button_card_view")
-                         + await session.Run("tap franchiseButton") + await session.Run("wait 3000")
-                         + await session.UnlockReservedCar();
+        var transcript = await session.StartTripInNearestCar();
         var outside = await session.Run("screen");
         // Driven into the airport's zone; the app, put away and taken up again there, tells the phone's position and
         // at its next look at the trip (every 15 s) the drawer's info changes.
