@@ -89,25 +89,28 @@ public class DrivingJobTests(JobsHost host)
     }
 
     [Fact]
-    public async Task A_package_bought_during_a_trip_covers_its_time_and_distance()
+    public Task A_package_bought_during_a_trip_covers_its_time_and_distance()
     {
-        await host.SignInDriver();
-        var reservations = Get<IReservationService>();
-        var drawer = ViewModelLoader.Load<ReservationDrawerViewModel>();
-        var car = host.InStore(s => s.FreeCars().First(c => c.ServiceId == 1));
-        Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
-        // Reserved with the 3-hour package, then the weekend one bought as the drawer's purchase pop-over does.
-        var reserved = await reservations.ReserveAsync(car.Id, 12, false, null);
-        Ok(reserved);
-        Ok(await reservations.StartTripAsync(car.Id));
-        Assert.True(await Eventually(() => drawer.CurrentPricingPackageFreeDistancePurchased == "of 60 km"));
-        var purchase = ViewModelLoader.Load<PurchasePopoverViewModel>();
-        purchase.SetPackageData(13);
-        await purchase.AlertActionButtons[0].Command.ExecuteAsync();
+        return OnMainThread(async () =>
+        {
+            await host.SignInDriver();
+            var reservations = Get<IReservationService>();
+            var drawer = ViewModelLoader.Load<ReservationDrawerViewModel>();
+            var car = host.InStore(s => s.FreeCars().First(c => c.ServiceId == 1));
+            Get<ILocationProvider>().UpdateLocation(car.Latitude, car.Longitude);
+            // Reserved with the 3-hour package, then the weekend one bought as the drawer's purchase pop-over does.
+            var reserved = await reservations.ReserveAsync(car.Id, 12, false, null);
+            Ok(reserved);
+            Ok(await reservations.StartTripAsync(car.Id));
+            Assert.True(await Eventually(() => drawer.CurrentPricingPackageFreeDistancePurchased == "of 60 km"));
+            var purchase = ViewModelLoader.Load<PurchasePopoverViewModel>();
+            purchase.SetPackageData(13);
+            await purchase.AlertActionButtons[0].Command.ExecuteAsync();
 
-        Assert.True(await Eventually(() => drawer.CurrentPricingPackageFreeDistancePurchased == "of 400 km"));
-        Assert.Equal("of 2 d", drawer.CurrentPricingPackageFreeDurationPurchased);
-        Ok(await reservations.StopReservationAsync(reserved.Result.Id));
+            Assert.True(await Eventually(() => drawer.CurrentPricingPackageFreeDistancePurchased == "of 400 km"));
+            Assert.Equal("of 2 d", drawer.CurrentPricingPackageFreeDurationPurchased);
+            Ok(await reservations.StopReservationAsync(reserved.Result.Id));
+        });
     }
 
     [Fact]

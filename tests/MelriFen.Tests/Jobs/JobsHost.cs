@@ -158,6 +158,23 @@ public sealed class JobsHost : IAsyncLifetime
         AttachTabs(false);
     }
 
+    /// <summary>
+    /// Runs a job on one thread, as the phone's main thread runs the app's work: awaits resume on it, in turn, so
+    /// handlers that the job's messages start (such as both reservation drawers') don't change the app's state at once.
+    /// The thread keeps running after the job, as the phone's does, for the work still awaited on it.
+    /// </summary>
+    public static Task OnMainThread(Func<Task> job)
+    {
+        var done = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        var loop = new MelriFen.Device.MainLoop(e => done.TrySetException(e));
+        loop.Enqueue(async () =>
+        {
+            try { await job(); done.TrySetResult(); }
+            catch (Exception e) { done.TrySetException(e); }
+        });
+        return done.Task;
+    }
+
     private static void AttachTabs(bool attached) =>
         MapViewModel.IsAndroidFragmentAttached = ReservationMapViewModel.IsAndroidFragmentAttached = ProfileViewModel.IsAndroidFragmentAttached = attached;
 
