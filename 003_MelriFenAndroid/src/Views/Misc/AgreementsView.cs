@@ -75,8 +75,10 @@ namespace MelriFen.Android.Views.Misc
             set.Bind(progressLayout).For(t => t.Alpha).To(vm => vm.IsLoading);
             set.Bind(mainLayout).For(t => t.Alpha).To(vm => vm.IsLoading).WithConversion<NotValueConverter>();
 
-            set.Bind(continueButton).For(t => t.Enabled).To(vm => vm.IsAllConfirmed);
+            // The click binding sets Enabled from the command's CanExecute when applied, so it goes
+            // first and IsAllConfirmed has the last word.
             set.Bind(continueButton).For(t => t.BindClick()).To(vm => vm.ContinueCommand);
+            set.Bind(continueButton).For(t => t.Enabled).To(vm => vm.IsAllConfirmed);
             // The label key is picked once, when bindings are set, so a later change to
             // IsCarpoolAgreement does not switch the text.
             set.Bind(continueButton).For(t => t.Text).ToFlyLocalizationId(ViewModel.IsCarpoolAgreement ? "CarpoolContinueBtn" : "ContinueBtn").OneWay();

@@ -72,7 +72,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
             blacklayout.Visibility = ViewStates.Gone;
             // Tied to IsLoading, so the overlay shows only while the view model is loading; the
             // line above hides it until the binding applies.
-            set.Bind(blacklayout).For(t => t.Visibility).To(vm => vm.IsLoading).WithConversion<BooleanToVisibiltyValueConverter>(true);
+            set.Bind(blacklayout).For(t => t.Visibility).To(vm => vm.IsLoading).WithConversion<BooleanToVisibiltyValueConverter>();
 
 
             // Nothing bound above takes effect until the set is applied.
