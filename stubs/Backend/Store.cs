@@ -85,6 +85,7 @@ public class Trip
     public PricingPackageDto Package;
     public SubscriptionModel Subscription; // the subscription whose trip this is, if any
     public bool Franchise;
+    public bool Extended; // the reservation was extended: the trip pays the extension's parking fee
     public DateTime ReservedAt = DateTime.UtcNow;
     public DateTime? StartedAt;
     public double StartLatitude, StartLongitude;
@@ -488,7 +489,7 @@ public class Store
         var trip = new Trip
         {
             Car = car, Service = Service(car.ServiceId), Package = package, Franchise = franchise,
-            StartLatitude = car.Latitude, StartLongitude = car.Longitude,
+            Extended = status == ReservationStatus.ReservedExtended, StartLatitude = car.Latitude, StartLongitude = car.Longitude,
         };
         // A trip on the service's default tariff is one of the user's subscription trips when the subscription covers it.
         if (package == null || package.IsDefaultTariff) trip.Subscription = SubscriptionFor(u, trip.Service);
@@ -520,8 +521,9 @@ public class Store
     {
         u.Trip.StartedAt ??= DateTime.UtcNow;
         u.Trip.Dto.IsLocked = false;
-        if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.Reserved) SetStatus(u, ReservationStatus.InUse);
-        else if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended) SetStatus(u, ReservationStatus.InUseExtended);
+        // A trip started from an extended reservation is in use as any other (the app reads a trip under InUse alone);
+        // the extension's fee stays on it through Extended.
+        if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.Reserved or ReservationStatus.ReservedExtended) SetStatus(u, ReservationStatus.InUse);
     }
 
     /// <summary>Price of the trip so far: the package (none on a subscription trip), then minutes and kilometres over
@@ -542,7 +544,7 @@ public class Store
         var minimal = started && subscription == null && t.Package is null or { IsDefaultTariff: true } ? t.Service?.MinimalTripPrice ?? 0 : 0;
         return new TripPrice(minutes, meters, km, started && subscription == null ? t.Package?.PurchasePrice ?? 0 : 0, duration, distance,
             Math.Max(0, minimal - duration - distance),
-            t.Dto.ReservationStatusRaw is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended ? Seed.AppSettings.ParkingFeeMin : 0,
+            t.Extended ? Seed.AppSettings.ParkingFeeMin : 0,
             t.Franchise && started ? t.Service?.FranchisePrice ?? 0 : 0);
     }
 
