@@ -4,8 +4,9 @@ using Xunit;
 namespace MelriFen.Tests.Device;
 
 /// <summary>
-/// Jobs a signed-in user does on the phone: a car reserved with a package chosen from its package list, and a seat
-/// asked for on a carpool listing given back on the listing's details.
+/// Jobs a signed-in user does on the phone: a car reserved with a package chosen from its package list, a package
+/// bought from the drawer during a pay-as-you-go trip, and a seat asked for on a carpool listing given back on the
+/// listing's details.
 /// </summary>
 public class DevicePackageAndCarpoolTests
 {
@@ -35,7 +36,30 @@ public class DevicePackageAndCarpoolTests
         Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
         Assert.Contains("reservationDrawerPricingPackagePurchasePackageTitle TextView \"3 hours and 60 km\" shown", drawer);
         Assert.Contains("reservationDrawerPricingPackagePurchasePackagePrice TextView \"14.90 €\" shown", drawer);
+        // Before the trip the drawer offers no package to buy (the package screen could not reserve with it).
+        Assert.DoesNotContain("reservationPricingPackageSelectButton", drawer);
         Assert.Contains("fuelPINTextView TextView \"5190\" shown", fuel);
+    }
+
+    [Fact]
+    public async Task A_pay_as_you_go_trip_buys_a_package_from_the_drawer()
+    {
+        // The phone stands by the seeded cars in Vilnius.
+        await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
+        var user = await session.SignInDriver("61234564");
+
+        // The pay-as-you-go drawer of the trip offers the packages; the list preselects the 3-hour one, bought.
+        var transcript = await session.StartTripInNearestCar()
+                         + await session.Run("tap reservationPricingPackageSelectButton") + await session.Run("wait 1500")
+                         + await session.Run("tap PricingPackageViewModel.Purchase")
+                         + await session.Run("tap PurchasePopoverViewModel.Purchase") + await session.Run("wait 3000");
+        var drawer = await session.Run("screen");
+
+        Assert.DoesNotContain("threw", transcript);
+        Assert.Equal(12, session.InStore(_ => user.Trip?.Package?.PackageId));
+        // The drawer tells the package's time and distance.
+        Assert.Contains("reservationDrawerPricingPackageDurationIncludedPurchased TextView \"of 3 h\" shown", drawer);
+        Assert.Contains("reservationDrawerPricingPackageDistanceIncludedPurchased TextView \"of 60 km\" shown", drawer);
     }
 
     [Fact]
