@@ -708,7 +708,6 @@ public static class BackendApp
             if (u.Trip?.Dto.Id != id) return Error("ReservationNotFound", "The reservation was not found.");
             var status = u.Trip.Dto.ReservationStatusRaw;
             if (status is not (ReservationStatus.Reserved or ReservationStatus.InUse)) return Error("ReservationCannotBeExtended", "The reservation cannot be extended.");
-            u.Trip.Extended = true;
             store.SetStatus(u, status == ReservationStatus.Reserved ? ReservationStatus.ReservedExtended : ReservationStatus.InUseExtended);
             return Results.Ok();
         });

@@ -489,7 +489,7 @@ public class Store
         var trip = new Trip
         {
             Car = car, Service = Service(car.ServiceId), Package = package, Franchise = franchise,
-            Extended = status == ReservationStatus.ReservedExtended, StartLatitude = car.Latitude, StartLongitude = car.Longitude,
+            StartLatitude = car.Latitude, StartLongitude = car.Longitude,
         };
         // A trip on the service's default tariff is one of the user's subscription trips when the subscription covers it.
         if (package == null || package.IsDefaultTariff) trip.Subscription = SubscriptionFor(u, trip.Service);
@@ -514,6 +514,7 @@ public class Store
     public void SetStatus(User u, ReservationStatus status)
     {
         u.Trip.Dto.ReservationStatusRaw = status;
+        if (status is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended) u.Trip.Extended = true;
         Print($"reservation {u.Trip.Dto.Id} of user {u.Id} is {status}");
     }
 
