@@ -167,6 +167,7 @@ public class AuthorizeService : IAuthorizeService
             }
         });
 
+        await Mvx.IoCProvider.Resolve<IWebSocketClient>().Disconnect();
         CurrentUser = null;
         await SaveAccountDataToStorage();
         if (response != null)
