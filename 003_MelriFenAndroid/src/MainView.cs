@@ -55,14 +55,15 @@ namespace MelriFen.Android
         }
 
         /// <summary>
-        /// With only the tabs on screen (nothing over them on the back stack), back finishes the
-        /// activity: a tab is no screen whose view model closes.
+        /// With only the tabs on screen (nothing over them on the back stack), back sends the app to
+        /// the background, as the home key does: a tab is no screen whose view model closes, and the
+        /// map stays with its markers for the next open.
         /// </summary>
         public override void OnBackPressed()
         {
             if (SupportFragmentManager.BackStackEntryCount == 0)
             {
-                Finish();
+                MoveTaskToBack(true);
                 return;
             }
 

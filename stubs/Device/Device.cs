@@ -106,6 +106,7 @@ namespace MelriFen.Device
                 foreach (var record in _task.Take(index + 1).Reverse().ToList())
                     Close(record.Activity);
             });
+            DeviceHost.MoveTaskToBack = activity => Loop.Enqueue(() => Print(Home()));
             DeviceHost.IsTaskRoot = activity => _task.FirstOrDefault()?.Activity == activity;
             DeviceHost.PackageName = _resources.PackageName;
             DeviceHost.Inflate = _resources.Inflate;

@@ -23,7 +23,7 @@ namespace MelriFen.Device
 
         private bool InForeground => _startedCount > 0;
 
-        /// <summary>The home key: the app's activities are stopped and the app goes to the background.</summary>
+        /// <summary>The home key, or the app moving its task to the back: the app's activities are stopped and the app goes to the background.</summary>
         private string Home()
         {
             if (!InForeground)

@@ -1,7 +1,8 @@
 // Stand-in for the Android host's Mono.Android surface (android.app.Activity and Result). The device makes an
 // activity with its parameterless constructor, sets its Intent and drives its life cycle through DeviceHost
 // (Create, Start, Resume, Pause, Stop, Destroy, BackPressed, NewIntent, ActivityResult,
-// RequestPermissionsResult). Its window holds the content view; starting and finishing go to the device.
+// RequestPermissionsResult). Its window holds the content view; starting, finishing and moving the task to the back
+// go to the device.
 using System;
 using Android.Content;
 using Android.Content.PM;
@@ -105,6 +106,16 @@ namespace Android.App
 				DeviceHost.FinishAffinity (this);
 			else
 				DeviceHost.Finish?.Invoke (this);
+		}
+
+		// The activity's task goes to the background, as with the home key: with nonRoot from any activity, else only
+		// from the task's root; whether it went.
+		public bool MoveTaskToBack (bool nonRoot)
+		{
+			if (!nonRoot && !IsTaskRoot)
+				return false;
+			DeviceHost.MoveTaskToBack?.Invoke (this);
+			return true;
 		}
 
 		public virtual void OverridePendingTransition (int enterAnim, int exitAnim)

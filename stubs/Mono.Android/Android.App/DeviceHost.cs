@@ -40,6 +40,9 @@ namespace Android.App
 		/// <summary>Activity.FinishAffinity: this activity and those below it in the task are to be closed.</summary>
 		public static Action<Activity> FinishAffinity { get; set; }
 
+		/// <summary>Activity.MoveTaskToBack: the activity's task is to go to the background.</summary>
+		public static Action<Activity> MoveTaskToBack { get; set; }
+
 		/// <summary>LayoutInflater.Inflate (layout id, root, attach to root): builds the views of a layout resource.</summary>
 		public static Func<LayoutInflater, int, ViewGroup, bool, View> Inflate { get; set; }
 
