@@ -25,8 +25,8 @@ namespace MelriFen.Core.Services.Business.UserError
 
         /// <summary>
         /// The returned delegate only navigates when invoked, so building it has no side effect.
-        /// The information screen opens with close button and back handling disabled, so the button
-        /// function is the user's only way out.
+        /// The information screen opens closable: its close button and back close it, and so does the
+        /// button function when it returns true.
         /// </summary>
         protected Action GetNavigationAction(string title, string description, Func<Task<bool>> buttonFunc = null, string buttonText = null, string mainIcon = null)
         {
@@ -38,8 +38,7 @@ namespace MelriFen.Core.Services.Business.UserError
                     buttonFunc,
                     buttonText,
                     mainIcon: mainIcon,
-                    iOSPresenterType: IOSPresenterType.PopOverModalWrappedInNavController,
-                    isClosable: false));
+                    iOSPresenterType: IOSPresenterType.PopOverModalWrappedInNavController));
             };
         }
     }
