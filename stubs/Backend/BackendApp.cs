@@ -1189,7 +1189,7 @@ public static class BackendApp
             if (t.StartedAt != null) (d.Latitude, d.Longitude) = (u.Latitude ?? d.Latitude, u.Longitude ?? d.Longitude);
             d.TotalPrice = price.Total;
             d.TripDistance = price.Meters; // metres, as the drawer reads them
-            d.TripActiveTimer = t.StartedAt == null ? TimeSpan.Zero : DateTime.UtcNow - t.StartedAt.Value;
+            d.TripActiveTimer = DateTime.UtcNow - (t.StartedAt ?? t.ExtendedAt) ?? TimeSpan.Zero;
             // The free reservation time runs down until the trip starts or the reservation is extended.
             var free = TimeSpan.FromMinutes(15) - (DateTime.UtcNow - t.ReservedAt);
             d.TripStartCountDown = t.StartedAt == null && d.ReservationStatusRaw == ReservationStatus.Reserved && free > TimeSpan.Zero ? free : TimeSpan.Zero;

@@ -85,7 +85,7 @@ public class Trip
     public PricingPackageDto Package;
     public SubscriptionModel Subscription; // the subscription whose trip this is, if any
     public bool Franchise;
-    public bool Extended; // the reservation was extended: the trip pays the extension's parking fee
+    public DateTime? ExtendedAt; // when the reservation was extended: the trip pays the extension's parking fee
     public DateTime ReservedAt = DateTime.UtcNow;
     public DateTime? StartedAt;
     public double StartLatitude, StartLongitude;
@@ -514,7 +514,7 @@ public class Store
     public void SetStatus(User u, ReservationStatus status)
     {
         u.Trip.Dto.ReservationStatusRaw = status;
-        if (status is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended) u.Trip.Extended = true;
+        if (status is ReservationStatus.ReservedExtended or ReservationStatus.InUseExtended) u.Trip.ExtendedAt ??= DateTime.UtcNow;
         Print($"reservation {u.Trip.Dto.Id} of user {u.Id} is {status}");
     }
 
@@ -523,7 +523,7 @@ public class Store
         u.Trip.StartedAt ??= DateTime.UtcNow;
         u.Trip.Dto.IsLocked = false;
         // A trip started from an extended reservation is in use as any other (the app reads a trip under InUse alone);
-        // the extension's fee stays on it through Extended.
+        // the extension's fee stays on it through ExtendedAt.
         if (u.Trip.Dto.ReservationStatusRaw is ReservationStatus.Reserved or ReservationStatus.ReservedExtended) SetStatus(u, ReservationStatus.InUse);
     }
 
@@ -545,7 +545,7 @@ public class Store
         var minimal = started && subscription == null && t.Package is null or { IsDefaultTariff: true } ? t.Service?.MinimalTripPrice ?? 0 : 0;
         return new TripPrice(minutes, meters, km, started && subscription == null ? t.Package?.PurchasePrice ?? 0 : 0, duration, distance,
             Math.Max(0, minimal - duration - distance),
-            t.Extended ? Seed.AppSettings.ParkingFeeMin : 0,
+            t.ExtendedAt != null ? Seed.AppSettings.ParkingFeeMin : 0,
             t.Franchise && started ? t.Service?.FranchisePrice ?? 0 : 0);
     }
 

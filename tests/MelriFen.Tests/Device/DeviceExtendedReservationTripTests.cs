@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MelriFen.Tests.Device;
@@ -17,8 +18,12 @@ public class DeviceExtendedReservationTripTests
         var transcript = await session.OpenNearestCarsPackages()
                          + await session.Run("tap PricingPackageViewModel.Reserve") + await session.Run("tap franchiseButton")
                          + await session.Run("wait 2000") + await session.Run("tap reservationHatActionButton")
-                         + await session.Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleExtend") + await session.Run("wait 2000")
-                         + await session.UnlockReservedCar();
+                         + await session.Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleExtend") + await session.Run("wait 2000");
+        // The header counts the paid time up from the extension.
+        var extended = HeaderTime(await session.Run("screen"));
+        transcript += await session.Run("wait 2000");
+        var later = HeaderTime(await session.Run("screen"));
+        transcript += await session.UnlockReservedCar();
         // The weekend deal bought from the drawer's package button.
         transcript += await session.Run("tap reservationPackageExtendButton") + await session.Run("wait 2000")
                       + await session.Run("tap Weekend deal") + await session.Run("tap PricingPackageViewModel.Purchase")
@@ -26,7 +31,11 @@ public class DeviceExtendedReservationTripTests
         var drawer = await session.Run("screen");
 
         Assert.DoesNotContain("threw", transcript);
+        Assert.StartsWith("00:", extended);
+        Assert.NotEqual(extended, later);
         Assert.Equal(13, session.InStore(_ => user.Trip?.Package?.PackageId));
         Assert.Contains("reservationDrawerPricingPackageDistanceIncludedPurchased TextView \"of 400 km\" shown", drawer);
     }
+
+    private static string HeaderTime(string screen) => Regex.Match(screen, "reservationHeaderDuration TextView \"([^\"]*)\"").Groups[1].Value;
 }
