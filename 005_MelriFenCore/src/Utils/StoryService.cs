@@ -194,6 +194,7 @@ namespace MelriFen.Core.Utils
                     message => OnStoriesNavigationResultMessage(message, navChanged));
 
                 await _navigationService.Navigate<StoriesViewModel, StoriesViewModel.NavParam>(navParam);
+                PreferencesHelper.SetStorySeen(storyType);
 
                 _eventTracker.StoryOpened(caller, navParam);
                 if (awaitClose)

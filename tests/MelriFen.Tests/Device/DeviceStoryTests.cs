@@ -4,10 +4,24 @@ namespace MelriFen.Tests.Device;
 
 /// <summary>
 /// The stories a new user meets on the phone: the start-a-trip story of a picked car, left open while the
-/// driving licence asked for by the reservation is added, and shown again when the car is picked once more.
+/// driving licence asked for by the reservation is added, and not shown again when a car is picked once more.
 /// </summary>
 public class DeviceStoryTests
 {
+    [Fact]
+    public async Task A_car_picked_again_after_its_story_was_closed_opens_no_story()
+    {
+        await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
+        await session.SignIn("61230021");
+        var first = await session.PickNearestCar() + await session.Run("screen");
+        var again = await session.Run("tap closeButton") + await session.Run("tap asset_drawer_close_button")
+                    + await session.Run("item radarAssets_listView1 0") + await session.Run("wait 1500") + await session.Run("screen");
+
+        Assert.Contains("storyTitleTextView TextView \"Start a trip\" shown", first);
+        Assert.Contains("asset_name_text_view", again);
+        Assert.DoesNotContain("storyTitleTextView", again);
+    }
+
     [Fact]
     public async Task A_new_driver_back_from_adding_the_licence_closes_the_cars_story_by_its_close_button()
     {
