@@ -31,5 +31,7 @@ public class DeviceTripZoneInfoTests
         Assert.Contains("reservationDrawerParkingInfoGroup Group shown", outside);
         Assert.DoesNotContain("costs 3 €", outside);
         Assert.Contains("reservationDrawerParkingInfoTextView TextView \"Ending a trip here costs 3 €.\" shown", airport);
+        // The card kept since sign-in, read again on the app's return, is named in the trip's drawer.
+        Assert.Contains("reservationDrawerAssetCardHolderDescription TextView \"Visa **** 4242\" shown", airport);
     }
 }

@@ -170,13 +170,13 @@ namespace MelriFen.Core.ViewModels.Reservation
                 CreditCard = creditCardService.DefaultCreditCard == null
                     ? null
                     : new CreditCardItemViewModel(creditCardService.DefaultCreditCard);
-            });
+            }, MvxReference.Strong);
             CommonService.Messenger.Subscribe<CardListUpdatedMessage>(_ =>
             {
                 CreditCard = creditCardService.DefaultCreditCard == null
                     ? null
                     : new CreditCardItemViewModel(creditCardService.DefaultCreditCard);
-            });
+            }, MvxReference.Strong);
         }
 
         #region Properties
