@@ -12,15 +12,10 @@ public class DeviceDebtPaidTests
     {
         await using var session = await DeviceSession.StartAsync();
         var user = session.InStore(store => store.FindUser("+37069990001"));
-        var transcript = await session.Run("tap continueButton") + await session.Run("type PhoneNumberEditText 69990001")
-                         + await session.Run("tap PhoneNumberNextButton");
-        transcript += await session.Run("type et_hidden_code " + session.InStore(_ => user.DeviceCode))
-                      + await session.Run("wait 2000") + await session.Run("tap actionButton");
-        foreach (var digit in "12341234")
-            transcript += await session.Run("tap numberButton" + digit);
+        var transcript = await session.SignInSeeded("69990001");
 
         // The cookies and account screens opened at sign-in are closed first.
-        transcript += await session.Run("wait 3000") + await session.Run("back") + await session.Run("back")
+        transcript += await session.Run("back") + await session.Run("back")
                       + await session.Run("tap error_message") + await session.Run("wait 1500")
                       + await session.Run("tap btnMain") + await session.Run("wait 1000")
                       + await session.Run("tap UserNotificationsPaymentYesCharge") + await session.Run("wait 3000");

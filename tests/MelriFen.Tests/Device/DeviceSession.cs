@@ -93,6 +93,19 @@ internal sealed class DeviceSession : IAsyncDisposable
         return user;
     }
 
+    /// <summary>A seeded user signs in on the phone with the code the backend sent to the new device, and makes
+    /// passcode 1234.</summary>
+    public async Task<string> SignInSeeded(string phone)
+    {
+        var transcript = await Run("tap continueButton") + await Run("type PhoneNumberEditText " + phone)
+                         + await Run("tap PhoneNumberNextButton")
+                         + await Run("type et_hidden_code " + InStore(store => store.FindUser("+370" + phone).DeviceCode))
+                         + await Run("wait 2000") + await Run("tap actionButton");
+        foreach (var digit in "12341234")
+            transcript += await Run("tap numberButton" + digit);
+        return transcript + await Run("wait 3000");
+    }
+
     /// <summary>A new user signed in on the phone who may drive: the licence approved and a card kept.</summary>
     public async Task<User> SignInDriver(string phone)
     {

@@ -16,13 +16,8 @@ public class DeviceSignOutTests
 
         var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.MyProfile")
                          + await session.Run("wait 2000") + await session.Run("tap MyProfileViewModel.Logout")
-                         + await session.Run("wait 2000") + await session.Run("tap continueButton")
-                         + await session.Run("type PhoneNumberEditText 69990004") + await session.Run("tap PhoneNumberNextButton");
-        transcript += await session.Run("type et_hidden_code " + session.InStore(store => store.FindUser("+37069990004").DeviceCode))
-                      + await session.Run("tap actionButton");
-        foreach (var digit in "12341234")
-            transcript += await session.Run("tap numberButton" + digit);
-        transcript += await session.Run("wait 3000") + await session.Run("item viewpager 0") + await session.PickNearestCar();
+                         + await session.Run("wait 2000") + await session.SignInSeeded("69990004");
+        transcript += await session.Run("item viewpager 0") + await session.PickNearestCar();
         var drawer = await session.Run("screen");
 
         Assert.DoesNotContain("threw", transcript + drawer);
