@@ -149,8 +149,9 @@ namespace MelriFen.Core.Utils
         }
 
         /// <summary>
-        /// Skipped when already marked seen; marked seen once opened. With onlyIfFirstTrip, a user with any past reservation
-        /// is marked seen without seeing the story. A failed history request skips without marking.
+        /// Skipped when already marked seen; marked seen once opened. With onlyIfFirstTrip, a user
+        /// with any past reservation is marked seen without seeing the story. A failed history
+        /// request skips without marking.
         /// </summary>
         public async Task<VoidResult> ShowIfNotSeen(StoryCaller caller, StoryType storyType, bool onlyIfFirstTrip, bool awaitClose)
         {

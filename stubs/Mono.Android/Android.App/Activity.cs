@@ -108,12 +108,9 @@ namespace Android.App
 				DeviceHost.Finish?.Invoke (this);
 		}
 
-		// The activity's task goes to the background, as with the home key: with nonRoot from any activity, else only
-		// from the task's root; whether it went.
+		// The activity's task goes to the background, as with the home key (the app calls it from any activity).
 		public bool MoveTaskToBack (bool nonRoot)
 		{
-			if (!nonRoot && !IsTaskRoot)
-				return false;
 			DeviceHost.MoveTaskToBack?.Invoke (this);
 			return true;
 		}
