@@ -398,12 +398,23 @@ namespace MelriFen.Device
             return view == null || shownAfter == null ? done : done + OnLoop(() => Screen.Line(shownAfter(view), IdName));
         }
 
-        // A text field takes the text from the keyboard; a seek bar is dragged to the progress.
+        // A text field takes the text from the keyboard; a seek bar is dragged to the progress; a date or time picker's
+        // wheels are turned to the date (yyyy-MM-dd, a day within its limits) or time (HH:mm).
         private string TypeInto(View view, string text)
         {
             if (view is SeekBar bar)
                 return !int.TryParse(text, out var progress) ? "a seek bar is dragged to a number"
                     : bar.PerformDrag(progress) ? $"dragged to {bar.Progress}" : "not dragged (its touch listener took the touch)";
+            if (view is DatePicker datePicker)
+                return !DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? "a date picker is turned to a date (yyyy-MM-dd)"
+                    : datePicker.PerformPick(date.Year, date.Month - 1, date.Day) ? "picked" : $"not picked ({text} is outside the days it offers)";
+            if (view is TimePicker timePicker)
+            {
+                if (!DateTime.TryParseExact(text, "H:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var time))
+                    return "a time picker is turned to a time (HH:mm)";
+                (timePicker.Hour, timePicker.Minute) = (time.Hour, time.Minute);
+                return "picked";
+            }
             var field = Keyboard.FieldOf(view);
             if (field == null)
                 return "not a text field";

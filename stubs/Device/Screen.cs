@@ -1,9 +1,9 @@
 // Stands in for the phone: its screen. Lists the views of the windows on screen (the top activity's, with the
 // dialogs and sheets shown over it), one line each: id name (Resource.Id, else the id as #hex), type, text (a seek
-// bar's progress), shown or not, and a handle (@N) for a view that shares its id with another or has neither id
-// nor text; under a map, what the map holds. Finds a view by its handle, its id (name or #hex) or its text, the way
-// a user would find it on top, and a link in a text by its words. A pager's pages other than the current one and
-// bottom sheets put away are off screen.
+// bar's progress, a picker's date or time), shown or not, and a handle (@N) for a view that shares its id with
+// another or has neither id nor text; under a map, what the map holds. Finds a view by its handle, its id (name or
+// #hex) or its text, the way a user would find it on top, and a link in a text by its words. A pager's pages other
+// than the current one and bottom sheets put away are off screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -106,6 +106,10 @@ namespace MelriFen.Device
             }
             if (view is SeekBar seekBar)
                 line.Append(' ').Append(seekBar.Progress).Append('/').Append(seekBar.Max);
+            if (view is DatePicker datePicker)
+                line.Append(FormattableString.Invariant($" {datePicker.Year:0000}-{datePicker.Month + 1:00}-{datePicker.DayOfMonth:00}"));
+            if (view is TimePicker timePicker)
+                line.Append(FormattableString.Invariant($" {timePicker.Hour:00}:{timePicker.Minute:00}"));
             if (view is ICheckable checkable)
                 line.Append(checkable.Checked ? " checked" : " unchecked");
             line.Append(SheetHidden(view) ? " sheet hidden" : view.IsShown ? " shown" : view.Visibility == ViewStates.Visible ? " not shown" : " " + view.Visibility.ToString().ToLowerInvariant());

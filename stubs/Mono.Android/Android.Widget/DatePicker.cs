@@ -1,5 +1,6 @@
 // Stand-in for the Android host's Mono.Android surface (android.widget.DatePicker and TimePicker): keep the date
-// (months from 0, as Android counts) or time shown, and the date limits set on it.
+// (months from 0, as Android counts) or time shown, and the date limits set on it; the device turns a date picker's
+// wheels with PerformPick.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -28,6 +29,19 @@ namespace Android.Widget
 			Month = month;
 			DayOfMonth = dayOfMonth;
 		}
+
+		// The wheels turned to the date, as a finger turns them: a day before MinDate's or after MaxDate's (in the
+		// device's time zone) is not offered, and the date shown stays.
+		public bool PerformPick (int year, int month, int dayOfMonth)
+		{
+			var day = new DateTime (year, month + 1, dayOfMonth);
+			if ((MinDate != long.MinValue && day < DayOf (MinDate)) || (MaxDate != long.MaxValue && day > DayOf (MaxDate)))
+				return false;
+			UpdateDate (year, month, dayOfMonth);
+			return true;
+		}
+
+		static DateTime DayOf (long millis) => DateTimeOffset.FromUnixTimeMilliseconds (millis).LocalDateTime.Date;
 	}
 
 	[Register ("android/widget/TimePicker", DoNotGenerateAcw = true)]
