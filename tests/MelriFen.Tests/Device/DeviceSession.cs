@@ -164,6 +164,21 @@ internal sealed class DeviceSession : IAsyncDisposable
         await Run("tap reservationUnlockButton") + await Run("wait 1500")
         + await Run("tap MinimalTripPricePopoverViewModel.AlertActionTitleUnlock") + await Run("wait 3000");
 
+    /// <summary>The date picked in the date picker's dialog on screen and the time in the time picker's dialog its OK
+    /// opens, each turned to as on its wheels and taken with OK.</summary>
+    public async Task<string> PickDateAndTime(DateTime when)
+    {
+        var transcript = "";
+        foreach (var (picker, value) in new[] { ("DatePicker", "yyyy-MM-dd"), ("TimePicker", "HH:mm") })
+        {
+            // The picker has neither id nor text: it is named by the handle screen lists it with.
+            var handle = System.Text.RegularExpressions.Regex.Match(await Run("screen"), $@"- {picker} .* (@\d+)").Groups[1].Value;
+            transcript += await Run($"type {handle} {when.ToString(value, System.Globalization.CultureInfo.InvariantCulture)}")
+                          + await Run("tap OK");
+        }
+        return transcript;
+    }
+
     /// <summary>Reads or changes the backend's state between the app's requests.</summary>
     public T InStore<T>(Func<Store, T> work)
     {
