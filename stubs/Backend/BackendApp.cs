@@ -1024,7 +1024,6 @@ public static class BackendApp
             if (u.Trip != null) return Error("ThereAreOtherActiveReservations", "You already have a reservation.");
             if (r.AutoReserveCar && store.ReserveBlock(u) is { } block) return Error(block.Key, block.Message);
             r.Id = store.NextId();
-            r.ValidFrom = DateTimeOffset.UtcNow;
             return StartRadar(u, r);
         });
         // Belongings left in the car of a recent trip: a radar for that car, wherever it is, that reserves it once it is free.
@@ -1146,10 +1145,11 @@ public static class BackendApp
         {
             u.Radar = r;
             store.Send(u, "RadarInit", Store.RadarJson(r));
-            // The radar is checked once it has been answered, as a server's radar job would: a moment after the request.
+            // The radar is checked once it has been answered, as a server's radar job would: a moment after the request,
+            // or after its start when that is later.
             _ = Task.Run(async () =>
             {
-                await Task.Delay(TimeSpan.FromSeconds(Store.RadarCheckSeconds));
+                await Task.Delay(TimeSpan.FromSeconds(Store.RadarCheckSeconds) + (r.ValidFrom > DateTimeOffset.UtcNow ? r.ValidFrom - DateTimeOffset.UtcNow : TimeSpan.Zero));
                 await store.Gate.WaitAsync();
                 try { store.CheckRadar(u); }
                 finally { store.Gate.Release(); }

@@ -674,11 +674,11 @@ public class Store
         : System.Text.Json.JsonSerializer.Serialize(r, new System.Text.Json.JsonSerializerOptions
             { Converters = { new System.Text.Json.Serialization.JsonStringEnumConverter() } });
 
-    /// <summary>Looks for a free car in the radar's circle (or the one car it is for, wherever it is); reserves it when the radar asks so.</summary>
+    /// <summary>Looks for a free car in the radar's circle (or the one car it is for, wherever it is) once the radar has started; reserves it when the radar asks so.</summary>
     public void CheckRadar(User u)
     {
         var r = u.Radar;
-        if (r == null || u.Trip != null) return;
+        if (r == null || u.Trip != null || r.ValidFrom > DateTimeOffset.UtcNow) return;
         var only = r.RadarFilter?.SpecificVehicleId;
         var car = FreeCars()
             .Where(c => only != null ? c.Id == only
