@@ -27,12 +27,10 @@ public class DeviceRadarStartTests
         await using var session = await DeviceSession.StartAsync("54.6872,25.2797");
         var user = await session.SignInDriver("61230391");
 
-        var transcript = await OpenRadarWithAutoReserve(session) + await session.Run("tap radar_start_time");
-        transcript += await session.Run($"type {Picker(await session.Run("screen"), "DatePicker")} {DateTime.Today.AddDays(1):yyyy-MM-dd}")
-                      + await session.Run("tap OK");
-        transcript += await session.Run($"type {Picker(await session.Run("screen"), "TimePicker")} 08:30") + await session.Run("tap OK")
-                      + await session.Run("tap enable_radar_button") + await session.Run("wait 4000")
-                      + await session.Run("tap bottom_sheet_radar_button") + await session.Run("wait 1500");
+        var transcript = await OpenRadarWithAutoReserve(session) + await session.Run("tap radar_start_time")
+                         + await session.PickDateAndTime(DateTime.Today.AddDays(1).AddHours(8.5))
+                         + await session.Run("tap enable_radar_button") + await session.Run("wait 4000")
+                         + await session.Run("tap bottom_sheet_radar_button") + await session.Run("wait 1500");
         var drawer = await session.Run("screen");
 
         Assert.DoesNotContain("threw", transcript);
@@ -48,6 +46,4 @@ public class DeviceRadarStartTests
         await session.Run("tap btnNearAssetsEmptyState") + await session.Run("camera 54.6872 25.2797 14")
         + await session.Run("tap bottom_sheet_radar_button") + await session.Run("wait 1500")
         + await session.Run("tap closeButton") + await session.Run("tap reserve_cars_switch");
-
-    private static string Picker(string screen, string type) => Regex.Match(screen, $@"- {type} \S+ shown (@\d+)").Groups[1].Value;
 }
