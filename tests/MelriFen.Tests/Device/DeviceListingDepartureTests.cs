@@ -16,12 +16,8 @@ public class DeviceListingDepartureTests
         session.InStore(_ => user.CarpoolAgreementAccepted = true);
 
         // From the profile's carpooling, its rules gone through, a listing from Vilnius to Kaunas for 5 €.
-        var transcript = await session.Run("item viewpager 2") + await session.Run("tap ProfileViewModel.Carpooling");
-        foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
-            transcript += await session.Run("tap " + step);
-        transcript += await session.Run("tap ProfileViewModel.Carpooling") + await session.Run("tap btn_Create")
-                      + await session.Run("wait 1500") + await session.Run("tap etDepartureDate")
-                      + await session.PickDateAndTime(DateTime.Today.AddDays(1).AddHours(8.5));
+        var transcript = await session.OpenCarpooling() + await session.Run("tap btn_Create") + await session.Run("wait 1500")
+                         + await session.Run("tap etDepartureDate") + await session.PickDateAndTime(DateTime.Today.AddDays(1).AddHours(8.5));
         foreach (var (field, city) in new[] { ("etFrom", "Vilnius"), ("etTo", "Kaunas") })
             transcript += await session.Run("tap " + field) + await session.Run("wait 1500")
                           + await session.Run("tap " + city) + await session.Run("wait 1500");

@@ -128,15 +128,18 @@ internal sealed class DeviceSession : IAsyncDisposable
         return listing.Requests.Last();
     });
 
-    /// <summary>From the profile's carpooling, its rules gone through, the listings found and the driver's opened.</summary>
-    public async Task<string> OpenListing(string driver)
+    /// <summary>The profile's carpooling opened, its rules gone through.</summary>
+    public async Task<string> OpenCarpooling()
     {
         var transcript = await Run("item viewpager 2") + await Run("tap ProfileViewModel.Carpooling");
         foreach (var step in new[] { "arrowForward", "arrowForward", "arrowForward", "finishCheck" })
             transcript += await Run("tap " + step);
-        return transcript + await Run("tap ProfileViewModel.Carpooling") + await Run("tap btn_Find")
-               + await Run("wait 1500") + await Run("tap " + driver) + await Run("wait 1500");
+        return transcript + await Run("tap ProfileViewModel.Carpooling");
     }
+
+    /// <summary>From the profile's carpooling, its rules gone through, the listings found and the driver's opened.</summary>
+    public async Task<string> OpenListing(string driver) =>
+        await OpenCarpooling() + await Run("tap btn_Find") + await Run("wait 1500") + await Run("tap " + driver) + await Run("wait 1500");
 
     /// <summary>The nearest car picked from the nearby list: its drawer open.</summary>
     public async Task<string> PickNearestCar() =>
