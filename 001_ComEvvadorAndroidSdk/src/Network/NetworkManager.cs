@@ -506,6 +506,7 @@ namespace Com.Evvador.Android.Sdk.Network
                     // Created bound to this manager when none is alive.
                     h = new INetworkHeadersListenerImplementor(this);
                     ImplAttachHeaders = h;
+                    AddNetworkHeadersListener (h);
                 }
                 h.OnAttachHeadersHandler = value;
             }
