@@ -802,7 +802,7 @@ namespace Com.Evvador.Android.Sdk.Task {
             /// </summary>
             internal STATE (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-            [global::Android.Runtime.RegisterAttribute ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+            [global::Android.Runtime.RegisterAttribute ("valueOf", "(Ljava/lang/String;)Lcom/evvador/android/sdk/task/Task$STATE;", "")]
             public static unsafe global::Java.Lang.Enum? ValueOf (string? name)
             {
                 IntPtr native_name = JNIEnv.NewString (name);
@@ -812,7 +812,7 @@ namespace Com.Evvador.Android.Sdk.Task {
                     // Calls the static valueOf with the exact name; Java's Enum.valueOf throws for
                     // an unknown name, and the result is typed as the base Enum, so callers cast
                     // to STATE.
-                    var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", __args);
+                    var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lcom/evvador/android/sdk/task/Task$STATE;", __args);
                     return global::Java.Lang.Object.GetObject<global::Java.Lang.Enum> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 } finally {
                     // The Java string for the name is released even if valueOf throws.
