@@ -41,9 +41,6 @@ namespace MelriFen.Android.Controls
 
         public void Show(string text)
         {
-            _label.Text = text;
-            Visibility = ViewStates.Visible;
-
             // Built once on first use, so its start margin is whatever the layout parameters held
             // at that moment.
             if (_showAnimator == null)
@@ -52,9 +49,12 @@ namespace MelriFen.Android.Controls
             }
 
             // Posted to the main thread so Show may be called from background threads; the text
-            // and visibility above are still set on the calling thread.
+            // and visibility are set there as well.
             MainThread.BeginInvokeOnMainThread(() =>
             {
+                _hideAnimator?.Cancel();
+                _label.Text = text;
+                Visibility = ViewStates.Visible;
                 _showAnimator.Start();
             });
         }
