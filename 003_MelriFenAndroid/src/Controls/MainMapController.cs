@@ -245,13 +245,22 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
         _isSyncAssetsRunning = true;
 
-        // The continuation runs on a pool thread. SyncAssetMarkers computes the diff there and
+        // The continuation posts to the main thread. SyncAssetMarkers computes the diff there and
         // posts the marker changes to the main thread.
         SyncDynamicIcons()
             .ContinueWith(result =>
             {
-                SyncAssetMarkers();
-                _isSyncAssetsRunning = false;
+                MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    try
+                    {
+                        SyncAssetMarkers();
+                    }
+                    finally
+                    {
+                        _isSyncAssetsRunning = false;
+                    }
+                });
             });
     }
 
@@ -1660,6 +1669,11 @@ public class MainMapController : MelriFen.Core.Services.Internal.IMainMapControl
 
                     MainThread.BeginInvokeOnMainThread(() =>
                     {
+                        if (_selectedMarker == null || _selectedAsset == null)
+                        {
+                            return;
+                        }
+
                         ShowRouteToSelectedAsset(MelriFen.Core.ViewModels.MapViewModel.Instance.OnFootNavigationRoute);
 
                         if (iconConfig == null)
