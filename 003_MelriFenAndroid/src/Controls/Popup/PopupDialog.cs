@@ -206,6 +206,7 @@ namespace MelriFen.Android.Controls.Popup
                 // Not awaited: the command runs on its own, and the dialog completes and dismisses
                 // right away without waiting for it.
                 _btn1CommandAsync?.ExecuteAsync();
+                _btn1Command?.Execute();
 
                 _tcs.SetResult(true);
                 Dismiss();
