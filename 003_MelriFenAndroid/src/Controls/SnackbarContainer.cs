@@ -173,6 +173,9 @@ public class SnackbarContainer : FrameLayout
                 break;
             case SnackbarType.NoInternetConnection:
                 _activeSnackbarView = new NetworkSnackbarView(Context, this, false);
+                _snackbarAutoCloseCts?.Cancel();
+                _snackbarAutoCloseCts?.Dispose();
+                _snackbarAutoCloseCts = null;
                 // Lost connection gets no timer; it stays until a success state replaces it.
                 autoCloseWhenHidden = false;
                 break;
