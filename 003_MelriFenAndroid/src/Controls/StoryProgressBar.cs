@@ -91,7 +91,7 @@ public class StoryProgressBar : FrameLayout
     /// </summary>
     public void EndProgress()
     {
-        _animator.End();
+        _animator?.End();
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ public class StoryProgressBar : FrameLayout
     /// </summary>
     public void ResetProgress()
     {
-        if (_animator.IsRunning)
+        if (_animator?.IsRunning == true)
         {
             _isCancel = true;
             _animator.Cancel();
@@ -110,7 +110,7 @@ public class StoryProgressBar : FrameLayout
 
     public void CancelProgress()
     {
-        if (_animator.IsRunning)
+        if (_animator?.IsRunning == true)
         {
             _isCancel = true;
             _animator.Cancel();
@@ -157,6 +157,7 @@ public class StoryProgressBar : FrameLayout
     {
         _progressBar.LayoutParameters.Width = 0;
         _progressBar.LayoutParameters.Height = DensityHelper.DpToPx(BarHeight, this.Context);
+        _progressBar.RequestLayout();
     }
 
     private void ConfigurateAnimator()
