@@ -12,7 +12,7 @@ namespace MelriFen.Android.Utils;
 ///    - Restarts the intent given to the activity (it will have a fresh activity instance provided Intent flags are set correctly)
 ///    - It then exit(0)s itself
 /// </summary>
-[Activity(Theme = "@style/MyTheme", ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, LaunchMode = LaunchMode.SingleTask)]
+[Activity(Theme = "@style/MyTheme", ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, LaunchMode = LaunchMode.SingleTask, Process = ":self_restart")]
 public class AndroidSelfProcessRestart : Activity
 {
     private const string MainProcessPidKey = "self_restart_main_process_pid";

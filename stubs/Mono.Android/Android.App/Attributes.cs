@@ -19,6 +19,7 @@ namespace Android.App
 		public LaunchMode LaunchMode { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; } = ScreenOrientation.Unspecified;
 		public ConfigChanges ConfigurationChanges { get; set; }
+		public string Process { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
