@@ -45,7 +45,7 @@ namespace MelriFen.Android.Utils
         private readonly Dictionary<AssetDiscountType, Dictionary<string, MapMarkerIconConfig>> _markerIconsLarge;
         private readonly Dictionary<AssetDiscountType, Dictionary<string, MapMarkerIconConfig>> _markerIconsMedium;
         /// <summary>
-        /// Keyed by scale, then by icon id plus discount flag. It never holds more than one scale.
+        /// Keyed by scale, then by icon id plus discount type. It never holds more than one scale.
         /// </summary>
         private readonly Dictionary<float, Dictionary<string, MapMarkerIconConfig>> _markerIconsMediumScaledCache;
         /// <summary>
@@ -163,6 +163,8 @@ namespace MelriFen.Android.Utils
                 // the caller through tcs, so the await below resumes once that block has run.
                 Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() =>
                 {
+                    try
+                    {
                     _mapMarkerAssetLargeSelectedView.SetServiceColorBackground(asset.ServiceType);
                     _mapMarkerAssetLargeSelectedView.SetDiscountIcon(GetDiscountType(asset.DiscountType));
                     _mapMarkerAssetLargeSelectedView.SetDiscountIconVisibility(asset.IsAnyDiscountAvailable);
@@ -188,6 +190,11 @@ namespace MelriFen.Android.Utils
                     float fixAnchorXPath = markerAnchorXFromLeft / bitmap.Width;
 
                     tcs.SetResult(new MapMarkerIconConfig(bitmap, new(fixAnchorXPath, 1.2f)));
+                    }
+                    catch (System.Exception ex)
+                    {
+                        tcs.TrySetException(ex);
+                    }
                 });
 
                 return await tcs.Task;
@@ -221,6 +228,8 @@ namespace MelriFen.Android.Utils
                 // keep whatever state the shared selected view was last given.
                 Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() =>
                 {
+                    try
+                    {
                     _mapMarkerAssetLargeSelectedView.SetServiceColorBackground(service.ServiceType);
                     _mapMarkerAssetLargeSelectedView.SetServicePrice(GetFormattedPrice(service.PricePerMinute));
                     _mapMarkerAssetLargeSelectedView.SetDiscountIconVisibility(false);
@@ -237,6 +246,11 @@ namespace MelriFen.Android.Utils
                     float fixAnchorXPath = markerAnchorXFromLeft / bitmap.Width;
 
                     tcs.SetResult(new MapMarkerIconConfig(bitmap, new(fixAnchorXPath, 1.2f)));
+                    }
+                    catch (System.Exception ex)
+                    {
+                        tcs.TrySetException(ex);
+                    }
                 });
 
                 return await tcs.Task;
@@ -691,15 +705,13 @@ namespace MelriFen.Android.Utils
         private MapMarkerIconConfig GetScaledMarkerIcon(MapMarkerIconConfig mapMarkerIconConfig, AssetItemViewModel asset, float scale)
         {
             // Keep cache key as icon id + discount status
-            var cacheKey = $"{GetIconId(asset)}{asset.IsAnyDiscountAvailable}";
+            var cacheKey = $"{GetIconId(asset)}{GetDiscountType(asset.DiscountType)}";
                 
             // Check if we already have bitmap in cache
             // If the scale has changed, clear the cache and add the new scale
             if (_markerIconsMediumScaledCache.TryGetValue(scale, out var dictionaryWithIcons))
             {
-                // A hit needs both the same scale and the same icon id plus discount flag. The
-                // discount type itself is not in the key, so two discount variants of one icon
-                // share a scaled entry.
+                // A hit needs both the same scale and the same icon id plus mapped discount type.
                 if(dictionaryWithIcons.TryGetValue(cacheKey, out var scaledIcon))
                     return scaledIcon;
             }
