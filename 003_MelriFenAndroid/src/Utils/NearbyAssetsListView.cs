@@ -12,6 +12,7 @@ using MvvmCross.Converters;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding.Views;
 
 namespace MelriFen.Android.Utils
 {
@@ -32,7 +33,7 @@ namespace MelriFen.Android.Utils
         {
             // The adapter is created here rather than in layout XML, so every instance uses the
             // custom holder below.
-            Adapter = new NearbyAssetsListViewItemViewAdapter(new MvxAndroidBindingContext(context, context, null));
+            Adapter = new NearbyAssetsListViewItemViewAdapter(new MvxAndroidBindingContext(context, (IMvxLayoutInflaterHolder)context, null));
             OverScrollMode = OverScrollMode.Never;
         }
         
