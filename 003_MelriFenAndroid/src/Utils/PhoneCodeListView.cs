@@ -60,8 +60,8 @@ namespace MelriFen.Android.Utils
                 set.Bind(titleLayout).For(t => t.Visibility).To(vm => vm.FirstItem).WithConversion<BooleanToVisibiltyValueConverter>(true);
 
                 var icon = Content.FindViewById<MainCachedImage>(Resource.Id.icon_image);
-                // LocalPath only stores the value on MainCachedImage and loads no image by itself.
-                set.Bind(icon).For(c => c.LocalPath).To(vm => vm.Country.Icon);
+                // ImagePath is the cached image's source, so setting it loads the flag.
+                set.Bind(icon).For("ImagePath").To(vm => vm.Country.Icon);
                 var title = Content.FindViewById<TextView>(Resource.Id.title_textview);
                 set.Bind(title).For(t => t.Text).To(vm => vm.Country.Phone).OneWay();
                 var native = Content.FindViewById<TextView>(Resource.Id.native_textview);
