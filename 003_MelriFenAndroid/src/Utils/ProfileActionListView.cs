@@ -29,6 +29,7 @@ namespace MelriFen.Android.Utils
             // part as the footer.
             var view = LayoutInflater.From(Context).Inflate(Resource.Layout.profile_action_list_item, null);
             AndroidX.ConstraintLayout.Widget.ConstraintLayout layout = view.FindViewById<AndroidX.ConstraintLayout.Widget.ConstraintLayout>(Resource.Id.customSeparator);
+            (layout.Parent as ViewGroup)?.RemoveView(layout);
             AddFooterView(layout);
             Adapter = new ProfileActionListItemViewAdapter(context);
         }
