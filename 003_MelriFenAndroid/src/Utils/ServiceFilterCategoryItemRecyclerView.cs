@@ -11,6 +11,7 @@ using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Enum;
 using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Binding.Views;
 
 namespace MelriFen.Android.Utils
 {
@@ -22,7 +23,7 @@ namespace MelriFen.Android.Utils
         public ServiceFilterCategoryItemRecyclerView(Context context, IAttributeSet attrs)
              : base(context, attrs)
         {
-            Adapter = new ServiceFilterCategoryItemRecyclerAdapter(new MvxAndroidBindingContext(context, context, null));
+            Adapter = new ServiceFilterCategoryItemRecyclerAdapter(new MvxAndroidBindingContext(context, (IMvxLayoutInflaterHolder)context, null));
 
             // Dividers are drawn with a custom drawable, replacing the decorator's default
             // drawable.
