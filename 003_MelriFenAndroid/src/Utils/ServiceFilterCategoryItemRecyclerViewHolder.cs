@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Android.Views;
 using Android.Widget;
 using AndroidX.CardView.Widget;
@@ -17,6 +18,8 @@ namespace MelriFen.Android.Utils;
 public class ServiceFilterCategoryItemRecyclerViewHolder : MvxRecyclerViewHolder
 {
     private readonly CardView _itemWrapperCardView;
+    private ServiceFilterItemViewModel _subscribedViewModel;
+    private PropertyChangedEventHandler _propertyChangedHandler;
 
     public ServiceFilterCategoryItemRecyclerViewHolder(View itemView,
         IMvxAndroidBindingContext context) : base(itemView, context)
@@ -52,11 +55,17 @@ public class ServiceFilterCategoryItemRecyclerViewHolder : MvxRecyclerViewHolder
     }
 
     /// <summary>
-    /// Call after DataContext is set. Each call adds another PropertyChanged handler and none is
-    /// ever removed, so a reused holder may still react to an item it no longer shows.
+    /// Call after DataContext is set. Each call removes the PropertyChanged handler added by the
+    /// previous call before adding one for the current item.
     /// </summary>
     public void BindCardBackgroundColor()
     {
+        if (_subscribedViewModel is not null)
+        {
+            _subscribedViewModel.PropertyChanged -= _propertyChangedHandler;
+            _subscribedViewModel = null;
+        }
+
         if (DataContext is not ServiceFilterItemViewModel viewModel)
         {
             return;
@@ -65,13 +74,15 @@ public class ServiceFilterCategoryItemRecyclerViewHolder : MvxRecyclerViewHolder
         // Paint the current state at once, because the handler below only fires on later changes.
         UpdateCardbackgroundColor(viewModel.IsChecked);
 
-        viewModel.PropertyChanged += (_, a) =>
+        _propertyChangedHandler = (_, a) =>
         {
             if (a.PropertyName == nameof(viewModel.IsChecked))
             {
                 UpdateCardbackgroundColor(viewModel.IsChecked);
             }
         };
+        viewModel.PropertyChanged += _propertyChangedHandler;
+        _subscribedViewModel = viewModel;
     }
 
     private void UpdateCardbackgroundColor(bool isChecked)
