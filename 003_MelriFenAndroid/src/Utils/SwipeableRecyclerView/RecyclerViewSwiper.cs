@@ -56,8 +56,8 @@ public class RecyclerViewSwiper
 
         //  Shift the background behind the swiped View
         _canvas.ClipRect(
-            itemView.Right, itemView.Top,
-            itemView.Right + (int)_dX,
+            itemView.Right + (int)_dX, itemView.Top,
+            itemView.Right,
             itemView.Bottom);
 
         var swipeBackgroundColorDrawable = new ColorDrawable(config.SwipeLeftBackgroundColor);
