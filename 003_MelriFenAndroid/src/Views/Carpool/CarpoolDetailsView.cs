@@ -24,6 +24,8 @@ namespace MelriFen.Android.Views.Carpool
     {
         public override bool UseXForClose => true;
 
+        private System.ComponentModel.PropertyChangedEventHandler _propertyChangedHandler;
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
@@ -114,7 +116,12 @@ namespace MelriFen.Android.Views.Carpool
             // These visibilities are set by hand on property changes rather than through bindings,
             // so they only update when one of the named properties is raised. Renaming a view
             // model property without updating these strings stops the updates without any error.
-            ViewModel.PropertyChanged += (sender, e) =>
+            if (_propertyChangedHandler != null)
+            {
+                ViewModel.PropertyChanged -= _propertyChangedHandler;
+            }
+
+            _propertyChangedHandler = (sender, e) =>
             {
                 if (e.PropertyName == "CarpoolDetails")
                 {
@@ -144,6 +151,7 @@ namespace MelriFen.Android.Views.Carpool
                     requestBtn.Visibility = this.GetRequestButtonVisibility();
                 }
             };
+            ViewModel.PropertyChanged += _propertyChangedHandler;
 
             // Apply activates all the bindings declared above. Bindings declared after this call
             // would not take effect.
@@ -226,9 +234,8 @@ namespace MelriFen.Android.Views.Carpool
                 return;
             }
 
-            // This reads Requests without a null check, so Requests must be non-null whenever
-            // CarpoolDetails is set.
-            if (ViewModel.CarpoolDetails.Requests.Count == 0)
+            // A null or empty Requests list leaves the container empty.
+            if (ViewModel.CarpoolDetails.Requests == null || ViewModel.CarpoolDetails.Requests.Count == 0)
             {
                 return;
             }
@@ -256,6 +263,17 @@ namespace MelriFen.Android.Views.Carpool
                     requestsContainer.AddView(requestView);
                 }
             }
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_propertyChangedHandler != null)
+            {
+                ViewModel.PropertyChanged -= _propertyChangedHandler;
+                _propertyChangedHandler = null;
+            }
+
+            base.OnDestroyView();
         }
 
         public CarpoolDetailsView()
