@@ -25,6 +25,8 @@ namespace MelriFen.Android.Views.Carpool
         PopExitAnimation = Resource.Animation.slide_out_right)]
     public class CarpoolFindListingView : BaseFragment<CarpoolFindListingViewModel>
     {
+        private global::System.ComponentModel.PropertyChangedEventHandler _filteredListingsChangedHandler;
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
@@ -87,15 +89,26 @@ namespace MelriFen.Android.Views.Carpool
 
             // The cards are built by hand rather than bound. Each change to
             // FilteredCarpoolListings rebuilds the whole list from scratch.
-            ViewModel.PropertyChanged += (sender, e) =>
+            _filteredListingsChangedHandler = (sender, e) =>
             {
                 if (e.PropertyName == nameof(CarpoolFindListingViewModel.FilteredCarpoolListings))
                 {
                     PopulateCarpools(carpoolsLayout, ViewModel.FilteredCarpoolListings);
                 }
             };
+            ViewModel.PropertyChanged += _filteredListingsChangedHandler;
 
             bindingSet.Apply();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_filteredListingsChangedHandler != null && ViewModel != null)
+            {
+                ViewModel.PropertyChanged -= _filteredListingsChangedHandler;
+            }
+            _filteredListingsChangedHandler = null;
+            base.OnDestroyView();
         }
 
         /// <summary>
