@@ -10,6 +10,7 @@ using MelriFen.Api.Dto;
 using MelriFen.Api.Dto.Enum;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Carpool.Chat;
+using System.ComponentModel;
 
 namespace MelriFen.Android.Views.Carpool.Chat
 {
@@ -32,6 +33,10 @@ namespace MelriFen.Android.Views.Carpool.Chat
         private TextView _acceptButtonLabel;
         private TextView _departureTimeLabel;
         private CardView _detailsWrapper;
+        private CarpoolChatViewModel _subscribedVm;
+        private PropertyChangedEventHandler _acceptRunningHandler;
+        private PropertyChangedEventHandler _rejectRunningHandler;
+        private PropertyChangedEventHandler _cancelRunningHandler;
 
         public CarpoolChatEventItem(Context context) : base(context) => Initialize(context);
 
@@ -40,8 +45,8 @@ namespace MelriFen.Android.Views.Carpool.Chat
         public CarpoolChatEventItem(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) => Initialize(context);
 
         /// <summary>
-        /// Every call adds new click and command handlers without removing earlier ones, so a
-        /// reused item runs handlers for every item it has shown. The departure time is read with
+        /// Every call adds new click handlers without removing earlier ones, so a
+        /// reused item runs click handlers for every item it has shown. The departure time is read with
         /// .Value, so an item without a departure date throws here.
         /// </summary>
         public void UpdateData(CarpoolChatMessageItemDto item, CarpoolChatViewModel mainVm)
@@ -99,7 +104,10 @@ namespace MelriFen.Android.Views.Carpool.Chat
             // When the shared command stops running, the buttons are restored from this item's
             // status as it stood when UpdateData ran, because the captured item is not reloaded
             // here.
-            mainVm.AcceptRequestCommand.PropertyChanged += (sender, e) =>
+            SetCommandHandlers(false);
+            _subscribedVm = mainVm;
+
+            _acceptRunningHandler = (sender, e) =>
             {
                 if (e.PropertyName == nameof(mainVm.AcceptRequestCommand.IsCommandRunning) && !mainVm.AcceptRequestCommand.IsCommandRunning)
                 {
@@ -107,7 +115,7 @@ namespace MelriFen.Android.Views.Carpool.Chat
                 }
             };
 
-            mainVm.RejectRequestCommand.PropertyChanged += (sender, e) =>
+            _rejectRunningHandler = (sender, e) =>
             {
                 if (e.PropertyName == nameof(mainVm.RejectRequestCommand.IsCommandRunning) && !mainVm.RejectRequestCommand.IsCommandRunning)
                 {
@@ -115,13 +123,14 @@ namespace MelriFen.Android.Views.Carpool.Chat
                 }
             };
 
-            mainVm.CancelRequestCommand.PropertyChanged += (sender, e) =>
+            _cancelRunningHandler = (sender, e) =>
             {
                 if (e.PropertyName == nameof(mainVm.CancelRequestCommand.IsCommandRunning) && !mainVm.CancelRequestCommand.IsCommandRunning)
                 {
                     HandleButtonVisibility(item);
                 }
             };
+            SetCommandHandlers(true);
 
             _detailsWrapper.Click += (s, a) =>
             {
@@ -130,6 +139,38 @@ namespace MelriFen.Android.Views.Carpool.Chat
 
             _fromToLabel.Text = item.AddressFrom + " - " + item.AddressTo;
             _departureTimeLabel.Text = item.ListingDepartureDateTime.Value.GetCarpoolStatusMessageDateFormat();
+        }
+
+        // The command handlers are held only while the item is attached, so a removed item no
+        // longer follows the long-lived view model.
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            SetCommandHandlers(true);
+        }
+
+        protected override void OnDetachedFromWindow()
+        {
+            SetCommandHandlers(false);
+            base.OnDetachedFromWindow();
+        }
+
+        private void SetCommandHandlers(bool attach)
+        {
+            if (_subscribedVm == null)
+            {
+                return;
+            }
+
+            _subscribedVm.AcceptRequestCommand.PropertyChanged -= _acceptRunningHandler;
+            _subscribedVm.RejectRequestCommand.PropertyChanged -= _rejectRunningHandler;
+            _subscribedVm.CancelRequestCommand.PropertyChanged -= _cancelRunningHandler;
+            if (attach)
+            {
+                _subscribedVm.AcceptRequestCommand.PropertyChanged += _acceptRunningHandler;
+                _subscribedVm.RejectRequestCommand.PropertyChanged += _rejectRunningHandler;
+                _subscribedVm.CancelRequestCommand.PropertyChanged += _cancelRunningHandler;
+            }
         }
 
         private void Initialize(Context context)
