@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -16,6 +17,7 @@ namespace MelriFen.Android.Views.Carpool.Chat
     public class CarpoolChatListView : BaseFragment<CarpoolChatListViewModel>
     {
         private LinearLayout _noChatsWrapper;
+        private PropertyChangedEventHandler _viewModelPropertyChanged;
 
         public override bool UseXForClose => true;
 
@@ -54,13 +56,14 @@ namespace MelriFen.Android.Views.Carpool.Chat
             var progressBar = View.FindViewById<ProgressBar>(Resource.Id.carpool_chat_list_progress);
             set.Bind(progressBar).For(t => t.Visibility).To(vm => vm.IsLoading).WithConversion<BooleanToVisibiltyValueConverter>();
             
-            // The empty-state panel starts hidden and is shown only once IsLoading turns false and
+            // The empty-state panel starts hidden and is shown only when IsLoading is false and
             // HasActiveChats is false, so it does not flash while loading.
             _noChatsWrapper.Visibility = ViewStates.Gone;
+            ToggleNoChatWrapperView();
             PopulateData();
             // The handler reacts to property names only. Replacing the Chats collection triggers a
             // rebuild, but adding to the existing list without raising Chats does not.
-            ViewModel.PropertyChanged += (s, a) =>
+            _viewModelPropertyChanged = (s, a) =>
             {
                 if (a.PropertyName == nameof(ViewModel.IsLoading))
                 {
@@ -72,8 +75,20 @@ namespace MelriFen.Android.Views.Carpool.Chat
                     PopulateData();
                 }
             };
+            ViewModel.PropertyChanged += _viewModelPropertyChanged;
 
             set.Apply();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_viewModelPropertyChanged != null)
+            {
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+                _viewModelPropertyChanged = null;
+            }
+
+            base.OnDestroyView();
         }
 
         /// <summary>
