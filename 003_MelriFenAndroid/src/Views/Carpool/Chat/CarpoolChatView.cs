@@ -75,10 +75,7 @@ namespace MelriFen.Android.Views.Carpool.Chat
             _noChatsWrapper.Visibility = ViewStates.Gone;
             // The ViewModel event may be raised off the UI thread, so view changes are marshalled
             // to the main thread.
-            ViewModel.ChatMessagesUpdated += (s, a) => Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() => {
-                AddChatMessages(a);
-                ToggleNoChatWrapperView();
-            }); ;
+            ViewModel.ChatMessagesUpdated += OnChatMessagesUpdated;
             ViewModel.PropertyChanged += (s, a) => 
             {
                 if (a.PropertyName == nameof(ViewModel.CanSendMessage)) 
@@ -137,7 +134,20 @@ namespace MelriFen.Android.Views.Carpool.Chat
             // The keyboard is hidden before the view is torn down, so it does not stay open over
             // the previous screen.
             HideKeyboard();
+            ViewModel.ChatMessagesUpdated -= OnChatMessagesUpdated;
             base.OnDestroyView();
+        }
+
+        private void OnChatMessagesUpdated(object sender, List<CarpoolChatMessageItemDto> a)
+        {
+            Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() => {
+                if (View == null)
+                {
+                    return;
+                }
+                AddChatMessages(a);
+                ToggleNoChatWrapperView();
+            });
         }
 
         /// <summary>
