@@ -31,6 +31,18 @@ namespace MelriFen.Android.Views.Carpool
     {
         public override bool UseXForClose { get; } = true;
 
+        private System.ComponentModel.PropertyChangedEventHandler _listingsChangedHandler;
+
+        public override void OnDestroyView()
+        {
+            if (_listingsChangedHandler != null && ViewModel != null)
+            {
+                ViewModel.PropertyChanged -= _listingsChangedHandler;
+            }
+            _listingsChangedHandler = null;
+            base.OnDestroyView();
+        }
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
             Bundle savedInstanceState)
         {
@@ -102,7 +114,11 @@ namespace MelriFen.Android.Views.Carpool
                 // The trip rows are built by hand rather than bound, so they are rebuilt only when
                 // the list property itself is raised; changes inside an existing list do not
                 // refresh the screen.
-                ViewModel.PropertyChanged += (sender, e) =>
+                if (_listingsChangedHandler != null)
+                {
+                    ViewModel.PropertyChanged -= _listingsChangedHandler;
+                }
+                _listingsChangedHandler = (sender, e) =>
                 {
                     if (e.PropertyName == nameof(ViewModel.ScheduledCarpoolListings))
                     {
@@ -115,6 +131,7 @@ namespace MelriFen.Android.Views.Carpool
                         PopulateTripsLayout(recentLayout, ViewModel.RecentCarpoolListings, true);
                     }
                 };
+                ViewModel.PropertyChanged += _listingsChangedHandler;
             }
 
             // Apply is called last so that every binding declared above is active together.
