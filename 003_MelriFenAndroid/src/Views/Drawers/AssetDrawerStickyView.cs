@@ -24,6 +24,13 @@ namespace MelriFen.Android.Views.Drawers
             return _view;
         }
 
+        public override void OnDestroyView()
+        {
+            _view?.ViewTreeObserver?.RemoveOnGlobalLayoutListener(this);
+            _view = null;
+            base.OnDestroyView();
+        }
+
         public void OnGlobalLayout()
         {
             // Global layout fires on every layout pass, so only a positive height that differs
