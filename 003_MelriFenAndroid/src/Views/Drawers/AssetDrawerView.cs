@@ -566,11 +566,12 @@ namespace MelriFen.Android.Views.Drawers
                         {
                             if (ViewModel.SelectedAssetItem != null)
                             {
-                                // Return keeps the articles group in its current visibility; only
-                                // an empty or null list hides it.
+                                // A non-empty list shows the articles group; an empty or null list
+                                // hides it.
                                 if (ViewModel.IntercomArticles != null && ViewModel.IntercomArticles.Count != 0)
                                 {
                                     PopulateIntercomArticles();
+                                    articlesGroup.Visibility = ViewStates.Visible;
                                     return;
                                 }
                                 articlesGroup.Visibility = ViewStates.Gone;
