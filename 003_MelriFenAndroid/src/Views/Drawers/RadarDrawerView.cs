@@ -48,6 +48,7 @@ namespace MelriFen.Android.Views.Drawers
         private TextView? _collapsedContentHeightView;
         private NestedScrollView? _mainScrollView;
         private TextView? _settingsToggleText;
+        private RadarDrawerCallback? _sheetCallback;
 
         public EventHandler? Slide { get; set; }
 
@@ -142,7 +143,12 @@ namespace MelriFen.Android.Views.Drawers
             _bottomSheetBehavior.Hideable = true;
 
             // Setup callback in sheet
+            if (_sheetCallback != null)
+            {
+                _bottomSheetBehavior.RemoveBottomSheetCallback(_sheetCallback);
+            }
             var callback = new RadarDrawerCallback(ViewModel.CloseRadarCommand);
+            _sheetCallback = callback;
             _bottomSheetBehavior.AddBottomSheetCallback(callback);
             callback.Slide += (s, a) =>
             {
