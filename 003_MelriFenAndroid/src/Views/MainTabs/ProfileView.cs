@@ -24,6 +24,8 @@ namespace MelriFen.Android.Views.MainTabs
     [Register("melriFen.android.views.mainTabs.ProfileView")]
     public class ProfileView : BaseFragment<ProfileViewModel>
     {
+        private System.ComponentModel.PropertyChangedEventHandler _propertyChangedHandler;
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {            
             base.OnCreateView(inflater, container, savedInstanceState);
@@ -86,9 +88,11 @@ namespace MelriFen.Android.Views.MainTabs
 
             set.Apply();
 
-            // This handler is never removed; each SetBindings call adds another one for this view
-            // model.
-            ViewModel.PropertyChanged += (sender, e) =>
+            // Any handler from an earlier binding setup is removed first, so only one is attached
+            // to this view model.
+            if (_propertyChangedHandler != null)
+                ViewModel.PropertyChanged -= _propertyChangedHandler;
+            _propertyChangedHandler = (sender, e) =>
             {
                 if (e.PropertyName == nameof(ViewModel.ProfileImage))
                 {
@@ -105,6 +109,7 @@ namespace MelriFen.Android.Views.MainTabs
                     UpdateLoyaltySummaryView(actionList, loyaltyContainer);
                 }
             };
+            ViewModel.PropertyChanged += _propertyChangedHandler;
         }
 
         private void UpdateLoyaltySummaryView(ProfileActionListView actionList, View loyaltyContainer)
