@@ -67,11 +67,11 @@ namespace MelriFen.Android.Views.Map.Markers
 
                 // Submit().Get() blocks until Glide finishes, so the load is run on a pool thread
                 // rather than on the caller's thread.
-                await Task.Run(() =>
+                var bitmap = await Task.Run(() =>
                 {
-                    var bitmap = Glide.With(serviceIconImageView).AsBitmap().Load(url).Submit().Get();
-                    serviceIconImageView.SetImageBitmap(bitmap as Bitmap);
+                    return Glide.With(serviceIconImageView).AsBitmap().Load(url).Submit().Get();
                 });
+                serviceIconImageView.SetImageBitmap(bitmap as Bitmap);
             }
             catch (Exception ex)
             {
