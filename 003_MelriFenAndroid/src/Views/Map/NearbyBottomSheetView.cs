@@ -40,6 +40,8 @@ namespace MelriFen.Android.Views.Map
         private NearbyAssetsListView _assetList;
 
         private int? _stateBeforeMinimize;
+        private MvxSubscriptionToken _assetSelectedToken;
+        private MvxSubscriptionToken _radarDrawerStateToken;
         private float _halfExpandedHeight;
         private int _peekHeightPixels;
 
@@ -113,8 +115,8 @@ namespace MelriFen.Android.Views.Map
             };
 
             // Strong references keep these handlers alive as long as the messenger holds them.
-            Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<AssetSelectedMessage>(AssetSelectedMessageBehaviour, MvxReference.Strong);
-            Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<RadarDrawerStateChangedMessage>(OnRadarDrawerStateChanged, MvxReference.Strong);
+            _assetSelectedToken = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<AssetSelectedMessage>(AssetSelectedMessageBehaviour, MvxReference.Strong);
+            _radarDrawerStateToken = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<RadarDrawerStateChangedMessage>(OnRadarDrawerStateChanged, MvxReference.Strong);
 
             // The sheet starts half-expanded.
             _bottomSheetBehavior.State = BottomSheetBehavior.StateHalfExpanded;
@@ -365,6 +367,11 @@ namespace MelriFen.Android.Views.Map
                 HideView();
                 // Gives the hide animation 200 ms before the sheet is resized.
                 await Task.Delay(200);
+                if (!ViewModel.NoNearbyAssets)
+                {
+                    ResetView();
+                    return;
+                }
 
                 var expandedHeightDp = GetHalfExpandedHeightWithCorrection();
                 var height = DensityHelper.DpToPx(expandedHeightDp, MapView.Instance.Context);
