@@ -35,6 +35,8 @@ namespace MelriFen.Android.Views.Misc
         PopExitAnimation = Resource.Animation.slide_out_right)]
     public class AgreementsView : BaseFragment<AgreementsViewModel>
     {
+        private PropertyChangedEventHandler _agreementsChangedHandler;
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
@@ -52,6 +54,17 @@ namespace MelriFen.Android.Views.Misc
             }
 
             base.OnViewCreated(view, savedInstanceState);
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_agreementsChangedHandler != null)
+            {
+                ViewModel.PropertyChanged -= _agreementsChangedHandler;
+                _agreementsChangedHandler = null;
+            }
+
+            base.OnDestroyView();
         }
 
         protected override void SetBindings()
@@ -89,15 +102,16 @@ namespace MelriFen.Android.Views.Misc
 
             set.Apply();
 
-            // This handler is never detached, so it lives as long as the view model and rebuilds
-            // the rows each time Agreements is replaced.
-            ViewModel.PropertyChanged += (sender, args) =>
+            // This handler is detached when the view is destroyed, and rebuilds the rows each
+            // time Agreements is replaced while the view exists.
+            _agreementsChangedHandler = (sender, args) =>
             {
                 if (args.PropertyName == nameof(ViewModel.Agreements))
                 {
                     SetAgreements();
                 }
             };
+            ViewModel.PropertyChanged += _agreementsChangedHandler;
         }
 
         /// <summary>
@@ -178,10 +192,11 @@ namespace MelriFen.Android.Views.Misc
                 var checkedThumbDrawableDisabledFilterColor = new PorterDuffColorFilter(Color.ParseColor("#96EF4B19"), PorterDuff.Mode.SrcAtop);
                 var checkedTrackDrawableFilterColor = new PorterDuffColorFilter(Color.ParseColor("#48EF4B19"), PorterDuff.Mode.SrcAtop);
 
-                // The start tint is set here because Checked is never set to the agreement's start
-                // state, and the handler below only runs on later changes.
+                // The start state and tint are set here, before the handlers below are attached,
+                // because they only run on later changes.
                 if (a.Confirmed)
                 {
+                    switchCompat.Checked = true;
                     // The paler thumb applies only at first draw; once toggled, the handler below
                     // always uses the full-strength colour.
                     switchCompat.ThumbDrawable.SetColorFilter(a.IsDisabled ? checkedThumbDrawableDisabledFilterColor : checkedThumbDrawableFilterColor);
