@@ -68,6 +68,7 @@ namespace MelriFen.Android.Views.Misc.Feedback
         /// changes.
         /// </summary>
         private LinearLayout _requiredLabelWrapper;
+        private System.ComponentModel.PropertyChangedEventHandler _viewModelPropertyChanged;
 
         public override bool UseXForClose => true;
 
@@ -94,6 +95,8 @@ namespace MelriFen.Android.Views.Misc.Feedback
         {
             if (View == null)
                 return;
+
+            _photosFlexboxLayout = null;
 
             View.FindViewById<TextView>(Resource.Id.carDamageInfoMessageTitle).Text = "FeedbackViewModel.CarDamageInfoMessage".GetTranslated();
 
@@ -190,16 +193,18 @@ namespace MelriFen.Android.Views.Misc.Feedback
                 PopulatePhotos();
             }
 
-            // Subscribed on every SetBindings call and never removed; each call adds one more
-            // handler to the same view model.
-            ViewModel.PropertyChanged += (s, e) =>
+            // Subscribed on every SetBindings call; the handler from an earlier call is removed
+            // first, so the view model holds only one.
+            if (_viewModelPropertyChanged != null)
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+            _viewModelPropertyChanged = (s, e) =>
             {
                 if (e.PropertyName == nameof(ViewModel.IsLoading))
                 {
                     cancelButton.Visibility = ViewModel.IsCancelReservation ? ViewStates.Visible : ViewStates.Gone;
 
-                    // PopulateChips adds rows without clearing chipsLayout, so each IsLoading
-                    // change appends another full set of chip rows.
+                    // PopulateChips clears chipsLayout before adding rows, so each IsLoading
+                    // change rebuilds the chip rows.
                     PopulateChips();
                     PopulatePhotos();
                 }
@@ -225,6 +230,7 @@ namespace MelriFen.Android.Views.Misc.Feedback
                         : ViewStates.Gone;
                 }
             };
+            ViewModel.PropertyChanged += _viewModelPropertyChanged;
 
             ViewModel.HidePhotoActionsOverlayRequested += (_, __) => 
             {
@@ -258,6 +264,7 @@ namespace MelriFen.Android.Views.Misc.Feedback
         private void PopulateChips()
         {
             var chipsLay = View.FindViewById<LinearLayout>(Resource.Id.chipsLayout);
+            chipsLay.RemoveAllViews();
 
             foreach (var chips in ViewModel.ReasonChipsAsGrid)
             {
