@@ -18,6 +18,8 @@ namespace MelriFen.Android.Views.Misc.Pricing
     [MvxFragmentPresentation(FragmentContentId = global::Android.Resource.Id.Content, EnterAnimation = Resource.Animation.Pricing_Fragment_Enter, ExitAnimation = Resource.Animation.Pricing_Fragment_Exit, PopEnterAnimation = Resource.Animation.Pricing_Fragment_PopEnter, PopExitAnimation = Resource.Animation.Pricing_Fragment_PopExit, AddToBackStack = true)]
     public class PricingPackageDetailsView : BaseFragment<PricingPackageDetailsViewModel>
     {
+        private PropertyChangedEventHandler _viewModelPropertyChanged;
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             // The base call runs first so the fragment's shared setup is done before the layout is
@@ -25,6 +27,15 @@ namespace MelriFen.Android.Views.Misc.Pricing
             base.OnCreateView(inflater, container, savedInstanceState);
 
             return this.BindingInflate(Resource.Layout.PricingPackageDetailsView, null);
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_viewModelPropertyChanged != null && ViewModel != null)
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+            _viewModelPropertyChanged = null;
+
+            base.OnDestroyView();
         }
 
         protected override void SetBindings()
@@ -116,8 +127,10 @@ namespace MelriFen.Android.Views.Misc.Pricing
                 this.View.FindViewById<ImageView>(Resource.Id.mainImage).SetImageResource(Resource.Drawable.relocation_promotion_banner);
             }
 
-            // This handler is attached on every SetBindings call and is never removed.
-            ViewModel.PropertyChanged += (_, e) =>
+            // This handler replaces any earlier one and is removed when the view is destroyed.
+            if (_viewModelPropertyChanged != null)
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+            _viewModelPropertyChanged = (_, e) =>
             {
                 switch (e.PropertyName)
                 {
@@ -137,6 +150,7 @@ namespace MelriFen.Android.Views.Misc.Pricing
                         break;
                 };
             };
+            ViewModel.PropertyChanged += _viewModelPropertyChanged;
         }
 
         private void SetUpNavigationBar(MvxFluentBindingDescriptionSet<PricingPackageDetailsView, PricingPackageDetailsViewModel> set)
