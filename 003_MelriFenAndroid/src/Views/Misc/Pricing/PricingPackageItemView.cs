@@ -1,3 +1,4 @@
+using System;
 using Android.Content;
 using Android.Transitions;
 using Android.Views;
@@ -29,6 +30,7 @@ namespace MelriFen.Android.Views.Misc.Pricing
         private TextView _startPriceValueLabel;
 
         private ConstraintLayout _mainWrapper;
+        private PricingPackageItemViewModel _item;
 
         public PricingPackageItemView(Context context) : base(context)
         {
@@ -41,12 +43,12 @@ namespace MelriFen.Android.Views.Misc.Pricing
             IMvxAsyncCommand<PricingPackageItemViewModel> openDetails,
             bool isRecreate = false)
         {
-            // The handler is added on every call and never removed, so each call to UpdateData
-            // adds one more handler that reacts to selection changes.
-            item.SelectionChanged += (s, isSelected) =>
-            {
-                AdjustContent(isSelected);
-            };
+            // The handler is moved from the previously bound item to this one, so only the
+            // current item reacts to selection changes.
+            if (_item != null)
+                _item.SelectionChanged -= OnItemSelectionChanged;
+            _item = item;
+            item.SelectionChanged += OnItemSelectionChanged;
 
             _title.Text = item.Title;
             _description.Text = item.Description;
@@ -63,10 +65,13 @@ namespace MelriFen.Android.Views.Misc.Pricing
             {
                 _itemPrice.Visibility = ViewStates.Gone;
                 _description.Visibility = ViewStates.Gone;
+                _additionalPrices.Visibility = ViewStates.Visible;
             }
             else
             {
                 _additionalPrices.Visibility = ViewStates.Gone;
+                _itemPrice.Visibility = ViewStates.Visible;
+                _description.Visibility = ViewStates.Visible;
             }
 
             // Collapsed by default so an unselected card never shows its details before the first
@@ -74,6 +79,8 @@ namespace MelriFen.Android.Views.Misc.Pricing
             if (!item.IsSelected)
             {
                 _descriptionWrapper.Visibility = ViewStates.Gone;
+                _viewMore.Visibility = ViewStates.Gone;
+                _mainWrapper.Background = Context.GetDrawable(Resource.Drawable.pricing_item_border);
             }
 
             // Deferred until after layout so that expanding an already selected card runs on a
@@ -89,13 +96,27 @@ namespace MelriFen.Android.Views.Misc.Pricing
 
             // Selection goes through the item's own callbacks; the selectPackage and openDetails
             // commands passed in are not used here.
-            _mainWrapper.Click += (_, __) => item.ItemClick?.Invoke(this, item);
-            _viewMore.Click += (_, __) =>
-            {
-                // Details open only from a selected card, since the link stays hidden otherwise.
-                if (item.IsSelected)
-                    item.ViewMoreClick?.Invoke(this, item);
-            };
+            _mainWrapper.Click -= OnMainWrapperClick;
+            _mainWrapper.Click += OnMainWrapperClick;
+            _viewMore.Click -= OnViewMoreClick;
+            _viewMore.Click += OnViewMoreClick;
+        }
+
+        private void OnItemSelectionChanged(object sender, bool isSelected)
+        {
+            AdjustContent(isSelected);
+        }
+
+        private void OnMainWrapperClick(object sender, EventArgs e)
+        {
+            _item?.ItemClick?.Invoke(this, _item);
+        }
+
+        private void OnViewMoreClick(object sender, EventArgs e)
+        {
+            // Details open only from a selected card, since the link stays hidden otherwise.
+            if (_item != null && _item.IsSelected)
+                _item.ViewMoreClick?.Invoke(this, _item);
         }
 
         private void AdjustContent(bool isSelected, bool isRecreate = false)
