@@ -1,3 +1,4 @@
+using System;
 using Android.Content;
 using Android.Transitions;
 using Android.Views;
@@ -25,6 +26,9 @@ namespace MelriFen.Android.Views.Misc.Pricing
         private TextView _viewMore;
         private ConstraintLayout _mainWrapper;
         private View _expandedArea;
+        private PricingPackageItemViewModel _boundItem;
+        private EventHandler _mainWrapperClick;
+        private EventHandler _viewMoreClick;
 
         public PricingPackagePromotionView(Context context) : base(context)
         {
@@ -37,12 +41,14 @@ namespace MelriFen.Android.Views.Misc.Pricing
             IMvxAsyncCommand<PricingPackageItemViewModel> openDetails,
             bool isRecreate = false)
         {
-            // A new handler is added on every call and none are removed, so repeated binding
-            // stacks handlers.
-            item.SelectionChanged += (s, isSelected) =>
+            // The handler on the previously bound item is removed before the new item is bound.
+            if (_boundItem != null)
             {
-                AdjustContent(isSelected);
-            };
+                _boundItem.SelectionChanged -= OnSelectionChanged;
+            }
+
+            _boundItem = item;
+            item.SelectionChanged += OnSelectionChanged;
 
             _title.Text = item.Title;
             _itemPrice.Text = item.ItemPrice;
@@ -54,17 +60,31 @@ namespace MelriFen.Android.Views.Misc.Pricing
             // Posted so the initial expand happens after layout; isRecreate makes it instant.
             _description.Post(() =>
             {
-                if (item.IsSelected)
-                {
-                    AdjustContent(item.IsSelected, isRecreate);
-                }
+                AdjustContent(item.IsSelected, isRecreate);
             });
 
             // Unlike the regular card, this card uses the commands passed in, and "view more"
             // fires even when the card is not selected.
-            _mainWrapper.Click += (_, __) => selectPackage?.Execute(item);
+            if (_mainWrapperClick != null)
+            {
+                _mainWrapper.Click -= _mainWrapperClick;
+            }
 
-            _viewMore.Click += (_, __) => openDetails?.Execute(item);
+            _mainWrapperClick = (_, __) => selectPackage?.Execute(item);
+            _mainWrapper.Click += _mainWrapperClick;
+
+            if (_viewMoreClick != null)
+            {
+                _viewMore.Click -= _viewMoreClick;
+            }
+
+            _viewMoreClick = (_, __) => openDetails?.Execute(item);
+            _viewMore.Click += _viewMoreClick;
+        }
+
+        private void OnSelectionChanged(object sender, bool isSelected)
+        {
+            AdjustContent(isSelected);
         }
 
         private void Initialize(Context context)
