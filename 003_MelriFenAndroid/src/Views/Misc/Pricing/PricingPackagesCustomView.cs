@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Android.Animation;
 using Android.Content;
 using Android.Content.Res;
@@ -60,7 +61,19 @@ public class PricingPackagesCustomView : BaseFragment<PricingPackagesCustomViewM
 
     private PricingPackageInformationView? _informationContainer;
 
+    private PropertyChangedEventHandler? _viewModelPropertyChangedHandler;
+
     public override bool UseXForClose => true;
+
+    public override void OnDestroyView()
+    {
+        if (_viewModelPropertyChangedHandler != null && ViewModel != null!)
+        {
+            ViewModel.PropertyChanged -= _viewModelPropertyChangedHandler;
+        }
+        _viewModelPropertyChangedHandler = null;
+        base.OnDestroyView();
+    }
 
     public override View OnCreateView(LayoutInflater? inflater, ViewGroup? container, Bundle? savedInstanceState)
     {
@@ -251,7 +264,7 @@ public class PricingPackagesCustomView : BaseFragment<PricingPackagesCustomViewM
         // The handler reacts to two kinds of change. A cleared package while not loading resets to
         // the empty state. An IsLoading change switches between the loading, empty and calculated
         // states. Every other property is ignored.
-        ViewModel.PropertyChanged += (_, e) =>
+        _viewModelPropertyChangedHandler = (_, e) =>
         {
             if (e.PropertyName == nameof(ViewModel.SelectedCustomPricingPackage) &&
                 ViewModel is { IsLoading: false, SelectedCustomPricingPackage: null })
@@ -308,6 +321,7 @@ public class PricingPackagesCustomView : BaseFragment<PricingPackagesCustomViewM
             _informationContainer!.Visibility = ViewStates.Visible;
             savingsGroup.Visibility = ViewModel.IsSavingsOverPayAsYouGoVisible ? ViewStates.Visible : ViewStates.Gone;
         };
+        ViewModel.PropertyChanged += _viewModelPropertyChangedHandler;
     }
 
     /// <summary>
