@@ -42,6 +42,7 @@ namespace MelriFen.Android.Views.Misc
 
 		ProgressBar _activityIndicator;
 		NestedScrollView _scrollView;
+		System.ComponentModel.PropertyChangedEventHandler _propertyChangedHandler;
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
@@ -122,7 +123,7 @@ namespace MelriFen.Android.Views.Misc
 				UpdateViewsVisibility();
 			}
 
-			ViewModel.PropertyChanged += (sender, e) =>
+			_propertyChangedHandler = (sender, e) =>
 			{
 				// The list source is rebuilt from CategoryItems, not from FilteredServiceItems, to
 				// drop categories that became empty.
@@ -146,8 +147,19 @@ namespace MelriFen.Android.Views.Misc
 					UpdateViewsVisibility();
 				}
 			};
+			ViewModel.PropertyChanged += _propertyChangedHandler;
 
 			set.Apply();
+		}
+
+		public override void OnDestroyView()
+		{
+			if (_propertyChangedHandler != null)
+			{
+				ViewModel.PropertyChanged -= _propertyChangedHandler;
+				_propertyChangedHandler = null;
+			}
+			base.OnDestroyView();
 		}
 
 		void UpdateViewsVisibility()
