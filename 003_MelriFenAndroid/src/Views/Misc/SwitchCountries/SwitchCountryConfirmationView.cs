@@ -87,6 +87,8 @@ namespace MelriFen.Android.Views.Misc.SwitchCountries
                     SetAgreements();
                 }
             };
+
+            SetAgreements();
         }
 
         /// <summary>
@@ -176,10 +178,10 @@ namespace MelriFen.Android.Views.Misc.SwitchCountries
                 var disabledThumbDrawableFilterColor = new PorterDuffColorFilter(Color.ParseColor("#96EF4B19"), PorterDuff.Mode.SrcAtop);
                 var checkedTrackDrawableFilterColor = new PorterDuffColorFilter(Color.ParseColor("#48EF4B19"), PorterDuff.Mode.SrcAtop);
 
-                // Colours only; the initial Checked state is not set here, only when Confirmed
-                // later changes.
+                // Initial Checked state and colours; set before the CheckedChange handler is attached.
                 if (a.Confirmed)
                 {
+                    switchItem.Checked = true;
                     // A confirmed but disabled agreement gets the translucent thumb colour.
                     switchItem.ThumbDrawable.SetColorFilter(a.IsDisabled ? disabledThumbDrawableFilterColor : checkedThumbDrawableFilterColor);
                     switchItem.TrackDrawable.SetColorFilter(checkedTrackDrawableFilterColor);
