@@ -58,15 +58,19 @@ namespace MelriFen.Android.Views.Misc.Toast
                 return;
             }
 
-            _toasts.Clear();
-            // The adapter holds this same list instance, so it must be mutated in place, never
-            // replaced.
-            _toasts.AddRange(toasts);
-            _toastsRecyclerView?.GetAdapter()?.NotifyDataSetChanged();
-            // Snap position is reset without scrolling the list back, so dots mark the first card
-            // even if the list stays scrolled.
-            _currentSnapPosition = 0;
-            UpdatePagination(_toasts.Count, _currentSnapPosition);
+            var items = toasts.ToList();
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
+                _toasts.Clear();
+                // The adapter holds this same list instance, so it must be mutated in place, never
+                // replaced.
+                _toasts.AddRange(items);
+                _toastsRecyclerView?.GetAdapter()?.NotifyDataSetChanged();
+                // Snap position is reset without scrolling the list back, so dots mark the first card
+                // even if the list stays scrolled.
+                _currentSnapPosition = 0;
+                UpdatePagination(_toasts.Count, _currentSnapPosition);
+            });
         }
 
         public void UpdateBottomMargin(int parentBottomMargin)
