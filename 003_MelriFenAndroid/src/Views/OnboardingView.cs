@@ -167,12 +167,11 @@ namespace MelriFen.Android.Views
 
             // The view is made visible before the fade-in, since alpha animates nothing on a view
             // that is gone.
-            if (buttonToShow.Visibility != ViewStates.Visible)
+            var animation = buttonToShow.Animate();
+            animation.Cancel();
+            if (buttonToShow.Visibility != ViewStates.Visible || buttonToShow.Alpha < 1)
             {
                 buttonToShow.Visibility = ViewStates.Visible;
-                var animation = buttonToShow.Animate();
-
-                animation.Cancel();
 
                 animation
                     .Alpha(1)
