@@ -46,9 +46,9 @@ public class FinishTripPopover : BasePopover
 
     public override void Dismiss()
     {
-        // SetResult throws if the task is already completed, so this dismissal must be the only
-        // completion of the task.
-        _lockAndFinishTcs.SetResult(_finishTrip);
+        // TrySetResult keeps only the first result, so a repeated dismissal leaves the task as it
+        // was completed.
+        _lockAndFinishTcs.TrySetResult(_finishTrip);
 
         base.Dismiss();
     }
