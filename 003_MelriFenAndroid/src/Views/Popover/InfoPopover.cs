@@ -92,8 +92,8 @@ public class InfoPopover : BasePopover
 
     private void Close(bool showInfoBtnClicked = false)
     {
-        // SetResult throws on a second completion, so only one close path may run.
-        _dismissTcs.SetResult(showInfoBtnClicked);
+        // TrySetResult keeps the first result when more than one close path runs.
+        _dismissTcs.TrySetResult(showInfoBtnClicked);
         base.Dismiss();
     }
 }
