@@ -114,9 +114,9 @@ public class ListContentPopover : BasePopover
 
     private void Close()
     {
-        // Null-conditional allows no task, but SetResult still throws if the task was already
+        // Null-conditional allows no task; TrySetResult ignores a task that was already
         // completed.
-        _dismissTcs?.SetResult(_selectedItemIndex);
+        _dismissTcs?.TrySetResult(_selectedItemIndex);
 
         base.Dismiss();
     }
