@@ -103,6 +103,17 @@ public class BaseStatefulPopoverStateView : LinearLayout
     {
         Inflate(context, contentResourceId, this);
         Orientation = Orientation.Vertical;
-        LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+        var currentParams = LayoutParameters;
+        if (currentParams == null)
+        {
+            LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+        }
+        else
+        {
+            // Keep the parent's own params type and only adjust the size.
+            currentParams.Width = ViewGroup.LayoutParams.MatchParent;
+            currentParams.Height = ViewGroup.LayoutParams.WrapContent;
+            LayoutParameters = currentParams;
+        }
     }
 }
