@@ -99,9 +99,9 @@ namespace MelriFen.Android.Views.Profile.MyProfile
                 return;
 
             // Scrolls so the field's bottom sits 16dp above the gradient. Example: field top at
-            // 900px, height 150px, gradient top at 1000px, 16dp = 48px: 900 - 1000 + 150 - 48 =
-            // 2px.
-            var scrollY = keyboardInputLocation[1] - gradientLocation[1] + _focusedFilledFloatingEditText.Height - DensityHelper.DpToPx(16, Context);
+            // 900px, height 150px, gradient top at 1000px, 16dp = 48px: 900 - 1000 + 150 + 48 =
+            // 98px.
+            var scrollY = keyboardInputLocation[1] - gradientLocation[1] + _focusedFilledFloatingEditText.Height + DensityHelper.DpToPx(16, Context);
 
             _scrollView.SmoothScrollBy(0, scrollY);
         }
