@@ -22,6 +22,17 @@ namespace MelriFen.Android.Views.Profile.MyTrips
     public class ReservationsHistoryView : BaseFragment<Core.ViewModels.Profile.MyTrips.ReservationsHistoryViewModel>
     {
         private CollapsingToolbarLayout _collapsingToolbar;
+        private System.ComponentModel.PropertyChangedEventHandler _viewModelPropertyChanged;
+
+        public override void OnDestroyView()
+        {
+            if (_viewModelPropertyChanged != null && ViewModel != null)
+            {
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+            }
+            _viewModelPropertyChanged = null;
+            base.OnDestroyView();
+        }
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             // The base result is ignored; the view returned is the one inflated below with binding
@@ -80,13 +91,18 @@ namespace MelriFen.Android.Views.Profile.MyTrips
             set.Apply();
             // Only a replacement of MyDataFlat is seen here; adding to or removing from the same
             // collection raises no PropertyChanged and leaves the empty state unchanged.
-            ViewModel.PropertyChanged += (s, a) =>
+            if (_viewModelPropertyChanged != null)
+            {
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+            }
+            _viewModelPropertyChanged = (s, a) =>
             {
                 if (a.PropertyName == nameof(ViewModel.MyDataFlat))
                 {
                     UpdateNoTrips();
                 }
             };
+            ViewModel.PropertyChanged += _viewModelPropertyChanged;
         }
 
         private void UpdateNoTrips()
