@@ -3,6 +3,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Controls;
+using MelriFen.Core.Converters;
 using MelriFen.Core.Extensions;
 using MelriFen.Core.ViewModels.Profile.Payments;
 using MvvmCross.Binding.BindingContext;
@@ -47,6 +48,7 @@ namespace MelriFen.Android.Views.Profile.Payments
             // One way to source: the view model receives every accepted edit, but changes to
             // Amount never rewrite the field.
             set.Bind(editText).For(t => t.Text).To(vm => vm.Amount).OneWayToSource();
+            set.Bind(editText).For(t => t.Enabled).To(vm => vm.AddToWalletCommand.IsCommandRunning).WithConversion<NotValueConverter>();
             
             // The filter replaces any previous filters, so this is the only check applied while
             // typing.
