@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Android.OS;
@@ -24,6 +25,7 @@ namespace MelriFen.Android.Views.Profile.SwitchUser
        PopExitAnimation = Resource.Animation.exit_to_bottom)]
     public class CreatePersonalUserAgreementsView : BaseFragment<CreatePersonalUserAgreementsViewModel>
     {
+        PropertyChangedEventHandler _agreementsChangedHandler;
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
@@ -79,7 +81,8 @@ namespace MelriFen.Android.Views.Profile.SwitchUser
                 .For(t => t.IsRunning)
                 .To(vm => vm.ContinueCommand.IsRunning);
 
-            ViewModel.PropertyChanged += (_, e) =>
+            ViewModel.PropertyChanged -= _agreementsChangedHandler;
+            _agreementsChangedHandler = (_, e) =>
             {
 #pragma warning disable CS8622, CS8630
                 switch (e.PropertyName)
@@ -90,8 +93,15 @@ namespace MelriFen.Android.Views.Profile.SwitchUser
                 }
 #pragma warning restore
             };
+            ViewModel.PropertyChanged += _agreementsChangedHandler;
 
             set.Apply();
+        }
+
+        public override void OnDestroyView()
+        {
+            ViewModel.PropertyChanged -= _agreementsChangedHandler;
+            base.OnDestroyView();
         }
 
         /// <summary>
