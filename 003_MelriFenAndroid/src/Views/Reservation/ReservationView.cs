@@ -75,6 +75,11 @@ namespace MelriFen.Android.Views.Reservation
         /// </summary>
         private bool _isAdded;
         private ConstraintLayout _loadingOverlayBackground;
+        /// <summary>
+        /// The toast service whose ToastsChanged already has a handler, so each service gets one
+        /// handler no matter how many views are created.
+        /// </summary>
+        private static IToastService _toastsChangedSubscribedService;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container,  Bundle savedInstanceState)
         {
@@ -120,15 +125,20 @@ namespace MelriFen.Android.Views.Reservation
             ManageSubviewVisibility(ViewModel.CurrentReservation);
 
             // The service can raise this off the UI thread, so the view updates are posted to the
-            // main thread.
-            toastService.ToastsChanged += (s, a) =>
+            // main thread. The handler is added once per service and updates the current Instance.
+            if (_toastsChangedSubscribedService != toastService)
             {
-                MainThread.BeginInvokeOnMainThread(() =>
+                _toastsChangedSubscribedService = toastService;
+                toastService.ToastsChanged += (s, a) =>
                 {
-                    _reservationToasts.UpdateData(toastService.ReservationToasts.ToList());
-                    UpdateAttachedDrawerViewsPositions();
-                });
-            };
+                    MainThread.BeginInvokeOnMainThread(() =>
+                    {
+                        var current = Instance;
+                        current._reservationToasts.UpdateData(toastService.ReservationToasts.ToList());
+                        current.UpdateAttachedDrawerViewsPositions();
+                    });
+                };
+            }
 
             return view;
         }
