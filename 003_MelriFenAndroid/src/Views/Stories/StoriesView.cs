@@ -78,6 +78,8 @@ namespace MelriFen.Android.Views.Stories
 
         public override void OnDestroyView()
         {
+            ViewModel.OnBackgroundEntered -= ViewModelOnBackgroundEntered;
+            ViewModel.OnForegroundEntered -= ViewModelOnForegroundEntered;
             ClearStories();
             base.OnDestroyView();
         }
@@ -94,9 +96,9 @@ namespace MelriFen.Android.Views.Stories
             _storyViewContainer.ClipToOutline = true;
 
             ConstraintLayout.LayoutParams lp = (ConstraintLayout.LayoutParams)_storyViewContainer.LayoutParameters;
-            // The top margin mixes the dp constant with a status bar height converted from px to
-            // dp, so both sides are in dp units.
-            lp.TopMargin = StoryViewBackgroundTopHeight - DensityHelper.PxToDp(GetStatusBarHeight(), Context);
+            // The top margin mixes the dp constant converted to px with the status bar height in
+            // px, so both sides are in px units.
+            lp.TopMargin = DensityHelper.DpToPx(StoryViewBackgroundTopHeight, Context) - GetStatusBarHeight();
             _storyViewContainer.LayoutParameters = lp;
 
             var closeButton = View.FindViewById<ImageButton>(MelriFen.Android.Resource.Id.closeButton);
@@ -136,8 +138,18 @@ namespace MelriFen.Android.Views.Stories
             };
             // Progress is paused and resumed on the main thread because the app lifecycle events
             // may arrive on another thread.
-            ViewModel.OnBackgroundEntered += (_, __) => MainThread.BeginInvokeOnMainThread(() => _stories[_activeStoryIndex].Item2.PauseProgress());
-            ViewModel.OnForegroundEntered += (_, __) => MainThread.BeginInvokeOnMainThread(() => _stories[_activeStoryIndex].Item2.ResumeProgress());
+            ViewModel.OnBackgroundEntered += ViewModelOnBackgroundEntered;
+            ViewModel.OnForegroundEntered += ViewModelOnForegroundEntered;
+        }
+
+        private void ViewModelOnBackgroundEntered(object sender, EventArgs e)
+        {
+            MainThread.BeginInvokeOnMainThread(() => _stories[_activeStoryIndex].Item2.PauseProgress());
+        }
+
+        private void ViewModelOnForegroundEntered(object sender, EventArgs e)
+        {
+            MainThread.BeginInvokeOnMainThread(() => _stories[_activeStoryIndex].Item2.ResumeProgress());
         }
 
         public bool OnTouch(View v, MotionEvent e)
