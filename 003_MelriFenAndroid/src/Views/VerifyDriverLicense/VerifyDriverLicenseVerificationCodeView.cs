@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Threading.Tasks;
 using MelriFen.Core.ViewModels.VerifyDriverLicense;
 using MelriFen.Android.Controls;
@@ -36,6 +37,7 @@ public class VerifyDriverLicenseVerificationCodeView : BaseFragment<VerifyDriver
     int? _appBarLayoutElevationInPx;
     FrameLayout _footerSeparator;
     NestedScrollView _contentScrollView;
+    PropertyChangedEventHandler _viewModelPropertyChangedHandler;
 
     public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
     {
@@ -67,6 +69,17 @@ public class VerifyDriverLicenseVerificationCodeView : BaseFragment<VerifyDriver
     public void OnTransitionPause(Transition transition) { }
     public void OnTransitionResume(Transition transition) { }
     public void OnTransitionStart(Transition transition) { }
+
+    public override void OnDestroyView()
+    {
+        if (ViewModel != null && _viewModelPropertyChangedHandler != null)
+        {
+            ViewModel.PropertyChanged -= _viewModelPropertyChangedHandler;
+        }
+        _viewModelPropertyChangedHandler = null;
+
+        base.OnDestroyView();
+    }
 
     protected override void SetBindings()
     {
@@ -157,8 +170,12 @@ public class VerifyDriverLicenseVerificationCodeView : BaseFragment<VerifyDriver
         });
         
         // This handler is attached on every SetBindings call and keeps references to the views
-        // found here.
-        ViewModel.PropertyChanged += (_, e) =>
+        // found here until the view is destroyed.
+        if (_viewModelPropertyChangedHandler != null)
+        {
+            ViewModel.PropertyChanged -= _viewModelPropertyChangedHandler;
+        }
+        _viewModelPropertyChangedHandler = (_, e) =>
         {
             if (e.PropertyName == nameof(VerifyDriverLicenseVerificationCodeViewModel.CancelButtonTitle))
             {
@@ -219,5 +236,6 @@ public class VerifyDriverLicenseVerificationCodeView : BaseFragment<VerifyDriver
                 }
             }
         };
+        ViewModel.PropertyChanged += _viewModelPropertyChangedHandler;
     }
 }
