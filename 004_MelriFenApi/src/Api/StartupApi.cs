@@ -26,9 +26,9 @@ namespace MelriFen.Api.Api
             // The false argument to the base helper is passed as is; its meaning lies in BaseApi.
             var response = await GetDataBaseApi<StartupDto>(CUSTOMERS_FULL_PROFILE_URL_PATH, false);
 
-            // Serializes the whole result, profile and saved cards included, into the trace.
+            // Traces only whether a result came back; the profile itself is not written.
             // Relies on response being non-null.
-            _apiErrorHandler.Trace("[GetStartupData] " + JsonConvert.SerializeObject(response.Result));
+            _apiErrorHandler.Trace("[GetStartupData] result received: " + (response.Result != null));
 
             return response;
         }
