@@ -40,8 +40,8 @@ namespace MelriFen.Api.Dto
         public List<LoyaltyProgramLevelDto> AllLoyaltyLevels { get; set; }
 
         /// <summary>
-        /// Compares by value, including the level list element by element and in order. Throws if
-        /// either AllLoyaltyLevels is null, since SequenceEqual is called on it or given it.
+        /// Compares by value, including the level list element by element and in order. Two null
+        /// AllLoyaltyLevels lists count as equal; a null and a non-null list do not.
         /// Overrides neither Equals(object) nor GetHashCode, so hashed collections and == still use
         /// reference identity.
         /// </summary>
@@ -55,7 +55,9 @@ namespace MelriFen.Api.Dto
                 CurrentLevelId == other.CurrentLevelId &&
                 AccumulatedAmount == other.AccumulatedAmount &&
                 EndOfLoyaltyPeriod == other.EndOfLoyaltyPeriod &&
-                AllLoyaltyLevels.SequenceEqual(other.AllLoyaltyLevels); ;
+                (AllLoyaltyLevels == other.AllLoyaltyLevels ||
+                 (AllLoyaltyLevels != null && other.AllLoyaltyLevels != null &&
+                  AllLoyaltyLevels.SequenceEqual(other.AllLoyaltyLevels))); ;
         }
     }
 }
