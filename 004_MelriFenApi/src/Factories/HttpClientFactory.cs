@@ -171,10 +171,9 @@ namespace MelriFen.Api.Factories
                     var serverResponse = await webApiTask;
                     _apiErrorHandler.Trace($"NewHttpHandler->Complte Task-StatusCode-> {serverResponse.StatusCode} Url->{request.RequestUri.AbsoluteUri} millisecond -> {(DateTime.UtcNow - time).TotalMilliseconds}");
 
-                    // The cache is replaced only on a 200 whose Last-Modified is later than the
-                    // cached one. A 304, a missing date or an older date keeps the cached
-                    // response. Comparing with a null date is false.
-                    if (serverResponse.StatusCode == HttpStatusCode.OK && serverResponse.Content.Headers.LastModified > response.Content.Headers.LastModified)
+                    // The cache is replaced on a 200 unless both responses carry a Last-Modified
+                    // and the new one is not later. A 304 keeps the cached response.
+                    if (serverResponse.StatusCode == HttpStatusCode.OK && !(serverResponse.Content.Headers.LastModified <= response.Content.Headers.LastModified))
                     {
                         await _httpCacheManager.AddToCache(request, serverResponse, _cacheAttribute);
                         response = serverResponse;
