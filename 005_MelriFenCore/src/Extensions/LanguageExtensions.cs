@@ -126,7 +126,10 @@ namespace MelriFen.Core.Extensions
                         enResources = LoadTranslationsFile(new System.Globalization.CultureInfo("en-US"));
                     }
 
-                    enResources.Translations.TryGetValue(name, out value);
+                    if (enResources.Culture != null)
+                    {
+                        enResources.Translations.TryGetValue(name, out value);
+                    }
                 }
 
                 if (string.IsNullOrEmpty(value))
