@@ -44,14 +44,20 @@ namespace MelriFen.Core.Mvvm
         }
 
         /// <summary>
-        /// The flag is set before awaiting and cleared after. If the awaited execution throws, the
-        /// line that clears it is skipped and the flag stays true.
+        /// The flag is set before awaiting and cleared after, also when the awaited execution
+        /// throws.
         /// </summary>
         protected override async Task ExecuteAsyncImpl(object? parameter)
         {
             IsCommandRunning = true;
-            await base.ExecuteAsyncImpl(parameter);
-            IsCommandRunning = false;
+            try
+            {
+                await base.ExecuteAsyncImpl(parameter);
+            }
+            finally
+            {
+                IsCommandRunning = false;
+            }
         }
 
         private void RaisePropertyChanged([CallerMemberName]string propertyName = "")
