@@ -33,15 +33,21 @@ namespace MelriFen.Core.Mvvm
         }
 
         /// <summary>
-        /// There is no try/finally, so if execution throws, IsCommandRunning stays true. With
+        /// IsCommandRunning is cleared when execution ends, even if it throws. With
         /// concurrent runs allowed, the first run to finish clears the flag while others are still
         /// running.
         /// </summary>
         protected override async Task ExecuteAsyncImpl(object parameter)
         {
             IsCommandRunning = true;
-            await base.ExecuteAsyncImpl(parameter);
-            IsCommandRunning = false;
+            try
+            {
+                await base.ExecuteAsyncImpl(parameter);
+            }
+            finally
+            {
+                IsCommandRunning = false;
+            }
         }
 
         /// <summary>
