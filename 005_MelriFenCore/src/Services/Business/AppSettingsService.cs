@@ -22,6 +22,7 @@ namespace MelriFen.Core.Services.Business
         private readonly IMvxMessenger _messenger;
         private readonly ICityService _cityService;
         private System.Collections.Generic.List<AppCountry> _appCountries;
+        private MvxSubscriptionToken _networkChangedToken;
 
         public bool IsInitialized { get; private set; }
 
@@ -37,7 +38,7 @@ namespace MelriFen.Core.Services.Business
 
         public async Task<ApiResponse<AppSettingsDto>> InitializeAsync()
         {
-            _messenger.Subscribe<NetworkStatusChangedMessage>(OnNetworkChanged);
+            _networkChangedToken = _messenger.Subscribe<NetworkStatusChangedMessage>(OnNetworkChanged);
             var result = await LoadAppSettings();
             // Set even when loading failed, so it marks that InitializeAsync ran, not that the
             // settings are valid.
