@@ -25,6 +25,8 @@ public class AssetService : IAssetService
     private readonly ICommonService _commonService;
     private readonly ICarApi _carApi;
     private readonly IServiceApi _serviceApi;
+    private readonly List<MvxSubscriptionToken> _subscriptionTokens = new();
+    private readonly object _loadLock = new();
 
     public AssetService(ICountryManager countryManager, ICommonService commonService, ICarApi carApi, IServiceApi serviceApi, IAdditionalFeesApi additionalFeesApi, INetworkService networkService)
     {
@@ -52,11 +54,11 @@ public class AssetService : IAssetService
 
     public void Initialize()
     {
-        _commonService.Messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged);
-        _commonService.Messenger.Subscribe<TimerTickMessage>(OnTimerTick);
-        _commonService.Messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
-        _commonService.Messenger.Subscribe<HiddenAssetsChangedMessage>(OnHiddenAssetsChanged);
-        _commonService.Messenger.Subscribe<NetworkStatusChangedMessage>(ConnectivityChanged);
+        _subscriptionTokens.Add(_commonService.Messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged));
+        _subscriptionTokens.Add(_commonService.Messenger.Subscribe<TimerTickMessage>(OnTimerTick));
+        _subscriptionTokens.Add(_commonService.Messenger.Subscribe<CountryChangedMessage>(OnCountryChanged));
+        _subscriptionTokens.Add(_commonService.Messenger.Subscribe<HiddenAssetsChangedMessage>(OnHiddenAssetsChanged));
+        _subscriptionTokens.Add(_commonService.Messenger.Subscribe<NetworkStatusChangedMessage>(ConnectivityChanged));
 
         // Tries an immediate load; it quietly does nothing if offline or signed out, and a later
         // auth or network message retries.
@@ -168,7 +170,7 @@ public class AssetService : IAssetService
             await Task.WhenAll(staticsTask, liveTask, servicesTask, relocationPackagesTask);
 
             var staticData = staticsTask.Result;
-            var liveData = liveTask.Result.Result;
+            var liveData = liveTask.Result.Result ?? new List<AssetLiveDataDto>();
             var serviceData = servicesTask.Result;
             var fetchedAssets = new Dictionary<int, AssetItemViewModel>();
             var hiddenAssetsJson = await Microsoft.Maui.Storage.SecureStorage.GetAsync("allHiddenAssets");
@@ -184,7 +186,7 @@ public class AssetService : IAssetService
             foreach (var live in liveData)
             {
                 var asset = new AssetItemViewModel(live, _countryManager.CurrentCountryConfig.CurrencySymbol, false);
-                var assetCompletelyFetched = asset.ApplyAssetData(staticData.FirstOrDefault(s => s.Id == live.Id));
+                var assetCompletelyFetched = asset.ApplyAssetData(staticData?.FirstOrDefault(s => s.Id == live.Id));
 
                 bool isAssetHiddenInPopup = allHiddenAssets.ContainsKey(asset.Id);
 
@@ -195,20 +197,23 @@ public class AssetService : IAssetService
                 }
             }
 
+            lock (_loadLock)
+            {
             // Services are cleared and refilled in place because the property is read-only and
             // other code keeps the same instance.
             Services.Clear();
-            foreach (var item in serviceData)
+            foreach (var item in serviceData ?? new List<ServiceDto>())
             {
                 Services.Add(item.Id, item);
             }
 
             RelocationPackages.Clear();
-            RelocationPackages.AddRange(relocationPackagesTask.Result.Result);
+            RelocationPackages.AddRange(relocationPackagesTask.Result.Result ?? new List<RelocationPackageDto>());
 
             // Assigned after Services and RelocationPackages are refilled, so the loaded message
             // below sees all three updated together.
             Assets = fetchedAssets;
+            }
 
             // Saves the hidden list with expired entries already removed, so the store does not
             // keep growing; the write is not awaited.
