@@ -48,6 +48,8 @@ public class AuthorizeService : IAuthorizeService
     private readonly INotificationService _notificationService;
     private readonly IUserService _userService;
 
+    private readonly List<MvxSubscriptionToken> _subscriptionTokens = new();
+
     private AuthStatus _status;
     private bool _init;
 
@@ -118,10 +120,10 @@ public class AuthorizeService : IAuthorizeService
 
         // Strong references keep these handlers alive for as long as the messenger is. _init
         // guards against subscribing twice.
-        _messenger.Subscribe<TimerTickMessage>(OnTimerTick, MvxReference.Strong);
-        _messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted, MvxReference.Strong);
-        _messenger.Subscribe<NetworkStatusChangedMessage>(OnNetworkChanged, MvxReference.Strong);
-        _messenger.Subscribe<EmailChangedMessage>(OnEmailChanged, MvxReference.Strong);
+        _subscriptionTokens.Add(_messenger.Subscribe<TimerTickMessage>(OnTimerTick, MvxReference.Strong));
+        _subscriptionTokens.Add(_messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted, MvxReference.Strong));
+        _subscriptionTokens.Add(_messenger.Subscribe<NetworkStatusChangedMessage>(OnNetworkChanged, MvxReference.Strong));
+        _subscriptionTokens.Add(_messenger.Subscribe<EmailChangedMessage>(OnEmailChanged, MvxReference.Strong));
 
         await RefreshTokenAction();
 
@@ -358,8 +360,8 @@ public class AuthorizeService : IAuthorizeService
     {
         // Only one refresh request runs at a time, so calls from the timer, resume and network
         // events wait here instead of reusing the same refresh token in parallel. The wait is
-        // synchronous and blocks the calling thread.
-        _refreshTokenSemaphore.Wait();
+        // asynchronous and does not block the calling thread.
+        await _refreshTokenSemaphore.WaitAsync();
 
         try
         {
