@@ -84,12 +84,13 @@ namespace MelriFen.Core.Services.Business.Cookies
                         var detailedCookies = new List<CookieDetailsItemViewModel>();
                         foreach (var detailedDefaultCookie in defaultCookie.DetailedCookies)
                         {
-                            // Details are matched by translated Title, so after a language change
-                            // a saved detail whose title no longer matches falls back to its
-                            // default entry.
-                            var detailedPreferencesCookie = preferencesCookie.DetailedCookies.Find(y => y.Title == detailedDefaultCookie.Title);
+                            // Details are matched by DetailedType, so a saved detail keeps its
+                            // choice after a language change and takes the current translated
+                            // title.
+                            var detailedPreferencesCookie = preferencesCookie.DetailedCookies.Find(y => y.DetailedType == detailedDefaultCookie.DetailedType);
                             if (detailedPreferencesCookie != null)
                             {
+                                detailedPreferencesCookie.Title = detailedDefaultCookie.Title;
                                 detailedPreferencesCookie.UpdateCookiePreferences = new MvxCommand(UpdateCookiePreferences);
                                 detailedCookies.Add(detailedPreferencesCookie);
                             }
