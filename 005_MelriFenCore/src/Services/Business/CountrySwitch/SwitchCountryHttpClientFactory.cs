@@ -66,14 +66,14 @@ namespace MelriFen.Core.Services.Business.CountrySwitch
                     request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
                     // Any exception, including cancellation, is swallowed. The caller then gets an
-                    // empty HttpResponseMessage, whose default status is 200 OK with no content.
+                    // HttpResponseMessage with status 503 Service Unavailable and no content.
                     return await base.SendAsync(request, cancellationToken);
                 }
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
 
-                    return new HttpResponseMessage();
+                    return new HttpResponseMessage(System.Net.HttpStatusCode.ServiceUnavailable) { RequestMessage = request };
                 }
             }
         }
