@@ -67,6 +67,7 @@ public class DriverLicenseService : IDriverLicenseService
         if(!_networkService.IsNetworkAvailable)
         {
             await _notificationService.ErrorAsync(new ApiResponse<string> { Message = "noNetworkMessage".GetTranslated() }, nameof(StartIdentityCheckProcess));
+            return;
         }
 
         // Verification needs the camera, so nothing starts until permission is granted.
@@ -119,6 +120,7 @@ public class DriverLicenseService : IDriverLicenseService
         if (!_networkService.IsNetworkAvailable)
         {
             await _notificationService.ErrorAsync(new ApiResponse<string> { Message = "noNetworkMessage".GetTranslated() }, nameof(StartFaceCheckProcess));
+            return;
         }
 
         var isPermissionCompleted = await CheckForCameraPermission();
