@@ -21,13 +21,15 @@ public class UserInformationService : IUserInformationService
 
     private IntercomHelpArticlesDto _articlesDto;
 
+    private readonly MvxSubscriptionToken _languageChangedToken;
+
     public UserInformationService(IIntercomApi intercomApi)
     {
         _intercomApi = intercomApi;
 
         // Resolved from the container here because the messenger is not injected.
         var messenger = Mvx.IoCProvider.Resolve<IMvxMessenger>();
-        messenger.Subscribe<LanguageChangedMessage>(OnLanguageChangedMessage);
+        _languageChangedToken = messenger.Subscribe<LanguageChangedMessage>(OnLanguageChangedMessage);
     }
 
     /// <summary>
