@@ -28,6 +28,9 @@ public class NearbyService : INearbyService
     private bool _populateNearbyAssetsInProgress = false;
     private List<ServiceFilterItemViewModel>? _serviceFilterItems;
     private List<ServiceFilterChipsViewModel>? _selectedFilterChips;
+    private IDisposable? _assetsLoadedToken;
+    private IDisposable? _serviceFilterAppliedToken;
+    private IDisposable? _locationAvailabilityToken;
 
     public NearbyService(
         IAssetService assetService,
@@ -56,9 +59,9 @@ public class NearbyService : INearbyService
 
     public void Initialize()
     {
-        _commonService.Messenger.Subscribe<AssetsLoadedMessage>(OnAssetServiceAssetsLoadedMessageBehavior);
-        _commonService.Messenger.Subscribe<ServiceFilterAppliedMessage>(OnServiceFilterAppliedMessageBehavior);
-        _commonService.Messenger.Subscribe<GeoLocationServiceStatusAfterMapControllerMessage>(OnLocationAvailabilityChangedBehaviour);
+        _assetsLoadedToken = _commonService.Messenger.Subscribe<AssetsLoadedMessage>(OnAssetServiceAssetsLoadedMessageBehavior);
+        _serviceFilterAppliedToken = _commonService.Messenger.Subscribe<ServiceFilterAppliedMessage>(OnServiceFilterAppliedMessageBehavior);
+        _locationAvailabilityToken = _commonService.Messenger.Subscribe<GeoLocationServiceStatusAfterMapControllerMessage>(OnLocationAvailabilityChangedBehaviour);
 
         PopulateNearbyList();
     }
