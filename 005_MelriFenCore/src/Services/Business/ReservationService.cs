@@ -29,6 +29,7 @@ namespace MelriFen.Core.Services.Business
         private readonly IZoneApi _zoneApi;
         private List<ParkingZoneDto> _allZoneForAsset;
         private int? _currentAssetInUseId;
+        private readonly List<MvxSubscriptionToken> _subscriptionTokens = new List<MvxSubscriptionToken>();
         public List<ReservationDto> CurrentReservations { get; } = new List<ReservationDto>();
 
         public ReservationService(IReservationApi reservationApi, IZoneApi zoneApi,
@@ -53,10 +54,10 @@ namespace MelriFen.Core.Services.Business
 
         public void Initialize()
         {
-            _messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
-            _messenger.Subscribe<TimerTickMessage>(OnTimerTick);
-            _messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted);
-            _messenger.Subscribe<NetworkStatusChangedMessage>(ConnectivityChanged);
+            _subscriptionTokens.Add(_messenger.Subscribe<CountryChangedMessage>(OnCountryChanged));
+            _subscriptionTokens.Add(_messenger.Subscribe<TimerTickMessage>(OnTimerTick));
+            _subscriptionTokens.Add(_messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted));
+            _subscriptionTokens.Add(_messenger.Subscribe<NetworkStatusChangedMessage>(ConnectivityChanged));
         }
 
         private void OnCountryChanged(CountryChangedMessage obj)
