@@ -177,8 +177,8 @@ namespace MelriFen.Core.Services.Business.Toast
             _commonService.Messenger.SubscribeOnMainThread<AuthStatusChangedMessage>(OnAuthStatusChanged,
                 MvxReference.Strong);
             _commonService.Messenger.Subscribe<LanguageChangedMessage>(OnLanguageChanged, MvxReference.Strong);
-            _commonService.Messenger.Subscribe<ParkingZonesChangedMessage>(OnParkingZonesChangedMessageReceived,
-                MvxReference.Strong);
+            _commonService.Messenger.SubscribeOnMainThread<ParkingZonesChangedMessage>(
+                OnParkingZonesChangedMessageReceived, MvxReference.Strong);
             _commonService.Messenger.SubscribeOnMainThread<CurrentReservationsUpdatedMessage>(
                 OnCurrentReservationUpdated, MvxReference.Strong);
             _commonService.Messenger.SubscribeOnMainThread<RadarModelChangedMessage>(
@@ -259,21 +259,30 @@ namespace MelriFen.Core.Services.Business.Toast
                 return;
             }
 
-            // The interval uses only the Seconds component of Duration. For example, 1 minute 5
-            // seconds gives 5000 ms.
-            _parkingZonesChangedShowTimer = new Timer
+            // The interval uses the whole Duration. For example, 1 minute 5 seconds gives
+            // 65000 ms.
+            var showTimer = new Timer
             {
-                Interval = message.Duration.Seconds * 1000,
+                Interval = message.Duration.TotalMilliseconds,
                 AutoReset = false
             };
-            // Elapsed fires on a thread-pool thread, not the main thread, and removes the toast
-            // once the duration has passed.
-            _parkingZonesChangedShowTimer.Elapsed += (sender, args) =>
+            _parkingZonesChangedShowTimer = showTimer;
+            // Elapsed fires on a thread-pool thread, so the removal of the toast is passed to the
+            // main thread once the duration has passed.
+            showTimer.Elapsed += (sender, args) =>
             {
-                _parkingZonesChangedShowTimer.Stop();
-                _parkingZonesChangedShowTimer.Dispose();
-                _parkingZonesChangedShowTimer = null;
-                HideToast(type, ref closeFlag);
+                Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    if (_parkingZonesChangedShowTimer != showTimer)
+                    {
+                        return;
+                    }
+
+                    showTimer.Stop();
+                    showTimer.Dispose();
+                    _parkingZonesChangedShowTimer = null;
+                    HideToast(type, ref closeFlag);
+                });
             };
             _parkingZonesChangedShowTimer.Start();
 
