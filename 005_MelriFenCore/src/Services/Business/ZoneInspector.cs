@@ -25,6 +25,10 @@ namespace MelriFen.Core.Services.Business
         private IEnumerable<ParkingZoneDto> _zones;
         private IEnumerable<ParkingZoneDto> _reservationZones;
         private string _lastMessageId;
+        private MvxSubscriptionToken _zonesLoadedToken;
+        private MvxSubscriptionToken _reservationZonesLoadedToken;
+        private MvxSubscriptionToken _assetSelectedToken;
+        private MvxSubscriptionToken _reservationUpdatedToken;
 
         public ZoneInspector(IMvxMessenger messenger, ICountryManager countryManager)
         {
@@ -39,10 +43,10 @@ namespace MelriFen.Core.Services.Business
             // Guards against double subscription, which would make every handler run and publish
             // twice.
             if (_initialized) return;
-            _messenger.Subscribe<ZoneServiceZonesLoadedMessage>(OnZonesLoaded);
-            _messenger.Subscribe<CurrentReservationAssetZonesLoadedMessage>(OnCurrentReservationZonesLoaded);
-            _messenger.Subscribe<AssetSelectedMessage>(OnAssetSelected);
-            _messenger.Subscribe<CurrentReservationsUpdatedMessage>(OnReservationUpdate);
+            _zonesLoadedToken = _messenger.Subscribe<ZoneServiceZonesLoadedMessage>(OnZonesLoaded);
+            _reservationZonesLoadedToken = _messenger.Subscribe<CurrentReservationAssetZonesLoadedMessage>(OnCurrentReservationZonesLoaded);
+            _assetSelectedToken = _messenger.Subscribe<AssetSelectedMessage>(OnAssetSelected);
+            _reservationUpdatedToken = _messenger.Subscribe<CurrentReservationsUpdatedMessage>(OnReservationUpdate);
             _initialized = true;
         }
 
@@ -113,6 +117,7 @@ namespace MelriFen.Core.Services.Business
             {
                 _messenger.Publish(new ParkingZoneInfoMessage(this) { HasNoInfo = true, IsReservation = true });
                 _reservationZones = null;
+                _lastMessageId = string.Empty;
                 return;
             }
             
