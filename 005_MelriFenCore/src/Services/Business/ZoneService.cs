@@ -24,6 +24,9 @@ namespace MelriFen.Core.Services.Business
         private readonly IMvxMessenger _messenger;
         private readonly ICountryManager _countryManager;
         private readonly INetworkService _networkService;
+        private MvxSubscriptionToken _countryChangedToken;
+        private MvxSubscriptionToken _timerTickToken;
+        private MvxSubscriptionToken _networkStatusChangedToken;
 
         public ZoneService(IZoneApi zoneApi, IMvxMessenger messenger, ICountryManager countryManager, INetworkService networkService)
         {
@@ -35,9 +38,9 @@ namespace MelriFen.Core.Services.Business
 
         public void Initialize()
         {
-            _messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
-            _messenger.Subscribe<TimerTickMessage>(OnTimerTick);
-            _messenger.Subscribe<NetworkStatusChangedMessage>(ConnectivityChanged);
+            _countryChangedToken = _messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
+            _timerTickToken = _messenger.Subscribe<TimerTickMessage>(OnTimerTick);
+            _networkStatusChangedToken = _messenger.Subscribe<NetworkStatusChangedMessage>(ConnectivityChanged);
             // The returned task is not awaited, so errors from the load are not seen by the
             // caller.
             LoadZonesAction();
