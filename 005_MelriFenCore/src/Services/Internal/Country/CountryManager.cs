@@ -2,6 +2,7 @@ using MelriFen.Api.Dto.Enum;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Messages;
 using MelriFen.Core.Services.Business;
+using MelriFen.Core.Utils;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Storage;
 using MvvmCross;
@@ -93,8 +94,9 @@ public class CountryManager : ICountryManager
             // stored while this session already runs on the new country.
             Preferences.Set("SelectedCountry", (int)countryCode);
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            Logger.Error(e);
         }
     }
 
