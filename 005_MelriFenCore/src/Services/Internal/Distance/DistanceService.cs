@@ -147,7 +147,7 @@ public class DistanceService : IDistanceService
         // unbiased.
         if (_locationService.Location != null)
         {
-            options += $"&location={_locationService.Location.Latitude},{_locationService.Location.Longitude}";
+            options += FormattableString.Invariant($"&location={_locationService.Location.Latitude},{_locationService.Location.Longitude}");
 
         }
         if (locationType == LocationType.City)
