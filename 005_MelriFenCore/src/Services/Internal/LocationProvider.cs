@@ -18,6 +18,8 @@ namespace MelriFen.Core.Services.Internal
         private bool _locationPermitted;
         private bool _geoLocationAvailable;
         private bool _init;
+        private readonly MvxSubscriptionToken _timerTickToken;
+        private readonly MvxSubscriptionToken _passcodeFlowCompletedToken;
 
         public event EventHandler LocationUpdated;
 
@@ -38,8 +40,8 @@ namespace MelriFen.Core.Services.Internal
                 }
             };
 
-            _messenger.Subscribe<TimerTickMessage>(OnTimerTick);
-            _messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted);
+            _timerTickToken = _messenger.Subscribe<TimerTickMessage>(OnTimerTick);
+            _passcodeFlowCompletedToken = _messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted);
         }
 
         /// <summary>
