@@ -99,13 +99,15 @@ public class NotificationService : INotificationService
                 command: command));
         }
 
-        var result = await _popoverService.ShowFloatingStatefulPopover(viewModel);
-
-        // Not reached if the popover throws, which leaves the stack non-empty and blocks every
-        // later notification.
-        _notificationStack.Pop();
-
-        return result;
+        try
+        {
+            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
+        }
+        finally
+        {
+            // Runs even if the popover throws, so the stack is emptied for later notifications.
+            _notificationStack.Pop();
+        }
     }
 
     public async Task<bool> ErrorAsync(
@@ -179,11 +181,14 @@ public class NotificationService : INotificationService
         viewModel.SuccessTitle = title;
         viewModel.SuccessMessage = message;
 
-        var result = await _popoverService.ShowFloatingStatefulPopover(viewModel);
-
-        _notificationStack.Pop();
-
-        return result;
+        try
+        {
+            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
+        }
+        finally
+        {
+            _notificationStack.Pop();
+        }
     }
 
     public async Task<bool> ProgressAsync(string title, string message, Task task)
@@ -198,11 +203,14 @@ public class NotificationService : INotificationService
         var viewModel = ViewModelLoader.Load<ProgressPopoverViewModel>();
         viewModel.Initialize(title, message, task);
 
-        var result = await _popoverService.ShowFloatingStatefulPopover(viewModel);
-
-        _notificationStack.Pop();
-
-        return result;
+        try
+        {
+            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
+        }
+        finally
+        {
+            _notificationStack.Pop();
+        }
     }
 
     public async Task<bool> AlertAsync(string title, string message, List<PopoverButtonConfig>? buttons)
@@ -220,9 +228,14 @@ public class NotificationService : INotificationService
 
         if (buttons == null)
         {
-            var result = await _popoverService.ShowFloatingStatefulPopover(viewModel);
-            _notificationStack.Pop();
-            return result;
+            try
+            {
+                return await _popoverService.ShowFloatingStatefulPopover(viewModel);
+            }
+            finally
+            {
+                _notificationStack.Pop();
+            }
         }
         else
         {
@@ -231,11 +244,14 @@ public class NotificationService : INotificationService
                 viewModel.AddActionButton(button);
             }
 
-            var result = await _popoverService.ShowFloatingStatefulPopover(viewModel);
-
-            _notificationStack.Pop();
-
-            return result;
+            try
+            {
+                return await _popoverService.ShowFloatingStatefulPopover(viewModel);
+            }
+            finally
+            {
+                _notificationStack.Pop();
+            }
         }
     }
 
