@@ -140,10 +140,11 @@ public class PasscodeService : IPasscodeService
     public void OnAppSleep()
     {
         // Stops background renewal while asleep; OpenPasscodeView subscribes again after the
-        // passcode is entered on resume.
+        // passcode is entered or auto login succeeds on resume.
         if (_timerMessageToken != null)
         {
             this._mvxMessenger.Unsubscribe<TimerTickMessage>(this._timerMessageToken);
+            _timerMessageToken = null;
         }
     }
 
@@ -209,11 +210,20 @@ public class PasscodeService : IPasscodeService
     public async Task<ApiResponse<PasscodeResponseDto>> LoginWithPasscode(string passcode)
     {
         // This flag also holds OpenPasscodeView in its wait loop until the login finishes. It is
-        // not reset if LoginPasscode throws.
+        // also reset if LoginPasscode throws.
         _loginWithPasscodeInProgress = true;
 
         Logger.Trace("Started login with passcode");
-        var response = await _authorizeService.LoginPasscode(passcode);
+        ApiResponse<PasscodeResponseDto> response;
+        try
+        {
+            response = await _authorizeService.LoginPasscode(passcode);
+        }
+        catch
+        {
+            _loginWithPasscodeInProgress = false;
+            throw;
+        }
 
         if (response.Success)
         {
@@ -274,6 +284,7 @@ public class PasscodeService : IPasscodeService
                     if (await AutoPasscodeLogin())
                     {
                         Logger.Info("Passcode auto login success");
+                        _timerMessageToken ??= _mvxMessenger.Subscribe<TimerTickMessage>(OnTimerTickMessageAsync);
                         return;
                     }
 
@@ -282,8 +293,8 @@ public class PasscodeService : IPasscodeService
                     var viewModel1 = ViewModelLoader.Load<PasscodeOverlayViewModel>();
                     viewModel1.Parameter = new PasscodeOverlayViewModel.NavParameter(PasscodeOverlayState.EnterPasscode, registrationFlow);
                     await _passcodeOverlayService.Open(viewModel1);
-                    // Background renewal starts only after the passcode has been entered through
-                    // the overlay.
+                    // Background renewal starts after the passcode has been entered through the
+                    // overlay, or after a successful auto login.
                     _timerMessageToken = _mvxMessenger.Subscribe<TimerTickMessage>(OnTimerTickMessageAsync);
                 }
                 else if (needCreate)
