@@ -87,9 +87,10 @@ public class CarpoolChatHandler : IPushNotificationHandler
 
 	private async Task OnPasscodeFlowCompleted(PushNotificationReceivedMessage message)
 	{
-		// The token is not cleared after unsubscribing, so later pushes during a passcode overlay
-		// reuse the same token and are not re-deferred.
+		// The token is cleared after unsubscribing, so later pushes during a passcode overlay
+		// subscribe again and are deferred.
 		_mvxMessenger.Unsubscribe<PasscodeFlowCompletedMessage>(_passcodeSubToken);
+		_passcodeSubToken = null;
 		// Replays the push after a one-second pause once the passcode flow ends.
 		await Task.Delay(1000);
 		await Handle(message);
