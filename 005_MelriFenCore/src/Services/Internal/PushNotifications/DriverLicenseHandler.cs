@@ -114,9 +114,16 @@ public class DriverLicenseHandler : IPushNotificationHandler
 	private async Task OnPasscodeFlowCompleted(PushNotificationReceivedMessage message)
 	{
 		// The token is kept after unsubscribing; this is what lets the replayed Handle call bypass
-		// waiting. Later pushes are then never deferred again.
+		// waiting. It is cleared afterwards so later pushes can be deferred again.
 		_mvxMessenger.Unsubscribe<PasscodeFlowCompletedMessage>(_passcodeSubToken);
 		await Task.Delay(1000);
-		await Handle(message);
+		try
+		{
+			await Handle(message);
+		}
+		finally
+		{
+			_passcodeSubToken = null;
+		}
 	}
 }
