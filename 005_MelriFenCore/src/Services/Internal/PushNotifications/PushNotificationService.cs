@@ -43,6 +43,8 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
         /// </summary>
         private static IDictionary<string, string> _data;
         private bool _init;
+        private MvxSubscriptionToken _countryChangedToken;
+        private MvxSubscriptionToken _authStatusChangedToken;
 
         public PushNotificationService(
             IMvxMessenger messenger,
@@ -77,8 +79,8 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
             CrossFirebaseCloudMessaging.Current.NotificationReceived += OnNotificationReceived;
             CrossFirebaseCloudMessaging.Current.NotificationTapped += OnNotificationOpenedAsync;
             CrossFirebaseCloudMessaging.Current.TokenChanged += OnTokenRefresh;
-            _messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
-            _messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged);
+            _countryChangedToken = _messenger.Subscribe<CountryChangedMessage>(OnCountryChanged);
+            _authStatusChangedToken = _messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged);
 
 #pragma warning disable CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
             // Fire-and-forget. Initialize returns before the token is fetched or sent, so Token
@@ -137,8 +139,15 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
         /// </summary>
         private async void OnCountryChanged(CountryChangedMessage obj)
         {
-            Token = await CrossFirebaseCloudMessaging.Current.GetTokenAsync();
-            SendFcmTokenToBackend(Token);
+            try
+            {
+                Token = await CrossFirebaseCloudMessaging.Current.GetTokenAsync();
+                SendFcmTokenToBackend(Token);
+            }
+            catch (Plugin.Firebase.Core.Exceptions.FirebaseException ex)
+            {
+                Logger.Error(ex.Message);
+            }
         }
 
         public async Task RegisterForPushNotifications()
