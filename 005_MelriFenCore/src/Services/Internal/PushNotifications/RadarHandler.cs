@@ -142,8 +142,8 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
                     return false;
                 }
 
-                // The token is never cleared, so the wait for loaded assets is only set up once
-                // per instance.
+                // Only one wait for loaded assets is set up at a time; the token is cleared
+                // when that wait is consumed.
                 if (_assetsLoadedSubToken == null)
                 {
                     _assetsLoadedSubToken = _mvxMessenger.Subscribe<AssetsLoadedMessage>(async _ => await OnAssetServiceAssetsLoadedMessage(message));
@@ -171,6 +171,7 @@ namespace MelriFen.Core.Services.Internal.PushNotifications
             if (_assetsLoadedSubToken != null)
             {
                 _mvxMessenger.Unsubscribe<AssetsLoadedMessage>(_assetsLoadedSubToken);
+                _assetsLoadedSubToken = null;
             }
 
             _allowAssetLoadedMessageSubscription = false;
