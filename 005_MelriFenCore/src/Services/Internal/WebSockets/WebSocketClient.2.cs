@@ -41,11 +41,12 @@ namespace MelriFen.Core.Services.Internal.Websockets {
 
         public async Task Connect() {
             // Connects only with internet access and a passcode login, and skips the call while a
-            // connection is open or opening, so repeated triggers don't stack connections.
+            // connection is open, opening or reconnecting, so repeated triggers don't stack connections.
             if (Connectivity.NetworkAccess == NetworkAccess.Internet
                 && _commonService.AuthorizeService.Status == AuthStatus.LoggedInWithPasscode
                 && _connection?.State != HubConnectionState.Connected 
-                && _connection?.State != HubConnectionState.Connecting) {
+                && _connection?.State != HubConnectionState.Connecting
+                && _connection?.State != HubConnectionState.Reconnecting) {
                 try {
                     // The URL is read per connect, so a reconnect after a country change targets
                     // the new country's hub.
