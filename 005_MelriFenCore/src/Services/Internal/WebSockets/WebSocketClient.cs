@@ -57,9 +57,10 @@ public class WebSocketClient : IWebSocketClient
             return;
         }
 
-        // A connection that is connecting or connected is left as is; any other state gets a fresh
-        // connection built over the old reference.
-        if (_hubConnection?.State == HubConnectionState.Connecting || _hubConnection?.State == HubConnectionState.Connected)
+        // A connection that is connecting, connected or reconnecting is left as is; a disconnected
+        // one gets a fresh connection built over the old reference.
+        if (_hubConnection?.State == HubConnectionState.Connecting || _hubConnection?.State == HubConnectionState.Connected
+            || _hubConnection?.State == HubConnectionState.Reconnecting)
         {
             return;
         }
@@ -68,33 +69,43 @@ public class WebSocketClient : IWebSocketClient
         {
             string url = _countryManager.CurrentCountryConfig.WebSocketUrl;
 
-            // This callback builds headers for the request made when the connection starts, so the
-            // hash and timestamp come from that moment.
+            // This callback builds headers for the request made on each connection attempt,
+            // reconnects included, so the hash and timestamp come from that moment.
             _hubConnection = new HubConnectionBuilder()
                 .WithUrl(url, options =>
                 {
-                    var headers = _apiHeaders?.GetHeaders();
-                    if (headers != null)
+                    options.WebSocketConfiguration = webSocketOptions =>
                     {
-                        foreach (var header in headers)
+                        var requestHeaders = new Dictionary<string, string>();
+
+                        var headers = _apiHeaders?.GetHeaders();
+                        if (headers != null)
                         {
-                            options.Headers[header.Key] = header.Value;
+                            foreach (var header in headers)
+                            {
+                                requestHeaders[header.Key] = header.Value;
+                            }
                         }
-                    }
 
-                    AuthenticationHeaderValue authenticationHeader = _apiHeaders?.GetAuthenticationHeader();
-                    if (authenticationHeader != null)
-                    {
-                        options.Headers["Authorization"] = authenticationHeader.Scheme + " " + authenticationHeader.Parameter;
-                    }
+                        AuthenticationHeaderValue authenticationHeader = _apiHeaders?.GetAuthenticationHeader();
+                        if (authenticationHeader != null)
+                        {
+                            requestHeaders["Authorization"] = authenticationHeader.Scheme + " " + authenticationHeader.Parameter;
+                        }
 
-                    long unixSeconds = new DateTimeOffset(SystemDateTime.UtcNow).ToUnixTimeSeconds();
+                        long unixSeconds = new DateTimeOffset(SystemDateTime.UtcNow).ToUnixTimeSeconds();
 
-                    // The hash is built from the configured format, the id, the full socket URL
-                    // and the current Unix seconds, so changing the URL changes the hash.
-                    var hash = HashStringHelper.GenerateHashString(string.Format(_apiHeaders.GetFormat(), _apiHeaders.GetId(), url, _apiHeaders.GetString() + "6", unixSeconds));
+                        // The hash is built from the configured format, the id, the full socket URL
+                        // and the current Unix seconds, so changing the URL changes the hash.
+                        var hash = HashStringHelper.GenerateHashString(string.Format(_apiHeaders.GetFormat(), _apiHeaders.GetId(), url, _apiHeaders.GetString() + "6", unixSeconds));
 
-                    _apiHeaders.AddRemainingHeaders(options.Headers, unixSeconds, hash);
+                        _apiHeaders.AddRemainingHeaders(requestHeaders, unixSeconds, hash);
+
+                        foreach (var requestHeader in requestHeaders)
+                        {
+                            webSocketOptions.SetRequestHeader(requestHeader.Key, requestHeader.Value);
+                        }
+                    };
 
                     // Skipping negotiation only works together with the WebSockets-only transport
                     // set below.
