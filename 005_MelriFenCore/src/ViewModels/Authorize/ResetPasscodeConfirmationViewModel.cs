@@ -16,7 +16,7 @@ namespace MelriFen.Core.ViewModels.Authorize
 
         private readonly IPasscodeService passcodeService;
 
-        private string code;
+        private string code = string.Empty;
 
         private bool isRunning;
 
@@ -77,7 +77,7 @@ namespace MelriFen.Core.ViewModels.Authorize
                 // Set code only if all characters are digits
                 if (string.IsNullOrEmpty(value) || int.TryParse(value, out var int_value))
                 {
-                    code = value;
+                    code = value ?? string.Empty;
                 }
 
                 RaisePropertyChanged(() => Code);
