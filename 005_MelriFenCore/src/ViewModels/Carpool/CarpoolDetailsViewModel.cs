@@ -213,13 +213,13 @@ namespace MelriFen.Core.ViewModels.Carpool
                     UserDialogs.Instance.Toast(CarpoolDetails.CarpoolStatus == CarpoolRequestStatus.Pending ? LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.RequestedSeat") : LanguageExtensions.GetTranslated("CarpoolDetailsViewModel.CancelRequestedSeat"));
                 }
                 
-                // If an exception is thrown before this line, IsLoading stays true.
-                // OpenActionSheetCommandBehavior then ignores taps until a later reload succeeds.
+                // If an exception is thrown before this line, the catch below clears IsLoading.
                 IsLoading = false;
             }
             catch (Exception ex)
             {
                 Logger.Error(ex, $"{nameof(CarpoolDetailsViewModel)}.{nameof(GetListingDetails)}");
+                IsLoading = false;
             }
         }
 
@@ -328,13 +328,15 @@ namespace MelriFen.Core.ViewModels.Carpool
                     return;
                 }
 
-                // IsLoading is left true on this path and in the catch, so the loader stays
-                // visible after an error.
+                // IsLoading is cleared on this path and in the catch, so the loader hides after
+                // an error.
                 await CommonService.NotificationService.ErrorAsync(result);
+                IsLoading = false;
             }
             catch (Exception ex)
             {
                 Logger.Error(ex, $"{nameof(CarpoolDetailsViewModel)}.{nameof(RejectRequestCommandBehavior)}");
+                IsLoading = false;
             }
         }
         
@@ -479,7 +481,14 @@ namespace MelriFen.Core.ViewModels.Carpool
             
             if (navigationResultMessage?.Parameter == true)
             {
-                await RequestToJoin();
+                try
+                {
+                    await RequestToJoin();
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(ex, $"{nameof(CarpoolDetailsViewModel)}.{nameof(OnAgreementNavigationResultMessage)}");
+                }
             }
         }
 
