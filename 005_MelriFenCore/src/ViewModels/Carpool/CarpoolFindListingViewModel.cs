@@ -183,12 +183,13 @@ namespace MelriFen.Core.ViewModels.Carpool
                 }
 
                 // This is reached on both success and API error, but not when an exception is
-                // thrown, so the spinner stays visible after an exception.
+                // thrown; the catch below hides the spinner in that case.
                 IsLoading = false;
             }
             catch (Exception exception)
             {
                 Logger.Error(exception);
+                IsLoading = false;
             }
         }
 
