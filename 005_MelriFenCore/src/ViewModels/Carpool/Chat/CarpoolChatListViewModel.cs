@@ -122,13 +122,13 @@ namespace MelriFen.Core.ViewModels.Carpool.Chat
                     await CommonService.NotificationService.ErrorAsync(response);
                 }
 
-                // Left unchanged if an exception is thrown, so the loading state can stay on after
-                // a failure.
+                // Also cleared in the catch below if an exception is thrown.
                 IsLoading = false;
             }
             catch (Exception e)
             {
                 Logger.Error(e);
+                IsLoading = false;
             }
         }
 
