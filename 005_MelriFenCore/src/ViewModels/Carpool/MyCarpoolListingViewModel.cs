@@ -10,6 +10,7 @@ using MelriFen.Core.Services.Internal.Country;
 using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Carpool.Chat;
 using MelriFen.Core.ViewModels.Carpool.Onboarding;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Storage;
 using MvvmCross.Commands;
 
@@ -121,8 +122,11 @@ namespace MelriFen.Core.ViewModels.Carpool
                 {
                     // The same list instances are mutated, which is why the change events below
                     // are raised explicitly for the lists and the empty flags.
-                    PopulateList(ScheduledCarpoolListings, response.Result.ActiveListings);
-                    PopulateList(RecentCarpoolListings, response.Result.PastListings);
+                    await MainThread.InvokeOnMainThreadAsync(() =>
+                    {
+                        PopulateList(ScheduledCarpoolListings, response.Result.ActiveListings);
+                        PopulateList(RecentCarpoolListings, response.Result.PastListings);
+                    });
                     await RaisePropertyChanged(() => ScheduledCarpoolListings);
                     await RaisePropertyChanged(() => RecentCarpoolListings);
                     await RaisePropertyChanged(() => HasNoScheduled);
@@ -133,13 +137,14 @@ namespace MelriFen.Core.ViewModels.Carpool
                     await CommonService.NotificationService.ErrorAsync(response);
                 }
 
-                // Like the find screen, this is not reached when an exception is thrown, so
-                // loading can stay true.
+                // Like the find screen, this is not reached when an exception is thrown; the
+                // catch below clears loading instead.
                 IsLoading = false;
             }
             catch (Exception exception)
             {
                 Logger.Error(exception);
+                IsLoading = false;
             }
         }
 
