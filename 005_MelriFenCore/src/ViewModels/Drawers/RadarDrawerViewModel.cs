@@ -594,7 +594,7 @@ namespace MelriFen.Core.ViewModels.Drawers
 
         private float GetZoomLevel()
         {
-            var radarZoom = IsRadarActive ? _activeRadarZoom : _mainMapController.RadarZoom;
+            var radarZoom = IsRadarActive && _activeRadarZoom > 0 ? _activeRadarZoom : _mainMapController.RadarZoom;
 
             // Belongings mode fixes the zoom at the minimum, so the Android slider shows 0.
             if (IsRadarForSpecificVehicle)
