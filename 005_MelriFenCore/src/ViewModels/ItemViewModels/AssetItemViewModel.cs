@@ -211,16 +211,12 @@ public class AssetItemViewModel : AssetStaticDataDto, INotifyPropertyChanged
     }
 
     /// <summary>
-    /// This hash uses fields other than Id, so equal items can produce different hashes.
+    /// This hash uses only Id, matching Equals, so equal items produce the same hash.
     /// </summary>
     public override int GetHashCode()
     {
         var hashCode = -1505385454;
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FullName);
-        hashCode = hashCode * -1521134295 + FuelLevelPercentage.GetHashCode();
-        hashCode = hashCode * -1521134295 + EqualityComparer<int?>.Default.GetHashCode(MetersTo);
-        hashCode = hashCode * -1521134295 + EqualityComparer<int?>.Default.GetHashCode(SecondsTo);
-        hashCode = hashCode * -1521134295 + DefaultPackageBasePrice.GetHashCode();
+        hashCode = hashCode * -1521134295 + HashCode.Combine(Id);
         return hashCode;
     }
 
