@@ -40,6 +40,7 @@ namespace MelriFen.Core.ViewModels.MainTabs
         private bool _hasReferralData;
         private bool _tabWasOpened;
         private MvxSubscriptionToken _switchUserToken;
+        private readonly List<MvxSubscriptionToken> _subscriptionTokens = new List<MvxSubscriptionToken>();
 
         public ProfileViewModel(IAppVersionProvider appVersionProvider, 
                                 IUserProfileService userProfileService, 
@@ -149,16 +150,16 @@ namespace MelriFen.Core.ViewModels.MainTabs
         {
             await base.Initialize();
 
-            CommonService.Messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged);
-            CommonService.Messenger.Subscribe<AppSettingsUpdatedMessage>(OnAppSettingsChanged);
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged));
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<AppSettingsUpdatedMessage>(OnAppSettingsChanged));
             // This handler is subscribed on a thread-pool thread because it awaits a network call
             // to GetAccountInfo. The other handlers run on the default messenger thread.
-            CommonService.Messenger.SubscribeOnThreadPoolThread<ProfileDataUpdatedMessage>(async (msg) => await OnProfileDataChanged(msg));
-            CommonService.Messenger.Subscribe<UnreadNewsCountUpdatedMessage>(OnNewsCountUpdatedMessage);
-            CommonService.Messenger.Subscribe<DiscountAddedMessage>(OnDiscountAdded);
-            CommonService.Messenger.Subscribe<TripCompletedMessage>(OnTripCompleted);
-            CommonService.Messenger.Subscribe<ProfilePhotoUpdatedMessage>(OnProfilePhotoUpdatedMessage);
-            CommonService.Messenger.Subscribe<CountryChangedMessage>(OnCountryChangedMessage);
+            _subscriptionTokens.Add(CommonService.Messenger.SubscribeOnThreadPoolThread<ProfileDataUpdatedMessage>(async (msg) => await OnProfileDataChanged(msg)));
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<UnreadNewsCountUpdatedMessage>(OnNewsCountUpdatedMessage));
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<DiscountAddedMessage>(OnDiscountAdded));
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<TripCompletedMessage>(OnTripCompleted));
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<ProfilePhotoUpdatedMessage>(OnProfilePhotoUpdatedMessage));
+            _subscriptionTokens.Add(CommonService.Messenger.Subscribe<CountryChangedMessage>(OnCountryChangedMessage));
             // The menu is built once at initialization. The photo is raised because its path
             // depends on the current user.
             LoadActions();
