@@ -113,7 +113,7 @@ namespace MelriFen.Core.ViewModels.Map
             
 
             //to lock actions wile popup is opened
-            CommonService.Messenger.Subscribe<UserErrorMessage>(message => _blockedUserAction = message.ClickAction);
+            CommonService.Messenger.Subscribe<UserErrorMessage>(message => _blockedUserAction = message.ClickAction, MvxReference.Strong);
             CommonService.Messenger.Subscribe<DefaultCardChangedMessage>(_ => CreditCard = creditCardService.DefaultCreditCard == null ? null : new CreditCardItemViewModel(creditCardService.DefaultCreditCard), MvxReference.Strong);
             CommonService.Messenger.Subscribe<CardListUpdatedMessage>(_ => CreditCard = creditCardService.DefaultCreditCard == null ? null : new CreditCardItemViewModel(creditCardService.DefaultCreditCard), MvxReference.Strong);
 
