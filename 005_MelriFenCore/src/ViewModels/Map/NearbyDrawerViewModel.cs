@@ -44,6 +44,8 @@ namespace MelriFen.Core.ViewModels.Map
         private readonly ILocationProvider _locationProvider;
         private bool _gpsEnabled;
         private bool _locationPermissionGranted;
+        private readonly MvxSubscriptionToken _languageChangedToken;
+        private readonly MvxSubscriptionToken _nearbyAssetsLoadedToken;
 
         public NearbyDrawerViewModel(INearbyService nearbyService, IRadarService radarService, IReservationService reservationService,
             ICustomerSupportProvider customerSupportProvider, ICountryManager countryManager, IStoryService storyService, IGeoLocationServiceAvailability geoLocationServiceAvailability,
@@ -89,8 +91,8 @@ namespace MelriFen.Core.ViewModels.Map
 
             // These two subscriptions are made in the constructor, so language and asset-load
             // updates arrive even before Initialize runs.
-            CommonService.Messenger.Subscribe<LanguageChangedMessage>(OnLanguageChanged);
-            CommonService.Messenger.Subscribe<NearbyAssetsLoadedMessage>(OnNearbyAssetsLoaded);
+            _languageChangedToken = CommonService.Messenger.Subscribe<LanguageChangedMessage>(OnLanguageChanged);
+            _nearbyAssetsLoadedToken = CommonService.Messenger.Subscribe<NearbyAssetsLoadedMessage>(OnNearbyAssetsLoaded);
         }
 
         
