@@ -1035,8 +1035,8 @@ namespace MelriFen.Core.ViewModels
         private async Task OpenAgreements()
         {
             // This serializes the agreements flow between the passcode and country-change paths.
-            // The semaphore is released here when no confirmation is needed, or in
-            // OnAgreementNavigationResultMessage once the agreements screen reports back.
+            // The semaphore is released here when no confirmation is needed or the screen is not
+            // opened, or in OnAgreementNavigationResultMessage once the agreements screen reports back.
             await _agreementsSemaphore.WaitAsync();
             // This compares with false rather than negating, so a missing profile (null) still
             // goes on to the agreements check.
@@ -1056,7 +1056,11 @@ namespace MelriFen.Core.ViewModels
                     Messenger.Subscribe<NavigationResultMessage<bool>>(OnAgreementNavigationResultMessage);
                 await MainThread.InvokeOnMainThreadAsync(async () => await Navigation.Navigate<AgreementsViewModel, AgreementsViewModel.NavParameter>(
                     new AgreementsViewModel.NavParameter(false, ClassName)));
-            } 
+            }
+            else
+            {
+                _agreementsSemaphore.Release();
+            }
         }
 
         private void OnAgreementNavigationResultMessage(NavigationResultMessage<bool> navigationResultMessage)
