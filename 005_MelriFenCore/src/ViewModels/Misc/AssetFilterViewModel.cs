@@ -151,7 +151,7 @@ public class AssetFilterViewModel : BaseViewModel<AssetFilterViewModel.Navigatio
                         break;
                     case ServiceFilterChip.Scooters:
                         filteredAssets = filteredAssets?.Where(x =>
-                            x.ServiceType is ServiceType.CarSharingFuel or ServiceType.Scooter);
+                            x.ServiceType == ServiceType.Scooter);
                         break;
                 }
             
@@ -282,7 +282,7 @@ public class AssetFilterViewModel : BaseViewModel<AssetFilterViewModel.Navigatio
                     serviceFilterItems = serviceFilterItems.Where(x => !x.FilterServiceType.HasFlag(FilterServiceTypes.Electric) && !x.FilterServiceType.HasFlag(FilterServiceTypes.Scooter)).ToList();
                     break;
                 case ServiceFilterChip.Scooters:
-                    serviceFilterItems = serviceFilterItems.Where(x => x.FilterServiceType.HasFlag(FilterServiceTypes.Fuel) || x.FilterServiceType.HasFlag(FilterServiceTypes.Scooter)).ToList();
+                    serviceFilterItems = serviceFilterItems.Where(x => x.FilterServiceType.HasFlag(FilterServiceTypes.Scooter)).ToList();
                     break;
             }
         }
