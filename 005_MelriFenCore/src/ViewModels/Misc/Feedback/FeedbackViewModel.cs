@@ -331,8 +331,8 @@ namespace MelriFen.Core.ViewModels.Misc.Feedback
             try
             {
                 if (_photos != null)
-                    foreach (var photo in _photos)
-                        if (string.IsNullOrEmpty(photo.UploadedUrl) && !photo.IsLast)
+                    foreach (var photo in _photos.ToList())
+                        if (string.IsNullOrEmpty(photo.UploadedUrl) && !photo.IsLast && _photos.Contains(photo))
                         {
                             photo.IsUploading = true;
                             // Adds half a second before each upload, so a batch of six waits at
