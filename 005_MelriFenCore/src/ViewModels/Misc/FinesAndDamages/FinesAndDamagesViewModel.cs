@@ -55,6 +55,7 @@ namespace MelriFen.Core.ViewModels.Misc.FinesAndDamages
             if (!NetworkService.IsNetworkAvailable)
             {
                 await CommonService.NotificationService.InfoAsync(LanguageExtensions.GetTranslated("noNetworkMessage"));
+                IsLoading = false;
                 return;
             }
 
