@@ -145,6 +145,7 @@ public class PricingFooterViewModel : BaseViewModel
     {
         _isWideButtonMode = isWideButtonMode;
         RaisePropertyChanged(() => NoCardMode);
+        RaisePropertyChanged(() => ActionButtonTitle);
     }
 
     public void SetActionButtonEnabled(bool isEnabled)
