@@ -114,7 +114,7 @@ namespace MelriFen.Core.ViewModels.Misc.PricingPackages
 
         private string GetTitle()
         {
-            if (IsRelocation)
+            if (IsRelocation && _package != null)
             {
                 return string.Format("PricingPackageDetailsViewModel.RelocationTitle".GetTranslated(), _package.StartCity, _package.FinishCity);
             }
