@@ -132,6 +132,7 @@ namespace MelriFen.Core.ViewModels.Misc.SearchAddress
 
 				// Fire-and-forget: each keystroke starts a new lookup that cancels the previous
 				// one.
+				if (value.Length < MinimumTextLengthForSearchQuery) _suggestionsCts?.Cancel();
 				if (value.Length >= MinimumTextLengthForSearchQuery)
 				{
 					GetSuggestions(value);
@@ -187,9 +188,12 @@ namespace MelriFen.Core.ViewModels.Misc.SearchAddress
 
 					// The source is dropped after a finished lookup so the next call has nothing
 					// to cancel.
-					_suggestionsCts?.Cancel();
-					_suggestionsCts?.Dispose();
-					_suggestionsCts = null;
+					if (_suggestionsCts is not null && _suggestionsCts.Token == token)
+					{
+						_suggestionsCts.Cancel();
+						_suggestionsCts.Dispose();
+						_suggestionsCts = null;
+					}
 				}
 			}
 			catch (OperationCanceledException)
