@@ -55,12 +55,19 @@ namespace MelriFen.Core.ViewModels.Misc.SwitchCountry
                 // Sorted by display name on every read, so the order does not depend on the source
                 // list.
                 _userCountries = _userCountries.OrderBy(x => x.CountryName).ToList();
-                // Throws if the current country is missing from the list, e.g. a company whose
-                // countries exclude it.
-                _userCountries.First(x => x.CountryCode == _countryManager.CurrentCountry).IsChecked = true;
+                // Nothing is checked if the current country is missing from the list, e.g. a
+                // company whose countries exclude it.
+                SwitchCountriesItemViewModel current = _userCountries.FirstOrDefault(x => x.CountryCode == _countryManager.CurrentCountry);
+                if (current != null)
+                {
+                    current.IsChecked = true;
+                }
                 // Earlier items keep any IsLast flag set on a previous read, so a reorder can
                 // leave more than one item marked last.
-                _userCountries.Last().IsLast = true;
+                if (_userCountries.Any())
+                {
+                    _userCountries.Last().IsLast = true;
+                }
                 return _userCountries;
             }
         }
