@@ -96,16 +96,27 @@ namespace MelriFen.Core.ViewModels.Profile
 
 		/// <summary>
 		/// The fetch and load run after a 310 ms delay on a continuation that is not awaited, so
-		/// Initialize returns at once. Exceptions thrown inside that continuation are not observed
-		/// here, and IsLoading stays true if one occurs.
+		/// Initialize returns at once. Exceptions thrown inside that continuation are logged and
+		/// shown as an unknown error, and IsLoading is cleared either way.
 		/// </summary>
 		public override Task Initialize()
         {
             Task.Delay(310).ContinueWith(async _ =>
             {
-                await FetchAgreements();
-                LoadItems();
-                IsLoading = false;
+                try
+                {
+                    await FetchAgreements();
+                    LoadItems();
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(ex);
+                    await CommonService.NotificationService.UnknownErrorAsync();
+                }
+                finally
+                {
+                    IsLoading = false;
+                }
             });
 
             return base.Initialize();
@@ -151,9 +162,9 @@ namespace MelriFen.Core.ViewModels.Profile
             }
 
             // Cashback rules are hidden for company profiles and need the English URL, which
-            // serves as the fallback in OpenONRulesCommandBehavior. A null ProfileData throws
-            // here.
-            if (!_userProfileService.ProfileData.IsCompany && AppSettingsViewModel.Instance.ShowLoyaltyProgram &&
+            // serves as the fallback in OpenONRulesCommandBehavior. A null ProfileData hides
+            // them.
+            if (_userProfileService.ProfileData != null && !_userProfileService.ProfileData.IsCompany && AppSettingsViewModel.Instance.ShowLoyaltyProgram &&
                 !string.IsNullOrEmpty(AppSettingsViewModel.Instance.CashbackRulesUrlENLang))
             {
                 Items[AboutUsItemType.Other].Add(new AboutUsItemViewModel("AboutUsViewModel.ONRules"
