@@ -31,6 +31,10 @@ namespace MelriFen.Core.ViewModels.Profile.Discounts
         /// </summary>
         private int _totalNumber = int.MaxValue;
         /// <summary>
+        /// Number of discounts fetched so far; the cashback card is not counted.
+        /// </summary>
+        private int _loadedCount;
+        /// <summary>
         /// Starts true so the empty-list message stays hidden until Initialize has finished both
         /// loads.
         /// </summary>
@@ -147,11 +151,10 @@ namespace MelriFen.Core.ViewModels.Profile.Discounts
 
         private async Task AddDiscountCommandBehavior()
         {
-            // The handler runs on a thread-pool thread. That is why list additions in
-            // LoadDiscounts are marshalled to the main thread.
+            // The handler runs on the main thread, because it changes the bound list.
             NavigationResultMessageToken = CommonService
                 .Messenger
-                .SubscribeOnThreadPoolThread<NavigationResultMessage<bool>>(async (msg) => await OnAddDiscountNavigationResultMessage(msg));
+                .SubscribeOnMainThread<NavigationResultMessage<bool>>(async (msg) => await OnAddDiscountNavigationResultMessage(msg));
 
             await Navigation.Navigate<AddDiscountViewModel, BaseNavParameter>(new BaseNavParameter(ClassName));
         }
@@ -176,9 +179,10 @@ namespace MelriFen.Core.ViewModels.Profile.Discounts
             }
 
             IsLoading = true;
-            // The list is cleared and _totalNumber is reset, so LoadDiscounts fetches from skip 0
-            // again instead of returning early.
+            // The list and the loaded count are cleared and _totalNumber is reset, so
+            // LoadDiscounts fetches from skip 0 again instead of returning early.
             Discounts.Clear();
+            _loadedCount = 0;
             DiscountCode = string.Empty;
             _totalNumber = int.MaxValue;
             EventTracker.DiscountAdded();
@@ -203,7 +207,7 @@ namespace MelriFen.Core.ViewModels.Profile.Discounts
         {
             // Once the server total has been reached, nothing more is requested. With 12 loaded
             // and a total of 12, the method returns.
-            if (Discounts.Count >= _totalNumber)
+            if (_loadedCount >= _totalNumber)
             {
                 return;
             }
@@ -216,10 +220,10 @@ namespace MelriFen.Core.ViewModels.Profile.Discounts
             
             try
             {
-                // Paging is derived from what is already shown. With 5 items and a total of 12,
+                // Paging is derived from what has already been fetched. With 5 items and a total of 12,
                 // this gives skip 5 and take 7.
-                var skip = Discounts.Count;
-                var take = _totalNumber - Discounts.Count;
+                var skip = _loadedCount;
+                var take = _totalNumber - _loadedCount;
                 // ConfigureAwait(false) means the code below may run off the UI thread, so
                 // collection changes are posted to the main thread.
                 var response = await _discountApi.GetDiscounts(skip, take).ConfigureAwait(false);
@@ -229,6 +233,7 @@ namespace MelriFen.Core.ViewModels.Profile.Discounts
                     _totalNumber = response.Result.Total;
                     foreach (var discount in response.Result.Discounts)
                     {
+                        _loadedCount++;
                         // These adds are queued, not awaited, so Discounts.Count may not yet
                         // include them when the property-changed events below are raised.
                         Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() =>
