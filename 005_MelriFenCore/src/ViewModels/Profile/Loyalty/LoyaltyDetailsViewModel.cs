@@ -36,6 +36,8 @@ public class LoyaltyDetailsViewModel : BaseViewModel<BaseNavParameter, bool>
 
 	private bool _isLoading = true;
 
+	private MvxSubscriptionToken _passcodeFlowCompletedToken;
+
 	public override IOSPresenterType IOSPresenterType => IOSPresenterType.ModalWrappedInNavController;
 
 	public AsyncCommand UpdateLoyaltyGiftUsageCommand { get; set; }
@@ -194,7 +196,7 @@ public class LoyaltyDetailsViewModel : BaseViewModel<BaseNavParameter, bool>
 		await base.Initialize();
 		// Held strongly so the handler survives; when the passcode flow finishes, the data is
 		// reloaded because nothing loads before that.
-		base.CommonService.Messenger.SubscribeOnThreadPoolThread<PasscodeFlowCompletedMessage>(async delegate(PasscodeFlowCompletedMessage msg)
+		_passcodeFlowCompletedToken = base.CommonService.Messenger.SubscribeOnThreadPoolThread<PasscodeFlowCompletedMessage>(async delegate(PasscodeFlowCompletedMessage msg)
 		{
 			await OnPasscodeFlowCompleted(msg);
 		}, MvxReference.Strong);
@@ -204,6 +206,16 @@ public class LoyaltyDetailsViewModel : BaseViewModel<BaseNavParameter, bool>
 	protected override Task BackCommandBehaviour()
 	{
 		return CloseWithResult(UseLoyaltyGifts);
+	}
+
+	public override void ViewDestroy(bool viewFinishing = true)
+	{
+		if (viewFinishing)
+		{
+			_passcodeFlowCompletedToken?.Dispose();
+			_passcodeFlowCompletedToken = null;
+		}
+		base.ViewDestroy(viewFinishing);
 	}
 
 	private async Task OnPasscodeFlowCompleted(object msg)
@@ -249,6 +261,7 @@ public class LoyaltyDetailsViewModel : BaseViewModel<BaseNavParameter, bool>
 		else
 		{
 			await base.CommonService.NotificationService.ErrorAsync(apiResponse);
+			IsLoading = false;
 		}
 		await this.RaisePropertyChanged("Tiers");
 		await this.RaisePropertyChanged("ExpireSoonGifts");
