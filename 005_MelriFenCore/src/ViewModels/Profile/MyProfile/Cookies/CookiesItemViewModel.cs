@@ -82,7 +82,7 @@ public class CookiesItemViewModel : MvxNotifyPropertyChanged
 		}
 		// Items are updated only when both tools report success; if either container resolution
 		// yields null, the condition is false and nothing is checked.
-		if (((_facebookConsents != null) ? (await _facebookConsents.SetConsents(value)) : (await Task.FromResult(result: false))) && (_firebaseAnalyticsConsents?.SetConsents(true) ?? false))
+		if (((_facebookConsents != null) ? (await _facebookConsents.SetConsents(value)) : (await Task.FromResult(result: false))) && (_firebaseAnalyticsConsents?.SetConsents(value) ?? false))
 		{
 			DetailedCookies.ForEach(delegate(CookieDetailsItemViewModel x)
 			{
