@@ -223,7 +223,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile.PhoneNumber
         /// </summary>
         private CountryModel? GetCountryFromPhoneNumber(List<CountryModel> countries, CountryModel selectedCountry)
         {
-            if (_currentPhoneNumber.StartsWith(selectedCountry.Phone))
+            if (selectedCountry != null && _currentPhoneNumber.StartsWith(selectedCountry.Phone))
             {
                 return selectedCountry;
             }
