@@ -38,7 +38,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile.PhoneNumber
 
         private bool _canResendCode;
         private bool _isVerifying;
-        private string _code;
+        private string _code = string.Empty;
         private string _resendCodeTimerText;
         private DateTime _resendExpirationDate;
 
