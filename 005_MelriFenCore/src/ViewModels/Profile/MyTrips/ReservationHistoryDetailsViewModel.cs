@@ -61,14 +61,14 @@ namespace MelriFen.Core.ViewModels.Profile.MyTrips
             }
         }
 
-        public string Title => string.Format("MyTripTitle", reqId);
+        public string Title => string.Format("MyTripTitle".GetTranslated(), reqId);
         public string FullName => _historyRecord != null ?  string.Concat(_historyRecord.Make , " " , _historyRecord.Model) : string.Empty;
         public string StartDate => HistoryRecord?.StartDateTime.MakeShortFormatWithHour();
         public string EndDate => HistoryRecord?.EndDateTime.MakeShortFormatWithHour();
-        public string Distance => string.Format("KmUnitText", HistoryRecord?.Distance);
+        public string Distance => string.Format("KmUnitText".GetTranslated(), HistoryRecord?.Distance);
         public string Duration => HistoryRecord?.Duration.GetTranslatedAndFormatted();
-        public string DiscountPrice => string.Format("CurrencyNoDecimalsTemplate", HistoryRecord?.TotalDiscount, _currency);
-        public string TotalPrice => string.Format("CurrencyNoDecimalsTemplate", HistoryRecord?.TotalPriceWithVAT, _currency);
+        public string DiscountPrice => string.Format("CurrencyNoDecimalsTemplate".GetTranslated(), HistoryRecord?.TotalDiscount, _currency);
+        public string TotalPrice => string.Format("CurrencyNoDecimalsTemplate".GetTranslated(), HistoryRecord?.TotalPriceWithVAT, _currency);
         /// <summary>
         /// Only trips that used package pricing show the receipt button; false while nothing is
         /// loaded.
