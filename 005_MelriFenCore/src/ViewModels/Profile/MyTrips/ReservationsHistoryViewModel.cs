@@ -102,11 +102,12 @@ namespace MelriFen.Core.ViewModels.Profile.MyTrips
 
             IsLoading = true;
 
-            // On the offline and failure paths IsLoading stays true and no change notifications
+            // On the offline and failure paths IsLoading is reset and no change notifications
             // are raised.
             if (Connectivity.NetworkAccess != NetworkAccess.Internet)
             {
                 await CommonService.NotificationService.InfoAsync(LanguageExtensions.GetTranslated(L.Message.NoInternetConnection));
+                IsLoading = false;
                 return;
             }
             else
@@ -119,6 +120,7 @@ namespace MelriFen.Core.ViewModels.Profile.MyTrips
                 if (!resultObject.Success)
                 {
                     await CommonService.NotificationService.UnknownErrorAsync();
+                    IsLoading = false;
                     return;
                 }
                 else
