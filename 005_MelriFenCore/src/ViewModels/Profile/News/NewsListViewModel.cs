@@ -85,15 +85,17 @@ namespace MelriFen.Core.ViewModels.Profile.News
         {
             var fetched = MyDataFlat.Count;
             // Once the flat list holds TotalRecords items, further calls do nothing.
-            if (fetched >= _totalNumber)
+            if (fetched >= _totalNumber || IsLoading)
                 return;
             
             IsLoading = true;
             
-            // On this path and the failed-response path IsLoading stays true, since the method
-            // returns before it is reset.
+            // On this path and the failed-response path IsLoading is reset before the method
+            // returns.
             if (!NetworkService.IsNetworkAvailable)
             {
+                IsLoading = false;
+                IsEmpty = MyDataFlat.Count == 0;
                 await CommonService.NotificationService.InfoAsync(LanguageExtensions.GetTranslated("noNetworkMessage"));
                 return;
             }
@@ -104,6 +106,8 @@ namespace MelriFen.Core.ViewModels.Profile.News
             
             if (!response.Success)
             {
+                IsLoading = false;
+                IsEmpty = MyDataFlat.Count == 0;
                 await CommonService.NotificationService.ErrorAsync(response);
                 return;
             }
