@@ -130,7 +130,7 @@ public class PaymentsViewModel : BaseViewModel<PaymentsViewModel.NavParameter>
 
         // The subscription is strong, so it stays alive until ViewDestroy unsubscribes it; without
         // that the handler keeps rebuilding the list after the screen is gone.
-        _updateCardListToken = CommonService.Messenger.SubscribeOnThreadPoolThread<CardListUpdatedMessage>(async _ => await UpdateCardsList(), MvxReference.Strong);
+        _updateCardListToken = CommonService.Messenger.SubscribeOnMainThread<CardListUpdatedMessage>(async _ => await UpdateCardsList(), MvxReference.Strong);
 
         // The loaders run one after another and all run while IsLoading is true, so the list
         // methods skip their own change notifications and the whole screen updates once when
