@@ -160,9 +160,8 @@ namespace MelriFen.Core.ViewModels.Profile.SwitchUser
 
 		private void AddCreate()
 		{
-			// Find returns null when no item is selected, and reading ItemType then throws; the
-			// catch in PopulateData handles it as an unknown error.
-			if ((MyData.Find(x => x.IsSelected).ItemType == SwitchUserItemType.Company &&
+			// Find returns null when no item is selected, and the company check is then false.
+			if ((MyData.Find(x => x.IsSelected)?.ItemType == SwitchUserItemType.Company &&
 			     MyData.Find(x => x.ItemType == SwitchUserItemType.Personal) != null) ||
 			    MyData.Any(x => x.IsSelected && x.ItemType == SwitchUserItemType.Personal))
 			{
