@@ -253,6 +253,7 @@ public class WorkProfileAddCompanyViewModel : BaseViewModel
             if (!token.IsCancellationRequested)
             {
                 ApiResponse<List<CompanySearchDto>> response = await _searchApi.GetCompanies(searchText);
+                token.ThrowIfCancellationRequested();
 
                 if (response.Success)
                 {
