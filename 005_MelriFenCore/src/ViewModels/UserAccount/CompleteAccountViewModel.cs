@@ -421,6 +421,14 @@ namespace MelriFen.Core.ViewModels.UserAccount
                 return;
             }
 
+            // The first request returned null, so the list was never built; build it now.
+            if (IsLoading)
+            {
+                IsLoading = false;
+                SetSteps();
+                return;
+            }
+
             // The identity check can become required after the list is built, so the step is
             // inserted directly after License to keep the order from SetSteps. If License is not
             // found, FindIndex returns -1 and the step goes in at index 0. The step is never
