@@ -142,10 +142,11 @@ namespace MelriFen.Core.ViewModels.VerifyDriverLicense
             if (!string.IsNullOrEmpty(_phoneNumber))
             {
                 // Strips the matched dialling code, e.g. "+37060000000" with "+370" leaves
-                // "60000000". This assumes the number starts with SelectedCountry.Phone, which
-                // holds only when the prefix match succeeded, not when the default country was the
-                // fallback.
-                PhoneNumber = _phoneNumber.Remove(0, SelectedCountry.Phone.Length);
+                // "60000000". When the number does not start with SelectedCountry.Phone, as when the
+                // default country was the fallback, the number is kept whole.
+                PhoneNumber = _phoneNumber.StartsWith(SelectedCountry.Phone)
+                    ? _phoneNumber.Remove(0, SelectedCountry.Phone.Length)
+                    : _phoneNumber;
             }
 
             return Task.CompletedTask;
