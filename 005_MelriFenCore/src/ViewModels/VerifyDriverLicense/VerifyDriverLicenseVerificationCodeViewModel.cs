@@ -179,6 +179,7 @@ namespace MelriFen.Core.ViewModels.VerifyDriverLicense
             // Unsubscribing here keeps the app state machine from holding this screen and
             // restarting polling after it is gone.
             _appStateMachine.StateChanged -= AppStateMachine_StateChanged;
+            DokobitStatusCancellationTokenSource?.Cancel();
 
             base.ViewDestroy(viewFinishing);
         }
@@ -239,11 +240,16 @@ namespace MelriFen.Core.ViewModels.VerifyDriverLicense
 
         private void AppStateMachine_StateChanged(object sender, AppState e)
         {
-            // Polling stops in the background and starts again from zero on any other state, so
-            // the error count resets each time the app returns.
+            // Polling stops in the background and starts again from zero on any other state while
+            // the result is still pending, so the error count resets each time the app returns.
             if (e == AppState.Background)
             {
                 DokobitStatusCancellationTokenSource?.Cancel();
+                return;
+            }
+
+            if (State != VerificationCodeState.Progress)
+            {
                 return;
             }
 
