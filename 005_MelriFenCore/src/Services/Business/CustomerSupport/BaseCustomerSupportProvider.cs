@@ -1,6 +1,7 @@
 namespace MelriFen.Core.Services.Business.CustomerSupport;
 
 using MelriFen.Api.Dto;
+using System.Collections.Generic;
 using System.Linq;
 using MelriFen.Core.Enum;
 using MelriFen.Core.Messages;
@@ -19,6 +20,7 @@ public class BaseCustomerSupportProvider : ICustomerSupportProvider
     private readonly IAuthorizeService _authorizeService;
     private readonly IReservationService _reservationService;
     private readonly ICountryManager _countryManager;
+    private readonly List<MvxSubscriptionToken> _subscriptionTokens = new List<MvxSubscriptionToken>();
 
     protected readonly IUserProfileService UserProfileService;
 
@@ -41,12 +43,12 @@ public class BaseCustomerSupportProvider : ICustomerSupportProvider
     {
         var messenger = Mvx.IoCProvider.Resolve<IMvxMessenger>();
 
-        messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged);
-        messenger.Subscribe<AppSettingsUpdatedMessage>(OnAppSettingsUpdated);
-        messenger.Subscribe<CurrentReservationsUpdatedMessage>(OnCurrentReservationUpdated);
-        messenger.Subscribe<ProfileDataUpdatedMessage>(OnProfileDataUpdated);
-        messenger.Subscribe<LanguageChangedMessage>(OnLanguageChanged);
-        messenger.Subscribe<IntercomErrorMessage>(OnIntercomErrorMessage);
+        _subscriptionTokens.Add(messenger.Subscribe<AuthStatusChangedMessage>(OnAuthStatusChanged));
+        _subscriptionTokens.Add(messenger.Subscribe<AppSettingsUpdatedMessage>(OnAppSettingsUpdated));
+        _subscriptionTokens.Add(messenger.Subscribe<CurrentReservationsUpdatedMessage>(OnCurrentReservationUpdated));
+        _subscriptionTokens.Add(messenger.Subscribe<ProfileDataUpdatedMessage>(OnProfileDataUpdated));
+        _subscriptionTokens.Add(messenger.Subscribe<LanguageChangedMessage>(OnLanguageChanged));
+        _subscriptionTokens.Add(messenger.Subscribe<IntercomErrorMessage>(OnIntercomErrorMessage));
     }
 
     /// <summary>
