@@ -106,6 +106,7 @@ namespace MelriFen.Core.ViewModels.Profile.WorkProfile
                 return;
             }
             
+            var token = m_cts.Token;
             try
             {
                 // Stale results are cleared before the delay, so the list is empty while the user
@@ -118,6 +119,7 @@ namespace MelriFen.Core.ViewModels.Profile.WorkProfile
                 if (m_cts.IsCancellationRequested) return;
 
                 var response = await m_searchApi.GetCompanies(arg);
+                token.ThrowIfCancellationRequested();
                 if(response.Success)
                 {
                     Suggestions = response.Result;
