@@ -48,7 +48,7 @@ namespace MelriFen.Android.Views.Misc.SwitchCountries
                     var set = this.CreateBindingSet<SwitchCountriesItemRecyclerHolder, SwitchCountriesItemViewModel>();
                     
                     var flagImage = itemView.FindViewById<MainCachedImage>(Resource.Id.flag_image);
-                    set.Bind(flagImage).For(t => t.LocalPath).To(vm => vm.FlagIconName).OneWay();
+                    set.Bind(flagImage).For(t => t.ImagePath).To(vm => vm.FlagIconName).OneWay();
 
                     var country = itemView.FindViewById<TextView>(Resource.Id.country_select);
                     set.Bind(country).For(t => t.Text).To(vm => vm.CountryName).OneWay();
