@@ -66,7 +66,7 @@ namespace MelriFen.Android.Views.Misc.Language
                     .WithConversion<BooleanToVisibiltyValueConverter>(true);
 
                 var icon = Content.FindViewById<MainCachedImage>(Resource.Id.language_icon);
-                set.Bind(icon).For(t => t.LocalPath).To(vm => vm.IconName).OneWay();
+                set.Bind(icon).For(t => t.ImagePath).To(vm => vm.IconName).OneWay();
 
                 var caption = Content.FindViewById<TextView>(Resource.Id.caption);
                 set.Bind(caption).For(t => t.Text).To(vm => vm.DisplayName).OneWay();
