@@ -44,6 +44,7 @@ namespace MelriFen.Android.Views.Misc.Pricing
         private LinearLayoutManager _pricingPackagesMatrixDurationsRecyclerViewLinearManager;
         private LinearLayoutManager _pricingPackagesMatrixDistancesRecyclerViewLinearManager;
         private bool _isInitialMatrixDurationCollectionViewLoad = true;
+        private System.ComponentModel.PropertyChangedEventHandler _viewModelPropertyChanged;
         private bool _isInitialMatrixDistanceCollectionViewLoad = true;
         private Group _savingsGroup;
 
@@ -141,7 +142,7 @@ namespace MelriFen.Android.Views.Misc.Pricing
 
             // Item collections are assigned to the adapters directly, not through bindings, so the
             // adapters are refreshed by hand when the view model raises property changes.
-            ViewModel.PropertyChanged += (_, e) =>
+            _viewModelPropertyChanged = (_, e) =>
             {
                 if (e.PropertyName == nameof(ViewModel.MatrixDurationItems))
                 {
@@ -175,10 +176,19 @@ namespace MelriFen.Android.Views.Misc.Pricing
                     specialOffersRecyclerView.Adapter.NotifyDataSetChanged();
                 }
             };
+            ViewModel.PropertyChanged += _viewModelPropertyChanged;
 
             // Applies the savings visibility from the state at setup time; after that, only change
             // events update it.
             SetSavingsVisibility();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_viewModelPropertyChanged != null)
+                ViewModel.PropertyChanged -= _viewModelPropertyChanged;
+            _viewModelPropertyChanged = null;
+            base.OnDestroyView();
         }
 
         private void SetSavingsVisibility()
