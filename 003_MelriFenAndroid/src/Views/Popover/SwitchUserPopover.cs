@@ -38,8 +38,8 @@ namespace MelriFen.Android.Views.Popover
 
         private void ActionCommandBehavior(SwitchUserItemType type)
         {
-            // SetResult throws on a second call, so a repeated selection would fail here.
-            _dismissTcs.SetResult(type == SwitchUserItemType.Personal);
+            // TrySetResult keeps the first result, so a repeated selection is ignored.
+            _dismissTcs.TrySetResult(type == SwitchUserItemType.Personal);
             Dismiss();
         }
 
