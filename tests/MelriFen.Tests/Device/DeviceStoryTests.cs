@@ -51,4 +51,27 @@ public class DeviceStoryTests
         // The car's drawer behind the story takes the reservation again.
         Assert.Contains("shown: FranchisePopover", drawer);
     }
+
+    [Fact]
+    public async Task The_app_sent_to_the_background_from_the_licence_screen_over_a_story_comes_back_unharmed()
+    {
+        // The car's story stays under the licence screens while the app goes to the background and back.
+        var session = await DeviceSession.StartAsync("54.6872,25.2797");
+        string transcript, screen;
+        await using (session)
+        {
+            await session.SignIn("61230093");
+            transcript = await session.Run("tap btnNearAssetsEmptyState") + await session.Run("item radarAssets_listView1 0")
+                         + await session.Run("tap view_action_button_title_text_view") + await session.Run("tap franchiseButton")
+                         + await session.Run("tap AssetDrawerViewModel.AddDriversLicense") + await session.Run("wait 1000")
+                         + await session.Run("home") + await session.Run("wait 1000")
+                         + await session.Run("open") + await session.Run("wait 1000");
+            screen = await session.Run("screen");
+        }
+        var errors = await session.Errors;
+
+        Assert.DoesNotContain("threw", transcript + screen);
+        Assert.DoesNotContain("StoriesView", errors);
+        Assert.Contains("driverLicenceNumberTextView", screen);
+    }
 }
