@@ -13,8 +13,7 @@ namespace MelriFen.Android.Controls.Popup
     public class FinishTripPopover : BasePopover
     {
         /// <summary>
-        /// Owned by the caller and completed in Dismiss. SetResult throws if it is already
-        /// completed, so one instance must not be dismissed twice with the same source.
+        /// Owned by the caller and completed in Dismiss; a second dismissal keeps the first result.
         /// </summary>
         private readonly TaskCompletionSource<bool> _lockAndFinishTcs;
         private bool _finishTrip;
@@ -59,7 +58,7 @@ namespace MelriFen.Android.Controls.Popup
         /// </summary>
         public override void Dismiss()
         {
-            _lockAndFinishTcs.SetResult(_finishTrip);
+            _lockAndFinishTcs.TrySetResult(_finishTrip);
             base.Dismiss();
         }
     }
