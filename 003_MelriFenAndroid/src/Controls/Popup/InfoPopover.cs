@@ -101,7 +101,7 @@ namespace MelriFen.Android.Controls.Popup
         /// </summary>
         private void Close(bool showInfoBtnClicked = false)
         {
-            _dismissTcs.SetResult(showInfoBtnClicked);
+            _dismissTcs.TrySetResult(showInfoBtnClicked);
             base.Dismiss();
         }
     }
