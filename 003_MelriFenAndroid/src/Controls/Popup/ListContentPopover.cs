@@ -59,11 +59,11 @@ namespace MelriFen.Android.Controls.Popup
         }
 
         /// <summary>
-        /// SetResult throws if the caller's task has already completed.
+        /// TrySetResult ignores a caller's task that has already completed.
         /// </summary>
         private void Close()
         {
-            _dismissTcs.SetResult(true);
+            _dismissTcs.TrySetResult(true);
             base.Dismiss();
         }
     }
