@@ -60,6 +60,11 @@ namespace MelriFen.Android.Views
         private RadarDrawerView _radarDrawer;
         private CoordinatorLayout _mapLayout;
         public static MapView Instance { get; private set; }
+        /// <summary>
+        /// The toast service whose ToastsChanged already has a handler, so each service gets one
+        /// handler no matter how many views are created.
+        /// </summary>
+        private static IToastService _toastsChangedSubscribedService;
         public bool IsRadarOpen { get; private set; }
 
         public void OnMapReady(GoogleMap googleMap)
@@ -181,16 +186,22 @@ namespace MelriFen.Android.Views
             // first frame.
             UpdateAttachedDrawerViewsPositions();
 
-            toastService.ToastsChanged += (s, a) =>
+            // The handler is added once per service and updates the current Instance.
+            if (_toastsChangedSubscribedService != toastService)
             {
-                // ToastsChanged may be raised off the UI thread, and view updates must run on the
-                // main thread.
-                MainThread.BeginInvokeOnMainThread(() =>
+                _toastsChangedSubscribedService = toastService;
+                toastService.ToastsChanged += (s, a) =>
                 {
-                    _nearbyToasts.UpdateData(toastService.NearbyToasts.ToList());
-                    UpdateAttachedDrawerViewsPositions();
-                });
-            };
+                    // ToastsChanged may be raised off the UI thread, and view updates must run on the
+                    // main thread.
+                    MainThread.BeginInvokeOnMainThread(() =>
+                    {
+                        var current = Instance;
+                        current._nearbyToasts.UpdateData(toastService.NearbyToasts.ToList());
+                        current.UpdateAttachedDrawerViewsPositions();
+                    });
+                };
+            }
 
             return view;
         }
