@@ -314,11 +314,11 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile
             }
 
             // Only a country result updates the address; any other result type is ignored.
-            var ringtone = navigationResultMessage.Parameter as CountryModel;
+            var country = navigationResultMessage.Parameter as CountryModel;
 
-            if (ringtone != null)
+            if (country != null)
             {
-                AddressData.Country = ringtone.Code;
+                AddressData.Country = country.Code;
                 RaisePropertyChanged(nameof(Country));
                 RaisePropertyChanged(nameof(IsValid));
             }
