@@ -213,20 +213,20 @@ namespace MelriFen.Core.ViewModels.Registration
                 var countries = _languageService.GetAllCountries();
                 var countriesItems = new System.Collections.Generic.List<ItemCellViewModel>();
 
-                foreach (CountryModel city in countries)
+                foreach (CountryModel country in countries)
                 {
-                    var tempItem = new ItemCellViewModel(city)
+                    var tempItem = new ItemCellViewModel(country)
                     {
-                        Title = $"{city.Name} ({city.Native})",
-                        Subtitle = city.Phone,
-                        MainImagePath = city.Icon,
-                        IsSelected = string.Equals(city.Code, SelectedCountry?.Code, StringComparison.InvariantCultureIgnoreCase),
+                        Title = $"{country.Name} ({country.Native})",
+                        Subtitle = country.Phone,
+                        MainImagePath = country.Icon,
+                        IsSelected = string.Equals(country.Code, SelectedCountry?.Code, StringComparison.InvariantCultureIgnoreCase),
                     };
 
-                    tempItem.SearchTerms.Add(city.Code);
-                    tempItem.SearchTerms.Add(city.Name);
-                    tempItem.SearchTerms.Add(city.Native);
-                    tempItem.SearchTerms.Add(city.Phone);
+                    tempItem.SearchTerms.Add(country.Code);
+                    tempItem.SearchTerms.Add(country.Name);
+                    tempItem.SearchTerms.Add(country.Native);
+                    tempItem.SearchTerms.Add(country.Phone);
 
                     countriesItems.Add(tempItem);
                 }
