@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using MelriFen.Core.Converters;
+using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Registration;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
@@ -136,7 +137,7 @@ namespace MelriFen.Android.Views.Registration
                 .WithConversion<NotValueConverter>();
 
             // Caps email input at 80 characters; names have no cap here.
-            emailTextEdit.SetMaxLength(80);
+            emailTextEdit.SetMaxLength(FieldLengths.SemiLongest);
 
 
             var button = View.FindViewById<Button>(Resource.Id.buttonNext);

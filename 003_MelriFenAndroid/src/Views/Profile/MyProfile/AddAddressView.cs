@@ -10,6 +10,7 @@ using MelriFen.Android.Converters;
 using MelriFen.Android.Utils;
 using MelriFen.Core.Converters;
 using MelriFen.Core.Extensions;
+using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
 using Google.Android.Material.AppBar;
 using MvvmCross.Binding.BindingContext;
@@ -172,14 +173,14 @@ namespace MelriFen.Android.Views.Profile.MyProfile
             set.Bind(cityEditText).For(t => t.Text).To(vm => vm.City);
             set.Bind(cityEditText).For(t => t.Enabled).To(vm => vm.UpdateAddressCommand.IsCommandRunning).WithConversion<NotValueConverter>();
             // Length limits are 30 for city, 100 for each address line and 20 for postal code.
-            cityEditText.SetMaxLength(30);
+            cityEditText.SetMaxLength(FieldLengths.SemiShortest);
 
 
             var addressLinePrimaryEditText = View.FindViewById<FilledFloatingEditText>(Resource.Id.addressLinePrimaryEditText);
             set.Bind(addressLinePrimaryEditText).For(t => t.Hint).ToFlyLocalizationId("AddressLinePrimary").OneWay();
             set.Bind(addressLinePrimaryEditText).For(t => t.Text).To(vm => vm.Address);
             set.Bind(addressLinePrimaryEditText).For(t => t.Enabled).To(vm => vm.UpdateAddressCommand.IsCommandRunning).WithConversion<NotValueConverter>();
-            addressLinePrimaryEditText.SetMaxLength(100);
+            addressLinePrimaryEditText.SetMaxLength(FieldLengths.Longest);
 
 
             var addressLineSecondaryEditText = View.FindViewById<FilledFloatingEditText>(Resource.Id.addressLineSecondaryEditText);
@@ -187,14 +188,14 @@ namespace MelriFen.Android.Views.Profile.MyProfile
             set.Bind(addressLineSecondaryEditText).For(t => t.SupportingText).ToFlyLocalizationId("Optional").OneWay();
             set.Bind(addressLineSecondaryEditText).For(t => t.Text).To(vm => vm.AddressLineSecondary);
             set.Bind(addressLineSecondaryEditText).For(t => t.Enabled).To(vm => vm.UpdateAddressCommand.IsCommandRunning).WithConversion<NotValueConverter>();
-            addressLineSecondaryEditText.SetMaxLength(100);
+            addressLineSecondaryEditText.SetMaxLength(FieldLengths.Longest);
 
 
             var postalCodeEditText = View.FindViewById<FilledFloatingEditText>(Resource.Id.postalCodeEditText);
             set.Bind(postalCodeEditText).For(t => t.Hint).ToFlyLocalizationId("PostalCode").OneWay();
             set.Bind(postalCodeEditText).For(t => t.Text).To(vm => vm.ZipCode);
             set.Bind(postalCodeEditText).For(t => t.Enabled).To(vm => vm.UpdateAddressCommand.IsCommandRunning).WithConversion<NotValueConverter>();
-            postalCodeEditText.SetMaxLength(20);
+            postalCodeEditText.SetMaxLength(FieldLengths.Shortest);
 
 
             _appBarLayout = View.FindViewById<AppBarLayout>(Resource.Id.navigation_bar_gradient);

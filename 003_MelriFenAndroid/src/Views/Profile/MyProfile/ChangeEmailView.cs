@@ -4,6 +4,7 @@ using Android.Views;
 using Android.Widget;
 using MelriFen.Android.Controls;
 using MelriFen.Core.Converters;
+using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Profile.MyProfile;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
@@ -59,7 +60,7 @@ namespace MelriFen.Android.Views.Profile.MyProfile
             set.Bind(emailField).For(t => t.Text).To(vm => vm.Email);
             // Input is capped at 80 characters on the field itself, independent of any validation
             // in the view model.
-            emailField.SetMaxLength(80);
+            emailField.SetMaxLength(FieldLengths.SemiLongest);
 
             var mainButton = View.FindViewById<MainButton>(Resource.Id.actionButton);
             set.Bind(mainButton).For(t => t.Text).ToFlyLocalizationId("Verify");

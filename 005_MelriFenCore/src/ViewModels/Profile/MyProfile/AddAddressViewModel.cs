@@ -13,6 +13,7 @@ using MelriFen.Core.Services;
 using MelriFen.Core.Services.Business;
 using MelriFen.Core.Services.Business.Language;
 using MelriFen.Core.Services.Internal.Country;
+using MelriFen.Core.Utils;
 using MelriFen.Core.ViewModels.Misc.ItemSelect;
 using MvvmCross.Plugin.Messenger;
 using StringComparer = System.StringComparer;
@@ -248,10 +249,10 @@ namespace MelriFen.Core.ViewModels.Profile.MyProfile
 
             // The street and second line together may hold at most 100 characters, e.g. 60 + 41 is
             // refused.
-            if ((Address + AddressLineSecondary).Length > 100)
+            if ((Address + AddressLineSecondary).Length > FieldLengths.Longest)
             {
                 await CommonService.NotificationService.ErrorAsync("AddAddressViewModel.LengthErrorTitle",
-                    string.Format("AddAddressViewModel.LengthErrorDescription".GetTranslated(), 100));
+                    string.Format("AddAddressViewModel.LengthErrorDescription".GetTranslated(), FieldLengths.Longest));
                 return;
             }
 
