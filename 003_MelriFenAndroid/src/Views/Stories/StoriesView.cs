@@ -320,7 +320,7 @@ namespace MelriFen.Android.Views.Stories
             // Every bar is pinned 9 dp below the top of the story container.
             foreach (var story in _stories)
             {
-                set.Connect(story.Item2.Id, (int)ConstraintSet.Top, _storyViewContainer.Id, (int)ConstraintSet.Top, DensityHelper.DpToPx(9, Context));
+                set.Connect(story.Item2.Id, ConstraintSet.Top, _storyViewContainer.Id, ConstraintSet.Top, DensityHelper.DpToPx(9, Context));
             }
 
             if (ViewModel.StoryViewModels.Count > 1)
@@ -331,8 +331,8 @@ namespace MelriFen.Android.Views.Stories
             }
             else
             {
-                set.Connect(_stories[0].Item2.Id, (int)ConstraintSet.Left, _storyViewContainer.Id, (int)ConstraintSet.Left);
-                set.Connect(_stories[0].Item2.Id, (int)ConstraintSet.Right, _storyViewContainer.Id, (int)ConstraintSet.Right);
+                set.Connect(_stories[0].Item2.Id, ConstraintSet.Left, _storyViewContainer.Id, ConstraintSet.Left);
+                set.Connect(_stories[0].Item2.Id, ConstraintSet.Right, _storyViewContainer.Id, ConstraintSet.Right);
             }
 
             set.ApplyTo(_storiesRootView);

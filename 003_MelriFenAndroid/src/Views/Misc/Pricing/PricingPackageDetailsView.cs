@@ -189,8 +189,8 @@ namespace MelriFen.Android.Views.Misc.Pricing
             constraintSet.Clone(constraintLayout);
             // The element below the title is the promotion area when it is shown, otherwise the
             // description, so the 20-unit gap always sits under the title.
-            constraintSet.Connect(ViewModel.IsPromotion || ViewModel.IsRelocation ? Resource.Id.promoWrapper : Resource.Id.tvDescription, (int)ConstraintSet.Top,
-                Resource.Id.tvTitle, (int)ConstraintSet.Bottom, 20);
+            constraintSet.Connect(ViewModel.IsPromotion || ViewModel.IsRelocation ? Resource.Id.promoWrapper : Resource.Id.tvDescription, ConstraintSet.Top,
+                Resource.Id.tvTitle, ConstraintSet.Bottom, 20);
             constraintSet.ApplyTo(constraintLayout);
         }
 

@@ -91,11 +91,11 @@ namespace MelriFen.Android.Views.Misc.Toast
 
             if (toast.HasButton)
             {
-                constraintSet.Connect(Resource.Id.description, (int)ConstraintSet.Right, Resource.Id.actionButton, (int)ConstraintSet.Left);
+                constraintSet.Connect(Resource.Id.description, ConstraintSet.Right, Resource.Id.actionButton, ConstraintSet.Left);
             }
             else
             {
-                constraintSet.Connect(Resource.Id.description, (int)ConstraintSet.Right, Resource.Id.wrapper, (int)ConstraintSet.Right);
+                constraintSet.Connect(Resource.Id.description, ConstraintSet.Right, Resource.Id.wrapper, ConstraintSet.Right);
             }
 
             constraintSet.ApplyTo(_wrapper);
