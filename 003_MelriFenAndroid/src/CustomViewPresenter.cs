@@ -77,7 +77,7 @@ namespace MelriFen.Android
             {
                 if (CurrentActivity?.GetType() != typeof(MainView))
                 {
-                    (CurrentActivity as Activity)?.Finish();
+                    CurrentActivity?.Finish();
                 }
             }
         }

@@ -20,7 +20,7 @@ public class FacebookConsents : IFacebookConsents
     {
         if (MvxAndroidApplication.Instance != null)
         {
-            AppEventsLogger.ActivateApp((Application) MvxAndroidApplication.Instance);
+            AppEventsLogger.ActivateApp(MvxAndroidApplication.Instance);
         }
     }
 
@@ -47,7 +47,7 @@ public class FacebookConsents : IFacebookConsents
                 
             if (MvxAndroidApplication.Instance != null && global::Com.Facebook.FacebookSdk.IsFullyInitialized)
             {
-                AppEventsLogger.ActivateApp((Application) MvxAndroidApplication.Instance);
+                AppEventsLogger.ActivateApp(MvxAndroidApplication.Instance);
             }
 
             return Task.FromResult(true);

@@ -108,7 +108,7 @@ namespace MelriFen.Android.Views.Drawers
                 // The sticky view is a separate child of the coordinator rather than part of the
                 // sheet, so it can stay pinned to the bottom while the sheet moves;
                 // UpdateStickyPosition keeps it aligned.
-                _radarStickyView = fragment.OnCreateView(inflater, (ViewGroup)_parentContainerView, Bundle.Empty);
+                _radarStickyView = fragment.OnCreateView(inflater, _parentContainerView, Bundle.Empty);
 
                 _parentContainerView.AddView(_radarStickyView);
 
@@ -418,7 +418,7 @@ namespace MelriFen.Android.Views.Drawers
             float radarDrawerOffset = Math.Max(
                 Math.Min(
                     (_parentContainerView.Height - _radarBottomSheetView!.GetY()) / _bottomSheetBehavior.PeekHeight,
-                    (float)1), 0);
+                    1), 0);
 
             _radarStickyView.SetY(_parentContainerView.Height - _radarStickyView.Height * radarDrawerOffset);
         }

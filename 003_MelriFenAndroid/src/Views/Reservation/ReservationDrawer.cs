@@ -703,7 +703,7 @@ namespace MelriFen.Android.Views.Reservation
 
             _hatActionButton.Click += HatActionClick;
 
-            ((MvxNotifyPropertyChanged) _viewModel).PropertyChanged += new PropertyChangedEventHandler(
+            _viewModel.PropertyChanged += new PropertyChangedEventHandler(
                 delegate(object sender, PropertyChangedEventArgs e) { PropertyChangedSubscription(e); }
             );
 
@@ -771,7 +771,7 @@ namespace MelriFen.Android.Views.Reservation
                 // Converted once. After that, the same px value is added and subtracted, so
                 // showing and then hiding the toast restores the peek height and TopYFromBottom
                 // exactly.
-                _parkingInfoContainerHeightPx ??= DpToPx((float) ParkingInfoToastHeightDp, _view.Context);
+                _parkingInfoContainerHeightPx ??= DpToPx(ParkingInfoToastHeightDp, _view.Context);
 
                 // Hiding the toast undoes the additions from the show path: it lowers
                 // TopYFromBottom and the peek height by the toast height and restores the ratio

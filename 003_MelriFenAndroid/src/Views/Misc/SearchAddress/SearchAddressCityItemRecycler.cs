@@ -26,7 +26,7 @@ namespace MelriFen.Android.Views.Misc.SearchAddress
         {
             // The cast assumes the hosting context implements IMvxLayoutInflaterHolder; any other
             // context throws here.
-            Adapter = new SearchAddressCityItemRecyclerAdapter((IMvxAndroidBindingContext)new MvxAndroidBindingContext(context, (IMvxLayoutInflaterHolder)context));
+            Adapter = new SearchAddressCityItemRecyclerAdapter(new MvxAndroidBindingContext(context, (IMvxLayoutInflaterHolder)context));
         }
 
         public class SearchAddressCityItemRecyclerAdapter : MvxRecyclerAdapter

@@ -26,7 +26,7 @@ namespace MelriFen.Android.Views.Misc.SearchAddress
         {
             // The context must implement IMvxLayoutInflaterHolder, or the cast throws while the
             // layout is inflated.
-            Adapter = new SearchAddressCurrentCitiesRecyclerAdapter((IMvxAndroidBindingContext)new MvxAndroidBindingContext(context, (IMvxLayoutInflaterHolder)context));
+            Adapter = new SearchAddressCurrentCitiesRecyclerAdapter(new MvxAndroidBindingContext(context, (IMvxLayoutInflaterHolder)context));
         }
 
         public class SearchAddressCurrentCitiesRecyclerAdapter : MvxRecyclerAdapter

@@ -72,7 +72,7 @@ namespace MelriFen.Android.Views.Profile.Loyalty
                 var divider = new View(container.Context);
                 var lp = new LinearLayout.LayoutParams(
                     LinearLayout.LayoutParams.MatchParent,
-                    (int)DensityHelper.DpToPx(8, divider.Context));
+                    DensityHelper.DpToPx(8, divider.Context));
                 divider.LayoutParameters = lp;
                 container.AddView(divider);
             }

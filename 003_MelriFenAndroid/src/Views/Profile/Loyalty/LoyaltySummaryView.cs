@@ -146,12 +146,12 @@ namespace MelriFen.Android.Views.Profile.Loyalty
 
                     if (progress <= 0.92f)
                     {
-                        lp.LeftToRight = (int)tierProgress.Id;
+                        lp.LeftToRight = tierProgress.Id;
                     }
 
                     if (progress >= 0.08f)
                     {
-                        lp.RightToRight = (int)tierProgress.Id;
+                        lp.RightToRight = tierProgress.Id;
                         margin = -6;
                     }
 

@@ -85,7 +85,7 @@ namespace MelriFen.Android.Views.Profile.TripHistory
 
             // Set directly rather than bound, so the list follows the collection instance present
             // at this point.
-            _tripHistoryRecyclerView.ItemsSource = (IEnumerable)ViewModel.Trips;
+            _tripHistoryRecyclerView.ItemsSource = ViewModel.Trips;
             _tripHistoryRecyclerView.ScrollChange += TripHistoryRecyclerViewScrollChange;
 
 #pragma warning disable CS8622, CS8630
@@ -130,7 +130,7 @@ namespace MelriFen.Android.Views.Profile.TripHistory
 
         private void SetSeparatorsVisibility(bool isHeaderSeparatorVisible)
         {
-            _appBarLayout.Elevation = isHeaderSeparatorVisible ? (float)DensityHelper.DpToPx(3, Context) : 0;
+            _appBarLayout.Elevation = isHeaderSeparatorVisible ? DensityHelper.DpToPx(3, Context) : 0;
         }
     }
 }
