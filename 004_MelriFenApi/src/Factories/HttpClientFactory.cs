@@ -219,7 +219,7 @@ namespace MelriFen.Api.Factories
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 if (_enableGZip) request.Headers.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
                 request.Headers.Authorization = _apiHeaders.GetAuthenticationHeader();
-                var epoch = (long)(new DateTimeOffset(SystemDateTime.UtcNow).ToUnixTimeSeconds());
+                var epoch = new DateTimeOffset(SystemDateTime.UtcNow).ToUnixTimeSeconds();
                 // The signature covers the id, the full absolute URI and the epoch seconds, so any
                 // change to the URI or the clock changes the hash.
                 var hasheString = HashStringHelper.GenerateHashString(string.Format(_apiHeaders.GetFormat(), _apiHeaders.GetId(), request.RequestUri.AbsoluteUri, _apiHeaders.GetString() + "secrets", epoch));

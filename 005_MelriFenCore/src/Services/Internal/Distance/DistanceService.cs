@@ -79,7 +79,7 @@ public class DistanceService : IDistanceService
 
     private static double Radians(double x)
     {
-        return x * PIx / (double)180;
+        return x * PIx / 180;
     }
 
     /// <summary>
