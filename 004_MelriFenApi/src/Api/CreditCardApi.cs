@@ -32,8 +32,7 @@ namespace MelriFen.Api.Api
 
         public async Task<ApiResponse<IEnumerable<CreditCardDto>>> GetCreditCards()
         {
-            var test = await GetDataBaseApi<IEnumerable<CreditCardDto>>(_GET_ALL_PATH, false);
-            return test;
+            return await GetDataBaseApi<IEnumerable<CreditCardDto>>(_GET_ALL_PATH, false);
         }
 
         public Task<ApiResponse> SetAsDefault(int cardId)

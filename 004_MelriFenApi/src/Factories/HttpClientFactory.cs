@@ -149,9 +149,7 @@ namespace MelriFen.Api.Factories
                     request.Headers.TryAddWithoutValidation("x-api-length", contentLength.Length.ToString());
                 }
 
-                var oldResponse = await _httpCacheManager.GetFromCache(request, _cacheAttribute);
-
-                var response = oldResponse;
+                var response = await _httpCacheManager.GetFromCache(request, _cacheAttribute);
                 
                 // Revalidation happens only for a cached response that has an ETag and an
                 // attribute that asks for it.

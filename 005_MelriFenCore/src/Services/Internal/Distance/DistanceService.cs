@@ -66,14 +66,12 @@ public class DistanceService : IDistanceService
     /// </summary>
     public int? GetAvgSecondsFromMeters(int? meters)
     {
-        int? res = meters;
-
-        if (res == null)
+        if (meters == null)
         {
             return null;
         }
 
-        return (int)(res / AvgHumanMetersPerSecond);
+        return (int)(meters / AvgHumanMetersPerSecond);
     }
 
 

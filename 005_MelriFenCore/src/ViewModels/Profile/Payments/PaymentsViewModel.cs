@@ -355,8 +355,7 @@ public class PaymentsViewModel : BaseViewModel<PaymentsViewModel.NavParameter>
 
     private async Task AddPersonalPaymentCard()
     {
-        var sebResponse = await _creditCardService.RegisterSebCardAsync();
-        var response = sebResponse;
+        var response = await _creditCardService.RegisterSebCardAsync();
         // A card registration counts as started only with a non-empty Uid; the Uid is captured so
         // the result message can finish that same card.
         if (response.Success && !string.IsNullOrEmpty(response.Result?.Uid))
