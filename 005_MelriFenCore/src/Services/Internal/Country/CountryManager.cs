@@ -85,10 +85,10 @@ public class CountryManager : ICountryManager
             await Mvx.IoCProvider.Resolve<IAppSettingsService>().LoadAppSettings();
 
             // Notify all views
-            MainThread.BeginInvokeOnMainThread((Action)(() =>
+            MainThread.BeginInvokeOnMainThread(() =>
             {
                 _mvxMessenger.Publish(new CountryChangedMessage(this, countryCode));
-            }));
+            });
 
             // Saved last, so a failure in login or settings loading leaves the previous choice
             // stored while this session already runs on the new country.
