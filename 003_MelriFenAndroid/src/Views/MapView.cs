@@ -142,7 +142,7 @@ namespace MelriFen.Android.Views
 
             _nearbyBottomSheet = new NearbyBottomSheetView();
             // Heights are in dp: the sheet peeks 164 dp and stops half-expanded at 225 dp.
-            _nearbyBottomSheet.Initialize(view, peekHeight: 164f, halfExpandedHeight: 225f);
+            _nearbyBottomSheet.Initialize(view, peekHeight: MapDrawersDimensions.NearbyPeekHeight, halfExpandedHeight: MapDrawersDimensions.NearbyHalfExpandedHeight);
             _nearbyBottomSheet.Slide += (s, a) => UpdateAttachedDrawerViewsPositions();
             _nearbyBottomSheet.StateChange += (s, state) =>
             {
@@ -234,7 +234,7 @@ namespace MelriFen.Android.Views
                 _radarDrawer.RestoreView();
                 // Fixed 344 px padding until the radar drawer reports its real height through
                 // RadarDrawerHeightChanged.
-                _mainMapController.SetBottomPadding(344);
+                _mainMapController.SetBottomPadding(MapDrawersDimensions.RadarCollapsedHeight);
                 ShowRadarMask();
             }
             else
