@@ -226,15 +226,15 @@ public partial class AssetDrawerView : BaseFragment<AssetDrawerViewModel>
         // Width is capped at 229 dp or the view width minus the trailing inset on both sides,
         // whichever is smaller.
         var maxWidth = Math.Min(
-            229,
+            MapDrawersDimensions.AssetImageMaxWidth,
             DensityHelper.PxToDp(_view?.Width ?? 0, _assetBottomSheetView.Context) -
             MapDrawersDimensions.AssetImageTrailing * 2);
         
         var collapsedHeight = 72; // This is calculated to fit same aspect ratio given the collapsed image width
         // This is the width the image gains between collapsed and expanded, not a position.
-        var collapsedLeft = maxWidth - 126;
-        var height = 88 + collapsedHeight * ratio;
-        var width = 126 + collapsedLeft * ratio;
+        var collapsedLeft = maxWidth - MapDrawersDimensions.AssetImageMinWidth;
+        var height = MapDrawersDimensions.AssetImageMinHeight + collapsedHeight * ratio;
+        var width = MapDrawersDimensions.AssetImageMinWidth + collapsedLeft * ratio;
 
         var deviceWidth = DensityHelper.PxToDp(_parentContainerView?.Width ?? 0, _assetBottomSheetView.Context);
         // The trailing margin grows until the image is centred. Example: device 400 dp, maxWidth
@@ -341,7 +341,7 @@ public partial class AssetDrawerView : BaseFragment<AssetDrawerViewModel>
         // plus 48 dp. This centres the pair. It never goes past the side margin.
         if (_vignetteWrapper.Visibility == ViewStates.Visible)
         {
-            licensePlateLeft -= (DensityHelper.PxToDp(_vignetteText.MeasuredWidth, _assetBottomSheetView.Context) + 48f) / 2f * ratio;
+            licensePlateLeft -= (DensityHelper.PxToDp(_vignetteText.MeasuredWidth, _assetBottomSheetView.Context) + MapDrawersDimensions.VignetteSpacing) / 2f * ratio;
             licensePlateLeft = Math.Max(licensePlateLeft, MapDrawersDimensions.AssetFullNameMargin);
         }
 
@@ -359,11 +359,11 @@ public partial class AssetDrawerView : BaseFragment<AssetDrawerViewModel>
         _assetLicensePlate.LayoutParameters = licensePlateLayoutParameters;
 
         // The row width is both texts plus a fixed 60 dp, capped at maxWidth.
-        var fuelGearboxContainerWidth = Math.Min(maxWidth, DensityHelper.PxToDp(_fuelDistanceText.MeasuredWidth + _gearboxText.MeasuredWidth, _assetBottomSheetView.Context) + 60);
+        var fuelGearboxContainerWidth = Math.Min(maxWidth, DensityHelper.PxToDp(_fuelDistanceText.MeasuredWidth + _gearboxText.MeasuredWidth, _assetBottomSheetView.Context) + MapDrawersDimensions.FuelGearboxSpacing);
         var fuelGearboxContainerLeft = MapDrawersDimensions.AssetFullNameMargin + (maxWidth - fuelGearboxContainerWidth) * ratio / 2;
         // The end margin starts with 126 dp, the collapsed image width, and shrinks to the side
         // margin as the image leaves the row.
-        var fuelGearboxContainerEnd = MapDrawersDimensions.AssetFullNameMargin + 126 * (1 - ratio);
+        var fuelGearboxContainerEnd = MapDrawersDimensions.AssetFullNameMargin + MapDrawersDimensions.AssetImageMinWidth * (1 - ratio);
         
         // The fuel icon's margins place the whole fuel/gearbox row. The gearbox text only receives
         // the end margin.
