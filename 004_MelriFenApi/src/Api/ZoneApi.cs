@@ -32,7 +32,7 @@ namespace MelriFen.Api.Api
         /// <summary>
         /// Gets list of parking zones
         /// </summary>
-        [HttpCache(CacheKey = "ParkingZonesAll", InvalidateWithETag = true, ExpireInMinutes = 24 * 60)]
+        [HttpCache(CacheKey = "ParkingZonesAll", InvalidateWithETag = true, ExpireInMinutes = 24 * Constants.MinutesInHour)]
         public async Task<ApiResponse<IEnumerable<ParkingZoneDto>>> GetParkingZones()
         {
             // The true flag is passed only on the two cached zone calls.
@@ -42,7 +42,7 @@ namespace MelriFen.Api.Api
         /// <summary>
         /// Fetch parking zone ids for specific vehicle
         /// </summary>
-        [HttpCache(InvalidateWithETag = true, ExpireInMinutes = 24 * 60)]
+        [HttpCache(InvalidateWithETag = true, ExpireInMinutes = 24 * Constants.MinutesInHour)]
         public async Task<ApiResponse<List<int>>> GetParkingZoneIdsForVehicle(int vehicleId)
         {
             var results = await GetDataBaseApi<List<int>>(string.Format(ZoneApi_GetVehicleZones, vehicleId),true);
