@@ -290,9 +290,9 @@ public class PasscodeService : IPasscodeService
 
                     Logger.Info("Passcode enter flow opened");
 
-                    var viewModel1 = ViewModelLoader.Load<PasscodeOverlayViewModel>();
-                    viewModel1.Parameter = new PasscodeOverlayViewModel.NavParameter(PasscodeOverlayState.EnterPasscode, registrationFlow);
-                    await _passcodeOverlayService.Open(viewModel1);
+                    var viewModel = ViewModelLoader.Load<PasscodeOverlayViewModel>();
+                    viewModel.Parameter = new PasscodeOverlayViewModel.NavParameter(PasscodeOverlayState.EnterPasscode, registrationFlow);
+                    await _passcodeOverlayService.Open(viewModel);
                     // Background renewal starts after the passcode has been entered through the
                     // overlay, or after a successful auto login.
                     _timerMessageToken = _mvxMessenger.Subscribe<TimerTickMessage>(OnTimerTickMessageAsync);
@@ -301,9 +301,9 @@ public class PasscodeService : IPasscodeService
                 {
                     Logger.Info("Passcode create flow opened");
 
-                    var viewModel2 = ViewModelLoader.Load<PasscodeOverlayViewModel>();
-                    viewModel2.Parameter = new PasscodeOverlayViewModel.NavParameter(PasscodeOverlayState.CreatePasscode, registrationFlow);
-                    await _passcodeOverlayService.Open(viewModel2);
+                    var viewModel = ViewModelLoader.Load<PasscodeOverlayViewModel>();
+                    viewModel.Parameter = new PasscodeOverlayViewModel.NavParameter(PasscodeOverlayState.CreatePasscode, registrationFlow);
+                    await _passcodeOverlayService.Open(viewModel);
                 }
             }
         }
