@@ -99,15 +99,7 @@ public class NotificationService : INotificationService
                 command: command));
         }
 
-        try
-        {
-            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
-        }
-        finally
-        {
-            // Runs even if the popover throws, so the stack is emptied for later notifications.
-            _notificationStack.Pop();
-        }
+        return await ShowAndPopAsync(viewModel);
     }
 
     public async Task<bool> ErrorAsync(
@@ -181,14 +173,7 @@ public class NotificationService : INotificationService
         viewModel.SuccessTitle = title;
         viewModel.SuccessMessage = message;
 
-        try
-        {
-            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
-        }
-        finally
-        {
-            _notificationStack.Pop();
-        }
+        return await ShowAndPopAsync(viewModel);
     }
 
     public async Task<bool> ProgressAsync(string title, string message, Task task)
@@ -203,14 +188,7 @@ public class NotificationService : INotificationService
         var viewModel = ViewModelLoader.Load<ProgressPopoverViewModel>();
         viewModel.Initialize(title, message, task);
 
-        try
-        {
-            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
-        }
-        finally
-        {
-            _notificationStack.Pop();
-        }
+        return await ShowAndPopAsync(viewModel);
     }
 
     public async Task<bool> AlertAsync(string title, string message, List<PopoverButtonConfig>? buttons)
@@ -228,14 +206,7 @@ public class NotificationService : INotificationService
 
         if (buttons == null)
         {
-            try
-            {
-                return await _popoverService.ShowFloatingStatefulPopover(viewModel);
-            }
-            finally
-            {
-                _notificationStack.Pop();
-            }
+            return await ShowAndPopAsync(viewModel);
         }
         else
         {
@@ -244,14 +215,7 @@ public class NotificationService : INotificationService
                 viewModel.AddActionButton(button);
             }
 
-            try
-            {
-                return await _popoverService.ShowFloatingStatefulPopover(viewModel);
-            }
-            finally
-            {
-                _notificationStack.Pop();
-            }
+            return await ShowAndPopAsync(viewModel);
         }
     }
 
@@ -266,6 +230,19 @@ public class NotificationService : INotificationService
         };
 
         return AlertAsync(title, message, buttons);
+    }
+
+    private async Task<bool> ShowAndPopAsync(BaseStatefulPopoverViewModel viewModel)
+    {
+        try
+        {
+            return await _popoverService.ShowFloatingStatefulPopover(viewModel);
+        }
+        finally
+        {
+            // Runs even if the popover throws, so the stack is emptied for later notifications.
+            _notificationStack.Pop();
+        }
     }
 
     private bool CanShowNewNotification()
