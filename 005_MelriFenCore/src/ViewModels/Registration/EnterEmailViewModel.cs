@@ -10,13 +10,13 @@ using MelriFen.Core.ViewModels.Misc;
 namespace MelriFen.Core.ViewModels.Registration
 {
     /// <summary>
-    /// First sign-up step. The navigation parameter is the chosen language, which is passed on
+    /// First sign-up step. The navigation parameter is the phone number, which is passed on
     /// unchanged to the next step.
     /// </summary>
     public class EnterEmailViewModel : BaseViewModel<string>
     {
         private readonly IRegistrationService _registrationService;
-        private string _preferredLanguage;
+        private string _phone;
         private string _email;
         private readonly AsyncCommand _setEmailCommand;
 
@@ -55,7 +55,7 @@ namespace MelriFen.Core.ViewModels.Registration
             // Starts the registration time limit here, so it runs from the first step; later steps
             // only check CanContinue.
             RegistrationDurationHelper.Start(AppSettingsViewModel.Instance.MaxRegistrationTimeInMinutes);
-            _preferredLanguage = parameter;
+            _phone = parameter;
         }
         public override void ViewAppeared()
         {
@@ -76,7 +76,7 @@ namespace MelriFen.Core.ViewModels.Registration
                     return;
                 }
 
-                var response = await _registrationService.SetEmail(_preferredLanguage, Email);
+                var response = await _registrationService.SetEmail(_phone, Email);
 
                 if (!response.Success)
                 {
@@ -84,9 +84,8 @@ namespace MelriFen.Core.ViewModels.Registration
                     return;
                 }
 
-                // The next step receives the language, although that view model stores its
-                // parameter as _email.
-                await Navigation.Navigate<EnterNameAndSurnameViewModel, string>(_preferredLanguage);
+                // The next step receives the phone number, as its own parameter.
+                await Navigation.Navigate<EnterNameAndSurnameViewModel, string>(_phone);
                 await Task.Delay(200);
             }
         }

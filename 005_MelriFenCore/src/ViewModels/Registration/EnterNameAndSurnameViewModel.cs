@@ -16,7 +16,7 @@ namespace MelriFen.Core.ViewModels.Registration
     public class EnterNameAndSurnameViewModel : BaseViewModel<string>
     {
         private readonly IRegistrationService _registrationService;
-        private string _email;
+        private string _phone;
         private string _firstName;
         private string _lastName;
         private readonly AsyncCommand _setNameCommand;
@@ -58,7 +58,7 @@ namespace MelriFen.Core.ViewModels.Registration
         public override void Prepare(string parameter)
         {
             base.Prepare();
-            _email = parameter;
+            _phone = parameter;
         }
 
         public async Task SetNameCommandBehaviour()
@@ -70,7 +70,7 @@ namespace MelriFen.Core.ViewModels.Registration
                     await CommonService.NotificationService.ErrorAsync(Strings.RegistrationDurationError.GetTranslated());
                     return;
                 }
-                var response = await _registrationService.SetName(_email, FirstName, LastName);
+                var response = await _registrationService.SetName(_phone, FirstName, LastName);
 
                 if (!response.Success)
                 {
@@ -80,7 +80,7 @@ namespace MelriFen.Core.ViewModels.Registration
 
                 // Sign-in runs only after SetName succeeded; a SetName failure stops the flow, so
                 // the user stays on this screen.
-                var userDtoResponse = await CommonService.AuthorizeService.LoginAsync(_email, true);
+                var userDtoResponse = await CommonService.AuthorizeService.LoginAsync(_phone, true);
                 if (userDtoResponse.Success)
                 {
                     // UserCreated is tracked only when sign-in succeeds, not when SetName alone
