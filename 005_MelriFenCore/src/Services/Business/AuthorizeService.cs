@@ -48,8 +48,6 @@ public class AuthorizeService : IAuthorizeService
     private readonly INotificationService _notificationService;
     private readonly IUserService _userService;
 
-    private readonly List<MvxSubscriptionToken> _subscriptionTokens = new();
-
     private AuthStatus _status;
     private bool _init;
 
@@ -120,10 +118,10 @@ public class AuthorizeService : IAuthorizeService
 
         // Strong references keep these handlers alive for as long as the messenger is. _init
         // guards against subscribing twice.
-        _subscriptionTokens.Add(_messenger.Subscribe<TimerTickMessage>(OnTimerTick, MvxReference.Strong));
-        _subscriptionTokens.Add(_messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted, MvxReference.Strong));
-        _subscriptionTokens.Add(_messenger.Subscribe<NetworkStatusChangedMessage>(OnNetworkChanged, MvxReference.Strong));
-        _subscriptionTokens.Add(_messenger.Subscribe<EmailChangedMessage>(OnEmailChanged, MvxReference.Strong));
+        _messenger.Subscribe<TimerTickMessage>(OnTimerTick, MvxReference.Strong);
+        _messenger.Subscribe<PasscodeFlowCompletedMessage>(OnPasscodeFlowCompleted, MvxReference.Strong);
+        _messenger.Subscribe<NetworkStatusChangedMessage>(OnNetworkChanged, MvxReference.Strong);
+        _messenger.Subscribe<EmailChangedMessage>(OnEmailChanged, MvxReference.Strong);
 
         await RefreshTokenAction();
 
