@@ -132,14 +132,17 @@ namespace MelriFen.Core.ViewModels.Misc.SearchAddress
 
 				// Fire-and-forget: each keystroke starts a new lookup that cancels the previous
 				// one.
-				if (value.Length < MinimumTextLengthForSearchQuery) _suggestionsCts?.Cancel();
 				if (value.Length >= MinimumTextLengthForSearchQuery)
 				{
 					GetSuggestions(value);
 				}
-				else if (value.Length > 0)
+				else
 				{
-					IsSearchStarted = true;
+					_suggestionsCts?.Cancel();
+					if (value.Length > 0)
+					{
+						IsSearchStarted = true;
+					}
 				}
 
 				RaisePropertyChanged();
