@@ -168,6 +168,7 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
         {
             await CommonService.NotificationService.ErrorAsync(pricingPackagesMatrixResponse);
             await Navigation.Close(this);
+            return;
         }
         else if (pricingPackagesMatrixResponse.Result.Packages.Count == 0
                  && pricingPackagesMatrixResponse.Result.PromotionPackages.Count == 0
