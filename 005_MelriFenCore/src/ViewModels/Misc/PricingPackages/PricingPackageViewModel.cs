@@ -437,8 +437,8 @@ public class PricingPackageViewModel : BaseViewModel<PricingPackageViewModel.Nav
     private async Task MatrixCustomDurationSelectCommandBehavior()
     {
         // Custom duration keeps the km of the current package and lets the user set the minutes.
-        // SelectedPricingPackagesPackage must already be set.
-        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(prefilledValue: SelectedPricingPackagesPackage.IncludedKm, CustomPackageFocusField.Duration));
+        // With no duration in the matrix no package is selected, and the km field starts empty.
+        await NavigateToCustomItem(new PricingPackagesCustomPrefilledItemViewModel(prefilledValue: SelectedPricingPackagesPackage?.IncludedKm, CustomPackageFocusField.Duration));
     }
 
     private async Task MatrixCustomDistanceSelectCommandBehavior()
