@@ -143,8 +143,7 @@ namespace MelriFen.Core.ViewModels.Misc.PricingPackages
             {
                 // Any edit to an input drops the quoted package, so a price is never shown for
                 // values it was not quoted for. While _isReturnFromCard is true the quote is kept
-                // instead. Nothing in this class sets that flag back to false once it has been
-                // set.
+                // instead, until the screen has appeared again (ViewAppeared).
                 if (_isReturnFromCard is false)
                 {
                     if (SelectedCustomPricingPackage is not null)
@@ -303,6 +302,14 @@ namespace MelriFen.Core.ViewModels.Misc.PricingPackages
         {
             PricingFooterViewModel?.ViewDestroy(viewFinishing);
             base.ViewDestroy(viewFinishing);
+        }
+
+        public override void ViewAppeared()
+        {
+            // Back from the card screen the inputs have been set again, so edits from now on drop
+            // the quote once more.
+            _isReturnFromCard = false;
+            base.ViewAppeared();
         }
 
         public override void ViewDisappeared()
