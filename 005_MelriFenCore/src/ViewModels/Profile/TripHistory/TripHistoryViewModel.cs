@@ -186,9 +186,8 @@ public class TripHistoryViewModel : BaseViewModel
         {
             foreach (var trip in Trips.ToList())
             {
-                // Only plain items are checked, so a paid trip shown in last-section style keeps
-                // its previous paid state.
-                if (trip is TripHistoryItemViewModel tripHistoryItemViewModel
+                // Plain and last-section rows are both trip rows, so either is marked paid.
+                if (trip is BaseTripHistoryItemViewModel tripHistoryItemViewModel
                     && tripHistoryItemViewModel.ReservationHistoriesItemDto.Id == msg.Parameter.Id)
                 {
                     tripHistoryItemViewModel.IsPaid = true;
