@@ -23,14 +23,14 @@ public class PasscodeOverlayService : IPasscodeOverlayService
         
         // Continuations run asynchronously so awaiting code does not resume inside Close.
         _tcs = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+        // Set before the overlay is shown on the main thread, so a call in between gets the same
+        // task.
+        IsVisible = true;
         
         MainThread.BeginInvokeOnMainThread(() =>
         {
             _passcodeOverlay = new PasscodeOverlayView(MainView.Instance, viewModel, Resource.Style.Dialog);
             _passcodeOverlay.Show();
-            // IsVisible is set only once shown on the main thread, so a call just before that can
-            // open a second overlay.
-            IsVisible = true;
             
             viewModel.OnAppearedCommand?.Execute();
         });
