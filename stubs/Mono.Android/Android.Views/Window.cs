@@ -124,7 +124,7 @@ namespace Android.Views
 
 		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
 
-		public virtual Color StatusBarColor { get; set; }
+		public virtual int StatusBarColor { get; set; }
 
 		public virtual Color NavigationBarColor { get; set; }
 

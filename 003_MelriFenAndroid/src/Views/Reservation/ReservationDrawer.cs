@@ -1355,10 +1355,11 @@ namespace MelriFen.Android.Views.Reservation
                 _behaviour = behaviour;
                 _view = view;
                 
-                // The status bar colour is an ARGB int, so the X format gives an eight-digit
-                // #AARRGGBB string that Color.ParseColor accepts.
+                // The status bar colour is an ARGB int, so the X8 format gives an eight-digit
+                // #AARRGGBB string that Color.ParseColor accepts, leading zeros of a low alpha
+                // included.
                 _statusBarColorHex = ReservationView.Instance.Activity?.Window?.StatusBarColor is { } statusBarColor
-                    ? $"#{statusBarColor:X}"
+                    ? $"#{statusBarColor:X8}"
                     : DefaultHeaderTopCornersBackgroundColor;
 
                 // Relies on the drawer's view already being inflated. Initialize creates this
