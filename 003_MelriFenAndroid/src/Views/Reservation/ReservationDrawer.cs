@@ -1303,8 +1303,8 @@ namespace MelriFen.Android.Views.Reservation
         
         /// <summary>
         /// Restores the constraints that ChangeNavigationButtonConstraints, AnimateButtonsToInUse
-        /// and AnimateVignettePositionChange replaced. The location row constraint is set on the
-        /// scroll view's constraint set, not on the walking distance wrapper.
+        /// and AnimateVignettePositionChange replaced. The location row constraint is restored in
+        /// the walking distance wrapper, where ChangeNavigationButtonConstraints changed it.
         /// </summary>
         private void ResetConstraints()
         {
@@ -1325,10 +1325,13 @@ namespace MelriFen.Android.Views.Reservation
                 Resource.Id.reservationAssetImage, ConstraintSet.Start,
                 DpToPx(8f, _reservationDrawerScrollViewConstraintLayout.Context));
 
-            constraints.Connect(Resource.Id.reservationAssetWalkingDistanceActionLocation, ConstraintSet.End,
-                Resource.Id.reservationWalkingTimeIcon, ConstraintSet.Start, 8);
-
             constraints.ApplyTo(_reservationDrawerScrollViewConstraintLayout);
+
+            var locationConstraints = new ConstraintSet();
+            locationConstraints.Clone(_reservationAssetWalkingDistanceActionWrapper);
+            locationConstraints.Connect(Resource.Id.reservationAssetWalkingDistanceActionLocation, ConstraintSet.End,
+                Resource.Id.reservationWalkingTimeIcon, ConstraintSet.Start, 8);
+            locationConstraints.ApplyTo(_reservationAssetWalkingDistanceActionWrapper);
         }
         
         #endregion
