@@ -59,6 +59,7 @@ namespace MelriFen.Android.Views
         private AssetDrawerView _assetDrawer;
         private RadarDrawerView _radarDrawer;
         private CoordinatorLayout _mapLayout;
+        private MvxSubscriptionToken _radarDrawerStateChangedToken;
         public static MapView Instance { get; private set; }
         /// <summary>
         /// The toast service whose ToastsChanged already has a handler, so each service gets one
@@ -129,9 +130,9 @@ namespace MelriFen.Android.Views
             };
 
             _radarFocus = view.FindViewById<RadarFocus>(Resource.Id.map_radar_focus);
-            // Strong reference keeps the subscription alive even though the returned token is not
-            // stored.
-            _messenger.Subscribe<RadarDrawerStateChangedMessage>(OnRadarButtonClicked, MvxReference.Strong);
+            // Strong reference keeps the subscription alive until the view is destroyed
+            // (OnDestroyView), so a view made again does not add a second handler.
+            _radarDrawerStateChangedToken = _messenger.Subscribe<RadarDrawerStateChangedMessage>(OnRadarButtonClicked, MvxReference.Strong);
 
             var toastService = Mvx.IoCProvider.Resolve<IToastService>();
             // The toast carousel and discount label are created in code and added to the root only
@@ -204,6 +205,12 @@ namespace MelriFen.Android.Views
             }
 
             return view;
+        }
+
+        public override void OnDestroyView()
+        {
+            _radarDrawerStateChangedToken?.Dispose();
+            base.OnDestroyView();
         }
 
         private async Task OnParkingMessageClick()
