@@ -368,7 +368,9 @@ namespace MelriFen.Android.Views
             if (!ViewModel.IsRadarActive)
             {
                 // Subscribe only while the mask is shown; HideRadarMask unsubscribes so the
-                // handler is not left attached.
+                // handler is not left attached. A repeated open state removes the earlier handler
+                // first, so one removal is enough.
+                _mainMapController.RadarDrawerHeightChanged -= _mainMapController_RadarDrawerHeightChanged;
                 _mainMapController.RadarDrawerHeightChanged += _mainMapController_RadarDrawerHeightChanged;
                 _radarFocus.Visibility = ViewStates.Visible;
             }
