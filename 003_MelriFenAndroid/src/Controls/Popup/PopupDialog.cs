@@ -218,8 +218,8 @@ namespace MelriFen.Android.Controls.Popup
         }
 
         /// <summary>
-        /// async void, so exceptions are caught here and logged. If one is thrown, the buttons stay
-        /// disabled and the result task never completes.
+        /// async void, so exceptions are caught here and logged. If one is thrown, the buttons are
+        /// enabled again, so the work can be tried again or the dialog cancelled.
         /// </summary>
         private async void YesButton_Click(object sender, EventArgs e)
         {
@@ -255,6 +255,10 @@ namespace MelriFen.Android.Controls.Popup
             catch(Exception ex)
             {
                 Logger.Error(ex);
+                _yesButton.Text = _btn1Text ?? "NotificationsYes".GetTranslated();
+                _yesButton.IsRunning = false;
+                _yesButton.Clickable = true;
+                _cancelButton.Clickable = true;
             }
         }
 
@@ -292,6 +296,10 @@ namespace MelriFen.Android.Controls.Popup
             catch(Exception ex)
             {
                 Logger.Error(ex);
+                _cancelButton.Text = _btn2Text ?? "NotificationsNo".GetTranslated();
+                _cancelButton.IsRunning = false;
+                _cancelButton.Clickable = true;
+                _yesButton.Clickable = true;
             }
         }
 
