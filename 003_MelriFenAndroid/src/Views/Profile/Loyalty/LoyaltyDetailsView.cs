@@ -58,11 +58,13 @@ namespace MelriFen.Android.Views.Profile.Loyalty
 			set.Bind(statusesViewTitle).For(t => t.Text).ToFlyLocalizationId("Title");
 
 			var currentTier = View.FindViewById<TextView>(Resource.Id.current_tier);
-			set.Bind(currentTier).For(t => t.Text).To(vm => vm.CurrentLoyaltyLevelLabel);
+			// The labels hold HTML, so they are set in code like the tiers below, not by a text
+			// binding that would write the markup over them.
+			currentTier.SetHtml(ViewModel.CurrentLoyaltyLevelLabel);
 			set.Bind(currentTier).For(t => t.Visibility).To(vm => vm.IsLoading).WithConversion(new BoolToInvisibleValueConverter());
 
 			var tierProgressInfo = View.FindViewById<TextView>(Resource.Id.tier_progress_info);
-			set.Bind(tierProgressInfo).For(t => t.Text).To(vm => vm.ReachNextLoyaltyLevelLabel);
+			tierProgressInfo.SetHtml(ViewModel.ReachNextLoyaltyLevelLabel);
 			set.Bind(tierProgressInfo).For(t => t.Visibility).To(vm => vm.IsLoading).WithConversion(new BoolToInvisibleValueConverter());
 
 			var tierA = View.FindViewById<TextView>(Resource.Id.tier_a);
