@@ -13,10 +13,9 @@ namespace MelriFen.Android.Views.Misc.Pricing
     public class PricingPackageExtraInformationView : ConstraintLayout
     {
         /// <summary>
-        /// This is a fixed numeric view id, not a generated resource reference, so it must match
-        /// the id in the inflated layout.
+        /// The layout's Description view, named by its resource id so that it follows the table.
         /// </summary>
-        private const int TitleViewId = 2131362126;
+        private const int TitleViewId = Resource.Id.Description;
 
         private TextView _title;
 
