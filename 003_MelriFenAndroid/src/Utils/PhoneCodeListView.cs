@@ -55,8 +55,8 @@ namespace MelriFen.Android.Utils
 
                 var titleLayout = Content.FindViewById<FrameLayout>(Resource.Id.title_layout_frame);
 
-                // The title frame shows only for the row whose FirstItem is true; the true
-                // parameter is passed to the converter.
+                // The true parameter inverts the converter, so the title frame shows on every row
+                // but the first, as the language list's header spacer does.
                 set.Bind(titleLayout).For(t => t.Visibility).To(vm => vm.FirstItem).WithConversion<BooleanToVisibiltyValueConverter>(true);
 
                 var icon = Content.FindViewById<MainCachedImage>(Resource.Id.icon_image);
